@@ -1,0 +1,69 @@
+using System;
+using System.Web;
+using System.Drawing;
+using QuariNex.XpoData.Elnenix;
+using DevExpress.Xpo;
+
+public class EventModel : _BaseModel<xpoEvent>
+{
+    public string description { get; set; }
+
+    public string originalaccount { get; set; }
+    public string originalpartition { get; set; }
+    public string originalcode { get; set; }
+    public string matchedaccount { get; set; }
+    public string matchedpartition { get; set; }
+    public string accountname { get; set; }
+    public string partitionname { get; set; }
+    public string accountfirstname { get; set; }
+    public string accountlastname { get; set; }
+    /// <summary>
+    /// With both names empty this gives a single space, never an empty string.
+    /// </summary>
+    public string ownername
+    { get { return accountfirstname + " " + accountlastname; } }
+
+    public DateTime receptiontime { get; set; }
+    public DateTime availabletime { get; set; }
+    public DateTime processedtime { get; set; }
+    public byte type { get; set; }
+    public long assignedoperator { get; set; }
+    public long prioritynumber { get; set; }
+    public byte status { get; set; }
+    public Color color { get; set; }
+    public string source { get; set; }
+    public string zone { get; set; }
+    public string groupname { get; set; }
+    public long groupeventlookupid { get; set; }
+    public string receiverline { get; set; }
+    public XPCollection<xpoEventComment> EventComment { get; set; }
+    public byte[] data { get; set; }
+    public bool hasdata { get; set; }
+    public bool hascomment { get; set; }
+
+    /// <summary>
+    /// Copies the display fields from the stored event after the base class has read its own. Many
+    /// fields, such as type, matchedaccount, groupname and receiverline, are not set here and keep
+    /// their defaults unless filled elsewhere.
+    /// </summary>
+    public override void GetData(xpoEvent model)
+    {
+        base.GetData(model);
+        this.receptiontime = model.receptiontime;
+        this.availabletime = model.availabletime;
+        this.processedtime = model.processedtime;
+        this.prioritynumber = model.prioritynumber;
+        this.color = model.eventcolor;
+        this.status = model.eventstatus;
+        this.source = model.eventsource;
+        this.zone = model.eventzone;
+        this.description = model.eventdescription;
+        this.data = model.eventdata;
+        // Keeps the XPO collection itself, so it stays tied to the session that loaded the event.
+        this.EventComment = model.EventComment;
+        // Assumes eventdata is never null; a null payload throws here rather than giving false.
+        this.hasdata = model.eventdata.Length > 0;
+        // Same rule for EventComment: a null collection throws instead of giving false.
+        this.hascomment = model.EventComment.Count > 0;
+    }
+}

@@ -1,0 +1,12 @@
+using System.Web;
+using DevExpress.Xpo;
+using QuariNex.XpoData.Elnenix;
+
+public class LoginModel : IViewableLog
+{
+    /// <summary>
+    /// Nullable so an empty operator number field binds as null instead of failing.
+    /// </summary>
+    public long? operatornumber { get; set; }
+    public string password { get; set; }
+}

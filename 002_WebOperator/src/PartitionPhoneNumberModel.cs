@@ -1,0 +1,40 @@
+using System.Web;
+using DevExpress.Xpo;
+using QuariNex.XpoData.Elnenix;
+using XPO.QuariNex.XpoData.Securithor;
+using WebOperator.Classes;
+using WebOperator.Code_Classes;
+using QuariNex;
+using QuariNex.Multimedia;
+
+/// <summary>
+/// View model for one partition phone number, filled from its persistent object by GetData and
+/// exposed through IPhoneNumber.
+/// </summary>
+public class PartitionPhoneNumberModel : _BaseModel<xpoPartitionPhoneNumber>, IPhoneNumber
+{
+
+    public override void GetData(xpoPartitionPhoneNumber model)
+    {
+        notes = model.notes;
+        phone = model.phone;
+        extension = model.extension;
+        name = model.name;
+        type = model.type;
+        // Kept nullable so a number with no phonenumberid set stays null rather than becoming
+        // zero.
+        phonenumberid = model.phonenumberid;
+        Partition = model.Partition;
+        // ID takes the object's Oid, unlike the service order model, which uses its own key.
+        ID = model.Oid;
+    }
+    
+    public string notes { get; set; }
+    public string phone { get; set; }
+    public string extension { get; set; }
+    public string name { get; set; }
+    public byte type { get; set; }
+    public long? phonenumberid { get; set; }
+
+    public xpoPartition Partition { get; set; }
+}

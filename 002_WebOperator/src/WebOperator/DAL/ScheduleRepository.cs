@@ -1,0 +1,178 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Data.Common;
+using DevExpress.Xpo;
+using QuariNex.DevUtils;
+using QuariNex.XpoData;
+using QuariNex.XpoData.Elnenix;
+using QuariNex.BusinessRules;
+using WebOperator.Models;
+using WebOperator.ViewModels;
+
+namespace WebOperator.DAL
+{
+    public class ScheduleRepository : BaseRepository<xpoSchedule, ScheduleModel>
+    {
+        public override IEnumerable<ScheduleModel> GetViewModels(object partitionkey)
+        {
+            // The same key supplies both the account number and the partition number, so only rows
+            // where they are equal match.
+            long partitionaccountnumber = (long)partitionkey;
+            long partitionnumber = (long)partitionkey;
+
+            return Xpo.Query<ScheduleModel>()
+                .Where(p => p.partition.partitionaccount.partitionaccountnumber == partitionaccountnumber && p.partition.partitionnumber == partitionnumber)
+                .Select(p => p);
+        }
+
+        public ScheduleModel GetViewModelForAlarmCode(long scheduleid)
+        {
+            return Xpo.Query<ScheduleModel>()
+                .Where(p => p.scheduleid == scheduleid)
+                .Select(p => p).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Update ScheduleModel.IsAutoDetecting
+        /// </summary>
+        public void EditActiveDetection(ScheduleModel schedule,xpoPartition partition)
+        {
+            List<ParameterValue> parameters = new List<ParameterValue>();
+            parameters.Add(new ParameterValue() { Name = "@accountnumber", Value = partition.partitionaccount.partitionaccountnumber });
+            parameters.Add(new ParameterValue() { Name = "@partitionnumber", Value = partition.partitionnumber });
+            parameters.Add(new ParameterValue() { Name = "@daytype", Value = schedule.daytype });
+            // "All" maps to 0; any other day type maps to the character code of its first letter.
+            parameters.Add(new ParameterValue() { Name = "@setformarkingby", Value = schedule.daytype == "All" ? 0 : (int)schedule.daytype[0] });
+            parameters.Add(new ParameterValue() { Name = "@isautodetecting", Value = schedule.IsAutoDetecting });
+           
+            // Only a stored schedule (id above 0) is written; an undefined schedule leaves the
+            // database unchanged.
+            if (schedule.scheduleid > 0)
+            {
+                parameters.Add(new ParameterValue() { Name = "@id", Value = schedule.scheduleid }); 
+                this.ExecuteProcedureNonQuery(Xpo, "xpoScheduleEditActiveDetection",0,parameters);
+            }
+
+            //else, it is null(NOT DEFINE), can be ignored.
+        }
+
+        public override ScheduleModel GetViewModelByKey(object scheduleid)
+        {
+            long id = (long)scheduleid;
+
+            return Xpo.Query<ScheduleModel>()
+            .Where(p => p.scheduleid == id)
+            .Select(p => p.Select0()).SingleOrDefault();
+        }
+
+        /// <summary>
+        /// Returns every schedule under the account; a null account number matches nothing.
+        /// </summary>
+        public IEnumerable<ScheduleModel> GetUserRestrictedSchedules(long? accountnumber)
+        {
+           
+      
+                return
+                    Xpo.Query<ScheduleModel>()
+                    .Where(
+                        p => 
+                            p.partition.partitionaccount.partitionaccountnumber == accountnumber
+                    ).Select(p => p.Select0());
+           
+        }
+
+        public ScheduleModel GetUserSchedule(long? userid)
+        {
+            try
+            {
+                xpoUserInfo userinfo = Xpo.Query<xpoUserInfo>().Where(p => p.userid == userid).FirstOrDefault();
+                if (userinfo == null) return null;
+
+                //Account Number is always populated for operator and Monitoring Centre other than System User
+                Int64 accountnumber = userinfo.accountnumber.GetValueOrDefault(0);
+                // Users without an account number get no schedule.
+                if (accountnumber == 0) return null;
+                    
+                return
+                    Xpo.Query<ScheduleModel>()
+                    .Where(
+                        p =>
+                            p.partition.partitionaccount.partitionaccountnumber == accountnumber
+                    ).Select(p => p.Select0()).OrderBy(p => p.scheduleid).FirstOrDefault();
+            }
+            catch (Exception err)
+            {
+                throw err;
+            }
+        }
+
+        /// <summary>
+        /// "all" copies every base property; any other name copies that one property, with its
+        /// first letter upper-cased, by reflection. Returns null when nothing was edited or the
+        /// schedule is gone.
+        /// </summary>
+        public xpoSchedule Edit(ScheduleModel viewModel, string propertyName, byte[] targetValues)
+        {
+            xpoSchedule graph = Xpo.GetObjectByKey<xpoSchedule>(viewModel.scheduleid);
+
+            if (graph != null)
+            {
+                bool edited = false;
+                if (propertyName == "all")
+                {
+                    edited = SetBaseModelPropertyValues(graph, viewModel);
+                }
+                else
+                {
+                    graph.GetType().InvokeMember((propertyName[0].ToString().ToUpper() + propertyName.Substring(1)).Trim(),
+                    System.Reflection.BindingFlags.SetProperty,
+                    null, graph, new object[] { viewModel.GetType().InvokeMember((propertyName[0].ToString().ToUpper() + propertyName.Substring(1)).Trim(), 
+                            System.Reflection.BindingFlags.GetProperty, 
+                            null, viewModel, null) });
+                    edited = true;
+                }
+
+                // The version bytes are set on every found schedule, even when the result is null.
+                graph.bsversion = targetValues;
+
+                return edited ? graph : null;
+            }
+
+            return null;
+        }
+
+        public xpoSchedule Edit(ScheduleModel viewModel,xpoPartition partition)
+        {
+            xpoSchedule graph = Xpo.GetObjectByKey<xpoSchedule>(viewModel.scheduleid);
+
+            // Null means the schedule was removed after the form was loaded.
+            if (graph == null) return graph; //could happen if the post has changed. 
+
+            SetBaseModelPropertyValues(graph, viewModel);
+
+            graph.partition = partition;
+            // Rules are checked but the schedule is returned whether or not any rule is broken.
+            bool isvalid = this.BusinessRules.isValid(graph);
+            foreach (string rule in this.BusinessRules.BeokenRulesInfo())
+            {
+                BrokenRule issue = this.BusinessRules.BeokenRules().Where(p => p.RuleInfo == rule).FirstOrDefault();
+                return graph;
+            }
+
+
+            return graph;
+        }
+
+        public xpoSchedule Insert(ScheduleModel viewModel,xpoPartition partition)
+        {
+            xpoSchedule graph = (xpoSchedule)Xpo.CreateXpoObjectInstance<xpoSchedule>();
+            SetBaseModelPropertyValues(graph, viewModel);
+
+            graph.partition = partition;
+
+            return graph;
+        }
+    }
+}

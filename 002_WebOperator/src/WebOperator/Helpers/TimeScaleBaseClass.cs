@@ -1,0 +1,19 @@
+using DevExpress.XtraScheduler;
+using TimeScale = DevExpress.XtraScheduler.TimeScale;
+
+namespace WebOperator.Helpers
+{
+    public class TimeScaleBaseClass : TimeScaleFixedInterval
+    {
+        /// <summary>
+        /// Display name and menu caption both come from GetCaption, so the scale shows the same
+        /// text in the scheduler header and its menu.
+        /// </summary>
+        protected override string DefaultDisplayName { get { return GetCaption(); } }
+        protected override string DefaultMenuCaption { get { return GetCaption(); } }
+        string GetCaption()
+        {
+            return "";
+        }
+    }
+}

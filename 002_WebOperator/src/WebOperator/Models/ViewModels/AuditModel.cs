@@ -1,0 +1,25 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using QuariNex.XpoData.Elnenix;
+namespace WebOperator.Models.ViewModels
+{
+    /// <summary>
+    /// Audit rows are shown read-only; GetData leaves every field untouched, so these properties
+    /// keep their defaults unless set elsewhere.
+    /// </summary>
+    public class AuditModel : _BaseModel<xpoAuditTrace>
+    {
+        public long operatorNumber { get; set; }
+        public string information { get; set; }        
+        public string operatorName { get; set; }
+        public DateTime auditTime { get; set; }
+        public byte application { get; set; }
+        public string ip { get; set; }
+        public AuditModel(Controllers.Filters.LogHandler logger) : base(logger) {
+        }
+        public AuditModel()  {
+        }
+        public override void GetData(xpoAuditTrace model) {
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace WebOperator.Session
+{
+    using System.Security.Principal;
+    using System;
+
+    public interface IWebOpPrincipal : IPrincipal
+    {
+        #region Properties
+        string SessionId { get; set; }
+        DateTime LastActivity { get; set; }
+        DateTime LoggedOnAt { get; set; }
+        long OperatorId { get; set; }
+        string FirstName { get; set; }
+        string LastName { get; set; }
+        string Locale { get; set; }
+        int SessionTimeOut { get; set; }
+        /// <summary>
+        /// The value is nullable, so an operator may belong to no group.
+        /// </summary>
+        long? GroupId { get; set; }
+        OperatorRights Rights { get; set; }
+        /// <summary>
+        /// Kept on the principal together with LastActivity, so the session state travels with the
+        /// identity.
+        /// </summary>
+        bool IsBeingKicked { get; set; }
+        #endregion
+    }
+}

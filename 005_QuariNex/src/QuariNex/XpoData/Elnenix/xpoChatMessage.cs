@@ -1,0 +1,96 @@
+using System;
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo;
+using System.Runtime.CompilerServices;
+
+namespace QuariNex.XpoData.Elnenix {	
+	/// <summary>
+	/// Maps to "chat_message". XPLiteObject, so deletes are immediate and there is no optimistic
+	/// locking.
+	/// </summary>
+	[Persistent("chat_message")]
+	public class xpoChatMessage : XPLiteObject
+	{		
+	    public xpoChatMessage()
+		{
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void AfterConstruction() { }
+		
+		[Key(true)]
+		public long messageid {
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { 
+				return default(long);
+			}			
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set {
+			}
+		}
+		
+		public string message {
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { 
+				return default(string);
+			}			
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set {
+			}
+		}
+		
+		/// <summary>
+		/// Stored with time zone, unlike other DateTime columns here. How a DateTime's Kind
+		/// converts depends on the provider.
+		/// </summary>
+		[DbType("timestamp with time zone")]
+		public DateTime date {
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { 
+				return default(DateTime);
+			}			
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set {
+			}
+		}
+		
+		public byte status {
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { 
+				return default(byte);
+			}			
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set {
+			}
+		}
+		
+		/// <summary>
+		/// Stored in the column "userid". The association name must match the one on xpoIUser.
+		/// </summary>
+		[Persistent("userid"),Association("xpoChatMessageReferencesxpoIUser")]
+		public xpoIUser Iuser {
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { 
+				return default(xpoIUser);
+			}			
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set {
+			}
+		}		
+		
+		/// <summary>
+		/// Without a Persistent attribute, the column takes the property name "chatroom".
+		/// </summary>
+		[Association("xpoChatMessageReferencesxpoChatRoom")]
+		public xpoChatRoom chatroom {
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { 
+				return default(xpoChatRoom);
+			}			
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set {
+			}
+		}
+	}
+	
+}

@@ -1,0 +1,31 @@
+using STPhoneNumberManager.SIP;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace STPhoneNumberManager
+{
+    public partial class SIPConferenceCall : Form
+    {
+        public SIPConferenceCall(string extention, string phonenumber, bool record, string record_folder)
+        {
+            InitializeComponent();
+
+            // The window is shown before the call starts, so it is visible while the call is set
+            // up.
+            this.Show();
+            
+            // These settings must be assigned before startConferenceCall, which reads them.
+            VirtualSIPPhone.Instance.userExtention = extention;
+            VirtualSIPPhone.Instance.toCall = phonenumber;
+            VirtualSIPPhone.Instance.bRecordCall = record;
+            VirtualSIPPhone.Instance.recordPath = record_folder;
+
+
+            VirtualSIPPhone.Instance.startConferenceCall();
+
+
+
+            
+        }
+    }
+}

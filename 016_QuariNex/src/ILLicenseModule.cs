@@ -1,0 +1,6 @@
+using QuariNex;
+using QuariNex.XpoData.Elnenix;
+
+internal class ILLicenseModule
+{
+}

@@ -1,0 +1,20 @@
+using System.Net;
+
+namespace PatrolServer.RequestHandlers
+{
+    /// <summary>
+    /// Handler name differs from its file name. This path constant names the handler; no client
+    /// calls it.
+    /// </summary>
+    internal class InvalidHttpRequestHandler : HttpRequestHandler
+    {
+        public const string REQUEST_URL = "/InvalidWebRequestHandler";
+
+        public void HandleRequest(HttpListenerContext context) {
+        }
+
+        public string GetName() {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,45 @@
+namespace QuariNex.XpoData.Elnenix {
+    using DevExpress.Xpo;
+    
+    
+    /// <summary>
+    /// Maps to "camera_emails". A single address row that cameras reference.
+    /// </summary>
+    [PersistentAttribute("camera_emails")]
+    public class xpoCameraEmail : XPCustomObject {
+        
+        public override void AfterConstruction() {
+            base.AfterConstruction();
+        }
+        
+        [DevExpress.Xpo.KeyAttribute(true)]
+        public long cameraemailid {
+            get {
+                return ((long)(this.GetPropertyValue<long>("cameraemailid")));
+            }
+            set {
+                SetPropertyValue<long>("cameraemailid", value);
+            }
+        }
+        
+        public string email {
+            get {
+                return ((string)(this.GetPropertyValue<string>("email")));
+            }
+            set {
+                SetPropertyValue<string>("email", value);
+            }
+        }
+        
+        /// <summary>
+        /// Aggregated: deleting this e-mail row also deletes every camera that references it.
+        /// </summary>
+        [AssociationAttribute("xpoCameraReferencesxpoCameraEmail")]
+        [AggregatedAttribute()]
+        public XPCollection<xpoCamera> xpoCameras {
+            get {
+                return GetCollection<xpoCamera>("xpoCameras");
+            }
+        }
+    }
+}

@@ -1,0 +1,119 @@
+namespace QuariNex.XpoData.Elnenix
+{
+    using DevExpress.Xpo;
+
+    /// <summary>
+    /// Row of the installers table; its partition installations are aggregated and are deleted with
+    /// the installer.
+    /// </summary>
+    [Persistent("installers")]
+    public class xpoInstaller : XPCustomObject
+    {
+        // Fields...
+        private long _installerid;
+        private string _installername;
+        private string _email;
+        private string _website;
+        private string _notes;
+        private string _phonenumber;
+
+        public xpoInstaller(Session session) : base(session) { }
+
+        public override void AfterConstruction()
+        {
+            base.AfterConstruction();
+        }
+
+        [Key(true)]
+        public long installerid
+        {
+            get
+            {
+                return GetPropertyValue<long>("installerid");
+            }
+            set
+            {
+                SetPropertyValue<long>("installerid", ref _installerid, value);
+            }
+        }
+
+        public string installername
+        {
+            get
+            {
+                return GetPropertyValue<string>("installername");
+            }
+            set
+            {
+                SetPropertyValue<string>("installername", ref _installername, value);
+            }
+        }
+
+        public string email
+        {
+            get
+            {
+                return GetPropertyValue<string>("email");
+            }
+            set
+            {
+                SetPropertyValue<string>("email", ref _email, value);
+            }
+        }
+
+        public string website
+        {
+            get
+            {
+                return GetPropertyValue<string>("website");
+            }
+            set
+            {
+                SetPropertyValue<string>("website", ref _website, value);
+            }
+        }
+
+        [Size(-1)]
+        public string notes
+        {
+            get
+            {
+                return GetPropertyValue<string>("notes");
+            }
+            set
+            {
+                SetPropertyValue<string>("notes", ref _notes, value);
+            }
+        }
+
+        /// <summary>
+        /// Never stored and always reads true; assignments are discarded.
+        /// </summary>
+        [NonPersistent]
+        public bool np_select { get { return true; } set { } }
+
+        public string phonenumber
+        {
+            get
+            {
+                return GetPropertyValue<string>("phonenumber");
+            }
+            set
+            {
+                SetPropertyValue<string>("phonenumber", ref _phonenumber, value);
+            }
+        }
+
+        /// <summary>
+        /// The association name must match the one declared on xpoPartitionInstallation.
+        /// </summary>
+        [Association("PartitionInstallationReferencesCompany"), DevExpress.Xpo.Aggregated]
+        public XPCollection<xpoPartitionInstallation> PartitionInstallations
+        {
+            get
+            {
+                return GetCollection<xpoPartitionInstallation>("PartitionInstallations");
+            }
+        }
+    }
+}

@@ -1,0 +1,104 @@
+/*
+ * Dialog that asks the operator for a destination e-mail address for a mission report. When the
+ * window loads, the address box gets keyboard focus and its text is selected, so typing replaces
+ * any prefilled value at once. Both OK and Cancel close the window. txtEmail_Validate is the
+ * DevExpress validation hook for the address editor. The static Prompt takes the view model and
+ * the mission and returns a string.
+ */
+namespace PatrolManagement.Models.Dialogs
+{
+    using DevExpress.Xpf.Core;
+    using DevExpress.Xpf.Editors;
+    using QuariNex.XpoData.Elnenix;
+    using System.CodeDom.Compiler;
+    using System.Diagnostics;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Controls.Primitives;
+    using System.Windows.Ink;
+    using System.Windows.Input;
+    using System.Windows.Markup;
+    using System.Windows.Media.Animation;
+    using System.Windows.Threading;
+    using PatrolManagement.Models.Helpers;
+    using System.ComponentModel;
+    using System.Runtime.CompilerServices;
+
+    public class SendEmailDialog : DXWindow, IComponentConnector
+    {
+        /// <summary>
+        /// Address editor that receives focus and has its text selected when the dialog loads.
+        /// </summary>
+        internal TextEdit txtEmail;
+        internal Button btnOk;
+        internal Button btnCancel;
+        private bool _contentLoaded;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SendEmailDialog()
+        {
+            this.InitializeComponent();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SendEmailDialog(object mission)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void PromptDialog_Loaded(object sender, RoutedEventArgs e)
+        {
+            // Keyboard.Focus puts the caret in the box straight away. SelectAll then lets the
+            // first keystroke overwrite whatever text is already there.
+            Keyboard.Focus(this.txtEmail);
+            this.txtEmail.SelectAll();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void btnOk_Click(object sender, RoutedEventArgs e)
+        {
+            // Closes the window. The Cancel handler below also closes it, so both buttons end the
+            // dialog the same way.
+            this.Close();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void btnCancel_Click(object sender, RoutedEventArgs e)
+        {
+            this.Close();
+        }
+
+        /// <summary>
+        /// DevExpress editor validation handler. ValidationEventArgs carries the value being
+        /// checked, and setting its IsValid flag and ErrorContent marks the editor as invalid and
+        /// shows a message.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void txtEmail_Validate(object sender, ValidationEventArgs e)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool IsValidEmail(string emailAddress)
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Prompt(object viewmodel, object mission)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining), DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+        public void InitializeComponent()
+        {
+        }
+
+        [EditorBrowsable(EditorBrowsableState.Never), DebuggerNonUserCode, MethodImpl(MethodImplOptions.NoInlining), GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+        void IComponentConnector.Connect(int connectionId, object target)
+        {
+        }
+    }
+}

@@ -1,0 +1,180 @@
+/*
+ * Backs a screen for guard skills over XPO data. The constructor opens the main unit of work,
+ * loads the guard skill list through a second, separate unit of work, and builds one unselected
+ * helper for each stored xpoGuardSkill. Commit, delete and save all go through the main unit of
+ * work. Cancel drops the list by reloading it from a fresh unit of work, so objects in
+ * GuardSkillsList belong to a different session than uow.
+ */
+using DevExpress.Mvvm;
+using DevExpress.Xpo;
+using PatrolManagement.Models.Helpers;
+using QuariNex.XpoData.Methods;
+using QuariNex.XpoData.Elnenix;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace PatrolManagement.Models.ViewModels
+{
+    public class SkillsManagementViewModel : ViewModelBase
+    {
+        #region Fields
+        xpoGuard _Guard;
+        UnitOfWork uow;
+        XPCollection<xpoGuardSkill> _SkillsList;
+        List<GuardSkillsHelper> _GuardSkillListBool;
+        XPCollection<xpoGuardSkillList> _GuardSkillsList;
+        readonly DelegateCommand<object> _SaveSkillsCommand;
+        readonly DelegateCommand<object> _SaveSkillsChangesCommand;
+        readonly DelegateCommand _AddNewSkillCommand;
+        readonly DelegateCommand<object> _DeleteSkillCommand;
+        readonly DelegateCommand<object> _CancelSkillsChangesCommand;
+        #endregion
+
+        #region Ctor
+        public SkillsManagementViewModel()
+        {
+            uow = XPODataOperations.uowConnect();
+            initGuardSkillsList();
+            GuardSkillListBool = new List<GuardSkillsHelper>();
+            SkillsList = new XPCollection<xpoGuardSkill>(uow);
+            // With no skills stored, the helper list stays empty; otherwise each skill gives one
+            // helper holding its Id and SkillName, and every helper starts unselected.
+            if (SkillsList.ToList().Count > 0)
+                foreach (var skill in SkillsList.ToList())
+                {
+                    GuardSkillListBool.Add(new GuardSkillsHelper() { Id = skill.Id, Name = skill.SkillName, IsSelected = false });
+                }
+        }
+        #endregion
+
+        #region Props
+        public xpoGuard Guard
+        {
+            get
+            {
+                return _Guard;
+            }
+            // Reads Skills from the new value at once, so assigning null throws a
+            // NullReferenceException.
+            set
+            {
+                _Guard = value;
+                uow.GetDataByID<xpoGuardSkill, long>(_Guard.Skills);
+            }
+        }
+
+        public XPCollection<xpoGuardSkill> SkillsList
+        {
+            get
+            {
+                return _SkillsList;
+            }
+            set
+            {
+                _SkillsList = value;
+                RaisePropertyChanged("SkillsList");
+            }
+        }
+        public List<GuardSkillsHelper> GuardSkillListBool
+        {
+            get
+            {
+                return _GuardSkillListBool;
+            }
+            set
+            {
+                _GuardSkillListBool = value;
+            }
+        }
+        public XPCollection<xpoGuardSkillList> GuardSkillsList
+        {
+            get { return _GuardSkillsList; }
+            set
+            {
+                _GuardSkillsList = value;
+                RaisePropertyChanged("GuardSkillsList");
+            }
+        }
+        #endregion
+
+        #region Commands
+        public DelegateCommand<object> SaveSkillsCommand
+        {
+            get { return _SaveSkillsCommand; }
+        }
+        public DelegateCommand<object> SaveSkillsChangesCommand
+        {
+            get
+            {
+                return _SaveSkillsChangesCommand;
+            }
+        }
+        public DelegateCommand AddNewSkillCommand
+        {
+            get
+            {
+                return _AddNewSkillCommand;
+            }
+        }
+        public DelegateCommand<object> DeleteSkillCommand
+        {
+            get
+            {
+                return _DeleteSkillCommand;
+            }
+        }
+        public DelegateCommand<object> CancelSkillsChangesCommand
+        {
+            get
+            {
+                return _CancelSkillsChangesCommand;
+            }
+        }
+        #endregion
+
+        #region Methods
+        void initGuardSkillsList()
+        {
+            // Each call creates a new UnitOfWork, so the earlier collection and any unsaved edits
+            // to its objects are dropped and the rows are read again from the data store.
+            GuardSkillsList = new XPCollection<xpoGuardSkillList>(new UnitOfWork());
+        }
+        #endregion
+
+        #region Command Methods
+        bool canAddNewSkill()
+        {
+            return true;
+        }
+        void saveSkillsChanges(object parameter)
+        {
+            // Commits only changes tracked by uow; edits to GuardSkillsList objects live in the
+            // session made by initGuardSkillsList.
+            uow.CommitChanges();
+        }
+        void saveSkills(object parameter)
+        {
+        }
+        void deleteSkill(object parameter)
+        {
+            // The parameter is cast with as, so anything other than an xpoGuardSkillList arrives
+            // here as null.
+            uow.Delete(parameter as xpoGuardSkillList);
+            uow.CommitChanges();
+
+        }
+        void cancelSkillsChanges(object parameter)
+        {
+            // Replacing the collection raises change notice for GuardSkillsList, so bound views
+            // show the reloaded rows.
+            initGuardSkillsList();
+        }
+        private void addSkill()
+        {
+            // Saves through uow, not through the session that loaded the collection.
+            uow.Save(this.GuardSkillsList);
+        }
+        #endregion
+
+    }
+}

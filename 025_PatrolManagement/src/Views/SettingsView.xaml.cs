@@ -1,0 +1,17 @@
+/*
+ * Builds the settings view from its XAML, an empty Grid, with no logic of its own.
+ */
+using System.Windows;
+using System.Windows.Controls;
+using PatrolManagement.Models;
+
+namespace PatrolManagement.Views
+{
+	public partial class SettingsView : UserControl
+	{
+		public SettingsView()
+		{
+			this.InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,842 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using DevExpress.XtraEditors;
+using QuariNex.XpoData.Elnenix;
+
+namespace Melnonex
+{
+    /////////////////////////////////////////////Melnonex types////////////////////////////////////////////////
+
+    //******************************************************
+    // Summary: Selection box based on enum.
+    //******************************************************
+    public class EnumListSelector<EnumT> : System.Windows.Forms.CheckedListBox
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="Melnonex.EnumListSelector`1" /> class.
+        /// </summary>
+        /// <param name="ignoredValues">list of values to ignore.</param>
+        public EnumListSelector(List<EnumT> ignoredValues)
+        {
+        }
+
+        /// <summary>
+        /// Occurs when value changed.
+        /// </summary>
+        public event EventHandler ValueChanged;
+
+        /// <summary>
+        /// Gets or sets the selection.
+        /// </summary>
+        /// <value>the selection.</value>
+        public System.Collections.Generic.List<EnumT> Selection
+        {
+            // The getter returns null rather than an empty list, so callers must check for null
+            // before enumerating the selection.
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// Checks all items.
+        /// </summary>
+        public void CheckAll()
+        {
+        }
+
+        /// <summary>
+        /// Checks no items.
+        /// </summary>
+        public void CheckNone()
+        {
+        }
+
+        /// <summary>
+        /// called when index changed.
+        /// </summary>
+        /// <param name="sender">sender object.</param>
+        /// <param name="args">event when index changed.</param>
+        private void OnSelectedIndexChanged_(object sender, EventArgs args)
+        {
+        }
+    }
+
+    //******************************************************
+    // Summary: Radio button control based on enum.
+    //******************************************************
+    public class EnumRadioSelector<EnumT> : System.Windows.Forms.UserControl
+    {
+        /// <summary>
+        /// The value changed.
+        /// </summary>
+        public event EventHandler ValueChanged;
+
+        /// <summary>
+        /// The m_radio buttons.
+        /// </summary>
+        private System.Collections.Generic.List<System.Windows.Forms.RadioButton> m_radioButtons;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="Melnonex.EnumRadioSelector`1" /> class.
+        /// </summary>
+        /// <param name="numRadioPerRow">The num radio per row.</param>
+        /// <param name="colSpacing">The col spacing.</param>
+        public EnumRadioSelector(int numRadioPerRow, int colSpacing)
+        {
+        }
+
+        /// <summary>
+        /// Checkeds the changed.
+        /// </summary>
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
+        private void CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Gets or sets the Value.
+        /// </summary>
+        /// <value>The Value.</value>
+        public EnumT Value
+        {
+            // Returns default(EnumT), which for an enum is the member whose value is zero,
+            // whichever button is checked.
+            get { return default(EnumT); }
+            set { }
+        }
+    }
+
+    ///////////////////////////////////////////End Melnonex Types/////////////////////////////////////////////////
+
+    /// <summary>
+    /// Description: Class for camera operation.
+    /// </summary>
+    public class Melnonex : CameraProtocol
+    {
+        /// <summary>
+        /// Caption used for message boxes raised by this protocol.
+        /// </summary>
+        private const string pMsgTitle = "Melnonex";
+
+        /// <summary>
+        /// Define the show format for error. "code" is the Error Code, descMsg is the description of error
+        /// </summary>
+        private const string pErrInfoFormatStyle =
+            "Code: errcode;\n" + "Description: errmSG.";
+
+        ///<summary>
+        ///Disconnect Event Delegation.
+        ///</summary>
+        private NetSDK.fDisConnect disConnect;
+
+        ///<summary>
+        ///Device Information
+        ///</summary>
+        private NetSDK.NET_DEVICEINFO deviceInfo;
+
+        /// <summary>
+        /// Device login handle used by the calls below. It is a separate field from
+        /// cmrControl.pLoginID.
+        /// </summary>
+        private int pLoginID;
+
+        ///<summary>
+        ///File handle
+        ///</summary>
+        private int fileHandle;
+
+        ///<summary>
+        ///Download file
+        ///</summary>
+        private string downloadFile;
+
+        ///<summary>
+        ///Replay handle
+        ///</summary>
+        private int pPlayBackHandle;
+
+        ///<summary>
+        ///Progress callback
+        ///</summary>
+        private NetSDK.fDownLoadPosCallBack downLoadFun;
+
+        ///<summary>
+        ///file download instance progress bar value value
+        ///</summary>
+        private NetSDK.fTimeDownLoadPosCallBack timeDownLoadPosFun;
+
+        ///<summary>
+        ///Total time
+        ///</summary>
+        private UInt32 totalSeconds = 0;
+
+        ///<summary>
+        ///The elapsed time
+        ///</summary>
+        private UInt32 elapsedSeconds = 0;
+
+        ///<summary>
+        ///Total time
+        ///</summary>
+        private int totalSeconds2 = 0;
+
+        ///<summary>
+        ///The elapsed time
+        ///</summary>
+        private int elapsedSeconds2 = 0;
+
+        /// <summary>
+        /// Protocol type name for this class. GetCameraType currently returns null instead of this
+        /// value.
+        /// </summary>
+        private string cameraType = "MELNONEX";
+        /// <summary>
+        /// Save dialog filter for .dav recordings. GetFileFilter currently returns null instead of
+        /// this value.
+        /// </summary>
+        private string fileFiler = "data .dav|*.dav";
+
+        /// <summary>
+        /// Construct a new Melnonex object.
+        /// </summary>
+        public Melnonex()
+        {
+        }
+
+        /// <summary>
+        /// Called on a timer to update percentage
+        /// downloaded.
+        /// </summary>
+        /// <param name="lPlayHandle"></param>
+        /// <param name="dwTotalSize"></param>
+        /// <param name="dwDownLoadSize"></param>
+        /// <param name="dwUser"></param>
+        private void DownLoadPosFun(int lPlayHandle, uint dwTotalSize, uint dwDownLoadSize, IntPtr dwUser)
+        {
+        }
+
+        /// <summary>
+        /// Called on a timer to update percntage
+        /// downloaded (time based download)
+        /// </summary>
+        /// <param name="lPlayHandle"></param>
+        /// <param name="dwTotalSize"></param>
+        /// <param name="dwDownLoadSize"></param>
+        /// <param name="index"></param>
+        /// <param name="recordfileinfo"></param>
+        /// <param name="dwUser"></param>
+        public void TimeDownLoadPosFun(int lPlayHandle, int dwTotalSize, int dwDownLoadSize, int index,
+            NetSDK.NET_RECORDFILE_INFO recordfileinfo, IntPtr dwUser)
+        {
+        }
+
+        ///<summary>
+        ///Disconnect Event Handling Function
+        ///</summary>
+        ///<param name="lLoginID"></param>
+        ///<param name="pchDVRIP"></param>
+        ///<param name="nDVRPort"></param>
+        ///<param name="dwUser"></param>
+        private void DisConnectEvent(int lLoginID, StringBuilder pchDVRIP, int nDVRPort, IntPtr dwUser)
+        {
+        }
+
+        /// <summary>
+        /// Gets the protocol type.
+        /// </summary>
+        /// <returns>the camera type (e.g. ONVIF).</returns>
+        public override string GetCameraType()
+        {
+            // Callers must handle a null camera type.
+            return null;
+        }
+
+        /// <summary>
+        /// Gets the filter to use for file related operations.
+        /// </summary>
+        /// <returns>the string containing the file filter.</returns>
+        public override string GetFileFilter()
+        {
+            // A null filter means callers cannot pass this result straight to a file dialog.
+            return null;
+        }
+
+        /// <summary>
+        /// Gets the number of channels this camera provides.
+        /// </summary>
+        /// <returns>the number of channels.</returns>
+        public override int GetChannels()
+        {
+            // A count of 0 means any loop over channels runs no iterations.
+            return 0;
+        }
+
+        /// <summary>
+        /// Determines if this is a valid ID for this protocol.
+        /// </summary>
+        /// <param name="Value">the value to test.</param>
+        /// <returns>true if the value is valid.</returns>
+        public override bool IsValidID(int Value)
+        {
+            // Every integer, including zero and negative values, is reported as a valid ID.
+            return true;
+        }
+
+        ///<summary>
+        ///Connect to the device
+        ///</summary>
+        ///<param name="ip">IP</param>
+        ///<param name="port">Port</param>
+        ///<param name="username">Username</param>
+        ///<param name="password">Password</param>
+        public override int Connect(string ip, ushort port, string username, string password, xpoCamera camera)
+        {
+            // Returns 0 for any address and credentials.
+            return 0;
+        }
+
+        ///<summary>
+        /// Disconnect from the device. However, device login does not need to be logged out.
+        ///</summary>
+        public override void DisConnect()
+        {
+        }
+
+        /// <summary>
+        /// PTZ, focus, iris, audio and recording overrides take the per-feed LoadedHandleInfo. Each
+        /// step value is a UInt16, so it ranges from 0 to 65535.
+        /// </summary>
+        public override void StopLiveRecording(LoadedHandleInfo info)
+        {
+        }
+
+        public override void StartLiveRecording(LoadedHandleInfo info, string path)
+        {
+        }
+
+        public override void ZoomIn(UInt16 stepValue, LoadedHandleInfo info)
+        {
+        }
+
+        public override void ZoomOut(UInt16 stepValue, LoadedHandleInfo info)
+        {
+        }
+
+        public override void IncreaseFocus(UInt16 stepValue, LoadedHandleInfo info)
+        {
+        }
+
+        public override void DecreaseFocus(UInt16 stepValue, LoadedHandleInfo info)
+        {
+        }
+
+        public override void OpenIris(UInt16 stepValue, LoadedHandleInfo info)
+        {
+        }
+
+        public override void CloseIris(UInt16 stepValue, LoadedHandleInfo info)
+        {
+        }
+
+        public override void SetVolume(int volume, LoadedHandleInfo info)
+        {
+        }
+
+        public override void OpenSound(LoadedHandleInfo info)
+        {
+        }
+
+        public override void CloseSound(LoadedHandleInfo info)
+        {
+        }
+
+        /// <summary>
+        /// The talk form is passed by ref, so an override can replace the caller's form instance.
+        /// </summary>
+        public override void StartTalk(ref frmMelnonexTalk talk)
+        {
+        }
+
+        public override void StopTalk(ref frmMelnonexTalk talk)
+        {
+        }
+
+        /// <summary>
+        /// Start and stop take the same direction and step, so each stop call should pair with its
+        /// matching start.
+        /// </summary>
+        public override void PTZStartMove(PTZMove direction, UInt16 stepValue, LoadedHandleInfo info)
+        {
+        }
+
+        public override void PTZStopMove(PTZMove direction, UInt16 stepValue, LoadedHandleInfo info)
+        {
+        }
+
+        /// <summary>
+        /// Overload keyed by a player port and a timestamp, used when taking a snapshot from a
+        /// playback port.
+        /// </summary>
+        public override void TakePicture(int port, DateTime dt, string savePath)
+        {
+        }
+
+        /// <summary>
+        /// Overload keyed by a live feed handle, used when taking a snapshot from a live port.
+        /// </summary>
+        public override void TakePicture(LoadedHandleInfo info, int port, string savePath)
+        {
+        }
+
+        ///<summary>
+        ///Real-time monitoring interface
+        ///</summary>
+        ///<param name="loadedHandle">load handle</param>
+        ///<param name="_handle">The real player playswith user data</param>
+        ///<param name="_channel">Channel</param>
+        ///<param name="_stream"></param>
+        public override int PlayFeed(int loadedHandle, IntPtr _handle, int _channel, int _stream)
+        {
+            // Returns 0 for every channel and stream.
+            return 0;
+        }
+
+        ///<summary>
+        ///stop playback instance
+        ///</summary>
+        public override void StopFeed(int loadedHandle)
+        {
+        }
+
+        ///<summary>
+        /// Stop every feed handle, this should be called when the program is closing to clean all streams.
+        ///</summary>
+        ///<param name="loadedHandle">Load handle</param>
+        public override void StopAllFeed(int loadedHandle)
+        {
+        }
+
+        #region Video player (not used)
+
+        /// <summary>
+        /// Playback player overrides. The region is marked not used.
+        /// </summary>
+        public override void PlayerPlBckStartPlay()
+        {
+        }
+
+        public override void PlayerPlBckStopPlay()
+        {
+        }
+
+        public override void PlayerPlBckPausePlay()
+        {
+        }
+
+        #endregion
+
+        #region Util libs
+
+        /// <summary>
+        /// Reports success without opening the port.
+        /// </summary>
+        public override bool PlayerStartPlay(int port, IntPtr handle)
+        {
+            return true;
+        }
+
+        public override void PlayerStopPlay(int port)
+        {
+        }
+
+        public override void PlayerPausePlay(int port)
+        {
+        }
+
+        public override void PlayerResumePlay(int port)
+        {
+        }
+
+        public override void PlayerClose(int port)
+        {
+        }
+
+        /// <summary>
+        /// Returns 0 whether or not the feed is a file.
+        /// </summary>
+        public override UInt32 PlayerGetPlayedTime(int port, bool isFileFeed)
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// A total time of 0 seconds means no progress fraction can be computed from it.
+        /// </summary>
+        public override UInt32 GetFileTotalTime(int port)
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// Reports success for any port and file name.
+        /// </summary>
+        public override bool OpenFile(int port, string fileName)
+        {
+            return true;
+        }
+
+        public override void PlayerSetPlayedTime(int port, UInt32 time)
+        {
+        }
+
+        /// <summary>
+        /// The time and progress arguments are unsigned, so negative values cannot be passed.
+        /// </summary>
+        public override void PlayerSeekByTime(UInt32 time, UInt32 progress, DateTime startDT)
+        {
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Plays back the camera recording (based on time).
+        /// </summary>
+        /// <param name="startTime">start time</param>
+        /// <param name="endTime">end time</param>
+        /// <param name="pPlayBackChannelID"></param>
+        /// <param name="pn">panel control for playback</param>
+        /// <param name="_cmrCtl">camera control instance</param>
+        /// <returns>true if successful, false otherwise</returns>
+        public override bool PlayBackByTime(DateTime startTime, DateTime endTime, int pPlayBackChannelID,
+            PanelControl pn, cmrControl _cmrCtl)
+        {
+            // Reports success for any time range and channel, even when the start time is after
+            // the end time.
+            return true;
+        }
+
+        /// <summary>
+        /// Downloads a recording from the camera (based on time).
+        /// </summary>
+        /// <param name="startTime">start time</param>
+        /// <param name="endTime">end time</param>
+        /// <param name="fileName">The file to download</param>
+        public override void DownloadByTime(int channel, DateTime startTime, DateTime endTime, string fileName)
+        {
+        }
+
+        /// <summary>
+        /// Callers must handle a null file name.
+        /// </summary>
+        public override string GetDownloadFile()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// The position stays at 0 for the whole download.
+        /// </summary>
+        public override int GetDownloadPosition()
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// Stops the current download so it no longer reports progress.
+        /// </summary>
+        public override void StopDownload()
+        {
+        }
+
+        public override DateTime GetDevTime()
+        {
+            // default(DateTime) is 0001-01-01 00:00:00, not the device's clock.
+            return default(DateTime);
+        }
+
+        public override bool QueryRecordFile(int pPlayBackChannelID, DateTime startTime, DateTime endTime)
+        {
+            // Reports that a record exists for any query.
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// Form for handling talk operations.
+    /// </summary>
+    public class frmMelnonexTalk : DevExpress.XtraEditors.XtraForm
+    {
+        /// <summary>
+        ///Intercom port number obtained through the interface
+        /// Can be used to get all of the channels, Use -1 if normal intercom
+        /// </summary>
+        private int lTalkHandle = -1;
+
+        ///<summary>
+        ///Device login handle
+        ///</summary>
+        private int loginHandle = 0;
+
+        ///<summary>
+        ///Band data callback function, a channel of intercom must be set up callback function
+        ///</summary>
+        private NetSDK.fAudioDataCallBack audioFun = null;
+
+        /// <summary>
+        /// Channel counts are stored as bytes, which limits them to the range 0 to 255.
+        /// </summary>
+        private byte m_lTalkChnNum;
+        private byte m_lDevChnNum;
+
+        /// <summary>
+        /// Public flag for callers to track whether the form is currently shown.
+        /// </summary>
+        public bool isShown = false;
+
+        /// <summary>
+        /// Arrays collect the sixteen alarm input and sixteen output check boxes so they can be
+        /// indexed by number. Index 0 holds chkIn1 or chkOut1.
+        /// </summary>
+        private DevExpress.XtraEditors.CheckEdit[] chkInArray;
+        private DevExpress.XtraEditors.CheckEdit[] chkOutArray;
+        /// <summary>
+        /// The number of alarm inputs and outputs. Only up to sixteen of each have check boxes.
+        /// </summary>
+        private int m_inNum;
+        private int m_outNum;
+
+        /// <summary>
+        /// Designer-managed components that belong to this form.
+        /// </summary>
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraEditors.SimpleButton btnTalk;
+        private DevExpress.XtraEditors.SimpleButton btnStopTalk;
+        private DevExpress.XtraEditors.LabelControl lblCodeType;
+        private DevExpress.XtraEditors.LabelControl lblTransmitType;
+        private DevExpress.XtraEditors.LabelControl lblSpeakerID;
+        private DevExpress.XtraEditors.LookUpEdit cmbCodeType;
+        private DevExpress.XtraEditors.LookUpEdit cmbTransmitType;
+        private DevExpress.XtraEditors.LookUpEdit cmbSpeakerID;
+        private DevExpress.XtraEditors.GroupControl groupControl1;
+        private DevExpress.XtraEditors.GroupControl groupControl2;
+        private DevExpress.XtraEditors.LabelControl labelControl16;
+        private DevExpress.XtraEditors.LabelControl labelControl15;
+        private DevExpress.XtraEditors.LabelControl labelControl14;
+        private DevExpress.XtraEditors.LabelControl labelControl13;
+        private DevExpress.XtraEditors.LabelControl labelControl12;
+        private DevExpress.XtraEditors.LabelControl labelControl11;
+        private DevExpress.XtraEditors.LabelControl labelControl10;
+        private DevExpress.XtraEditors.LabelControl labelControl9;
+        private DevExpress.XtraEditors.LabelControl labelControl8;
+        private DevExpress.XtraEditors.LabelControl labelControl7;
+        private DevExpress.XtraEditors.LabelControl labelControl6;
+        private DevExpress.XtraEditors.LabelControl labelControl5;
+        private DevExpress.XtraEditors.LabelControl labelControl4;
+        private DevExpress.XtraEditors.LabelControl labelControl3;
+        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.SimpleButton btnSave;
+        private DevExpress.XtraEditors.LabelControl lblOut;
+        private DevExpress.XtraEditors.LabelControl lblIn;
+        private DevExpress.XtraEditors.CheckEdit chkOut16;
+        private DevExpress.XtraEditors.CheckEdit chkIn16;
+        private DevExpress.XtraEditors.CheckEdit chkOut15;
+        private DevExpress.XtraEditors.CheckEdit chkIn15;
+        private DevExpress.XtraEditors.CheckEdit chkOut14;
+        private DevExpress.XtraEditors.CheckEdit chkIn14;
+        private DevExpress.XtraEditors.CheckEdit chkOut13;
+        private DevExpress.XtraEditors.CheckEdit chkIn13;
+        private DevExpress.XtraEditors.CheckEdit chkOut12;
+        private DevExpress.XtraEditors.CheckEdit chkIn12;
+        private DevExpress.XtraEditors.CheckEdit chkOut11;
+        private DevExpress.XtraEditors.CheckEdit chkIn11;
+        private DevExpress.XtraEditors.CheckEdit chkOut10;
+        private DevExpress.XtraEditors.CheckEdit chkIn10;
+        private DevExpress.XtraEditors.CheckEdit chkOut9;
+        private DevExpress.XtraEditors.CheckEdit chkIn9;
+        private DevExpress.XtraEditors.CheckEdit chkOut8;
+        private DevExpress.XtraEditors.CheckEdit chkIn8;
+        private DevExpress.XtraEditors.CheckEdit chkOut7;
+        private DevExpress.XtraEditors.CheckEdit chkIn7;
+        private DevExpress.XtraEditors.CheckEdit chkOut6;
+        private DevExpress.XtraEditors.CheckEdit chkIn6;
+        private DevExpress.XtraEditors.CheckEdit chkOut5;
+        private DevExpress.XtraEditors.CheckEdit chkIn5;
+        private DevExpress.XtraEditors.CheckEdit chkOut4;
+        private DevExpress.XtraEditors.CheckEdit chkIn4;
+        private DevExpress.XtraEditors.CheckEdit chkOut3;
+        private DevExpress.XtraEditors.CheckEdit chkIn3;
+        private DevExpress.XtraEditors.CheckEdit chkOut2;
+        private DevExpress.XtraEditors.CheckEdit chkIn2;
+        private DevExpress.XtraEditors.CheckEdit chkOut1;
+        private DevExpress.XtraEditors.CheckEdit chkIn1;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="Melnonex.frmMelnonexTalk"/> class.
+        /// </summary>
+        public frmMelnonexTalk()
+        {
+        }
+
+        /// <summary>
+        /// Initialize form namevalues.
+        /// </summary>
+        /// <param name="_loginHandle">login handle</param>
+        /// <param name="_channel">detection channel</param>
+        public void SetupForm(int _loginHandle, byte _channel)
+        {
+        }
+
+        ///<summary>
+        /// Setup io sound map.
+        ///</summary>
+        private void InitAlarmIO(int loginHandle)
+        {
+        }
+
+        ///<summary>
+        /// Stop current talk.
+        ///</summary>
+        private void StopTalk()
+        {
+        }
+
+        ///<summary>
+        /// Talk button.
+        ///</summary>
+        ///<param name="sender">event sender</param>
+        ///<param name="e">event args</param>
+        private void btnTalk_Click(object sender, EventArgs e)
+        {
+        }
+
+        ///<summary>
+        ///Band data callback function (can get band data)
+        ///</summary>
+        ///<param name="lTalkHandle"></param>
+        ///<param name="pDataBuf"></param>
+        ///<param name="dwBufSize"></param>
+        ///<param name="byAudioFlag"></param>
+        ///<param name="dwUser"></param>
+        private void AudioCallBack(int lTalkHandle, byte[] pDataBuf, int dwBufSize, byte byAudioFlag, IntPtr dwUser)
+        {
+        }
+
+        ///<summary>
+        /// On transmit type changed.
+        ///</summary>
+        ///<param name="sender">event sender</param>
+        ///<param name="e">event args</param>
+        private void cmbTransmitType_EditValueChanged(object sender, EventArgs e)
+        {
+        }
+
+        ///<summary>
+        /// Stop talk button.
+        ///</summary>
+        ///<param name="sender">event sender</param>
+        ///<param name="e">event args</param>
+        private void btnStopTalk_Click(object sender, EventArgs e)
+        {
+        }
+
+        ///<summary>
+        /// Onform closing.
+        ///</summary>
+        ///<param name="sender">sender object</param>
+        ///<param name="e">event args</param>
+        private void frmMelnonexTalk_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        {
+        }
+
+        ///<summary>
+        /// Save button.
+        ///</summary>
+        ///<param name="sender"></param>
+        ///<param name="e"></param>
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Does not call base.Dispose, so the form's own disposal never runs through this override.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+        }
+
+        private void InitializeComponent()
+        {
+        }
+
+        /// <summary>
+        /// List item that pairs a display name with a talk decode setting.
+        /// </summary>
+        public class CustomType1
+        {
+            private string MyItemName;
+            /// <summary>
+            /// Stored as a struct, so the get and set accessors copy the value.
+            /// </summary>
+            private NetSDK.DHDEV_TALKDECODE_INFO talkmode;
+
+            public string Name
+            {
+                get { return null; }
+                set { }
+            }
+
+            public NetSDK.DHDEV_TALKDECODE_INFO talkMode
+            {
+                get { return default(NetSDK.DHDEV_TALKDECODE_INFO); }
+                set { }
+            }
+        }
+
+        /// <summary>
+        /// List item that pairs a display name with a boolean value.
+        /// </summary>
+        public class CustomType2
+        {
+            private string MyItemName;
+            private bool ID;
+
+            public string Name
+            {
+                get { return null; }
+                set { }
+            }
+
+            public Boolean Id
+            {
+                // Always returns true, whatever was set.
+                get { return true; }
+                set { }
+            }
+        }
+
+        /// <summary>
+        /// List item that pairs a display name with a byte ID, which ranges from 0 to 255.
+        /// </summary>
+        public class CustomType3
+        {
+            private string MyItemName;
+            private byte ID;
+
+            public string Name
+            {
+                get { return null; }
+                set { }
+            }
+
+            public System.Byte Id
+            {
+                // Always returns 0, whatever was set.
+                get { return 0; }
+                set { }
+            }
+        }
+    }
+}

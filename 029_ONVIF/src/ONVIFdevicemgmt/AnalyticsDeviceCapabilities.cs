@@ -1,0 +1,80 @@
+namespace ONVIF.ONVIFdevicemgmt
+{
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1586.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public class AnalyticsDeviceCapabilities : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string xAddrField;
+        
+        private bool ruleSupportField;
+        
+        private bool ruleSupportFieldSpecified;
+        
+        private AnalyticsDeviceExtension extensionField;
+        
+        private System.Xml.XmlAttribute[] anyAttrField;
+
+        private System.ComponentModel.PropertyChangedEventHandler propertyChanged;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI", Order=0)]
+        public string XAddr {
+            get {
+                return null;
+            }
+            set {
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public bool RuleSupport {
+            get {
+                return true;
+            }
+            set {
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool RuleSupportSpecified {
+            get {
+                return true;
+            }
+            set {
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public AnalyticsDeviceExtension Extension {
+            get {
+                return null;
+            }
+            set {
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
+        public System.Xml.XmlAttribute[] AnyAttr {
+            get {
+                return null;
+            }
+            set {
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
+            add {
+            }
+            remove {
+            }
+        }
+        
+        protected void RaisePropertyChanged(string propertyName) {
+        }
+    }
+}

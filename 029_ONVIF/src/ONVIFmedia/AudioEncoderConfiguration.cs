@@ -1,0 +1,109 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.Xml;
+
+namespace ONVIF.ONVIFmedia
+{
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
+    [GeneratedCode("System.Xml", "4.6.1586.0")]
+    public class AudioEncoderConfiguration : ConfigurationEntity
+    {
+        private AudioEncoding encodingField;
+        private int bitrateField;
+        private int sampleRateField;
+        private MulticastConfiguration multicastField;
+        private string sessionTimeoutField;
+        private XmlElement[] anyField;
+        private XmlAttribute[] anyAttrField;
+
+        [XmlElement(Order = 0)]
+        public AudioEncoding Encoding
+        {
+            get
+            {
+                return default(AudioEncoding);
+            }
+            set
+            {
+            }
+        }
+
+        [XmlElement(Order = 1)]
+        public int Bitrate
+        {
+            get
+            {
+                return default(int);
+            }
+            set
+            {
+            }
+        }
+
+        [XmlElement(Order = 2)]
+        public int SampleRate
+        {
+            get
+            {
+                return default(int);
+            }
+            set
+            {
+            }
+        }
+
+        [XmlElement(Order = 3)]
+        public MulticastConfiguration Multicast
+        {
+            get
+            {
+                return default(MulticastConfiguration);
+            }
+            set
+            {
+            }
+        }
+
+        [XmlElement(DataType = "duration", Order = 4)]
+        public string SessionTimeout
+        {
+            get
+            {
+                return default(string);
+            }
+            set
+            {
+            }
+        }
+
+        [XmlAnyElement(Order = 5)]
+        public XmlElement[] Any
+        {
+            get
+            {
+                return default(XmlElement[]);
+            }
+            set
+            {
+            }
+        }
+
+        [XmlAnyAttribute]
+        public XmlAttribute[] AnyAttr
+        {
+            get
+            {
+                return default(XmlAttribute[]);
+            }
+            set
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+namespace ONVIF.ONVIFmedia {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1586.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public class BacklightCompensation20 : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private BacklightCompensationMode modeField;
+        
+        private float levelField;
+        
+        private bool levelFieldSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public BacklightCompensationMode Mode {
+            get {
+                return default(BacklightCompensationMode);
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public float Level {
+            get {
+                return default(float);
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool LevelSpecified {
+            get {
+                return true;
+            }
+            set {
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+        }
+    }
+}

@@ -1,0 +1,257 @@
+namespace ONVIF.ONVIFmedia {
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1586.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public class Exposure20 : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private ExposureMode modeField;
+        
+        private ExposurePriority priorityField;
+        
+        private bool priorityFieldSpecified;
+        
+        private Rectangle windowField;
+        
+        private float minExposureTimeField;
+        
+        private bool minExposureTimeFieldSpecified;
+        
+        private float maxExposureTimeField;
+        
+        private bool maxExposureTimeFieldSpecified;
+        
+        private float minGainField;
+        
+        private bool minGainFieldSpecified;
+        
+        private float maxGainField;
+        
+        private bool maxGainFieldSpecified;
+        
+        private float minIrisField;
+        
+        private bool minIrisFieldSpecified;
+        
+        private float maxIrisField;
+        
+        private bool maxIrisFieldSpecified;
+        
+        private float exposureTimeField;
+        
+        private bool exposureTimeFieldSpecified;
+        
+        private float gainField;
+        
+        private bool gainFieldSpecified;
+        
+        private float irisField;
+        
+        private bool irisFieldSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public ExposureMode Mode {
+            get {
+                return default(ExposureMode);
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public ExposurePriority Priority {
+            get {
+                return default(ExposurePriority);
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PrioritySpecified {
+            get {
+                return true;
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public Rectangle Window {
+            get {
+                return default(Rectangle);
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public float MinExposureTime {
+            get {
+                return default(float);
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool MinExposureTimeSpecified {
+            get {
+                return true;
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public float MaxExposureTime {
+            get {
+                return default(float);
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool MaxExposureTimeSpecified {
+            get {
+                return true;
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public float MinGain {
+            get {
+                return default(float);
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool MinGainSpecified {
+            get {
+                return true;
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public float MaxGain {
+            get {
+                return default(float);
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool MaxGainSpecified {
+            get {
+                return true;
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public float MinIris {
+            get {
+                return default(float);
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool MinIrisSpecified {
+            get {
+                return true;
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public float MaxIris {
+            get {
+                return default(float);
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool MaxIrisSpecified {
+            get {
+                return true;
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public float ExposureTime {
+            get {
+                return default(float);
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ExposureTimeSpecified {
+            get {
+                return true;
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public float Gain {
+            get {
+                return default(float);
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool GainSpecified {
+            get {
+                return true;
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public float Iris {
+            get {
+                return default(float);
+            }
+            set {
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool IrisSpecified {
+            get {
+                return true;
+            }
+            set {
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+        }
+    }
+}

@@ -1,0 +1,92 @@
+/*
+ * Maps schedules rows, and the other schedule records hang from it. The aggregated collections
+ * (time slots, partition schedules, report schedules and scheduled alarms) are deleted together
+ * with the schedule. Alarm codes, users and partitions are only linked, so they survive its
+ * deletion.
+ */
+using DevExpress.Xpo;
+
+namespace QuariNex.XpoData.Elnenix
+{
+	[Persistent("schedules")]
+	public class xpoSchedule : XPCustomObject
+	{
+		public override void AfterConstruction()
+		{
+		}
+
+
+		#region Fields
+
+		[Key(true)]
+		public long scheduleid { get; set; }
+
+		public string name { get; set; }
+
+		public byte type { get; set; }
+
+		[Size(SizeAttribute.Unlimited)]
+		public string notes { get; set; }
+
+		/// <summary>
+		/// Loaded only on first access, which keeps schedule lists light.
+		/// </summary>
+		[Delayed(true)]
+		public byte[] thumbnail { get; set; }
+
+		public bool shared { get; set; }
+
+		public long origin { get; set; }
+
+		public bool allowopenclose { get; set; }
+
+		public bool sendarrivalemailsms { get; set; } = true;
+
+		public bool sendmissedemailsms { get; set; } = true;
+
+		public bool synchronized { get; set; }
+
+		public byte recurrencetype { get; set; }
+
+		/// <summary>
+		/// Held in memory only and never saved.
+		/// </summary>
+		[NonPersistent]
+		public bool np_select { get; set; }
+
+
+		[Association("AlarmCodeReferencesSchedule")]
+		public XPCollection<xpoAlarmCode> AlarmCodes { get; }
+
+		[Association("xpoUserReferencesxpoSchedule")]
+		public XPCollection<xpoUser> xpoUsers { get; }
+
+		/// <summary>
+		/// These are two separate associations to xpoPartition. Each pairs with a different
+		/// reference on the partition side, so their names must stay matched to those ends.
+		/// </summary>
+		[Association("xpoPartitionReferencesxpoSchedule")]
+		public XPCollection<xpoPartition> xpoPartitions { get; }
+
+		[Association("xpoPartitionReferencesxpoSchedule1")]
+		public XPCollection<xpoPartition> xpoPartitions1 { get; }
+
+		[Association("TimeslotReferencesSchedule")]
+		[Aggregated]
+		public XPCollection<xpoTimeslot> Timeslots { get; }
+
+		[Association("PartitionScheduleReferencesSchedule")]
+		[Aggregated]
+		public XPCollection<xpoPartitionSchedule> PartitionSchedules { get; }
+
+		[Association("xpoReportScheduleReferencesxpoSchedule")]
+		[Aggregated]
+		public XPCollection<xpoReportSchedule> xpoReportSchedules { get; }
+
+		[Association("xpoScheduledAlarmReferencesxpoSchedule")]
+		[Aggregated]
+		public XPCollection<xpoScheduledAlarm> xpoScheduledAlarms { get; }
+
+		#endregion Fields
+	}
+}

@@ -1,0 +1,43 @@
+namespace QuariNex.XpoData.Elnenix {
+    using DevExpress.Xpo;
+    
+    
+    /// <summary>
+    /// Maps to "camera_emails". Each row holds one address that cameras can share.
+    /// </summary>
+    [PersistentAttribute("camera_emails")]
+    public class xpoCameraEmail : XPCustomObject {
+        
+        public override void AfterConstruction() {
+        }
+        
+        [KeyAttribute(true)]
+        public long cameraemailid {
+            get {
+                return default(long);
+            }
+            set {
+            }
+        }
+        
+        public string email {
+            get {
+                return null;
+            }
+            set {
+            }
+        }
+        
+        /// <summary>
+        /// Aggregated means that deleting this e-mail row also deletes every camera that references
+        /// it.
+        /// </summary>
+        [AssociationAttribute("xpoCameraReferencesxpoCameraEmail")]
+        [AggregatedAttribute()]
+        public XPCollection<xpoCamera> xpoCameras {
+            get {
+                return null;
+            }
+        }
+    }
+}

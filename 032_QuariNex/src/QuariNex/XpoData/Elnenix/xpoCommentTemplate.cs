@@ -1,0 +1,67 @@
+namespace QuariNex.XpoData.Elnenix
+{
+  using System.Runtime.CompilerServices;
+  using DevExpress.Data;
+  using DevExpress.Data.Filtering;
+  using DevExpress.Xpo;
+  using DevExpress.Xpo.Metadata;
+  using DevExpress.Xpo.Metadata.Helpers;
+  using DevExpress.Xpo.Helpers;
+
+  [PersistentAttribute("comment_templates")]
+  public class xpoCommentTemplate : XPObject
+  {
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public override void AfterConstruction()
+    {
+      base.AfterConstruction();
+    }
+
+    /// <summary>
+    /// Sort position for showing templates. Nothing here enforces uniqueness, so equal values leave
+    /// the order to the query.
+    /// </summary>
+    public int listorder
+    {
+      [MethodImpl(MethodImplOptions.NoInlining)]
+      get
+      {
+        return 0;
+      }
+      [MethodImpl(MethodImplOptions.NoInlining)]
+      set
+      {
+      }
+    }
+
+    /// <summary>
+    /// Unbounded text, so a template body has no length cap.
+    /// </summary>
+    [SizeAttribute(SizeAttribute.Unlimited)]
+    public string comment
+    {
+      [MethodImpl(MethodImplOptions.NoInlining)]
+      get
+      {
+        return null;
+      }
+      [MethodImpl(MethodImplOptions.NoInlining)]
+      set
+      {
+      }
+    }
+
+    public string code
+    {
+      [MethodImpl(MethodImplOptions.NoInlining)]
+      get
+      {
+        return null;
+      }
+      [MethodImpl(MethodImplOptions.NoInlining)]
+      set
+      {
+      }
+    }
+  }
+}

@@ -1,0 +1,13 @@
+namespace TorreVio
+{
+	/// <summary>
+	/// Unknown is the default value (0).
+	/// </summary>
+	public enum AlarmAcknowledgePermission
+	{
+		Unknown,
+		Normal,
+		Grant,
+		Deny
+	}
+}

@@ -1,0 +1,7 @@
+namespace TorreVio
+{
+	/// <summary>
+	/// Carries no arguments, so a handler must query the current state itself.
+	/// </summary>
+	public delegate void BackupProgressChange();
+}
