@@ -21,6 +21,14 @@ namespace SmartVideoPlayerDualLib
         [System.Runtime.InteropServices.DispId(-552)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void AboutBox();
+        [System.Runtime.InteropServices.DispId(1)]
+        string Address { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispId(2)]
+        string Username { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispId(3)]
+        string Password { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispId(8)]
+        int Port { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [System.Runtime.InteropServices.DispId(5)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void Connect();
@@ -65,8 +73,9 @@ namespace SmartVideoPlayerDualLib
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         bool PlayBack(int StartTime, int Seconds);
         /// <summary>
-        /// The DispIds run from 5 to 0x10 and then jump to 0x12, with 8 and 0x11 skipped. Fill
-        /// neither gap: a call to a DispId the control does not define fails at run time.
+        /// The method DispIds run from 5 to 0x10 and then jump to 0x12 (8 is the Port property,
+        /// 0x11 is skipped). Do not fill the gap: a call to a DispId the control does not define
+        /// fails at run time.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(0x12)]
@@ -185,6 +194,14 @@ namespace SmartVideoPlayerDualLib
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispId(-552)]
         public virtual extern void AboutBox();
+        [System.Runtime.InteropServices.DispId(1)]
+        public virtual extern string Address { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispId(2)]
+        public virtual extern string Username { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispId(3)]
+        public virtual extern string Password { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispId(8)]
+        public virtual extern int Port { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispId(5)]
         public virtual extern void Connect();
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispId(6)]

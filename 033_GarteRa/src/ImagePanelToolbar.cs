@@ -36,9 +36,9 @@ namespace GarteRa
             ImageScalingSize = new System.Drawing.Size(24, 24);
 
             btnNone = new ImagePanelToolbarButton("None", ImagePanelMouseAction.None);
-            btnPan = new ImagePanelToolbarButton("Pan", ImagePanelMouseAction.DragToPan);
-            btnZoomIn = new ImagePanelToolbarButton("ZoomIn", ImagePanelMouseAction.DragToZoomIn);
-            btnZoomOut = new ImagePanelToolbarButton("ZoomOut", ImagePanelMouseAction.DragToZoomOut);
+            btnPan = new ImagePanelToolbarButton("Pan", ImagePanelMouseAction.Pan);
+            btnZoomIn = new ImagePanelToolbarButton("ZoomIn", ImagePanelMouseAction.ZoomIn);
+            btnZoomOut = new ImagePanelToolbarButton("ZoomOut", ImagePanelMouseAction.ZoomOut);
             
             btnAudio = new ToolStripButton("");
             btnAudioOut = new ToolStripButton("");
@@ -213,7 +213,7 @@ namespace GarteRa
                     btnZoomOut.Checked = false;
                     break;
 
-                case ImagePanelMouseAction.DragToPan:
+                case ImagePanelMouseAction.Pan:
                     // Pan
                     btnNone.Checked = false;
                     btnPan.Checked = true;
@@ -221,7 +221,7 @@ namespace GarteRa
                     btnZoomOut.Checked = false;
                     break;
 
-                case ImagePanelMouseAction.DragToZoomIn:
+                case ImagePanelMouseAction.ZoomIn:
                     // ZoomIn
                     btnNone.Checked = false;
                     btnPan.Checked = false;
@@ -229,7 +229,7 @@ namespace GarteRa
                     btnZoomOut.Checked = false;
                     break;
 
-                case ImagePanelMouseAction.DragToZoomOut:
+                case ImagePanelMouseAction.ZoomOut:
                     // ZoomOut
                     btnNone.Checked = false;
                     btnPan.Checked = false;

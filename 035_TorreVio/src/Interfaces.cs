@@ -662,6 +662,18 @@ namespace TorreVio
 		string ClientName { get; }
 	}
 
+	public interface IEventCategoryApplication : IEvent
+	{
+	}
+
+	public interface IEventCategoryStorage : IEvent
+	{
+	}
+
+	public interface IEventCategorySystem : IEvent
+	{
+	}
+
 	public interface IEventAlarmAcknowledged : IEventCategoryAlarm
 	{
 		AlarmAcknowledgeType AcknowledgementType { get; }
