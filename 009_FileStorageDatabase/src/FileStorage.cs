@@ -401,19 +401,19 @@ namespace FileStorageDatabase
         {
             if (!initialized)
             {
-                SecurithorSettings.InitializeDbSettings();
+                ElnenixSettings.InitializeDbSettings();
                 // Initialize the database connection string with database password and key.
                 connectionstring = @"XpoProvider=Postgres;Server=localhost;Port=dbport;User Id=dbuser;Password=dbpassword;Database=dbname;Encoding=UNICODE;Timeout=60;CommandTimeout=0;";
                 // Replacements run in this order on placeholder words inside the template. A
                 // replaced value that itself contains a later placeholder word such as "dbname" or
                 // "dbuser" would be altered by the following Replace.
-                connectionstring = connectionstring.Replace("localhost", SecurithorSettings.DbLocation);
+                connectionstring = connectionstring.Replace("localhost", ElnenixSettings.DbLocation);
                 // The stored password is decrypted with the constant key here, so only the plain
                 // password appears in the connection string.
                 connectionstring = connectionstring.Replace("dbpassword", QuariNex.Encryption.DecryptString(dbpass, dbkey));
                 connectionstring = connectionstring.Replace("dbname", dbname);
-                connectionstring = connectionstring.Replace("dbuser", SecurithorSettings.DbUser);
-                connectionstring = connectionstring.Replace("dbport", SecurithorSettings.DbPort);
+                connectionstring = connectionstring.Replace("dbuser", ElnenixSettings.DbUser);
+                connectionstring = connectionstring.Replace("dbport", ElnenixSettings.DbPort);
                 initialized = true;
             }
         }

@@ -23,7 +23,7 @@ namespace LogManager
 
         public static void InitDb()
         {
-            InitDb(dbpass, dbkey, QuariNex.SecurithorSettings.DbLocation, dbname, QuariNex.SecurithorSettings.DbUser, QuariNex.SecurithorSettings.DbPort);
+            InitDb(dbpass, dbkey, QuariNex.ElnenixSettings.DbLocation, dbname, QuariNex.ElnenixSettings.DbUser, QuariNex.ElnenixSettings.DbPort);
         }
 
         public static void InitDb(string _dbpassword, string _dbkey, string _dblocation, string _dbname, string _dbuser, string _dbport)

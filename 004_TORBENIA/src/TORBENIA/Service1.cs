@@ -302,7 +302,7 @@ namespace TORBENIA
                             // eventid, so events already in the database are skipped rather than
                             // replayed. On an empty table max() gives no value, and the start
                             // becomes 0.
-                            string command = "SELECT max(eventid) from xpoevent;";
+                            string command = "SELECT max(eventid) from events;";
                             maxeventid = unitOfWork.ExecuteScalar(command);
 
                             if (maxeventid == null)

@@ -46,8 +46,7 @@ namespace QuariNex
             XmlSerializer serializer = new XmlSerializer(typeof(XMLSerializableData));
             XMLSerializableData x = null;
 
-            byte[] buffer = new byte[_event.SerializedXml.Length];
-            _event.SerializedXml.Read(buffer, 0, (int)_event.SerializedXml.Length); // buffer contains the byte[]
+            byte[] buffer = _event.data; // buffer contains the byte[]
             var memStream = new MemoryStream();
             memStream.Write(buffer, 0, buffer.Length);
             memStream.Seek(0, SeekOrigin.Begin);

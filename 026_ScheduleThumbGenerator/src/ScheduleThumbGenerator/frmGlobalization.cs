@@ -60,7 +60,7 @@ namespace ScheduleThumbGenerator
                 {                    
                     if ((s.Contains("Securithor 2.")) || (s.Contains("CyteTix 2.")) || (s.Contains("STReceiver 2.")) || (s.Contains("STReports 2.")) || (s.Contains("TORBENIA 2.")))
                     {
-                        shell = (IWshRuntimeLibrary.WshShell)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8")));
+                        shell = new IWshRuntimeLibrary.WshShell();
                         link = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(s);
                         // Each matching shortcut is launched with "/" plus the culture code, e.g.
                         // "/fr-CA".

@@ -14,7 +14,6 @@ using System.ServiceProcess;
 using System.Management;
 using DevExpress.Xpo;
 using System.Windows.Forms;
-using QuariNex.Forms;
 using DevExpress.Xpo.DB;
 using DevExpress.Data.Filtering;
 using System.Runtime.CompilerServices;

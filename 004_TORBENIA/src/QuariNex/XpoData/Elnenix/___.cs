@@ -173,20 +173,6 @@ namespace QuariNex.XpoData.Elnenix
   }
 
   /// <summary>
-  /// XPObject adds its own generated key and optimistic lock column, so eventid and fsgid are plain
-  /// values and duplicates are not prevented.
-  /// </summary>
-  [ Persistent("TORBENIA") ]
-  public class xpoTORBENIA : XPObject
-  {
-    public Int64 eventid { get; set; }
-    public Int64 fsgid { get; set; }
-
-
-    public override void AfterConstruction() { base.AfterConstruction(); }
-  }
-
-  /// <summary>
   /// Optimistic locking is off here as well, so concurrent edits are not checked.
   /// </summary>
   [ OptimisticLocking(false), Persistent("groupeventlookup") ]

@@ -139,7 +139,7 @@ namespace QuariNex.XpoData.Elnenix
         [Association("xpoGuardAlarmReportReferencesxpoGuardAlarmMission")]
         public XPCollection<xpoGuardAlarmReport> xpoGuardAlarmReports
         {
-            get;
+            get { return GetCollection<xpoGuardAlarmReport>("xpoGuardAlarmReports"); }
         }
     }
 

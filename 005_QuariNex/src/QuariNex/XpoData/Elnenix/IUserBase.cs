@@ -45,7 +45,7 @@ namespace QuariNex.XpoData.Elnenix
         [Association("xpoChatRoomReferencesxpoIUser"), Aggregated]
         public XPCollection<xpoChatRoom> xpoChatRooms
         {
-            get;
+            get { return GetCollection<xpoChatRoom>("xpoChatRooms"); }
         }
 
 
@@ -56,21 +56,21 @@ namespace QuariNex.XpoData.Elnenix
         [Association("xpoChatRoomReferencesxpoIUser1"), Aggregated]
         public XPCollection<xpoChatRoom> xpoChatRooms1
         {
-            get;
+            get { return GetCollection<xpoChatRoom>("xpoChatRooms1"); }
         }
 
 
         [Association("xpoChatMessageReferencesxpoIUser"), Aggregated]
         public XPCollection<xpoChatMessage> xpoChatMessages
         {
-            get;
+            get { return GetCollection<xpoChatMessage>("xpoChatMessages"); }
         }
 
 
         [Association("xpoMCBNotificationsReferencesxpoIUser"), Aggregated]
         public XPCollection<xpoMCBNotifications> xpoMCBNotificationsCollection
         {
-            get;
+            get { return GetCollection<xpoMCBNotifications>("xpoMCBNotificationsCollection"); }
         }
 
     }
@@ -193,21 +193,21 @@ namespace QuariNex.XpoData.Elnenix
         [Association("xpoGuardLocationReferencesxpoGuard")]
         public XPCollection<xpoGuardLocation> xpoGuardLocations
         {
-            get;
+            get { return GetCollection<xpoGuardLocation>("xpoGuardLocations"); }
         }
 
 
         [Association("xpoGuardMissionReferencesxpoGuard")]
         public XPCollection<xpoGuardMission> xpoGuardMissions
         {
-            get;
+            get { return GetCollection<xpoGuardMission>("xpoGuardMissions"); }
         }
 
 
         [Association("xpoGuardSkillListReferencesxpoGuard"), Aggregated]
         public XPCollection<xpoGuardSkillList> xpoGuardSkillLists
         {
-            get;
+            get { return GetCollection<xpoGuardSkillList>("xpoGuardSkillLists"); }
         }
 
     }

@@ -22,11 +22,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(long);
+                return GetPropertyValue<long>("cameraalarmid");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<long>("cameraalarmid", value);
             }
         }
 
@@ -39,11 +40,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(DateTime);
+                return GetPropertyValue<DateTime>("connectionrefreshtime");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<DateTime>("connectionrefreshtime", value);
             }
         }
         /// <summary>
@@ -55,11 +57,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(string);
+                return GetPropertyValue<string>("hid");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<string>("hid", value);
             }
         }
 
@@ -70,11 +73,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("dh_General_alarm_information");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("dh_General_alarm_information", value);
             }
         }
 
@@ -83,11 +87,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("dh_Video_Tampering");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("dh_Video_Tampering", value);
             }
         }
 
@@ -96,11 +101,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("dh_HDD_full_alarm");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("dh_HDD_full_alarm", value);
             }
         }
 
@@ -109,11 +115,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("dh_HDD_failure_alarm");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("dh_HDD_failure_alarm", value);
             }
         }
 
@@ -122,11 +129,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("dh_Audio_detection_alarm");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("dh_Audio_detection_alarm", value);
             }
         }
 
@@ -135,11 +143,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("dh_Decoder_warning_alarm");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("dh_Decoder_warning_alarm", value);
             }
         }
 
@@ -151,11 +160,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("dh_External_alarm_ex");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("dh_External_alarm_ex", value);
             }
         }
 
@@ -164,11 +174,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("dh_Motion_detection_alarm_ex");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("dh_Motion_detection_alarm_ex", value);
             }
         }
 
@@ -177,11 +188,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("dh_Video_loss_alarm_ex");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("dh_Video_loss_alarm_ex", value);
             }
         }
 
@@ -190,11 +202,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("dh_Occlusion_alarm_ex");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("dh_Occlusion_alarm_ex", value);
             }
         }
 
@@ -203,11 +216,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("dh_Audio_detection_alarm_ex");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("dh_Audio_detection_alarm_ex", value);
             }
         }
 
@@ -216,11 +230,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("dh_HDD_full_alarm_ex");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("dh_HDD_full_alarm_ex", value);
             }
         }
 
@@ -229,11 +244,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("dh_Bad_hard_disk_alarm_ex");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("dh_Bad_hard_disk_alarm_ex", value);
             }
         }
         #endregion
@@ -246,11 +262,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("hk_sensor_alarm");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("hk_sensor_alarm", value);
             }
         }
 
@@ -259,11 +276,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("hk_hard_disk_full");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("hk_hard_disk_full", value);
             }
         }
 
@@ -272,11 +290,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("hk_video_lost");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("hk_video_lost", value);
             }
         }
 
@@ -285,11 +304,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("hk_motion_detection");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("hk_motion_detection", value);
             }
         }
 
@@ -298,11 +318,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("hk_hard_disk_unformatted");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("hk_hard_disk_unformatted", value);
             }
         }
 
@@ -311,11 +332,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("hk_hard_disk_error");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("hk_hard_disk_error", value);
             }
         }
 
@@ -324,11 +346,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("hk_tampering_detection");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("hk_tampering_detection", value);
             }
         }
 
@@ -337,11 +360,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("hk_unmatched_video_output_standard");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("hk_unmatched_video_output_standard", value);
             }
         }
 
@@ -350,11 +374,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("hk_illegal_operation");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("hk_illegal_operation", value);
             }
         }
 
@@ -363,11 +388,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("hk_video_Signal_abnormal");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("hk_video_Signal_abnormal", value);
             }
         }
 
@@ -376,11 +402,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("hk_record_abnormal");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("hk_record_abnormal", value);
             }
         }
 
@@ -389,11 +416,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("hk_Unknow_alarm");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("hk_Unknow_alarm", value);
             }
         }
 
@@ -402,11 +430,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("hk_Behavior_Analysis_alarm_info");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("hk_Behavior_Analysis_alarm_info", value);
             }
         }
 
@@ -415,11 +444,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("hk_ATM_DVR_transaction_information");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("hk_ATM_DVR_transaction_information", value);
             }
         }
 
@@ -428,11 +458,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("hk_9000_IPC_configuration_changed");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("hk_9000_IPC_configuration_changed", value);
             }
         }
 
@@ -441,11 +472,12 @@ namespace QuariNex.XpoData.Elnenix {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return GetPropertyValue<bool>("hk_DS_9000_Hybrid_DVRs_alarm_output_parameter");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetPropertyValue<bool>("hk_DS_9000_Hybrid_DVRs_alarm_output_parameter", value);
             }
         }
 

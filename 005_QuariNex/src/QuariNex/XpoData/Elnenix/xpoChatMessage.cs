@@ -22,20 +22,22 @@ namespace QuariNex.XpoData.Elnenix {
 		public long messageid {
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { 
-				return default(long);
+				return GetPropertyValue<long>("messageid");
 			}			
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set {
+				SetPropertyValue<long>("messageid", value);
 			}
 		}
 		
 		public string message {
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { 
-				return default(string);
+				return GetPropertyValue<string>("message");
 			}			
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set {
+				SetPropertyValue<string>("message", value);
 			}
 		}
 		
@@ -47,20 +49,22 @@ namespace QuariNex.XpoData.Elnenix {
 		public DateTime date {
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { 
-				return default(DateTime);
+				return GetPropertyValue<DateTime>("date");
 			}			
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set {
+				SetPropertyValue<DateTime>("date", value);
 			}
 		}
 		
 		public byte status {
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { 
-				return default(byte);
+				return GetPropertyValue<byte>("status");
 			}			
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set {
+				SetPropertyValue<byte>("status", value);
 			}
 		}
 		
@@ -71,10 +75,11 @@ namespace QuariNex.XpoData.Elnenix {
 		public xpoIUser Iuser {
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { 
-				return default(xpoIUser);
+				return GetPropertyValue<xpoIUser>("Iuser");
 			}			
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set {
+				SetPropertyValue<xpoIUser>("Iuser", value);
 			}
 		}		
 		
@@ -85,10 +90,11 @@ namespace QuariNex.XpoData.Elnenix {
 		public xpoChatRoom chatroom {
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { 
-				return default(xpoChatRoom);
+				return GetPropertyValue<xpoChatRoom>("chatroom");
 			}			
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set {
+				SetPropertyValue<xpoChatRoom>("chatroom", value);
 			}
 		}
 	}

@@ -20,10 +20,11 @@ namespace QuariNex.XpoData.Elnenix {
 		public long chatroomid {
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { 
-				return default(long);
+				return GetPropertyValue<long>("chatroomid");
 			}			
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set {
+				SetPropertyValue<long>("chatroomid", value);
 			}
 		}		
 		
@@ -35,10 +36,11 @@ namespace QuariNex.XpoData.Elnenix {
 		public xpoIUser Userone {
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { 
-				return default(xpoIUser);
+				return GetPropertyValue<xpoIUser>("Userone");
 			}			
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set {
+				SetPropertyValue<xpoIUser>("Userone", value);
 			}
 		}
 		
@@ -50,10 +52,11 @@ namespace QuariNex.XpoData.Elnenix {
 		public xpoIUser Usertwo {
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { 
-				return default(xpoIUser);
+				return GetPropertyValue<xpoIUser>("Usertwo");
 			}			
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set {
+				SetPropertyValue<xpoIUser>("Usertwo", value);
 			}
 		}		
 		
@@ -64,7 +67,7 @@ namespace QuariNex.XpoData.Elnenix {
 		public XPCollection<xpoChatMessage> xpoChatMessages {
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { 
-				return default(XPCollection<xpoChatMessage>); 
+				return GetCollection<xpoChatMessage>("xpoChatMessages"); 
 			}
 		}
 	}

@@ -54,7 +54,7 @@ namespace QuariNex.XpoData.Elnenix
         [Association("xpoGuardSkillListReferencesxpoGuardSkill"), Aggregated]
         public XPCollection<xpoGuardSkillList> xpoGuardSkillLists
         {
-            get;
+            get { return GetCollection<xpoGuardSkillList>("xpoGuardSkillLists"); }
         }
     }
 }

@@ -341,6 +341,7 @@ namespace QuariNex.XpoData.Elnenix
 	[Persistent("accounts")]
     public class xpoAccount : XPCustomObject
     {
+        public xpoAccount(Session session) : base(session) { }
         public override void AfterConstruction() {base.AfterConstruction(); }
 
         private long _accountnumber;

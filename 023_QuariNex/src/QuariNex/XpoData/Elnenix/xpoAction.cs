@@ -9,6 +9,7 @@ namespace QuariNex.XpoData.Elnenix {
     [PersistentAttribute("actions")]
     public class xpoAction : XPCustomObject {
         
+        public xpoAction(Session session) : base(session) { }
         public override void AfterConstruction() {
             base.AfterConstruction();
         }

@@ -10,6 +10,7 @@ namespace QuariNex.XpoData.Elnenix {
     [PersistentAttribute("alarmcodes")]
     public class xpoAlarmCode : XPCustomObject {
         
+        public xpoAlarmCode(Session session) : base(session) { }
         public override void AfterConstruction() {
             base.AfterConstruction();
         }

@@ -80,10 +80,10 @@ namespace QuariNex.XpoData.Elnenix
         }
 
         /// <summary>
-        /// Never stored and always reads true; assignments are discarded.
+        /// Never stored; an in-memory selection flag.
         /// </summary>
         [NonPersistent]
-        public bool np_select { get {return true; } set { } }
+        public bool np_select { get; set; }
 
         /// <summary>
         /// Column names differ from the property names, so criteria strings must use DisarmSchedule

@@ -87,10 +87,10 @@ namespace QuariNex.XpoData.Elnenix
         }
 
         /// <summary>
-        /// Never stored and always reads true; assignments are discarded.
+        /// Never stored; an in-memory selection flag.
         /// </summary>
         [NonPersistent]
-        public bool np_select { get { return true; } set { } }
+        public bool np_select { get; set; }
 
         public string phonenumber
         {

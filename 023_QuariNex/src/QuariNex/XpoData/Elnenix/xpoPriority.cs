@@ -31,6 +31,7 @@ namespace QuariNex.XpoData.Elnenix
 
 
         // Constructor
+        public xpoPriority(Session session) : base(session) { }
         public override void AfterConstruction()
         {
             base.AfterConstruction();

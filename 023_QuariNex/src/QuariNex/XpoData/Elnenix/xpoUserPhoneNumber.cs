@@ -1,7 +1,6 @@
 using System;
 
 using DevExpress.Xpo; 
-using QuariNex.AppService; 
 
 namespace QuariNex.XpoData.Elnenix 
 { 

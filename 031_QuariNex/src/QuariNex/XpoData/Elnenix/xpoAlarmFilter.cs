@@ -9,17 +9,17 @@ namespace QuariNex.XpoData.Elnenix {
         public override void AfterConstruction() {
         }
 
-        public int listorder { get { return 0; } set { } }
+        public int listorder { get { return GetPropertyValue<int>("listorder"); } set { SetPropertyValue<int>("listorder", value); } }
         [Size(-1)]
         public string filter {
-            get { return null; }
-            set { }
+            get { return GetPropertyValue<string>("filter"); }
+            set { SetPropertyValue<string>("filter", value); }
         }
         [Size(-1)]
         public string operators {
-            get { return null; }
-            set { }
+            get { return GetPropertyValue<string>("operators"); }
+            set { SetPropertyValue<string>("operators", value); }
         }
-        public byte type { get { return 0; } set { } }
+        public byte type { get { return GetPropertyValue<byte>("type"); } set { SetPropertyValue<byte>("type", value); } }
     }
 }

@@ -56,36 +56,36 @@ namespace QuariNex.XpoData.Elnenix
 
 
 		[Association("AlarmCodeReferencesSchedule")]
-		public XPCollection<xpoAlarmCode> AlarmCodes { get; }
+		public XPCollection<xpoAlarmCode> AlarmCodes { get { return GetCollection<xpoAlarmCode>("AlarmCodes"); } }
 
 		[Association("xpoUserReferencesxpoSchedule")]
-		public XPCollection<xpoUser> xpoUsers { get; }
+		public XPCollection<xpoUser> xpoUsers { get { return GetCollection<xpoUser>("xpoUsers"); } }
 
 		/// <summary>
 		/// These are two separate associations to xpoPartition. Each pairs with a different
 		/// reference on the partition side, so their names must stay matched to those ends.
 		/// </summary>
 		[Association("xpoPartitionReferencesxpoSchedule")]
-		public XPCollection<xpoPartition> xpoPartitions { get; }
+		public XPCollection<xpoPartition> xpoPartitions { get { return GetCollection<xpoPartition>("xpoPartitions"); } }
 
 		[Association("xpoPartitionReferencesxpoSchedule1")]
-		public XPCollection<xpoPartition> xpoPartitions1 { get; }
+		public XPCollection<xpoPartition> xpoPartitions1 { get { return GetCollection<xpoPartition>("xpoPartitions1"); } }
 
 		[Association("TimeslotReferencesSchedule")]
 		[Aggregated]
-		public XPCollection<xpoTimeslot> Timeslots { get; }
+		public XPCollection<xpoTimeslot> Timeslots { get { return GetCollection<xpoTimeslot>("Timeslots"); } }
 
 		[Association("PartitionScheduleReferencesSchedule")]
 		[Aggregated]
-		public XPCollection<xpoPartitionSchedule> PartitionSchedules { get; }
+		public XPCollection<xpoPartitionSchedule> PartitionSchedules { get { return GetCollection<xpoPartitionSchedule>("PartitionSchedules"); } }
 
 		[Association("xpoReportScheduleReferencesxpoSchedule")]
 		[Aggregated]
-		public XPCollection<xpoReportSchedule> xpoReportSchedules { get; }
+		public XPCollection<xpoReportSchedule> xpoReportSchedules { get { return GetCollection<xpoReportSchedule>("xpoReportSchedules"); } }
 
 		[Association("xpoScheduledAlarmReferencesxpoSchedule")]
 		[Aggregated]
-		public XPCollection<xpoScheduledAlarm> xpoScheduledAlarms { get; }
+		public XPCollection<xpoScheduledAlarm> xpoScheduledAlarms { get { return GetCollection<xpoScheduledAlarm>("xpoScheduledAlarms"); } }
 
 		#endregion Fields
 	}

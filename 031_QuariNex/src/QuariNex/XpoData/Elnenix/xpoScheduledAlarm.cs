@@ -16,6 +16,7 @@ namespace QuariNex.XpoData.Elnenix
 	[OptimisticLocking(false)]
 	public class xpoScheduledAlarm : XPCustomObject
 	{
+		public xpoScheduledAlarm(Session session) : base(session) { }
 		public override void AfterConstruction()
 		{
 		}

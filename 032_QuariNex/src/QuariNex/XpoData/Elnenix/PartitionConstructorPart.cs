@@ -24,6 +24,13 @@ namespace QuariNex.XpoData.Elnenix {
             redirectionsave = false;
         }
 
+        private long fpartitionid;
+        [Key(true)]
+        public long partitionid {
+            get { return fpartitionid; }
+            set { SetPropertyValue<long>("partitionid", ref fpartitionid, value); }
+        }
+
         public struct Partition_KeysStruct {
         }
     }

@@ -26,11 +26,12 @@ namespace QuariNex.XpoData.Elnenix
       [MethodImpl(MethodImplOptions.NoInlining)]
       get
       {
-        return 0;
+        return GetPropertyValue<int>("listorder");
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       set
       {
+          SetPropertyValue<int>("listorder", value);
       }
     }
 
@@ -43,11 +44,12 @@ namespace QuariNex.XpoData.Elnenix
       [MethodImpl(MethodImplOptions.NoInlining)]
       get
       {
-        return null;
+        return GetPropertyValue<string>("comment");
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       set
       {
+          SetPropertyValue<string>("comment", value);
       }
     }
 
@@ -56,11 +58,12 @@ namespace QuariNex.XpoData.Elnenix
       [MethodImpl(MethodImplOptions.NoInlining)]
       get
       {
-        return null;
+        return GetPropertyValue<string>("code");
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       set
       {
+          SetPropertyValue<string>("code", value);
       }
     }
   }
