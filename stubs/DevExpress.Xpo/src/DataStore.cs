@@ -430,6 +430,12 @@ namespace DevExpress.Xpo.DB
 
         // ---- schema ----
 
+        internal bool TableExists(string tableName)
+        {
+            return Scalar("SELECT 1 FROM information_schema.tables WHERE table_schema = current_schema() AND table_name = @t",
+                new[] { new KeyValuePair<string, object>("t", tableName) }) != null;
+        }
+
         internal bool CanCreateSchema
         {
             get { return AutoCreateOption == AutoCreateOption.DatabaseAndSchema || AutoCreateOption == AutoCreateOption.SchemaOnly; }
@@ -481,12 +487,37 @@ namespace DevExpress.Xpo.DB
             foreach (XPMemberInfo m in ci.OwnMembers)
             {
                 if (!m.IsIndexed || m.IsKey) continue;
-                string name = m.IndexName ?? ("i" + m.MappingField + "_" + ci.TableName);
-                Execute("CREATE " + (m.IsUniqueIndex ? "UNIQUE " : "") + "INDEX IF NOT EXISTS " + QuoteName(name) + " ON " + QuoteName(ci.TableName) + " (" + QuoteName(m.MappingField) + ")", null);
+                List<string> cols = new List<string> { m.MappingField };
+                cols.AddRange(IndexColumns(ci, m.IndexAdditionalFields));
+                string name = m.IndexName ?? ("i" + string.Join("_", cols) + "_" + ci.TableName);
+                CreateIndex(ci, name, cols, m.IsUniqueIndex);
+            }
+            foreach (string index in ci.Indices)
+            {
+                List<string> cols = IndexColumns(ci, index).ToList();
+                if (cols.Count > 0) CreateIndex(ci, "i" + string.Join("_", cols) + "_" + ci.TableName, cols, false);
             }
             // the intermediate tables of many-to-many associations
             foreach (XPMemberInfo m in ci.Members.Where(x => x.Owner == ci && x.IsManyToMany))
                 EnsureIntermediateTable(m);
+        }
+
+        static IEnumerable<string> IndexColumns(XPClassInfo ci, string memberNames)
+        {
+            if (string.IsNullOrEmpty(memberNames)) yield break;
+            foreach (string raw in memberNames.Split(';', ','))
+            {
+                string name = raw.Trim();
+                if (name.Length == 0) continue;
+                XPMemberInfo m = ci.OwnMembers.FirstOrDefault(x => x.Name == name) ?? ci.OwnMembers.FirstOrDefault(x => x.MappingField == name);
+                yield return m != null ? m.MappingField : name;
+            }
+        }
+
+        void CreateIndex(XPClassInfo ci, string name, List<string> columns, bool unique)
+        {
+            Execute("CREATE " + (unique ? "UNIQUE " : "") + "INDEX IF NOT EXISTS " + QuoteName(name) + " ON " + QuoteName(ci.TableName)
+                + " (" + string.Join(", ", columns.Select(QuoteName)) + ")", null);
         }
 
         void EnsureIntermediateTable(XPMemberInfo m)

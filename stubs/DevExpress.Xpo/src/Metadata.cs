@@ -100,6 +100,8 @@ namespace DevExpress.Xpo.Metadata
         public XPClassInfo BaseClass { get; private set; }
         public XPMemberInfo KeyProperty { get; private set; }
         public bool OptimisticLocking { get; private set; }
+        /// <summary>The class's Indices attributes: member names of each index, separated by ';'.</summary>
+        public IList<string> Indices { get; private set; }
         public bool DeferredDeletion { get; private set; }
         /// <summary>Columns stored in this class's own table (the key included).</summary>
         public IList<XPMemberInfo> OwnMembers { get { return ownMembers; } }
@@ -146,6 +148,7 @@ namespace DevExpress.Xpo.Metadata
             DeferredDeletionAttribute dd = (DeferredDeletionAttribute)classType.GetCustomAttributes(typeof(DeferredDeletionAttribute), true).FirstOrDefault();
             OptimisticLocking = isCustom && (ol == null || ol.Enabled);
             DeferredDeletion = isCustom && (dd == null || dd.Enabled);
+            Indices = classType.GetCustomAttributes(typeof(IndicesAttribute), false).Cast<IndicesAttribute>().SelectMany(a => a.Indices).ToList();
 
             if (BaseClass != null) members.AddRange(BaseClass.members);
 
@@ -182,6 +185,33 @@ namespace DevExpress.Xpo.Metadata
         {
             members.Add(mi);
             if (mi.IsPersistent) ownMembers.Add(mi);
+        }
+
+        List<XPClassInfo> derived;
+
+        /// <summary>The persistent classes whose own table extends this class's table (direct subclasses).</summary>
+        public List<XPClassInfo> DerivedClasses
+        {
+            get
+            {
+                if (derived != null) return derived;
+                List<XPClassInfo> result = new List<XPClassInfo>();
+                foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+                {
+                    if (a != typeof(XPClassInfo).Assembly && !a.GetReferencedAssemblies().Any(n => n.Name == typeof(XPClassInfo).Assembly.GetName().Name)) continue;
+                    Type[] types;
+                    try { types = a.GetTypes(); }
+                    catch (ReflectionTypeLoadException ex) { types = ex.Types.Where(t => t != null).ToArray(); }
+                    foreach (Type t in types)
+                        if (t != classType && classType.IsAssignableFrom(t) && HasOwnTable(t) && !t.IsGenericTypeDefinition)
+                        {
+                            XPClassInfo d = dictionary.GetClassInfo(t);
+                            if (d.BaseClass == this) result.Add(d);
+                        }
+                }
+                derived = result;
+                return derived;
+            }
         }
 
         public XPMemberInfo FindMember(string memberName)
@@ -237,6 +267,8 @@ namespace DevExpress.Xpo.Metadata
         public bool IsIndexed { get; private set; }
         public bool IsUniqueIndex { get; private set; }
         public string IndexName { get; private set; }
+        /// <summary>Further members of the index, separated by ';'.</summary>
+        public string IndexAdditionalFields { get; private set; }
         public string AssociationName { get; private set; }
         public bool UseAssociationNameAsIntermediateTableName { get; private set; }
         public string AliasExpression { get; private set; }
@@ -327,7 +359,7 @@ namespace DevExpress.Xpo.Metadata
             IsDelayed = dl != null;
             IsAggregated = mi.IsDefined(typeof(AggregatedAttribute), true);
             IndexedAttribute ia = (IndexedAttribute)mi.GetCustomAttributes(typeof(IndexedAttribute), true).FirstOrDefault();
-            if (ia != null) { IsIndexed = true; IsUniqueIndex = ia.Unique; IndexName = ia.Name; }
+            if (ia != null) { IsIndexed = true; IsUniqueIndex = ia.Unique; IndexName = ia.Name; IndexAdditionalFields = ia.AdditionalFields; }
             PersistentAliasAttribute al = (PersistentAliasAttribute)mi.GetCustomAttributes(typeof(PersistentAliasAttribute), true).FirstOrDefault();
             if (al != null) AliasExpression = al.AliasExpression;
             AssociationAttribute aa = (AssociationAttribute)mi.GetCustomAttributes(typeof(AssociationAttribute), true).FirstOrDefault();

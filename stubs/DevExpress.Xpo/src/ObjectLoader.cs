@@ -139,9 +139,7 @@ namespace DevExpress.Xpo
         List<PersistentBase> Run(Query q, bool refresh)
         {
             SelectStatementResult result = provider.Select(BuildSql(q), q.Parameters);
-            List<PersistentBase> objects = new List<PersistentBase>(result.Rows.Length);
-            foreach (SelectStatementResultRow row in result.Rows)
-                objects.Add(Materialize(q, row.Values, refresh));
+            List<PersistentBase> objects = MaterializeRows(q, result.Rows, refresh);
             ResolveReferences();
             return objects;
         }
@@ -158,8 +156,7 @@ namespace DevExpress.Xpo
                 List<string> names = keys.Skip(start).Take(500).Select(k => q.AddParameter(k)).ToList();
                 q.Conditions.Add(q.Column(ci.KeyProperty) + " IN (" + string.Join(", ", names) + ")");
                 SelectStatementResult rows = provider.Select(BuildSql(q), q.Parameters);
-                foreach (SelectStatementResultRow row in rows.Rows)
-                    result.Add(Materialize(q, row.Values, forceRefresh));
+                result.AddRange(MaterializeRows(q, rows.Rows, forceRefresh));
             }
             ResolveReferences();
             return result;
@@ -233,6 +230,62 @@ namespace DevExpress.Xpo
             // stable sort
             List<KeyValuePair<object, object[]>> sorted = keyed.Select((k, i) => new { k, i }).OrderBy(x => x.k, Comparer<KeyValuePair<object, object[]>>.Create(comparison)).ThenBy(x => x.i).Select(x => x.k).ToList();
             return sorted.Select(k => k.Key).ToList();
+        }
+
+        /// <summary>The objects for rows of a class; rows that belong to a subclass become objects of that subclass.</summary>
+        List<PersistentBase> MaterializeRows(Query q, SelectStatementResultRow[] rows, bool refresh)
+        {
+            XPClassInfo ci = q.Class;
+            if (rows.Length == 0 || ci.DerivedClasses.Count == 0)
+                return rows.Select(r => Materialize(q, r.Values, refresh)).ToList();
+            XPClassInfo root = q.Chain[0];
+            int keyIndex = root.OwnMembers.IndexOf(root.KeyProperty);
+            List<object> keys = rows.Select(r => Session.NormalizeKey(ci, r.Values[keyIndex])).ToList();
+            Dictionary<object, XPClassInfo> actual = new Dictionary<object, XPClassInfo>();
+            FindActualClasses(ci, keys, actual);
+            Dictionary<object, PersistentBase> derivedObjects = new Dictionary<object, PersistentBase>();
+            foreach (IGrouping<XPClassInfo, KeyValuePair<object, XPClassInfo>> g in actual.GroupBy(kv => kv.Value))
+            {
+                List<object> dk = g.Select(kv => kv.Key).ToList();
+                for (int start = 0; start < dk.Count; start += 500)
+                {
+                    Query dq = NewQuery(g.Key, true);
+                    List<string> names = dk.Skip(start).Take(500).Select(k => dq.AddParameter(k)).ToList();
+                    dq.Conditions.Add(dq.Column(g.Key.KeyProperty) + " IN (" + string.Join(", ", names) + ")");
+                    foreach (SelectStatementResultRow row in provider.Select(BuildSql(dq), dq.Parameters).Rows)
+                    {
+                        PersistentBase o = Materialize(dq, row.Values, refresh);
+                        derivedObjects[Session.NormalizeKey(g.Key, g.Key.GetId(o))] = o;
+                    }
+                }
+            }
+            List<PersistentBase> result = new List<PersistentBase>(rows.Length);
+            for (int i = 0; i < rows.Length; i++)
+            {
+                PersistentBase o;
+                result.Add(derivedObjects.TryGetValue(keys[i], out o) ? o : Materialize(q, rows[i].Values, refresh));
+            }
+            return result;
+        }
+
+        /// <summary>For each key, the most derived class that has a row for it.</summary>
+        void FindActualClasses(XPClassInfo parent, List<object> keys, Dictionary<object, XPClassInfo> actual)
+        {
+            foreach (XPClassInfo d in parent.DerivedClasses)
+            {
+                if (!provider.TableExists(d.TableName)) continue;
+                List<object> found = new List<object>();
+                for (int start = 0; start < keys.Count; start += 500)
+                {
+                    List<KeyValuePair<string, object>> ps = keys.Skip(start).Take(500).Select((k, i) => new KeyValuePair<string, object>("k" + i, k)).ToList();
+                    string sql = "SELECT " + PostgreSqlConnectionProvider.QuoteName(d.KeyProperty.MappingField) + " FROM " + PostgreSqlConnectionProvider.QuoteName(d.TableName)
+                        + " WHERE " + PostgreSqlConnectionProvider.QuoteName(d.KeyProperty.MappingField) + " IN (" + string.Join(", ", ps.Select(p => "@" + p.Key)) + ")";
+                    foreach (SelectStatementResultRow row in provider.Select(sql, ps).Rows)
+                        found.Add(Session.NormalizeKey(d, row.Values[0]));
+                }
+                foreach (object k in found) actual[k] = d;
+                if (found.Count > 0) FindActualClasses(d, found, actual);
+            }
         }
 
         /// <summary>The object for a row: the one in the identity map (refreshed unless it holds unsaved changes) or a new one.</summary>
@@ -350,7 +403,7 @@ namespace DevExpress.Xpo
                 List<string> names = keys.Skip(start).Take(500).Select(k => q.AddParameter(k)).ToList();
                 q.Conditions.Add(q.Column(ci.KeyProperty) + " IN (" + string.Join(", ", names) + ")");
                 SelectStatementResult rows = provider.Select(BuildSql(q), q.Parameters);
-                foreach (SelectStatementResultRow row in rows.Rows) Materialize(q, row.Values, false);
+                MaterializeRows(q, rows.Rows, false);
             }
         }
     }

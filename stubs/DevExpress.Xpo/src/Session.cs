@@ -52,7 +52,9 @@ namespace DevExpress.Xpo
             this.disposeOnDisconnect = disposeOnDisconnect;
         }
 
-        public Session(XPDictionary dictionary) : this((IDataLayer)null) { }
+        public Session(XPDictionary dictionary) : this((IDataLayer)null) { ownDictionary = dictionary; }
+
+        readonly XPDictionary ownDictionary;
 
         /// <summary>The data layer; the default one when none was given.</summary>
         public IDataLayer DataLayer
@@ -72,7 +74,12 @@ namespace DevExpress.Xpo
 
         public XPDictionary Dictionary
         {
-            get { IDataLayer layer = DataLayer; return layer != null ? layer.Dictionary : XpoDefault.GetDictionary(); }
+            get
+            {
+                if (ownDictionary != null) return ownDictionary;
+                IDataLayer layer = DataLayer;
+                return layer != null ? layer.Dictionary : XpoDefault.GetDictionary();
+            }
         }
 
         public string ConnectionString
@@ -128,6 +135,12 @@ namespace DevExpress.Xpo
         internal BaseDataLayer Layer { get { return (BaseDataLayer)DataLayer; } }
 
         public XPClassInfo GetClassInfo(Type classType) { return Dictionary.GetClassInfo(classType); }
+
+        /// <summary>The class info of this session's dictionary for a class info of any dictionary.</summary>
+        internal XPClassInfo Own(XPClassInfo ci)
+        {
+            return ci == null || ReferenceEquals(ci.Dictionary, Dictionary) ? ci : Dictionary.GetClassInfo(ci.ClassType);
+        }
         public XPClassInfo GetClassInfo(object theObject) { return Dictionary.GetClassInfo(theObject.GetType()); }
         public XPClassInfo GetClassInfo<T>() { return GetClassInfo(typeof(T)); }
 
@@ -206,6 +219,7 @@ namespace DevExpress.Xpo
         public object GetObjectByKey(XPClassInfo classInfo, object id, bool alwaysGetFromDb)
         {
             if (id == null) return null;
+            classInfo = Own(classInfo);
             if (classInfo.KeyProperty == null) throw new Exceptions.KeyPropertyAbsentException(classInfo.FullName);
             object key = NormalizeKey(classInfo, id);
             if (!alwaysGetFromDb)
@@ -252,7 +266,7 @@ namespace DevExpress.Xpo
         /// <summary>Objects of a class matching the criteria, sorted, as stored in the database.</summary>
         public ICollection GetObjects(XPClassInfo classInfo, CriteriaOperator criteria, SortingCollection sorting, int skipSelectedRecords, int topSelectedRecords, bool selectDeleted)
         {
-            return new ObjectLoader(this).Load(classInfo, criteria, sorting, skipSelectedRecords, topSelectedRecords, selectDeleted);
+            return new ObjectLoader(this).Load(Own(classInfo), criteria, sorting, skipSelectedRecords, topSelectedRecords, selectDeleted);
         }
 
         public ICollection GetObjects(XPClassInfo classInfo, CriteriaOperator criteria, SortingCollection sorting, int topSelectedRecords, bool selectDeleted, bool force)
