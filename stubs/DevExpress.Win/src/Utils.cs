@@ -27,25 +27,4 @@ namespace DevExpress.Utils
         public Font Font { get; set; }
         public bool Options { get; set; }
     }
-
-    /// <summary>Which parts of a layout are saved: the five flags of the constructor.</summary>
-    public class OptionsLayoutBase
-    {
-        public static readonly OptionsLayoutBase FullLayout = new OptionsLayoutBase(true, true, true, true, true);
-
-        public OptionsLayoutBase(bool storeAppearance, bool storeLayout, bool storeOptions, bool storeVisualOptions, bool storeAll)
-        {
-            StoreAppearance = storeAppearance;
-            StoreLayout = storeLayout;
-            StoreOptions = storeOptions;
-            StoreVisualOptions = storeVisualOptions;
-            StoreAll = storeAll;
-        }
-
-        public bool StoreAppearance { get; private set; }
-        public bool StoreLayout { get; private set; }
-        public bool StoreOptions { get; private set; }
-        public bool StoreVisualOptions { get; private set; }
-        public bool StoreAll { get; private set; }
-    }
 }
