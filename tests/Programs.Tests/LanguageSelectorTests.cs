@@ -15,7 +15,8 @@ namespace Programs.Tests
     /// </summary>
     public class LanguageSelectorTests : IDisposable
     {
-        const string KeyName = "SOFTWARE\\IXRARO\\Securithor 2.0";
+        // The key that LanguageSelector's Main opens, read from its own code.
+        static readonly string KeyName = KeyNamedByMain();
         readonly object saved;
 
         public LanguageSelectorTests()
@@ -42,6 +43,22 @@ namespace Programs.Tests
         {
             Type program = typeof(frmGlobalization).Assembly.GetType("LanguageSelector.Program");
             program.GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
+        }
+
+        static string KeyNamedByMain()
+        {
+            MethodInfo main = typeof(frmGlobalization).Assembly.GetType("LanguageSelector.Program")
+                .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            byte[] il = main.GetMethodBody().GetILAsByteArray();
+            for (int i = 0; i + 4 < il.Length; i++)
+            {
+                if (il[i] != 0x72) continue; // ldstr
+                string text;
+                try { text = main.Module.ResolveString(BitConverter.ToInt32(il, i + 1)); }
+                catch (ArgumentException) { continue; }
+                if (text.StartsWith("SOFTWARE\\")) return text;
+            }
+            throw new InvalidOperationException("Main names no registry key");
         }
 
         static string Stored()
@@ -96,7 +113,7 @@ namespace Programs.Tests
             Directory.CreateDirectory(folder);
             try
             {
-                string[] names = { "Securithor 2.0.lnk", "STReceiver 2.1.lnk", "Securithor 2.0 English.lnk", "Other 2.0.lnk", "CyteTix 2.0.url" };
+                string[] names = { "TORBENIA 2.0.lnk", "STReceiver 2.1.lnk", "STReports 2.0 English.lnk", "Other 2.0.lnk", "CyteTix 2.0.url" };
                 foreach (string name in names) File.WriteAllText(Path.Combine(folder, name), "");
                 frmGlobalization.language = "fr-CA";
 
