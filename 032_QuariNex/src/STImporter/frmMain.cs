@@ -532,6 +532,39 @@ namespace STImporter
             this.layoutControl1.Root = this.layoutControlGroup1;
             this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
 
+            this.txtPassword.UseSystemPasswordChar = true;
+            this.memoLog.ReadOnly = true;
+            this.btnStart.Text = "Start";
+            this.btnViewLog.Text = "View log";
+            this.openFileDialog1.Filter = "Backup, Access or Excel files|*.backup;*.mdb;*.xls;*.xlsx;*.csv|All files|*.*";
+            this.layoutControlItem1.Control = this.txtFilePath;
+            this.layoutControlItem1.Text = "File";
+            this.layoutControlItem2.Control = this.txtServer;
+            this.layoutControlItem2.Text = "Server";
+            this.layoutControlItem3.Control = this.txtUser;
+            this.layoutControlItem3.Text = "User";
+            this.layoutControlItem4.Control = this.txtPassword;
+            this.layoutControlItem4.Text = "Password";
+            this.layoutControlItem5.Control = this.cboDatabase;
+            this.layoutControlItem5.Text = "Database";
+            this.layoutControlItem6.Control = this.progressTable;
+            this.layoutControlItem6.Text = "Table";
+            this.layoutControlItem7.Control = this.progressTotal;
+            this.layoutControlItem7.Text = "Total";
+            this.layoutControlItem8.Control = this.btnStart;
+            this.layoutControlItem9.Control = this.memoLog;
+            this.layoutControlItem10.Control = this.lblStatus;
+            this.layoutControlItem11.Control = this.lblTable;
+            this.layoutControlItem12.Control = this.btnViewLog;
+            this.layoutControlItem13.Control = this.lblElapsed;
+            this.layoutControlGroup2.Text = "Source";
+            this.layoutControlGroup2.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlItem1, this.layoutControlItem2, this.layoutControlItem3, this.layoutControlItem4, this.layoutControlItem5 });
+            this.layoutControlGroup3.Text = "Import";
+            this.layoutControlGroup3.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlItem8, this.layoutControlItem11, this.layoutControlItem6, this.layoutControlItem10, this.layoutControlItem7, this.layoutControlItem13, this.simpleSeparator1, this.layoutControlItem9, this.emptySpaceItem1, this.layoutControlItem12 });
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlGroup2, this.layoutControlGroup3 });
+            this.ClientSize = new System.Drawing.Size(520, 600);
+            this.Text = "STImporter";
+
             this.btnStart.Click += new System.EventHandler(this.btnStart_Click);
             this.btnViewLog.Click += new System.EventHandler(this.btnViewLog_Click);
 
