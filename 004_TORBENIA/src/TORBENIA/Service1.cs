@@ -31,10 +31,11 @@ namespace TORBENIA
 
         private TcpClient alarmConnection;
         private NetworkStream alarmStream;
+        private TcpListenerEx alarmServer;
         private static readonly string commonFolder = string.Format("{0}\\Elnenix\\Elnenix", Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData));
 
         private Thread workerThread;
-        private static readonly string pass = "ENCRYPTED_DB_PASSWORD_PLACEHOLDER";
+        private static readonly string pass = "10:128;AES;256:5IDMt2hwsIfbsWHRHRaygw==";
         private static readonly string iv = "ENCRYPTION_IV_PLACEHOLDER";
         private System.Timers.Timer heartBeat;
         private bool shouldStop;
@@ -82,12 +83,12 @@ namespace TORBENIA
                 logRoot = commonFolder + "\\TORBENIA\\";
 
                 string logFile = logRoot + "configTORBENIA.xml";
-                WriteToLog(DateTime.Now.ToString() + " Starting TORBENIA Driver Service...");
 
                 // Create directory if not exists
                 if (!Directory.Exists(logRoot))
                     Directory.CreateDirectory(logRoot);
 
+                WriteToLog(DateTime.Now.ToString() + " Starting TORBENIA Driver Service...");
 
                 // Create file if not exists
                 if (!File.Exists(logFile))

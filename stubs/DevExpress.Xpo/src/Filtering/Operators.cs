@@ -152,6 +152,8 @@ namespace DevExpress.Data.Filtering
             : this(propertyName, value, BinaryOperatorType.Equal) { }
         public BinaryOperator(string propertyName, int value, BinaryOperatorType type)
             : this(new OperandProperty(propertyName), new OperandValue(value), type) { }
+        public BinaryOperator(string propertyName, long value, BinaryOperatorType type)
+            : this(new OperandProperty(propertyName), new OperandValue(value), type) { }
         public BinaryOperator(string propertyName, string value, BinaryOperatorType type)
             : this(new OperandProperty(propertyName), new OperandValue(value), type) { }
         public BinaryOperator(string propertyName, DateTime value, BinaryOperatorType type)
