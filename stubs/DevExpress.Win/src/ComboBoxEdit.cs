@@ -47,6 +47,8 @@ namespace DevExpress.XtraEditors
         private readonly RepositoryItemComboBox properties = new RepositoryItemComboBox();
         private readonly ComboBox box = new ComboBox();
 
+        public event EventHandler SelectedIndexChanged;
+
         public ComboBoxEdit()
         {
             box.Dock = DockStyle.Fill;
@@ -58,6 +60,17 @@ namespace DevExpress.XtraEditors
                 foreach (object item in properties.Items) box.Items.Add(item);
             };
             box.TextChanged += (sender, e) => EditValue = box.Text;
+            box.SelectedIndexChanged += (sender, e) =>
+            {
+                EventHandler handler = SelectedIndexChanged;
+                if (handler != null) handler(this, EventArgs.Empty);
+            };
+        }
+
+        public int SelectedIndex
+        {
+            get { return box.SelectedIndex; }
+            set { box.SelectedIndex = value; }
         }
 
         public RepositoryItemComboBox Properties { get { return properties; } }

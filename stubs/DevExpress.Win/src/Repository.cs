@@ -13,6 +13,8 @@ namespace DevExpress.XtraEditors.Repository
 
         protected bool IsLoading { get { return initCount > 0; } }
 
+        public string Name { get; set; }
+
         public virtual void BeginInit()
         {
             initCount++;
@@ -29,6 +31,34 @@ namespace DevExpress.XtraEditors.Repository
             if (IsLoading) return;
             EventHandler handler = PropertiesChanged;
             if (handler != null) handler(this, EventArgs.Empty);
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+        public char PasswordChar { get; set; }
+        public int MaxLength { get; set; }
+        public event CancelEventHandler Validating;
+    }
+
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
+    }
+
+    /// <summary>
+    /// The rows of a look-up (DataSource) and the text shown for a value: with no display and value
+    /// members (none is set by the built code) a row is its own value and its text is its own text.
+    /// </summary>
+    public class RepositoryItemLookUpEdit : RepositoryItem
+    {
+        public object DataSource { get; set; }
+
+        public string GetDisplayText(object editValue)
+        {
+            return Convert.ToString(editValue);
         }
     }
 }

@@ -88,3 +88,46 @@ namespace DevExpress.XtraEditors
         }
     }
 }
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A panel with a border.</summary>
+    public class PanelControl : Panel, ISupportInitialize
+    {
+        public PanelControl() { BorderStyle = BorderStyle.FixedSingle; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    /// <summary>
+    /// A look-up editor shown as a drop-down list of its Properties.DataSource rows; text typed or
+    /// picked becomes the EditValue.
+    /// </summary>
+    public class LookUpEdit : BaseEdit
+    {
+        private readonly RepositoryItemLookUpEdit properties = new RepositoryItemLookUpEdit();
+        private readonly ComboBox box = new ComboBox();
+
+        public LookUpEdit()
+        {
+            Height = box.Height;
+            box.Dock = DockStyle.Fill;
+            box.DropDown += (sender, e) =>
+            {
+                box.Items.Clear();
+                if (properties.DataSource is System.Collections.IEnumerable rows)
+                    foreach (object row in rows) box.Items.Add(properties.GetDisplayText(row));
+            };
+            box.TextChanged += (sender, e) => { if (box.Focused) EditValue = box.Text; };
+            Controls.Add(box);
+        }
+
+        public RepositoryItemLookUpEdit Properties { get { return properties; } }
+
+        protected override void OnEditValueChanged()
+        {
+            if (!box.Focused) box.Text = Convert.ToString(EditValue);
+            base.OnEditValueChanged();
+        }
+    }
+}

@@ -1,8 +1,9 @@
 // Stand-in for DevExpress WinForms (DevExpress.XtraLayout), written for this project: a panel that
 // stacks its items from top to bottom, each control to the right of its item's caption; a control
-// that can grow (a rich text box) takes the height left over.
+// that can grow (a rich text box, a grid) takes the height left over.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -10,6 +11,7 @@ namespace DevExpress.XtraLayout
 {
     public class BaseLayoutItem
     {
+        public string Name { get; set; }
         public string Text { get; set; }
         public bool TextVisible { get; set; } = true;
     }
@@ -27,6 +29,14 @@ namespace DevExpress.XtraLayout
     {
     }
 
+    public class SplitterItem : BaseLayoutItem
+    {
+    }
+
+    public class SimpleLabelItem : BaseLayoutItem
+    {
+    }
+
     public class LayoutControlGroup : BaseLayoutItem
     {
         private readonly List<BaseLayoutItem> items = new List<BaseLayoutItem>();
@@ -35,12 +45,16 @@ namespace DevExpress.XtraLayout
 
     }
 
-    public class LayoutControl : Panel
+    public class LayoutControl : Panel, ISupportInitialize
     {
         private const int Margin4 = 4, CaptionWidth = 110, RowHeight = 24;
         private readonly Dictionary<BaseLayoutItem, Label> captions = new Dictionary<BaseLayoutItem, Label>();
 
         public LayoutControlGroup Root { get; set; }
+
+        public void BeginInit() { }
+
+        public void EndInit() { PerformLayout(); }
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
@@ -79,7 +93,7 @@ namespace DevExpress.XtraLayout
         private static bool Grows(BaseLayoutItem row)
         {
             LayoutControlItem item = row as LayoutControlItem;
-            return item != null && item.Control is TextBoxBase && ((TextBoxBase)item.Control).Multiline;
+            return item != null && (item.Control is TextBoxBase && ((TextBoxBase)item.Control).Multiline || item.Control is XtraGrid.GridControl);
         }
 
         private Label Caption(BaseLayoutItem row)
