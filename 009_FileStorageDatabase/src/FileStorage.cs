@@ -18,7 +18,7 @@ namespace FileStorageDatabase
         private static bool initialized = false;
         // password, key and database name are constant with respect to production servers and 
         // test servers
-        private static readonly string dbpass = "ENCRYPTED_DB_PASSWORD_PLACEHOLDER";
+        private static readonly string dbpass = "10:128;AES;256:1PYOlb+398V9kUju5Plrow=="; // the local password, encrypted with dbkey
         private static readonly string dbkey = "DB_KEY_PLACEHOLDER";
         // maximum avaiable file size, that can be stored in database
         private static long MAX_FILE_SIZE = 50000;

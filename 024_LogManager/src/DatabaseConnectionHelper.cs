@@ -8,7 +8,7 @@ namespace LogManager
         private static string connectionstring = null;
         private static string dbname = "Securithor2";
         private static Boolean initialized = false;
-        private static readonly string dbpass = "ENCRYPTED_DB_PASSWORD_PLACEHOLDER";
+        private static readonly string dbpass = "10:128;AES;256:1PYOlb+398V9kUju5Plrow=="; // the local password, encrypted with dbkey
         private static readonly string dbkey = "DB_KEY_PLACEHOLDER";
 
         public static Boolean IsInitialized

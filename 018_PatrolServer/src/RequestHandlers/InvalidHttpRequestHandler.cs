@@ -11,10 +11,11 @@ namespace PatrolServer.RequestHandlers
         public const string REQUEST_URL = "/InvalidWebRequestHandler";
 
         public void HandleRequest(HttpListenerContext context) {
+            HttpResourceLocator.Reply(context, HttpStatusCode.NotFound);
         }
 
         public string GetName() {
-            return null;
+            return REQUEST_URL;
         }
     }
 }

@@ -144,6 +144,13 @@ namespace DevExpress.Xpo
         public XPClassInfo GetClassInfo(object theObject) { return Dictionary.GetClassInfo(theObject.GetType()); }
         public XPClassInfo GetClassInfo<T>() { return GetClassInfo(typeof(T)); }
 
+        /// <summary>Creates the tables of the classes, as far as the data layer may create the schema.</summary>
+        public void UpdateSchema(params Type[] types)
+        {
+            BaseDataLayer layer = DataLayer as BaseDataLayer;
+            if (layer != null) layer.UpdateSchema(false, types.Select(GetClassInfo).ToArray());
+        }
+
         // ---- state of objects ----
 
         public bool IsObjectsLoading { get { return objectsLoading > 0; } }

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using DevExpress.Xpo;
+using Newtonsoft.Json.Linq;
 using PatrolServer.DTO;
 using QuariNex.XpoData.Elnenix;
 
@@ -16,37 +18,55 @@ namespace PatrolServer.RequestHandlers.Guards
         private UnitOfWork uow;
 
         public void HandleRequest(HttpListenerContext context) {
-            
+            JObject json = (JObject)HttpResourceLocator.ReadJson(context);
+            // the handler's one unit of work serves one request at a time
+            lock (this) {
+                uow = new UnitOfWork();
+                xpoGuard guard = uow.GetObjectByKey<xpoGuard>((long)json["userid"]);
+                if (guard == null) {
+                    HttpResourceLocator.Reply(context, HttpStatusCode.NotFound);
+                    return;
+                }
+                List<xpoGuard> others = new XPCollection<xpoGuard>(uow).Where(g => g.userid != guard.userid && g.status != (byte)Types.tGuardStatus.DELETED).ToList();
+                xpoGuardVehicle vehicle = GetVehicleId(guard);
+                HttpResourceLocator.Reply(context, HttpStatusCode.OK, new {
+                    missions = GetMissions(guard),
+                    contacts = GetContacts(others),
+                    chatrooms = GetChatRooms(guard),
+                    vehicles = GetVehicles(new XPCollection<xpoGuardVehicle>(uow).ToList()),
+                    vehicleid = vehicle == null ? 0 : vehicle.vehicleid
+                });
+            }
         }
 
         /// <summary>
         /// Each getter turns XPO objects into DTO lists for the sync reply.
         /// </summary>
         public List<MissionDTO> GetMissions(xpoGuard guard) {
-            return null;
+            return guard.xpoGuardMissions.Select(m => new MissionDTO(m)).ToList();
         }
 
         public List<ContactDTO> GetContacts(List<xpoGuard> guards) {
-            return null;
+            return guards.Select(g => new ContactDTO(g)).ToList();
         }
 
         public List<ChatRoomDTO> GetChatRooms(xpoGuard guard) {
-            return null;
+            return guard.xpoChatRooms.Concat(guard.xpoChatRooms1).Select(r => new ChatRoomDTO(r)).ToList();
         }
 
         public List<VehicleDTO> GetVehicles(List<xpoGuardVehicle> vehicles) {
-            return null;
+            return vehicles.Select(v => new VehicleDTO(v)).ToList();
         }
 
         public string GetName() {
-            return null;
+            return REQUEST_URL;
         }
 
         /// <summary>
         /// Despite the name, this returns the guard's xpoGuardVehicle object, not an id value.
         /// </summary>
         private xpoGuardVehicle GetVehicleId(xpoGuard guard) {
-            return null;
+            return guard.Vehicle;
         }
     }
 }

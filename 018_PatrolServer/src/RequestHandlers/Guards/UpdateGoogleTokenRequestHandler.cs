@@ -17,11 +17,21 @@ namespace PatrolServer.RequestHandlers.Guards
         /// Newtonsoft.Json.Linq is imported here to read the JSON request body.
         /// </summary>
         public void HandleRequest(HttpListenerContext context) {
-           
+            JObject json = (JObject)HttpResourceLocator.ReadJson(context);
+            using (UnitOfWork uow = new UnitOfWork()) {
+                xpoGuard guard = uow.GetObjectByKey<xpoGuard>((long)json["userid"]);
+                if (guard == null) {
+                    HttpResourceLocator.Reply(context, HttpStatusCode.NotFound);
+                    return;
+                }
+                guard.googleregistrationid = (string)json["googleregistrationid"];
+                uow.CommitChanges();
+            }
+            HttpResourceLocator.Reply(context, HttpStatusCode.OK);
         }
 
         public string GetName() {
-            return null;
+            return REQUEST_URL;
         }
     }
 }

@@ -17,11 +17,18 @@ namespace PatrolServer.RequestHandlers.Missions {
         /// Newtonsoft.Json.Linq is imported here for reading the request and building the reply.
         /// </summary>
         public void HandleRequest(HttpListenerContext context) {
-
+            JObject json = (JObject)HttpResourceLocator.ReadJson(context);
+            using (UnitOfWork uow = new UnitOfWork()) {
+                xpoGuardMission mission = uow.GetObjectByKey<xpoGuardMission>((long)json["missionid"]);
+                if (mission == null)
+                    HttpResourceLocator.Reply(context, HttpStatusCode.NotFound);
+                else
+                    HttpResourceLocator.Reply(context, HttpStatusCode.OK, JObject.FromObject(new DTO.MissionDTO(mission)));
+            }
         }
     
         public string GetName() {
-            return null;
+            return REQUEST_URL;
         }
     }
 }
