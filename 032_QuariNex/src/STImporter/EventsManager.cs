@@ -7,6 +7,8 @@ using QuariNex.XpoData.Configurations;
 using DevExpress.Xpo.DB;
 using QuariNex.XpoData.Elnenix;
 using System.Collections;
+using System.Diagnostics;
+using QuariNex;
 
 namespace STImporter
 {
@@ -70,6 +72,100 @@ namespace STImporter
         /// </summary>
         public static String tempPath = null;
 
+        /// <summary>
+        /// Rows read per page of events.
+        /// </summary>
+        public const Int32 PAGE = 1000;
+        private static string server;
+        private static string serverPort;
+        private static string password;
+
+        /// <summary>
+        /// The suite's database: the name in its settings file, else elnenix.
+        /// </summary>
+        public static string ElnenixName
+        {
+            get { return String.IsNullOrEmpty(ElnenixSettings.DbName) ? "elnenix" : ElnenixSettings.DbName; }
+        }
+
+        public static string DbUser
+        {
+            get { return String.IsNullOrEmpty(ElnenixSettings.DbUser) ? "postgres" : ElnenixSettings.DbUser; }
+        }
+
+        private static string ServerConnection(string database)
+        {
+            NpgsqlConnectionStringBuilder builder = new NpgsqlConnectionStringBuilder();
+            builder.Host = server;
+            builder.Port = Int32.Parse(serverPort);
+            builder.Username = DbUser;
+            builder.Password = password;
+            builder.Database = database;
+            return builder.ConnectionString;
+        }
+
+        /// <summary>
+        /// The Elnenix database, as the XPO connection string of ConnectionHelper.
+        /// </summary>
+        public static string ElnenixConnectionString()
+        {
+            return ConnectionHelper.ConnectionString.Replace("localhost", server).Replace("dbport", serverPort)
+                .Replace("dbuser", DbUser).Replace("dbpassword", password).Replace("dbname", ElnenixName);
+        }
+
+        private static bool DatabaseExists(string name)
+        {
+            using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT count(*) FROM pg_database WHERE datname = @name", conn2))
+            {
+                cmd.Parameters.AddWithValue("name", name);
+                return Convert.ToInt64(cmd.ExecuteScalar()) > 0;
+            }
+        }
+
+        private static bool Execute(string sql)
+        {
+            try
+            {
+                using (NpgsqlCommand cmd = new NpgsqlCommand(sql, conn2))
+                    cmd.ExecuteNonQuery();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogFile.WriteEntry(sql + ": " + ex.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Reads a query on the source into table and returns its row count; a table the source
+        /// does not hold reads as empty, any other failure is logged and returns -1.
+        /// </summary>
+        private static Int32 Fill(string sql, out DataTable table, params NpgsqlParameter[] parameters)
+        {
+            table = new DataTable();
+            try
+            {
+                using (NpgsqlCommand cmd = new NpgsqlCommand(sql, conn))
+                {
+                    cmd.Parameters.AddRange(parameters);
+                    using (NpgsqlDataAdapter adapter = new NpgsqlDataAdapter(cmd))
+                        adapter.Fill(table);
+                }
+                return table.Rows.Count;
+            }
+            catch (PostgresException ex) when (ex.SqlState == "42P01")
+            {
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                LogFile.WriteEntry(sql + ": " + ex.Message);
+                table = null;
+                return -1;
+            }
+        }
+
         #endregion
 
         #region Public Methods
@@ -80,8 +176,7 @@ namespace STImporter
         /// <returns></returns>
         public static Int32 GetCities(out DataTable cities)
         {
-            cities = null;
-            return 0;
+            return Fill("SELECT * FROM cities ORDER BY cityid", out cities);
         }
         /// <summary>
         /// Retrieves the city phone numbers
@@ -90,14 +185,12 @@ namespace STImporter
         /// <returns></returns>
         public static Int32 GetCityPhoneNumbers(out DataTable cityphone)
         {
-            cityphone = null;
-            return 0;
+            return Fill("SELECT * FROM city_phonenumbers ORDER BY phonenumberid", out cityphone);
         }
 
         public static Int32 GetInstaller(out DataTable installer)
         {
-            installer = null;
-            return 0;
+            return Fill("SELECT * FROM installers ORDER BY installerid", out installer);
         }
 
         public static Int32 GetCommentTemplate(out DataTable commentTemplate)
@@ -117,13 +210,11 @@ namespace STImporter
             return 0;
         }
         /// <summary>
-        /// Like the other table getters, this yields a null table and 0 whatever importAccountZero
-        /// is.
+        /// Retrieves the accounts; account 0 only when importAccountZero is set
         /// </summary>
         public static Int32 GetAccount(out DataTable _account, bool importAccountZero)
         {
-            _account = null;
-            return 0;
+            return Fill("SELECT * FROM accounts WHERE accountnumber <> 0 OR @zero ORDER BY accountnumber", out _account, new NpgsqlParameter("zero", importAccountZero));
         }
         public static Int32 GetOpenCloseSchedule(out DataTable openCloseSchedule)
         {
@@ -154,14 +245,12 @@ namespace STImporter
 
         public static Int32 GetPartition(out DataTable _partition)
         {
-            _partition = null;
-            return 0;
+            return Fill("SELECT * FROM partitions ORDER BY partitionid", out _partition);
         }
 
         public static Int32 GetPartitionInstaller(out DataTable _partitionInstaller)
         {
-            _partitionInstaller = null;
-            return 0;
+            return Fill("SELECT * FROM partition_installations ORDER BY partitioninstallationid", out _partitionInstaller);
         }
 
 
@@ -179,8 +268,7 @@ namespace STImporter
 
         public static Int32 GetPartitionPhone(out DataTable _partitionPhone)
         {
-            _partitionPhone = null;
-            return 0;
+            return Fill("SELECT * FROM partition_phonenumbers ORDER BY phonenumberid", out _partitionPhone);
         }
 
         public static Int32 GetGroup(out DataTable _group)
@@ -202,8 +290,7 @@ namespace STImporter
         }
         public static Int32 GetPriority(out DataTable priority)
         {
-            priority = null;
-            return 0;
+            return Fill("SELECT * FROM priorities ORDER BY prioritynumber", out priority);
         }
         public static Int32 GetTemplate(out DataTable template)
         {
@@ -237,8 +324,7 @@ namespace STImporter
         }
         public static Int32 GetAlarmCode(out DataTable alarmCode)
         {
-            alarmCode = null;
-            return 0;
+            return Fill("SELECT * FROM alarmcodes ORDER BY alarmcodeid", out alarmCode);
         }
         public static Int32 GetAlarmCodeEmail(out DataTable alarmCodeEmail)
         {
@@ -252,8 +338,7 @@ namespace STImporter
         /// <returns></returns>
         public static Int32 GetUser(out DataTable User)
         {
-            User = null;
-            return 0;
+            return Fill("SELECT * FROM users ORDER BY userid", out User);
         }
         /// <summary>
         /// Retrieves the user phone numbers
@@ -262,8 +347,7 @@ namespace STImporter
         /// <returns></returns>
         public static Int32 GetUserPhoneNumber(out DataTable userPhoneNumber)
         {
-            userPhoneNumber = null;
-            return 0;
+            return Fill("SELECT * FROM user_phonenumbers ORDER BY phonenumberid", out userPhoneNumber);
         }
         /// <summary>
         /// Retrieves the actions
@@ -296,13 +380,12 @@ namespace STImporter
 
 
         /// <summary>
-        /// Yields a null table and 0 for every offset, so a paging loop that stops on 0 ends at
-        /// once.
+        /// Retrieves one page of events from offset on; a paging loop stops when a page comes back
+        /// empty.
         /// </summary>
         public static Int32 GetEvent(out DataTable _event, Int32 offset)
         {
-            _event = null;
-            return 0;
+            return Fill("SELECT * FROM events ORDER BY eventid LIMIT " + PAGE + " OFFSET @offset", out _event, new NpgsqlParameter("offset", offset));
         }
 
 
@@ -340,67 +423,122 @@ namespace STImporter
 
 
         /// <summary>
-        /// Always true, so a branch taken on false is never reached.
+        /// True when the Elnenix database does not exist yet or holds no accounts.
         /// </summary>
         public static bool isNewDB()
         {
-            return true;
+            if (!DatabaseExists(ElnenixName))
+                return true;
+            using (NpgsqlConnection elnenix = new NpgsqlConnection(ServerConnection(ElnenixName)))
+            {
+                elnenix.Open();
+                using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT to_regclass('accounts') IS NULL OR NOT EXISTS (SELECT 1 FROM accounts)", elnenix))
+                    return (bool)cmd.ExecuteScalar();
+            }
         }
 
         public static bool Elnenix2Exists()
         {
-            return true;
+            return DatabaseExists(ElnenixName + "2");
         }
-        /// <summary>
-        /// Returns true for any string, including null and empty.
-        /// </summary>
         public static bool IsEmail(String email)
         {
-            return true;
+            try
+            {
+                return !String.IsNullOrEmpty(email) && new System.Net.Mail.MailAddress(email).Address == email;
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
         }
 
         /// <summary>
-        /// Returns true for any IP, port, password and database without opening conn or conn2.
+        /// Opens conn on the source database and conn2 on the server's postgres database (for the
+        /// drop, create and restore steps); false, with the reason logged, when either fails.
         /// </summary>
         public static bool DBConnect(string IP, string port, string pass, string database)
         {
-            return true;
+            DBDisconnect();
+            server = IP;
+            serverPort = port;
+            password = pass;
+            try
+            {
+                conn = new NpgsqlConnection(ServerConnection(database));
+                conn.Open();
+                conn2 = new NpgsqlConnection(ServerConnection("postgres"));
+                conn2.Open();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogFile.WriteEntry("Connection failed: " + ex.Message);
+                DBDisconnect();
+                return false;
+            }
         }
 
         /// <summary>
-        /// Each drop and create method returns true without touching a database, so true is no
-        /// proof the step ran.
+        /// Drops the Elnenix database and creates it again, empty.
         /// </summary>
         public static bool DropDB()
         {
-            return true;
+            return DropElnenix() && CreateElnenix();
         }
 
         public static bool DropElnenix()
         {
-            return true;
+            // Idle pooled connections of an earlier import would keep the database in use.
+            NpgsqlConnection.ClearAllPools();
+            return Execute("DROP DATABASE IF EXISTS " + ElnenixName);
         }
 
         public static bool CreateElnenix()
         {
-            return true;
+            return Execute("CREATE DATABASE " + ElnenixName);
         }
 
         public static bool DropElnenix2()
         {
-            return true;
+            return Execute("DROP DATABASE IF EXISTS " + ElnenixName + "2");
         }
 
         /// <summary>
-        /// Returns true whatever path, arguments and password are passed.
+        /// Runs pg_restore (path) with the arguments given, the password passed in its environment.
         /// </summary>
         public static bool RestoreElnenix(string path, string commandArguments, string password)
         {
-            return true;
+            try
+            {
+                ProcessStartInfo info = new ProcessStartInfo(path, commandArguments);
+                info.UseShellExecute = false;
+                info.RedirectStandardError = true;
+                info.EnvironmentVariables["PGPASSWORD"] = password;
+                using (Process restore = Process.Start(info))
+                {
+                    string errors = restore.StandardError.ReadToEnd();
+                    restore.WaitForExit();
+                    if (errors.Length > 0)
+                        LogFile.WriteEntry(errors);
+                    return restore.ExitCode == 0;
+                }
+            }
+            catch (Exception ex)
+            {
+                LogFile.WriteEntry("Restore failed: " + ex.Message);
+                return false;
+            }
         }
 
         public static void DBDisconnect()
         {
+            if (conn != null)
+                conn.Dispose();
+            if (conn2 != null)
+                conn2.Dispose();
+            conn = null;
+            conn2 = null;
         }
 
         /// <summary>

@@ -18,6 +18,7 @@ namespace STImporter
 
     using Npgsql;
 
+    using QuariNex;
     using QuariNex.XpoData.Elnenix;
 
     public class frmMain : DevExpress.XtraEditors.XtraForm
@@ -168,11 +169,14 @@ namespace STImporter
         static IDictionary<long, xpoUser> nusers = new Dictionary<long, xpoUser>();
         static IDictionary<long, long> nuser_partition = new Dictionary<long, long>();
         static IDictionary<long, xpoEvent> nevents = new Dictionary<long, xpoEvent>();
+        static IDictionary<long, xpoAlarmCode> nalarmcodes = new Dictionary<long, xpoAlarmCode>();
+
+        private delegate Int32 Reader(out DataTable table);
 
         private static readonly string ACCESSCONNECTION = @"Provider=Microsoft.Jet.OLEDB.4.0; Data Source={0};Persist Security Info=True;Jet OLEDB:Database Password={1};";
         private static readonly string EXCELCONNECTION = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\""Excel 12.0 xml;HDR=YES\"";";
         private static readonly string TEXTCONNECTION = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=\""{0}\"";Extended Properties=\""Text;HDR=Yes;FMT=Delimited({1})\"";";
-        private static readonly string POSTGRESQLCONNECTION = @"Data Source={0}; Port={1}; User Id={2}; Password={3}; Database={4}";
+        private static readonly string POSTGRESQLCONNECTION = @"Host={0}; Port={1}; User Id={2}; Password={3}; Database={4}";
 
         private static ArrayList nuniqueList = new ArrayList();
 
@@ -234,11 +238,62 @@ namespace STImporter
 
         private void btnStart_Click(object sender, EventArgs e)
         {
+            if (step == 0)
+            {
+                // First the source server: its databases are listed to choose from.
+                if (DBConnect("postgres"))
+                {
+                    step = 1;
+                    btnStart.Text = "Start";
+                }
+                return;
+            }
+
+            string server, port;
+            SplitServer(out server, out port);
+            if (!EventsManager.DBConnect(server, port, txtPassword.Text, cboDatabase.Text))
+            {
+                Log("Connection to " + cboDatabase.Text + " failed, nothing imported");
+                ChangeStatus("Connection failed", 0, 2);
+                return;
+            }
+            if (!EventsManager.isNewDB())
+            {
+                if (XtraMessageBox.Show("The database " + EventsManager.ElnenixName + " already holds data. Drop it and import again?", "STImporter", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes || !EventsManager.DropDB())
+                {
+                    CancelImport();
+                    return;
+                }
+                Log("Database " + EventsManager.ElnenixName + " dropped and created again");
+            }
+            ProcessTables(false);
         }
 
         public bool DBConnect(string db)
         {
-            return true;
+            string server, port;
+            SplitServer(out server, out port);
+            try
+            {
+                using (NpgsqlConnection connection = new NpgsqlConnection(string.Format(POSTGRESQLCONNECTION, server, port, txtUser.Text, txtPassword.Text, db)))
+                {
+                    connection.Open();
+                    cboDatabase.Properties.Items.Clear();
+                    using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT datname FROM pg_database WHERE NOT datistemplate ORDER BY datname", connection))
+                    using (NpgsqlDataReader reader = cmd.ExecuteReader())
+                        while (reader.Read())
+                            cboDatabase.Properties.Items.Add(reader.GetString(0));
+                }
+                Log("Connected to " + server + ": " + cboDatabase.Properties.Items.Count + " databases");
+                ChangeStatus("Connected", 0, 1);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Log("Connection failed: " + ex.Message);
+                ChangeStatus("Connection failed", 0, 2);
+                return false;
+            }
         }
 
         public static string GetApplicationPath(string p_name)
@@ -248,18 +303,40 @@ namespace STImporter
 
         private void LoadHistory()
         {
+            ElnenixSettings.InitializeDbSettings();
+            txtServer.Text = ElnenixSettings.DbLocation;
+            txtUser.Text = EventsManager.DbUser;
+            btnViewLog.Enabled = File.Exists(LogFile.FileName);
         }
 
         private void frmMain_Load(object sender, EventArgs e)
         {
+            LoadHistory();
+            step = 0;
+            btnStart.Text = "Connect";
+            btnStart.Enabled = true;
         }
 
         private void CancelImport()
         {
+            if (timer != null)
+                timer.Stop();
+            Log("Import cancelled");
+            ChangeStatus("Cancelled", 0, 2);
+            btnStart.Enabled = true;
         }
 
         private bool importuserPhone(DataTable tbl, Session ses)
         {
+            foreach (DataRow r in tbl.Rows)
+            {
+                xpoUserPhoneNumber phone = (xpoUserPhoneNumber)ses.GetClassInfo<xpoUserPhoneNumber>().CreateNewObject(ses);
+                phone.phonenumber = Field(r, "phonenumber", (int)userPhoneFL.phone);
+                phone.extension = Field(r, "extension", (int)userPhoneFL.extension);
+                phone.notes = Value<string>(r, "notes");
+                phone.User = Lookup(nusers, r, "userid");
+                Progress(tbl, r);
+            }
             return true;
         }
 
@@ -270,36 +347,128 @@ namespace STImporter
 
         private bool importpartitionPhone(DataTable tbl, Session ses)
         {
+            foreach (DataRow r in tbl.Rows)
+            {
+                xpoPartitionPhoneNumber phone = new xpoPartitionPhoneNumber(ses);
+                phone.phonenumber = Field(r, "phonenumber", (int)partitionPhoneFL.phone);
+                phone.extension = Field(r, "extension", (int)partitionPhoneFL.extension);
+                phone.notes = Value<string>(r, "notes");
+                phone.Partition = Lookup(npartition, r, "partition_");
+                Progress(tbl, r);
+            }
             return true;
         }
 
         private bool importaccount(DataTable tbl, Session ses)
         {
+            foreach (DataRow r in tbl.Rows)
+            {
+                xpoAccount account = new xpoAccount(ses);
+                account.accountnumber = Value<long>(r, "accountnumber");
+                account.accountname = Field(r, "accountname", (int)accountsFL.accountname);
+                account.firstname = Field(r, "firstname", (int)accountsFL.fname);
+                account.lastname = Field(r, "lastname", (int)accountsFL.lname);
+                account.City = Lookup(ncity, r, "cityid");
+                account.disablestart = Value<DateTime?>(r, "disablestart");
+                account.disableend = Value<DateTime?>(r, "disableend");
+                account.disablenotes = Value<string>(r, "disablenotes");
+                account.wampassword = Value<string>(r, "wampassword");
+                account.wamemailaddress = Value<string>(r, "wamemailaddress");
+                account.wamactive = Value<bool>(r, "wamactive");
+                naccount[account.accountnumber] = account;
+                Progress(tbl, r);
+            }
             return true;
         }
 
         private bool importpartition(DataTable tbl, Session ses)
         {
+            foreach (DataRow r in tbl.Rows)
+            {
+                xpoPartition partition = new xpoPartition(ses);
+                partition.partitionname = Field(r, "partitionname", (int)partitionFL.name);
+                partition.address = Field(r, "address", (int)partitionFL.address);
+                partition.postalcode = Field(r, "postalcode", (int)partitionFL.postalcode);
+                partition.notes = Field(r, "notes", (int)partitionFL.note);
+                partition.popupnote = Value<bool>(r, "popupnote");
+                partition.gps = Field(r, "gps", (int)partitionFL.GPS);
+                partition.armed = Value<bool>(r, "armed");
+                partition.redirectionaccount = Value<long?>(r, "redirectionaccount");
+                partition.schedulednote = Value<string>(r, "schedulednote");
+                partition.schedulednoteexpiry = Value<DateTime?>(r, "schedulednoteexpiry");
+                partition.disablestart = Value<DateTime?>(r, "disablestart");
+                partition.disableend = Value<DateTime?>(r, "disableend");
+                partition.disablenotes = Value<string>(r, "disablenotes");
+                partition.Account = Lookup(naccount, r, "accountnumber");
+                npartition[Value<long>(r, "partitionid")] = partition;
+                Progress(tbl, r);
+            }
             return true;
         }
 
         private bool importinstaller(DataTable tbl, Session ses)
         {
+            foreach (DataRow r in tbl.Rows)
+            {
+                xpoInstaller installer = new xpoInstaller(ses);
+                installer.installername = Field(r, "installername", (int)installerFL.name);
+                installer.email = Field(r, "email", (int)installerFL.email);
+                installer.phonenumber = Field(r, "phonenumber", (int)installerFL.phone);
+                installer.website = Field(r, "website", (int)installerFL.website);
+                installer.notes = Value<string>(r, "notes");
+                ninstaller[Value<long>(r, "installerid")] = installer;
+                Progress(tbl, r);
+            }
             return true;
         }
 
         private bool importcity(DataTable tbl, Session ses)
         {
+            foreach (DataRow r in tbl.Rows)
+            {
+                xpoCity city = new xpoCity(ses);
+                city.name = Field(r, "name", (int)cityFL.name);
+                city.province = Field(r, "province", (int)cityFL.province);
+                city.district = Field(r, "district", (int)cityFL.district);
+                city.country = Field(r, "country", (int)cityFL.country);
+                city.timezone = Value<string>(r, "timezone");
+                ncity[Value<long>(r, "cityid")] = city;
+                Progress(tbl, r);
+            }
             return true;
         }
 
         private bool importcityphone(DataTable tbl, Session ses)
         {
+            foreach (DataRow r in tbl.Rows)
+            {
+                xpoCityPhoneNumber phone = new xpoCityPhoneNumber(ses);
+                phone.phonenumber = Field(r, "phonenumber", (int)cityPhoneFL.phone);
+                phone.extension = Field(r, "extension", (int)cityPhoneFL.extension);
+                phone.notes = Value<string>(r, "notes");
+                phone.City = Lookup(ncity, r, "cityid");
+                Progress(tbl, r);
+            }
             return true;
         }
 
         private bool importalarmCode(DataTable tbl, Session ses)
         {
+            foreach (DataRow r in tbl.Rows)
+            {
+                xpoAlarmCode alarmCode = new xpoAlarmCode(ses);
+                alarmCode.code = Field(r, "code", (int)alarmCodeFL.code);
+                alarmCode.description = Field(r, "description", (int)alarmCodeFL.description);
+                alarmCode.notes = Value<string>(r, "notes");
+                alarmCode.type = Value<byte>(r, "type");
+                alarmCode.autotype = Value<byte>(r, "autotype");
+                alarmCode.autoserviceorder = Value<bool>(r, "autoserviceorder");
+                alarmCode.listorder = Value<int>(r, "listorder");
+                alarmCode.Partition = Lookup(npartition, r, "partition_");
+                alarmCode.Priority = Lookup(npriorities, r, "prioritynumber");
+                nalarmcodes[Value<long>(r, "alarmcodeid")] = alarmCode;
+                Progress(tbl, r);
+            }
             return true;
         }
 
@@ -310,6 +479,16 @@ namespace STImporter
 
         private bool importpriority(DataTable tbl, Session ses)
         {
+            foreach (DataRow r in tbl.Rows)
+            {
+                xpoPriority priority = new xpoPriority(ses);
+                priority.prioritynumber = Value<long>(r, "prioritynumber");
+                priority.color = Value<int>(r, "color");
+                priority.sound = Value<byte[]>(r, "sound");
+                priority.hash = Value<string>(r, "hash");
+                npriorities[priority.prioritynumber] = priority;
+                Progress(tbl, r);
+            }
             return true;
         }
 
@@ -330,6 +509,24 @@ namespace STImporter
 
         private bool importuser(DataTable tbl, Session ses)
         {
+            foreach (DataRow r in tbl.Rows)
+            {
+                xpoUser user = (xpoUser)ses.GetClassInfo<xpoUser>().CreateNewObject(ses);
+                user.firstname = Field(r, "firstname", (int)userFL.fname);
+                user.lastname = Field(r, "lastname", (int)userFL.lname);
+                user.password = Field(r, "password", (int)userFL.password);
+                user.keypadcode = Field(r, "keypadcode", (int)userFL.keypadcode);
+                user.notes = Value<string>(r, "notes");
+                user.alarmcodes = Value<string>(r, "alarmcodes");
+                user.holidaystart = Value<DateTime>(r, "holidaystart");
+                user.holidayend = Value<DateTime>(r, "holidayend");
+                user.restricted = Value<bool>(r, "restricted");
+                user.shared = Value<bool>(r, "shared");
+                user.haskeys = Value<bool>(r, "haskeys");
+                user.Partition = Lookup(npartition, r, "partition_");
+                nusers[Value<long>(r, "userid")] = user;
+                Progress(tbl, r);
+            }
             return true;
         }
 
@@ -355,6 +552,28 @@ namespace STImporter
 
         private bool importevent(DataTable tbl, Session ses)
         {
+            // The events table is flat: each column goes to the property of the same name, cut to
+            // the length eventFL gives it; the alarm code id is mapped to the imported code.
+            foreach (DataRow r in tbl.Rows)
+            {
+                xpoEvent ev = new xpoEvent(ses);
+                foreach (DataColumn column in tbl.Columns)
+                {
+                    System.Reflection.PropertyInfo property = typeof(xpoEvent).GetProperty(column.ColumnName);
+                    if (column.ColumnName == "eventid" || property == null || !property.CanWrite || r.IsNull(column))
+                        continue;
+                    object value = r[column];
+                    eventFL size;
+                    if (value is string && Enum.TryParse(column.ColumnName, out size))
+                        value = Field(r, column.ColumnName, (int)size);
+                    Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+                    property.SetValue(ev, Convert.ChangeType(value, type), null);
+                }
+                xpoAlarmCode alarmCode = Lookup(nalarmcodes, r, "alarmcodeid");
+                ev.alarmcodeid = alarmCode == null ? (long?)null : alarmCode.alarmcodeid;
+                nevents[Value<long>(r, "eventid")] = ev;
+                Progress(tbl, r);
+            }
             return true;
         }
 
@@ -390,6 +609,14 @@ namespace STImporter
 
         private bool finishImport(Session ses)
         {
+            ses.CommitChanges();
+            if (timer != null)
+                timer.Stop();
+            Log(string.Format("Import finished in {0:hh\\:mm\\:ss}: {1} cities, {2} installers, {3} accounts, {4} partitions, {5} alarm codes, {6} users, {7} events",
+                DateTime.Now - startTime, ncity.Count, ninstaller.Count, naccount.Count, npartition.Count, nalarmcodes.Count, nusers.Count, nevents.Count));
+            ChangeStatus("Done", progressTotal.Properties.Maximum, 1);
+            EventsManager.DBDisconnect();
+            btnStart.Enabled = true;
             return true;
         }
 
@@ -455,20 +682,80 @@ namespace STImporter
 
         private void ChangeStatus(string label, int id, int picIndex)
         {
-
+            // picIndex: 0 busy, 1 done, 2 failed.
+            lblStatus.Text = picIndex == 0 ? "Importing" : picIndex == 1 ? "Done" : "Failed";
+            lblTable.Text = label;
+            progressTotal.Position = id;
+            Application.DoEvents();
         }
 
         private void ProcessTables(bool cancel)
         {
+            if (cancel)
+            {
+                CancelImport();
+                return;
+            }
+            foreach (System.Collections.IDictionary map in new System.Collections.IDictionary[] { (System.Collections.IDictionary)ncity, (System.Collections.IDictionary)ninstaller, (System.Collections.IDictionary)naccount, (System.Collections.IDictionary)npartition, (System.Collections.IDictionary)npriorities, (System.Collections.IDictionary)nalarmcodes, (System.Collections.IDictionary)nusers, (System.Collections.IDictionary)nevents })
+                map.Clear();
 
+            // The tables in the order their links need: each one refers only to tables before it.
+            string[] names = { "cities", "city phone numbers", "installers", "priorities", "accounts", "partitions", "partition phone numbers", "alarm codes", "users", "user phone numbers", "events" };
+            Reader[] readers = { EventsManager.GetCities, EventsManager.GetCityPhoneNumbers, EventsManager.GetInstaller, EventsManager.GetPriority, (out DataTable t) => EventsManager.GetAccount(out t, true), EventsManager.GetPartition, EventsManager.GetPartitionPhone, EventsManager.GetAlarmCode, EventsManager.GetUser, EventsManager.GetUserPhoneNumber, null };
+            Func<DataTable, Session, bool>[] importers = { importcity, importcityphone, importinstaller, importpriority, importaccount, importpartition, importpartitionPhone, importalarmCode, importuser, importuserPhone, importevent };
+
+            btnStart.Enabled = false;
+            startTime = DateTime.Now;
+            timer = new System.Timers.Timer(1000);
+            timer.Elapsed += _Timer_Elapsed;
+            timer.Start();
+            progressTotal.Properties.Maximum = names.Length;
+            ConnectionHelper.Connect(DevExpress.Xpo.DB.AutoCreateOption.DatabaseAndSchema, EventsManager.ElnenixConnectionString());
+            using (XpoDefault.DataLayer)
+            using (UnitOfWork ses = new UnitOfWork())
+            {
+                for (int i = 0; i < names.Length; i++)
+                {
+                    ChangeStatus(names[i], i, 0);
+                    DataTable tbl;
+                    int rows = 0;
+                    if (readers[i] == null)
+                    {
+                        // Events are read a page at a time.
+                        while (EventsManager.GetEvent(out tbl, rows) > 0 && importers[i](tbl, ses))
+                        {
+                            ses.CommitChanges();
+                            rows += tbl.Rows.Count;
+                        }
+                    }
+                    else
+                    {
+                        rows = readers[i](out tbl);
+                        if (rows < 0 || !importers[i](tbl, ses))
+                        {
+                            Log("Reading " + names[i] + " failed");
+                            CancelImport();
+                            return;
+                        }
+                        ses.CommitChanges();
+                    }
+                    Log(names[i] + ": " + rows + " rows");
+                }
+                finishImport(ses);
+            }
         }
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (timer != null)
+                timer.Stop();
+            EventsManager.DBDisconnect();
         }
 
         private void _Timer_Elapsed(object sender, EventArgs e)
         {
+            if (IsHandleCreated)
+                BeginInvoke(new MethodInvoker(() => lblElapsed.Text = (DateTime.Now - startTime).ToString(@"hh\:mm\:ss")));
         }
 
         private bool createOpenCloseSchedules(Session ses, KeyValueType type, long id, out Object val)
@@ -479,6 +766,60 @@ namespace STImporter
 
         private void btnViewLog_Click(object sender, EventArgs e)
         {
+            memoLog.Text = File.Exists(LogFile.FileName) ? File.ReadAllText(LogFile.FileName) : string.Empty;
+            memoLog.SelectionStart = memoLog.TextLength;
+            memoLog.ScrollToCaret();
+        }
+
+        private void Log(string message)
+        {
+            LogFile.WriteEntry(message);
+            memoLog.AppendText(message + Environment.NewLine);
+            btnViewLog.Enabled = true;
+        }
+
+        /// <summary>
+        /// The server box holds host or host:port; without a port the settings' port, else 5432.
+        /// </summary>
+        private void SplitServer(out string server, out string port)
+        {
+            string[] parts = txtServer.Text.Split(':');
+            server = parts[0];
+            port = parts.Length > 1 ? parts[1] : string.IsNullOrEmpty(ElnenixSettings.DbPort) ? "5432" : ElnenixSettings.DbPort;
+        }
+
+        private void Progress(DataTable tbl, DataRow r)
+        {
+            progressTable.Properties.Maximum = tbl.Rows.Count;
+            progressTable.Position = tbl.Rows.IndexOf(r) + 1;
+            if (progressTable.Position % 100 == 0)
+                Application.DoEvents();
+        }
+
+        private static T Value<T>(DataRow r, string column)
+        {
+            if (!r.Table.Columns.Contains(column) || r.IsNull(column))
+                return default(T);
+            Type type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+            return (T)Convert.ChangeType(r[column], type);
+        }
+
+        /// <summary>
+        /// A text column cut to the length the target field takes.
+        /// </summary>
+        private static string Field(DataRow r, string column, int size)
+        {
+            string value = Value<string>(r, column);
+            return value != null && value.Length > size ? value.Substring(0, size) : value;
+        }
+
+        /// <summary>
+        /// The imported object that the old key in the column stands for, or null.
+        /// </summary>
+        private static T Lookup<T>(IDictionary<long, T> map, DataRow r, string column) where T : class
+        {
+            T value;
+            return map.TryGetValue(Value<long>(r, column), out value) ? value : null;
         }
 
         #endregion
