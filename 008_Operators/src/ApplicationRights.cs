@@ -76,19 +76,31 @@ namespace Rights
         /// </summary>
         public static bool CheckRight(string right)
         {
-            return CheckOperatorSecurity(user_id, right) != 0;
+            long user;
+            if (!long.TryParse(user_id, out user))
+                return false;
+            using (Session session = new Session())
+                return session.FindObject<OperatorRight>(CriteriaOperator.Parse("Operator = ? and Right = ? and Granted = true", user, "XX_" + right)) != null;
         }
 
         /// <summary>
-        /// 1 si le droit est accordé à l'opérateur, 0 sinon.
+        /// 1 si l'opérateur connecté a le droit sur cet opérateur : il a lui-même le droit, et
+        /// l'opérateur n'a aucun droit qui ne lui soit accordé (il ne lui est pas supérieur) ; 0 sinon.
         /// </summary>
         public static int CheckOperatorSecurity(string operatorNumber, string right)
         {
-            long number;
-            if (!long.TryParse(operatorNumber, out number))
+            long number, user;
+            if (!long.TryParse(operatorNumber, out number) || !long.TryParse(user_id, out user))
                 return 0;
             using (Session session = new Session())
-                return session.FindObject<OperatorRight>(CriteriaOperator.Parse("Operator = ? and Right = ? and Granted = true", number, "XX_" + right)) == null ? 0 : 1;
+            {
+                if (session.FindObject<OperatorRight>(CriteriaOperator.Parse("Operator = ? and Right = ? and Granted = true", user, "XX_" + right)) == null)
+                    return 0;
+                foreach (OperatorRight granted in new XPCollection<OperatorRight>(session, CriteriaOperator.Parse("Operator = ? and Granted = true", number)))
+                    if (session.FindObject<OperatorRight>(CriteriaOperator.Parse("Operator = ? and Right = ? and Granted = true", user, granted.Right)) == null)
+                        return 0;
+                return 1;
+            }
         }
     }
 }

@@ -81,10 +81,10 @@ namespace Operators
 
             for (int i = 0; i <= gvOperators.DataRowCount - 1; i++)
             {
-                XPCollection existingRights = new XPCollection(unitOfWork, typeof(OperatorRight), DevExpress.Data.Filtering.CriteriaOperator.Parse("Operator=? and IDRight.RightName=?", gvOperators.GetRowCellValue(i, "OperatorNumber"), rilueGroupName.GetDisplayText(lueGroup.EditValue)));
+                XPCollection existingRights = new XPCollection(unitOfWork, typeof(OperatorRight), DevExpress.Data.Filtering.CriteriaOperator.Parse("Operator=?", gvOperators.GetRowCellValue(i, "OperatorNumber")));
                 unitOfWork.BeginTransaction();
 
-                for (int j = 0; j <= Rights.ApplicationRights.RightsList.Length - 1; j++)
+                for (int j = 0; j <= Rights.ApplicationRights.RightsList.GetLength(0) - 1; j++)
                 {
                     string XX = "XX_" + Rights.ApplicationRights.RightsList[j, 0];
 
@@ -101,8 +101,8 @@ namespace Operators
                 existingRights.Dispose();
             }
 
-            xpcRights = new XPCollection(unitOfWork, typeof(OperatorRight));
-            gcOperatorRights.DataSource = xpcRights;
+            xpcOperatorRight = new XPCollection(unitOfWork, typeof(OperatorRight));
+            gcOperatorRights.DataSource = xpcOperatorRight;
 
             if ((int)Rights.ApplicationRights.CheckOperatorSecurity(gvOperators.GetRowCellValue(gvOperators.FocusedRowHandle, "OperatorNumber").ToString(), "RIGHT_EDIT") == 0)
                 gvOperatorRights.OptionsBehavior.ReadOnly = true;
@@ -144,6 +144,7 @@ namespace Operators
 
         private void frmOperatorManagement_FormClosing(object sender, FormClosingEventArgs e)
         {
+            unitOfWork.CommitChanges();
         }
 
         /// <summary>
@@ -151,6 +152,8 @@ namespace Operators
         /// </summary>
         private void RefreshData()
         {
+            xpcOperators.Reload();
+
             if (gvOperatorRights.RowCount == 0)
             {
                 xpvGroup = new XPView(unitOfWork, typeof(Right));
@@ -203,7 +206,7 @@ namespace Operators
                     }
 
                     // interdiction d'effacer votre propre compte
-                    if ((System.String)gvOperators.GetRowCellValue(gvOperators.FocusedRowHandle, "OperatorNumber") == Rights.ApplicationRights.user_id)
+                    if (gvOperators.GetRowCellValue(gvOperators.FocusedRowHandle, "OperatorNumber").ToString() == Rights.ApplicationRights.user_id)
                     {
                         btnGroupSelectionDelete.Enabled = false;
                     }
@@ -512,6 +515,7 @@ namespace Operators
             // 
             this.xpcOperators.Session = this.unitOfWork;
             this.xpcOperators.ObjectType = typeof(Operator);
+            this.xpcOperators.DeleteObjectOnRemove = true;
             this.xpcOperatorRight.Session = this.unitOfWork;
             this.xpcOperatorRight.ObjectType = typeof(OperatorRight);
             this.xpcRights.Session = this.unitOfWork;
@@ -684,6 +688,7 @@ namespace Operators
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             this.btnGroupSelectionDelete.Name = "btnGroupSelectionDelete";
             this.btnGroupSelectionDelete.Text = "Supprimer";
+            this.btnGroupSelectionDelete.Enabled = false;
             this.btnGroupSelectionDelete.Click += new System.EventHandler(this.btnAlarmCodeScheduleDelete_Click);
             // 
             // layoutControl1

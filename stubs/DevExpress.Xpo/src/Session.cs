@@ -673,7 +673,8 @@ namespace DevExpress.Xpo
 
         protected override bool DefersChanges { get { return true; } }
 
-        public override void CommitChanges() { CommitPending(); }
+        /// <summary>Saves every change and ends a transaction begun explicitly.</summary>
+        public override void CommitChanges() { CommitTransaction(); }
 
         public override void RollbackTransaction() { base.RollbackTransaction(); }
     }
