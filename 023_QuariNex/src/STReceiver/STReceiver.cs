@@ -25,6 +25,7 @@ using DevExpress.XtraGrid.Columns;
 using Npgsql;
 using System.Net.NetworkInformation;
 using System.ComponentModel;
+using System.Configuration;
 
 namespace STReceiver
 {
@@ -95,7 +96,7 @@ namespace STReceiver
 
         private static Point location;
 
-        public static readonly string datafolder = string.Format(@"{0}\IXRARO",Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData));
+        public static readonly string datafolder = string.Format(@"{0}\IXRARO\",Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData));
         public static readonly string settingsPath = datafolder + @"config.ini";
         private static Timer svcTimer = new Timer();
         private static Timer statusTimer = new Timer();
@@ -166,6 +167,56 @@ namespace STReceiver
             toggleSwitchReceiver1 = new RepositoryItemToggleSwitch();
             toggleSwitchReceiver2 = new RepositoryItemToggleSwitch();
 
+            Text = "STReceiver";
+            Size = new Size(900, 600);
+            ribbon.Height = 100;
+            startPage.Text = "Start";
+            receiverPage.Text = "Receivers";
+            generalPage.Text = "General";
+            ixraroSmsPage.Text = "IXRARO SMS";
+            aboutPage.Text = "About";
+            btnExit.Caption = "Exit";
+            btnPortStatus.Caption = "Port status";
+            btnRestart.Caption = "Restart";
+            barEditItem12.Caption = "Receiver service";
+            svcStatusMenu.Caption = "Services";
+            startPage.Groups.AddRange(new[] { ribbonPageGroup3, ribbonPageGroup2 });
+            ribbonPageGroup3.ItemLinks.Add(btnRestart);
+            ribbonPageGroup3.ItemLinks.Add(barEditItem12);
+            ribbonPageGroup2.ItemLinks.Add(btnExit);
+            receiverPage.Groups.Add(receiverPageGroup);
+            generalPage.Groups.AddRange(new[] { generalPageGroup, dcpPageGroup });
+            generalPageGroup.ItemLinks.Add(svcStatusMenu);
+            btnExit.ItemClick += (sender, e) => exitToolStripMenuItem_Click(sender, e);
+
+            lblSenderHostname.Text = "Sender host name";
+            lblSenderHostname.Location = new Point(10, 12);
+            txtSenderHostName.Text = "localhost";
+            txtSenderHostName.SetBounds(150, 10, 150, 20);
+            lblAddressHostPort.Text = "Sender host port";
+            lblAddressHostPort.Location = new Point(10, 42);
+            txtSenderHostPort.Text = "0";
+            txtSenderHostPort.SetBounds(150, 40, 150, 20);
+            lblIPaddress.Text = "Sender IP address";
+            lblIPaddress.Location = new Point(320, 12);
+            txtSenderIPaddress.SetBounds(450, 10, 150, 20);
+            lblSearchHostname.Text = "Search host name";
+            lblSearchHostname.Location = new Point(320, 42);
+            txtMCDIsearchHostName.SetBounds(450, 40, 150, 20);
+            lblEventDisplayLines.Text = "Event display lines";
+            lblEventDisplayLines.Location = new Point(10, 72);
+            txtEventDisplayLines.SetBounds(150, 70, 80, 20);
+            btnSave.Text = "Save";
+            btnSave.SetBounds(450, 68, 80, 25);
+            btnSave.Click += btnSave_Click;
+            panel1.Controls.AddRange(new Control[] { lblSenderHostname, txtSenderHostName, lblAddressHostPort, txtSenderHostPort,
+                lblIPaddress, txtSenderIPaddress, lblSearchHostname, txtMCDIsearchHostName, lblEventDisplayLines, txtEventDisplayLines, btnSave });
+            panel1.Dock = DockStyle.Top;
+            panel1.Height = 100;
+            panel2.Dock = DockStyle.Fill;
+            panel3.Dock = DockStyle.Bottom;
+            panel3.Height = 0;
+
             ribbon.Items.AddRange(new BarItem[] { btnRestart, btnPortStatus, btnExit, btnRemove, svcStatusMenu, btnAdd, barEditItem12 });
             ribbon.RepositoryItems.AddRange(new RepositoryItem[] { toggleSwitchReceiver1, toggleSwitchReceiver2 });
             ribbon.Pages.AddRange(new RibbonPage[] { startPage, receiverPage, generalPage, ixraroSmsPage, aboutPage });
@@ -176,9 +227,9 @@ namespace STReceiver
             exitToolStripMenuItem.Click += exitToolStripMenuItem_Click;
             notifyIcon.Visible = true;
 
-            Controls.Add(panel1);
             Controls.Add(panel2);
             Controls.Add(panel3);
+            Controls.Add(panel1);
             Controls.Add(ribbon);
         }
 
@@ -204,6 +255,7 @@ namespace STReceiver
         public STReceiver(bool skipACK)
         {
             InitializeComponent();
+            coms = new Communication();
             noACK = skipACK;
             PostgreSqlConnectionProvider.Register();
 
@@ -216,7 +268,8 @@ namespace STReceiver
                 {
                     try
                     {
-                        dLayer = XpoDefault.GetDataLayer(string.Format($"XpoProvider=Postgres;Server=localhost;Port=5432;User Id={pswNamespace};Password=;Database={uidNamespace};"),DevExpress.Xpo.DB.AutoCreateOption.DatabaseAndSchema);
+                        dLayer = XpoDefault.GetDataLayer(ConfigurationManager.AppSettings["ConnectionString"] ?? string.Format($"XpoProvider=Postgres;Server=localhost;Port=5432;User Id={pswNamespace};Password=;Database={uidNamespace};"),DevExpress.Xpo.DB.AutoCreateOption.DatabaseAndSchema);
+                        XpoDefault.DataLayer = dLayer;
                         break;
                     }
                     catch(NpgsqlException)
@@ -277,6 +330,9 @@ namespace STReceiver
                 }
             }
             #endregion
+
+            if(new FileInfo(settingsPath).Length == 0)
+                ConfigFile();
 
             var timeformat = Ini.ReadValue("config","timeformat");
             if(timeformat == "24") GenSet.timeformat24 = true;
@@ -404,7 +460,12 @@ namespace STReceiver
 
 
             };
+            svcTimer.Elapsed += SvcTimerOnElapsed;
             svcTimer.Enabled = true;
+
+            EventsDisplay.ResetControl(panel2.ClientSize, panel2.Controls);
+            EventsDisplay.EventListBox.Dock = DockStyle.Fill;
+            coms.Start(Ini, receiverPageGroup);
 
             notifyIcon.ContextMenuStrip = contextMenuStrip1;
             notifyIcon.MouseClick += delegate
@@ -415,7 +476,15 @@ namespace STReceiver
 
         public static bool CheckSTReceiverServiceStatus(string serviceName = "STReceiver")
         {
-            ServiceController[] scServices = ServiceController.GetServices();
+            ServiceController[] scServices;
+            try
+            {
+                scServices = ServiceController.GetServices();
+            }
+            catch(Exception)
+            {
+                return false;   // no service control manager (Mono)
+            }
 
             foreach(ServiceController scTemp in scServices)
             {
@@ -447,6 +516,14 @@ namespace STReceiver
                 this.Invoke(new MethodInvoker(UpdateMCDIservicesMenu)); // ensure this is executed back on the main Thread
                 svcTimerCount++;
             }
+        }
+
+        // UpdateMCDIservicesMenu - shows the receiver service's status
+        void UpdateMCDIservicesMenu()
+        {
+            bool running = CheckSTReceiverServiceStatus();
+            svcStatusMenu.Caption = "STReceiver service: " + (running ? "running" : "stopped");
+            barEditItem12.EditValue = running;
         }
 
         static String GetLocalIPAddress()
@@ -533,6 +610,15 @@ namespace STReceiver
         #region Button Clicks
 
 
+
+        // btnSave_Click - saves the settings shown in the window to config.ini
+        void btnSave_Click(object sender,EventArgs e)
+        {
+            Ini.WriteValue("Sender","hostname",txtSenderHostName.Text);
+            Ini.WriteValue("Sender","hostport",txtSenderHostPort.Text);
+            Ini.WriteValue("SearchHost","hostname",txtMCDIsearchHostName.Text);
+            Ini.WriteValue("EventDisplay","displaylines",txtEventDisplayLines.Text);
+        }
 
         void exitToolStripMenuItem_Click(object sender,EventArgs e)
         {

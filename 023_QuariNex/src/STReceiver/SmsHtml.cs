@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace STReceiver
@@ -14,7 +15,7 @@ namespace STReceiver
             httpVerificationApiUrl = string.Empty;
         }
 
-        protected void AddParameters(List<KeyValuePair<string, string>> parameters)
+        protected internal void AddParameters(List<KeyValuePair<string, string>> parameters)
         {
             foreach (KeyValuePair<string, string> kv in parameters)
             {
@@ -29,5 +30,17 @@ namespace STReceiver
         }
 
         public abstract bool SendSms(string message, string destination);
+
+        // GetResponse - calls the API URL with the parameters, the destination and the message filled in
+        protected string GetResponse(string message, string destination)
+        {
+            List<KeyValuePair<string, string>> values = new List<KeyValuePair<string, string>>(parameterList)
+            {
+                new KeyValuePair<string, string>("destination", Uri.EscapeDataString(destination ?? "")),
+                new KeyValuePair<string, string>("message", Uri.EscapeDataString(message ?? "")),
+                new KeyValuePair<string, string>("unicode", GetMessageEncoding(message ?? "") == SmsEncoding.UNICODE ? "1" : "0")
+            };
+            return HttpGetResponse.GetResponse(HttpGetFormatter.FormatUrl(httpApiUrl, values));
+        }
     }
 }

@@ -61,4 +61,9 @@ namespace DevExpress.XtraEditors.Repository
             return Convert.ToString(editValue);
         }
     }
+
+    /// <summary>The on/off switch editor of a bar item; the item holds the value.</summary>
+    public class RepositoryItemToggleSwitch : RepositoryItem
+    {
+    }
 }

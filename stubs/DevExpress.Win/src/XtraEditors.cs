@@ -130,4 +130,64 @@ namespace DevExpress.XtraEditors
             base.OnEditValueChanged();
         }
     }
+
+    /// <summary>A text box whose text is the editor's EditValue.</summary>
+    public class TextEdit : BaseEdit
+    {
+        private readonly TextBox box = new TextBox();
+
+        public TextEdit()
+        {
+            box.Dock = DockStyle.Fill;
+            Controls.Add(box);
+            Height = box.PreferredHeight;
+            box.TextChanged += (sender, e) => { EditValue = box.Text; OnTextChanged(e); };
+        }
+
+        public override string Text
+        {
+            get { return box.Text; }
+            set { box.Text = value; }
+        }
+
+        protected override void OnEditValueChanged()
+        {
+            string text = Convert.ToString(EditValue);
+            if (box.Text != text) box.Text = text;
+            base.OnEditValueChanged();
+        }
+    }
+
+    public class SpinEdit : TextEdit
+    {
+    }
+
+    public class CheckEdit : CheckBox
+    {
+    }
+
+    public class GroupControl : GroupBox
+    {
+    }
+
+    public class ColorEdit : BaseEdit
+    {
+    }
+
+    /// <summary>A scrolling panel.</summary>
+    public class XtraScrollableControl : Panel
+    {
+        public new bool VScroll { get { return AutoScroll; } set { AutoScroll = value; } }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class ChangingEventArgs : System.ComponentModel.CancelEventArgs
+    {
+        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
+
+        public object OldValue { get; private set; }
+        public object NewValue { get; set; }
+    }
 }
