@@ -14,8 +14,3 @@ namespace DevExpress.XtraRichEdit
 {
     internal static class NamespaceMarker { }
 }
-
-namespace DevExpress.XtraGrid.Columns
-{
-    internal static class NamespaceMarker { }
-}

@@ -224,3 +224,14 @@ namespace DevExpress.Xpo.Exceptions
         public CannotLoadObjectsException(string message, Exception inner) : base(message, inner) { }
     }
 }
+
+namespace DevExpress.Xpo
+{
+    /// <summary>Several errors reported together (e.g. of one commit).</summary>
+    public class ExceptionCollection : Exception
+    {
+        private readonly System.Collections.Generic.List<Exception> errors = new System.Collections.Generic.List<Exception>();
+
+        public System.Collections.Generic.List<Exception> Errors { get { return errors; } }
+    }
+}
