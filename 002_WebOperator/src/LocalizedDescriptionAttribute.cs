@@ -6,6 +6,7 @@ public class LocalizedDescriptionAttribute : DescriptionAttribute
 {
     PropertyInfo _nameProperty;
     Type _resourceType;
+    public LocalizedDescriptionAttribute(string description) : base(description) { }
     public Type ResourceType
     {
         get { return _resourceType; }

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using DevExpress.Data.Filtering;
-using DevExpress.Internal;
 using DevExpress.Xpo;
 using QUABETRO_Web.Common;
 using QUABETRO_Web.Helpers;

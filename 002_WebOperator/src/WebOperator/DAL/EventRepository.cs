@@ -112,7 +112,7 @@ namespace WebOperator.DAL
         /// <param name="o"></param>
         /// <param name="viewModel"></param>
         /// <param name="type"></param>
-        public void InsertBeforeCommit(object o, Models.EventModel viewModel, byte type)
+        public void InsertBeforeCommit(object o, EventModel viewModel, byte type)
         {
             // Event type goes to SP_INSERTEVENTS, every other type to SP_INSERTALARMS; both take
             // the same twelve ordered parameters.

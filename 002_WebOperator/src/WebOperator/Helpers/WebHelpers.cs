@@ -3,9 +3,9 @@ using System.Web.UI.WebControls;
 using System.Drawing.Printing;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-    using ExportTrafficModel;
-    using LanguageHelper;
-using ScheduleModel;
+    using static ExportTrafficModel;
+    using static WebOperator.Models.LanguageHelper;
+using static WebOperator.ScheduleModel;
 
 
 public interface IPhoneNumber

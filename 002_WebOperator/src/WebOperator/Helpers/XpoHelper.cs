@@ -9,7 +9,6 @@ using QuariNex.XpoData.Elnenix;
 using WebOperator.DAL;
 using System.Web.Routing;
 using System.Web.SessionState;
-using DevExpress.Web.Demos;
 using System.Web.Mvc.Ajax;
 using WebOperator.Session;
 

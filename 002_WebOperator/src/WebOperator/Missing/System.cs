@@ -1,0 +1,26 @@
+using System.Web;
+
+/// <summary>Fixed texts of the site: the login page's address and the e-mail address pattern.</summary>
+public static class SysResources
+{
+	public const string LoginURL = "/Home/Index";
+	public const string EmailValidationExpression = @"^[\w\.\-+]+@[\w\-]+(\.[\w\-]+)+$";
+}
+
+/// <summary>The running site's environment.</summary>
+public class SysEnvironment
+{
+	public static SysEnvironment Current { get { return new SysEnvironment(); } }
+
+	/// <summary>The application's virtual path, e.g. "/" or "/WebOperator/".</summary>
+	public string PathApplicationVirtual { get { return HttpRuntime.AppDomainAppVirtualPath ?? "/"; } }
+}
+
+public static class SysStringExtensions
+{
+	/// <summary>The text without the given suffix, when it ends with it.</summary>
+	public static string RemSuffix(this string text, string suffix)
+	{
+		return text != null && text.EndsWith(suffix) ? text.Substring(0, text.Length - suffix.Length) : text;
+	}
+}
