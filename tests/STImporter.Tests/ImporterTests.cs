@@ -106,7 +106,8 @@ namespace STImporter.Tests
 						form.Show();
 						Application.DoEvents();
 						ElnenixSettings.DbName = Target;
-						Get<TextBox>(form, "txtServer").Text = "127.0.0.1";
+						ElnenixSettings.DbUser = "postgres";
+						Get<TextBox>(form, "txtServer").Text = "127.0.0.1:5432";
 						Get<TextBox>(form, "txtUser").Text = "postgres";
 						Get<TextBox>(form, "txtPassword").Text = password;
 						Get<Button>(form, "btnStart").PerformClick();

@@ -934,7 +934,8 @@ namespace STImporter
 
             // Constructors
             public _partitionSchedule(xpoSchedule s, long r)
-            {            
+            {
+                rpartitionid = r;
             }
         }
 
@@ -951,6 +952,8 @@ namespace STImporter
             // Constructors
             public BlockNotes(string n, DateTime e)
             {
+                note = n;
+                expiry = e;
             }
         }
 
@@ -967,6 +970,8 @@ namespace STImporter
             // Constructors
             public DisableItem(DateTime s, DateTime e)
             {
+                disableStart = s;
+                disableEnd = e;
             }
         }
 
@@ -983,16 +988,20 @@ namespace STImporter
             // Constructors
             public PartitionKeys(long a, int p)
             {
+                accountnumber = a;
+                partitionnumber = p;
             }
 
             // Operators
             public static bool operator ==(PartitionKeys a, PartitionKeys b)
             {
-                return true;
+                if (ReferenceEquals(a, null) || ReferenceEquals(b, null))
+                    return ReferenceEquals(a, b);
+                return a.accountnumber == b.accountnumber && a.partitionnumber == b.partitionnumber;
             }
             public static bool operator !=(PartitionKeys a, PartitionKeys b)
             {
-                return true;
+                return !(a == b);
             }
 
         }
