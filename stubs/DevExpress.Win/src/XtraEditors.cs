@@ -58,6 +58,14 @@ namespace DevExpress.XtraEditors
                 AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal;
             }
         }
+
+        /// <summary>Vertical auto size: the width stays, the height follows the wrapped text.</summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (autoSizeMode == LabelAutoSizeMode.Vertical)
+                Height = TextRenderer.MeasureText(Text, Font, new System.Drawing.Size(Width, int.MaxValue), TextFormatFlags.WordBreak).Height;
+        }
     }
 
     /// <summary>
