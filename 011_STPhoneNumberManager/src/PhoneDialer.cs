@@ -1,5 +1,5 @@
 /*
- * Dials a number through a modem on serial port COM1 using AT commands, on a BackgroundWorker so
+ * Dials a number through a modem on the serial port the settings name, using AT commands, on a BackgroundWorker so
  * the caller does not block. MakeCall raises a status event and starts the worker. The worker
  * opens the port, resets the modem and sends the dial string, then checks the last text the port
  * delivered; it raises CallStarted unless that text is exactly NO DIALTONE. The port's
@@ -44,11 +44,12 @@ namespace STPhoneNumberManager
 
 
         /// <summary>
-        /// The port is fixed to COM1 and the prefix to empty, so the dial line begins with ATDT.
+        /// The port comes from the settings (PhoneComPort) and the prefix is empty, so the dial line
+        /// begins with ATDT.
         /// </summary>
         public PhoneDialer(String phonenumber, String extension)
         {
-            this._port = "COM1";
+            this._port = Properties.Settings.Default.PhoneComPort;
             this._phonenumber = phonenumber;
             this._extension = extension;
             this._prefix = "";

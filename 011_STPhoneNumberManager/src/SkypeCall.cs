@@ -1,11 +1,35 @@
 using Microsoft.Win32;
 using System;
 using System.Diagnostics;
+using System.IO;
 
 namespace STPhoneNumberManager
 {
     class SkypeCall
     {
+        public bool bRecordCall;
+        public string OperatorExt;
+        public string oDestPhoneNumber;
+        public string oDestPrefix;
+        public string oPhoneFolder;
+
+        /// <summary>
+        /// Dials the number with the prefix, records into the folder when asked, and returns when
+        /// the call has ended.
+        /// </summary>
+        public void Call()
+        {
+            startCall(oDestPhoneNumber, oDestPrefix);
+            if (bRecordCall && !String.IsNullOrEmpty(oPhoneFolder))
+                CallManager.SkypeRecordCall(Path.Combine(oPhoneFolder, DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".wav"));
+            CallManager.SkypeWaitCallEnd();
+        }
+
+        public void Finish()
+        {
+            CallManager.SkypeFinishCall();
+        }
+
         public void startCall(string phone, string prefix)
         {
             // Skype is launched from the path stored in the user registry only when no process

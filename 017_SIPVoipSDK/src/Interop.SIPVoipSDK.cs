@@ -13,7 +13,7 @@ namespace SIPVoipSDK
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("SIPVoipSDK._IRalvotraPhoneEvents\0\0")]
-    public class CRalvotraPhoneClass : IRalvotraPhone, CRalvotraPhone, _IRalvotraPhoneEvents_Event
+    public class CRalvotraPhoneClass : IRalvotraPhone, _IRalvotraPhoneEvents_Event
     {
         
         /// <summary>

@@ -43,10 +43,6 @@ namespace SIPVoipSDK
     {
     }
 
-    public interface CRalvotraPhone : IRalvotraPhone, _IRalvotraPhoneEvents_Event
-    {
-    }
-
     public interface CConfig : IConfig
     {
     }

@@ -85,6 +85,8 @@ namespace STPhoneNumberManager.SIP
             m_lineConnections.Add(new LineInfo());
             m_lineConnections.Add(new LineInfo());
             bTcp = true;
+            if (ralvotraPhone == null)
+                ralvotraPhone = new SIPVoipSDK.CRalvotraPhone();
         }
 
         /// <summary>
@@ -296,10 +298,56 @@ namespace STPhoneNumberManager.SIP
         /// </summary>
         public bool ConfigurePhone()
         {
-
-
+            ralvotraPhone.OnInitialized -= RalvotraPhone_OnInitialized;
+            ralvotraPhone.OnInitialized += RalvotraPhone_OnInitialized;
+            ralvotraPhone.Transport = bTcp ? SIPVoipSDK.TransportType.eTransportTCP : SIPVoipSDK.TransportType.eTransportUDP;
+            ralvotraPhone.Start();
+            started = true;
 
             return true;
+        }
+
+        /// <summary>
+        /// Calls the number from the extension; true when the call was placed.
+        /// </summary>
+        public bool MakeCall(string number, string extention)
+        {
+            if (started == false)
+            {
+                ralvotraPhone.UserAlias = extention;
+                ralvotraPhone.Start();
+                started = true;
+            }
+            ralvotraPhone.ToUri = number;
+            call1id = makeCall(number, -1);
+            callStarted = call1id > 0;
+            if (callStarted)
+                startRecording();
+            return callStarted;
+        }
+
+        public void Hangup()
+        {
+            stopCurrentCalls();
+            call1id = -1;
+            call2id = -1;
+            callStarted = false;
+        }
+
+        public void Unregister()
+        {
+            if (started)
+            {
+                ralvotraPhone.Terminate();
+                started = false;
+                initialized = false;
+            }
+        }
+
+        private void startRecording()
+        {
+            if (bRecordCall && !String.IsNullOrEmpty(recordPath))
+                ralvotraPhone.StartRecording(getFileName());
         }
 
         protected void setSIPPArameters()
@@ -401,6 +449,7 @@ namespace STPhoneNumberManager.SIP
             if (call1id > 0)
             {
                 callStarted = true;
+                startRecording();
             }
             //start because phone is cached
             if (initialized == false)
@@ -471,8 +520,7 @@ namespace STPhoneNumberManager.SIP
         /// <returns>returns path to the new file</returns>
         private string getFileName()
         {
-            return null;
-
+            return System.IO.Path.Combine(recordPath, DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".wav");
         }
 
         #endregion

@@ -14,3 +14,8 @@ namespace DevExpress.XtraRichEdit
 {
     internal static class NamespaceMarker { }
 }
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    internal static class NamespaceMarker { }
+}

@@ -2,6 +2,8 @@
 // the Properties object of an editor, with BeginInit/EndInit for designer code.
 using System;
 using System.ComponentModel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
@@ -33,21 +35,63 @@ namespace DevExpress.XtraEditors.Repository
             if (handler != null) handler(this, EventArgs.Empty);
         }
     }
-}
 
-namespace DevExpress.XtraEditors.Repository
-{
+    /// <summary>The Properties of a TextEdit: appearance and password character.</summary>
     public class RepositoryItemTextEdit : RepositoryItem
     {
-        public char PasswordChar { get; set; }
+        private char passwordChar;
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public char PasswordChar
+        {
+            get { return passwordChar; }
+            set { passwordChar = value; OnPropertiesChanged(); }
+        }
+
         public int MaxLength { get; set; }
         public event CancelEventHandler Validating;
     }
 
-    public class RepositoryItemCheckEdit : RepositoryItem
+    /// <summary>The Properties of a ButtonEdit (its buttons); in a grid column it raises ButtonClick.</summary>
+    public class RepositoryItemButtonEdit : RepositoryItemTextEdit
+    {
+        public RepositoryItemButtonEdit()
+        {
+            Buttons.CollectionChanged += (sender, e) => OnPropertiesChanged();
+        }
+
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+
+        public event ButtonPressedEventHandler ButtonClick;
+
+        protected internal virtual void RaiseButtonClick(object sender, ButtonPressedEventArgs e)
+        {
+            ButtonPressedEventHandler handler = ButtonClick;
+            if (handler != null) handler(sender, e);
+        }
+    }
+
+    public class RepositoryItemHyperLinkEdit : RepositoryItemTextEdit
     {
     }
 
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
+        private string caption;
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public string Caption
+        {
+            get { return caption; }
+            set { caption = value; OnPropertiesChanged(); }
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
     /// <summary>
     /// The rows of a look-up (DataSource) and the text shown for a value: with no display and value
     /// members (none is set by the built code) a row is its own value and its text is its own text.

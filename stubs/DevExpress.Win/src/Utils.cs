@@ -1,8 +1,11 @@
 // Stand-in for DevExpress WinForms (DevExpress.Utils), written for this project.
+using System.ComponentModel;
 using System.Drawing;
 
 namespace DevExpress.Utils
 {
+    public enum DefaultBoolean { True, False, Default }
+
     public enum WordWrap { Default, Wrap, NoWrap }
 
     public enum HorzAlignment { Default, Near, Center, Far }
@@ -25,6 +28,17 @@ namespace DevExpress.Utils
         public Color BackColor { get; set; }
         public Color ForeColor { get; set; }
         public Font Font { get; set; }
-        public bool Options { get; set; }
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+    }
+
+    public class AppearanceOptions
+    {
+        public bool UseFont { get; set; }
+    }
+
+    /// <summary>The designer's image list component (holds no images).</summary>
+    public class ImageCollection : Component
+    {
+        public ImageCollection(IContainer container) { if (container != null) container.Add(this); }
     }
 }

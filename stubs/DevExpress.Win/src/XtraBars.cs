@@ -24,7 +24,132 @@ namespace DevExpress.XtraBars.Alerter
 
         public AlertFormLocation FormLocation { get; set; }
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
+        public List<AlertButton> Buttons { get; } = new List<AlertButton>();
+
+        /// <summary>The alerts now open, oldest first.</summary>
+        public List<AlertInfo> AlertFormList { get; } = new List<AlertInfo>();
+
+        public event AlertButtonClickEventHandler ButtonClick;
+        public event AlertFormLoadEventHandler FormLoad;
+        public event AlertFormClosingEventHandler FormClosing;
+
+        /// <summary>Shows a pop-up with the caption and text and the control's buttons.</summary>
+        public void Show(Form owner, string caption, string text)
+        {
+            var form = new AlertForm(this, caption, text);
+            AlertFormList.Add(new AlertInfo(form));
+            AlertFormLoadEventHandler load = FormLoad;
+            if (load != null) load(this, new AlertFormLoadEventArgs(form));
+            form.Show();
+        }
+
+        internal void OnButtonClick(AlertButton button, AlertForm form)
+        {
+            AlertButtonClickEventHandler handler = ButtonClick;
+            if (handler != null) handler(this, new AlertButtonClickEventArgs(button, form));
+        }
+
+        internal void OnFormClosing(AlertForm form)
+        {
+            AlertFormList.RemoveAll(info => info.AlertForm == form);
+            AlertFormClosingEventHandler handler = FormClosing;
+            if (handler != null) handler(this, new AlertFormClosingEventArgs(form));
+        }
     }
+
+    public class AlertInfo
+    {
+        internal AlertInfo(AlertForm form)
+        {
+            AlertForm = form;
+        }
+
+        public AlertForm AlertForm { get; private set; }
+    }
+
+    /// <summary>The pop-up: a small top-most window in the bottom-right corner of the screen.</summary>
+    public class AlertForm : Form
+    {
+        private readonly AlertControl owner;
+        private bool closing;
+
+        internal AlertForm(AlertControl owner, string caption, string text)
+        {
+            this.owner = owner;
+            Text = caption;
+            TopMost = true;
+            ShowInTaskbar = false;
+            FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            StartPosition = FormStartPosition.Manual;
+            ClientSize = new Size(260, 70);
+            Rectangle area = Screen.PrimaryScreen.WorkingArea;
+            Location = new Point(area.Right - Width - 8, area.Bottom - Height - 8);
+            Controls.Add(new Label { Text = text, Location = new Point(8, 8), Size = new Size(200, 54) });
+            int x = ClientSize.Width - 30;
+            foreach (AlertButton alertButton in owner.Buttons)
+            {
+                AlertButton pressed = alertButton;
+                var button = new Button { Image = alertButton.Image, Location = new Point(x, 8), Size = new Size(24, 24) };
+                button.Click += (sender, e) => owner.OnButtonClick(pressed, this);
+                Controls.Add(button);
+                x -= 28;
+            }
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            if (closing) return;
+            closing = true;
+            owner.OnFormClosing(this);
+        }
+    }
+
+    public class AlertButton
+    {
+        public AlertButton(Image image)
+        {
+            Image = image;
+        }
+
+        public Image Image { get; private set; }
+    }
+
+    public class AlertButtonClickEventArgs : EventArgs
+    {
+        public AlertButtonClickEventArgs(AlertButton button, AlertForm alertForm)
+        {
+            Button = button;
+            AlertForm = alertForm;
+        }
+
+        public AlertButton Button { get; private set; }
+        public AlertForm AlertForm { get; private set; }
+    }
+
+    public class AlertFormLoadEventArgs : EventArgs
+    {
+        public AlertFormLoadEventArgs(AlertForm alertForm)
+        {
+            AlertForm = alertForm;
+        }
+
+        public AlertForm AlertForm { get; private set; }
+    }
+
+    public class AlertFormClosingEventArgs : EventArgs
+    {
+        public AlertFormClosingEventArgs(AlertForm alertForm)
+        {
+            AlertForm = alertForm;
+        }
+
+        public AlertForm AlertForm { get; private set; }
+    }
+
+    public delegate void AlertButtonClickEventHandler(object sender, AlertButtonClickEventArgs e);
+    public delegate void AlertFormLoadEventHandler(object sender, AlertFormLoadEventArgs e);
+    public delegate void AlertFormClosingEventHandler(object sender, AlertFormClosingEventArgs e);
 }
 
 namespace DevExpress.XtraBars

@@ -1,10 +1,13 @@
 // Stand-in for DevExpress WinForms (DevExpress.XtraEditors), written for this project: each editor
 // is a plain Windows Forms control that shows and holds its value and raises its events.
 using System;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
@@ -33,6 +36,35 @@ namespace DevExpress.XtraEditors
 
     public class SimpleButton : Button
     {
+        public SimpleButton()
+        {
+            ImageOptions = new SimpleButtonImageOptions(this);
+        }
+
+        public SimpleButtonImageOptions ImageOptions { get; private set; }
+        public object StyleController { get; set; }
+    }
+
+    /// <summary>The image a SimpleButton shows left of its text.</summary>
+    public class SimpleButtonImageOptions
+    {
+        private readonly Button owner;
+
+        internal SimpleButtonImageOptions(Button owner)
+        {
+            this.owner = owner;
+        }
+
+        public Image Image
+        {
+            get { return owner.Image; }
+            set
+            {
+                owner.Image = value;
+                owner.ImageAlign = ContentAlignment.MiddleLeft;
+                owner.TextImageRelation = TextImageRelation.ImageBeforeText;
+            }
+        }
     }
 
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
@@ -77,6 +109,8 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler EditValueChanged;
 
+        public object StyleController { get; set; }
+
         [Bindable(true)]
         public virtual object EditValue
         {
@@ -95,6 +129,162 @@ namespace DevExpress.XtraEditors
             if (handler != null) handler(this, EventArgs.Empty);
         }
     }
+
+    /// <summary>A text box editor; EditValue is its text.</summary>
+    public class TextEdit : BaseEdit
+    {
+        private readonly RepositoryItemTextEdit properties;
+        protected readonly TextBox textBox = new TextBox();
+
+        public TextEdit() : this(new RepositoryItemTextEdit()) { }
+
+        protected TextEdit(RepositoryItemTextEdit properties)
+        {
+            this.properties = properties;
+            properties.PropertiesChanged += (sender, e) => OnPropertiesChanged();
+            textBox.Dock = DockStyle.Fill;
+            textBox.TextChanged += (sender, e) => { base.EditValue = textBox.Text; OnTextChanged(e); };
+            Controls.Add(textBox);
+            Size = new Size(100, 20);
+        }
+
+        public RepositoryItemTextEdit Properties { get { return properties; } }
+
+        public override string Text
+        {
+            get { return textBox.Text; }
+            set { textBox.Text = value ?? ""; }
+        }
+
+        /// <summary>The value is shown as text; an image is held without changing the text.</summary>
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set
+            {
+                if (!(value is Image)) textBox.Text = Convert.ToString(value);
+                base.EditValue = value;
+            }
+        }
+
+        protected virtual void OnPropertiesChanged()
+        {
+            textBox.PasswordChar = properties.PasswordChar;
+        }
+    }
+
+    /// <summary>A text editor with buttons at its right; a button click raises ButtonClick.</summary>
+    public class ButtonEdit : TextEdit
+    {
+        private readonly Panel buttonPanel = new Panel { Dock = DockStyle.Right, Width = 0 };
+
+        public event ButtonPressedEventHandler ButtonClick;
+
+        public ButtonEdit() : this(new RepositoryItemButtonEdit()) { }
+
+        protected ButtonEdit(RepositoryItemButtonEdit properties) : base(properties)
+        {
+            Controls.Add(buttonPanel);
+        }
+
+        public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
+
+        protected override void OnPropertiesChanged()
+        {
+            base.OnPropertiesChanged();
+            buttonPanel.Controls.Clear();
+            foreach (EditorButton editorButton in Properties.Buttons)
+            {
+                EditorButton pressed = editorButton;
+                var button = new Button { Text = editorButton.Kind == ButtonPredefines.Ellipsis ? "..." : "\u25BE", Dock = DockStyle.Right, Width = 24 };
+                button.Click += (sender, e) => PerformClick(pressed);
+                buttonPanel.Controls.Add(button);
+            }
+            buttonPanel.Width = 24 * Properties.Buttons.Count;
+        }
+
+        public void PerformClick(EditorButton button)
+        {
+            var args = new ButtonPressedEventArgs(button);
+            Properties.RaiseButtonClick(this, args);
+            ButtonPressedEventHandler handler = ButtonClick;
+            if (handler != null) handler(this, args);
+        }
+    }
+
+    public class HyperLinkEdit : TextEdit
+    {
+        public HyperLinkEdit() : base(new RepositoryItemHyperLinkEdit()) { }
+    }
+
+    /// <summary>A check box editor; EditValue is Checked.</summary>
+    public class CheckEdit : BaseEdit
+    {
+        private readonly RepositoryItemCheckEdit properties = new RepositoryItemCheckEdit();
+        private readonly CheckBox checkBox = new CheckBox { Dock = DockStyle.Fill };
+
+        public CheckEdit()
+        {
+            properties.PropertiesChanged += (sender, e) => checkBox.Text = properties.Caption;
+            checkBox.CheckedChanged += (sender, e) => base.EditValue = checkBox.Checked;
+            Controls.Add(checkBox);
+            Size = new Size(100, 20);
+        }
+
+        public RepositoryItemCheckEdit Properties { get { return properties; } }
+
+        public bool Checked
+        {
+            get { return checkBox.Checked; }
+            set { checkBox.Checked = value; }
+        }
+    }
+
+    public class GroupControl : GroupBox, ISupportInitialize
+    {
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+
+        public void BeginInit() { }
+
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum ButtonPredefines { Combo, Ellipsis }
+
+    public class EditorButton
+    {
+        public EditorButton() : this(ButtonPredefines.Combo) { }
+
+        public EditorButton(ButtonPredefines kind)
+        {
+            Kind = kind;
+        }
+
+        public ButtonPredefines Kind { get; set; }
+    }
+
+    public class EditorButtonCollection : ObservableCollection<EditorButton>
+    {
+        public void AddRange(EditorButton[] buttons)
+        {
+            foreach (EditorButton button in buttons) Add(button);
+        }
+    }
+
+    public class ButtonPressedEventArgs : EventArgs
+    {
+        public ButtonPressedEventArgs(EditorButton button)
+        {
+            Button = button;
+        }
+
+        public EditorButton Button { get; private set; }
+    }
+
+    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 }
 
 namespace DevExpress.XtraEditors
@@ -139,42 +329,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A text box whose text is the editor's EditValue.</summary>
-    public class TextEdit : BaseEdit
-    {
-        private readonly TextBox box = new TextBox();
-
-        public TextEdit()
-        {
-            box.Dock = DockStyle.Fill;
-            Controls.Add(box);
-            Height = box.PreferredHeight;
-            box.TextChanged += (sender, e) => { EditValue = box.Text; OnTextChanged(e); };
-        }
-
-        public override string Text
-        {
-            get { return box.Text; }
-            set { box.Text = value; }
-        }
-
-        protected override void OnEditValueChanged()
-        {
-            string text = Convert.ToString(EditValue);
-            if (box.Text != text) box.Text = text;
-            base.OnEditValueChanged();
-        }
-    }
-
     public class SpinEdit : TextEdit
-    {
-    }
-
-    public class CheckEdit : CheckBox
-    {
-    }
-
-    public class GroupControl : GroupBox
     {
     }
 

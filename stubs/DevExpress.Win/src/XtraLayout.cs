@@ -14,6 +14,8 @@ namespace DevExpress.XtraLayout
         public string Name { get; set; }
         public string Text { get; set; }
         public bool TextVisible { get; set; } = true;
+        public Size TextSize { get; set; }
+        public bool AllowHotTrack { get; set; }
     }
 
     public class LayoutControlItem : BaseLayoutItem
@@ -42,6 +44,8 @@ namespace DevExpress.XtraLayout
         private readonly List<BaseLayoutItem> items = new List<BaseLayoutItem>();
 
         public List<BaseLayoutItem> Items { get { return items; } }
+        public DevExpress.Utils.DefaultBoolean EnableIndentsWithoutBorders { get; set; }
+        public bool GroupBordersVisible { get; set; } = true;
 
     }
 
