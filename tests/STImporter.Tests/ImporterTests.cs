@@ -40,6 +40,14 @@ namespace STImporter.Tests
 				var city = new xpoCity(uow) { name = "Lyon", country = "France" };
 				new xpoCityPhoneNumber(uow) { phonenumber = "0472000000", City = city };
 				var account = new xpoAccount(uow) { accountnumber = 5001, accountname = "Harbour Depot", City = city };
+				var group = new xpoGroup(uow) { name = "Night shift" };
+				new xpoOperator(uow) { operatornumber = 7, firstname = "Olga", Group = group };
+				var member = (xpoAccountGroup)uow.GetClassInfo<xpoAccountGroup>().CreateNewObject(uow);
+				member.Account = account;
+				member.Group = group;
+				var email = (xpoAccountEmail)uow.GetClassInfo<xpoAccountEmail>().CreateNewObject(uow);
+				email.email = "depot@example.org";
+				email.Account = account;
 				var office = new xpoPartition(uow) { partitionname = "Office", address = "1 quai", Account = account };
 				new xpoPartition(uow) { partitionname = "Warehouse", Account = account };
 				var burglary = new xpoAlarmCode(uow) { code = "E130", description = "Burglary", Partition = office, Priority = priority };
@@ -161,13 +169,16 @@ namespace STImporter.Tests
 
 			Assert.Contains("accounts: 1 rows", log);
 			Assert.Contains("events: 2 rows", log);
-			Assert.Contains("1 accounts, 2 partitions, 2 alarm codes, 1 users, 2 events", File.ReadAllText(LogFileName));
+			Assert.Contains("1 groups, 1 accounts, 2 partitions, 2 alarm codes, 1 users, 2 events", File.ReadAllText(LogFileName));
 			using (var layer = Layer(Target))
 			using (var uow = new UnitOfWork(layer))
 			{
 				var account = uow.GetObjectByKey<xpoAccount>(5001L);
 				Assert.Equal("Lyon", account.City.name);
 				Assert.Equal("0472000000", account.City.CityPhoneNumbers.Single().phonenumber);
+				Assert.Equal("depot@example.org", account.xpoAccountEmails.Single().email);
+				Assert.Equal("Night shift", account.xpoAccountGroups.Single().Group.name);
+				Assert.Equal("Night shift", uow.GetObjectByKey<xpoOperator>(7L).Group.name);
 				var office = account.Partitions.Single(p => p.partitionname == "Office");
 				Assert.Equal(new[] { "E110", "E130" }, office.AlarmCodes.Select(c => c.code).OrderBy(c => c));
 				Assert.All(office.AlarmCodes, c => Assert.Equal(255, c.Priority.color));

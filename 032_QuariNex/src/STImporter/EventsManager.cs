@@ -201,8 +201,7 @@ namespace STImporter
 
         public static Int32 GetOperator(out DataTable _operator)
         {
-            _operator = null;
-            return 0;
+            return Fill("SELECT * FROM operators ORDER BY operatornumber", out _operator);
         }
         public static Int32 GetAccountDisable(out DataTable _accountDisable)
         {
@@ -262,8 +261,7 @@ namespace STImporter
 
         public static Int32 GetAccountEmail(out DataTable _accountEmail)
         {
-            _accountEmail = null;
-            return 0;
+            return Fill("SELECT * FROM account_emails ORDER BY accountemailid", out _accountEmail);
         }
 
         public static Int32 GetPartitionPhone(out DataTable _partitionPhone)
@@ -273,14 +271,12 @@ namespace STImporter
 
         public static Int32 GetGroup(out DataTable _group)
         {
-            _group = null;
-            return 0;
+            return Fill("SELECT * FROM groups ORDER BY groupid", out _group);
         }
 
         public static Int32 GetAccountGroup(out DataTable accountGroup)
         {
-            accountGroup = null;
-            return 0;
+            return Fill("SELECT * FROM account_groups ORDER BY accountgroupid", out accountGroup);
         }
 
         public static Int32 GetPartitionAttachment(out DataTable PartitionAttachment)
@@ -304,8 +300,7 @@ namespace STImporter
         }
         public static Int32 GetSmsGate(out DataTable smsGate)
         {
-            smsGate = null;
-            return 0;
+            return Fill("SELECT * FROM sms_gateway ORDER BY smsgatewayid", out smsGate);
         }
         public static Int32 GetSmsAlarm(out DataTable smsAlarm)
         {

@@ -474,6 +474,14 @@ namespace STImporter
 
         private bool importsmsGateway(DataTable tbl, Session ses)
         {
+            foreach (DataRow r in tbl.Rows)
+            {
+                xpoSmsGateway gateway = (xpoSmsGateway)ses.GetClassInfo<xpoSmsGateway>().CreateNewObject(ses);
+                gateway.notes = Value<string>(r, "notes");
+                gateway.gateways = Value<string>(r, "gateways");
+                nsmsgw[Value<long>(r, "smsgatewayid")] = gateway;
+                Progress(tbl, r);
+            }
             return true;
         }
 
@@ -504,6 +512,27 @@ namespace STImporter
 
         private bool importoperator(DataTable tbl, Session ses)
         {
+            foreach (DataRow r in tbl.Rows)
+            {
+                xpoOperator op = new xpoOperator(ses);
+                op.operatornumber = Value<long>(r, "operatornumber");
+                op.password = Value<string>(r, "password");
+                op.tooltips = Value<bool>(r, "tooltips");
+                op.skinname = Value<string>(r, "skinname");
+                op.deadman = Value<bool>(r, "deadman");
+                op.autologin = Value<bool>(r, "autologin");
+                op.forceautopickup = Value<byte>(r, "forceautopickup");
+                op.active = Value<bool>(r, "active");
+                op.firstname = Field(r, "firstname", (int)operatorFL.fname);
+                op.lastname = Field(r, "lastname", (int)operatorFL.lname);
+                op.email = Field(r, "email", (int)operatorFL.email);
+                op.phonenumber = Field(r, "phonenumber", (int)operatorFL.phone);
+                op.extension = Field(r, "extension", (int)operatorFL.extension);
+                op.weboperatorlanguage = Value<string>(r, "woplanguage");
+                op.sipextension = Value<string>(r, "sipextension");
+                op.Group = Lookup(ngroup, r, "groupid");
+                Progress(tbl, r);
+            }
             return true;
         }
 
@@ -532,11 +561,33 @@ namespace STImporter
 
         private bool importgroup(DataTable tbl, Session ses)
         {
+            foreach (DataRow r in tbl.Rows)
+            {
+                xpoGroup group = new xpoGroup(ses);
+                group.name = Field(r, "name", (int)groupFL.name);
+                group.email = Field(r, "email", (int)groupFL.email);
+                group.notes = Value<string>(r, "notes");
+                group.startday = Value<DateTime>(r, "startday");
+                group.durationdays = Value<byte>(r, "durationdays");
+                ngroup[Value<long>(r, "groupid")] = group;
+                Progress(tbl, r);
+            }
             return true;
         }
 
         private bool importaccountemail(DataTable tbl, Session ses)
         {
+            foreach (DataRow r in tbl.Rows)
+            {
+                xpoAccountEmail email = (xpoAccountEmail)ses.GetClassInfo<xpoAccountEmail>().CreateNewObject(ses);
+                email.email = Field(r, "email", (int)accountEmailFL.name);
+                email.notes = Value<string>(r, "notes");
+                email.sendreport = Value<bool>(r, "sendreport");
+                email.shared = Value<bool>(r, "shared");
+                email.Account = Lookup(naccount, r, "accountnumber");
+                naccountemail[Value<long>(r, "accountemailid")] = email;
+                Progress(tbl, r);
+            }
             return true;
         }
 
@@ -612,8 +663,8 @@ namespace STImporter
             ses.CommitChanges();
             if (timer != null)
                 timer.Stop();
-            Log(string.Format("Import finished in {0:hh\\:mm\\:ss}: {1} cities, {2} installers, {3} accounts, {4} partitions, {5} alarm codes, {6} users, {7} events",
-                DateTime.Now - startTime, ncity.Count, ninstaller.Count, naccount.Count, npartition.Count, nalarmcodes.Count, nusers.Count, nevents.Count));
+            Log(string.Format("Import finished in {0:hh\\:mm\\:ss}: {1} cities, {2} installers, {8} groups, {3} accounts, {4} partitions, {5} alarm codes, {6} users, {7} events",
+                DateTime.Now - startTime, ncity.Count, ninstaller.Count, naccount.Count, npartition.Count, nalarmcodes.Count, nusers.Count, nevents.Count, ngroup.Count));
             ChangeStatus("Done", progressTotal.Properties.Maximum, 1);
             EventsManager.DBDisconnect();
             btnStart.Enabled = true;
@@ -672,6 +723,15 @@ namespace STImporter
 
         private bool importgroupPartition(DataTable tbl, Session ses)
         {
+            // account_groups: the accounts that belong to each group.
+            foreach (DataRow r in tbl.Rows)
+            {
+                xpoAccountGroup member = (xpoAccountGroup)ses.GetClassInfo<xpoAccountGroup>().CreateNewObject(ses);
+                member.Account = Lookup(naccount, r, "accountnumber");
+                member.Group = Lookup(ngroup, r, "groupid");
+                ngroup_partition[Value<long>(r, "accountgroupid")] = Value<long>(r, "groupid");
+                Progress(tbl, r);
+            }
             return true;
         }
 
@@ -696,13 +756,13 @@ namespace STImporter
                 CancelImport();
                 return;
             }
-            foreach (System.Collections.IDictionary map in new System.Collections.IDictionary[] { (System.Collections.IDictionary)ncity, (System.Collections.IDictionary)ninstaller, (System.Collections.IDictionary)naccount, (System.Collections.IDictionary)npartition, (System.Collections.IDictionary)npriorities, (System.Collections.IDictionary)nalarmcodes, (System.Collections.IDictionary)nusers, (System.Collections.IDictionary)nevents })
+            foreach (System.Collections.IDictionary map in new System.Collections.IDictionary[] { (System.Collections.IDictionary)ncity, (System.Collections.IDictionary)ninstaller, (System.Collections.IDictionary)naccount, (System.Collections.IDictionary)npartition, (System.Collections.IDictionary)npriorities, (System.Collections.IDictionary)nalarmcodes, (System.Collections.IDictionary)nusers, (System.Collections.IDictionary)nevents, (System.Collections.IDictionary)ngroup, (System.Collections.IDictionary)nsmsgw, (System.Collections.IDictionary)naccountemail, (System.Collections.IDictionary)ngroup_partition })
                 map.Clear();
 
             // The tables in the order their links need: each one refers only to tables before it.
-            string[] names = { "cities", "city phone numbers", "installers", "priorities", "accounts", "partitions", "partition phone numbers", "alarm codes", "users", "user phone numbers", "events" };
-            Reader[] readers = { EventsManager.GetCities, EventsManager.GetCityPhoneNumbers, EventsManager.GetInstaller, EventsManager.GetPriority, (out DataTable t) => EventsManager.GetAccount(out t, true), EventsManager.GetPartition, EventsManager.GetPartitionPhone, EventsManager.GetAlarmCode, EventsManager.GetUser, EventsManager.GetUserPhoneNumber, null };
-            Func<DataTable, Session, bool>[] importers = { importcity, importcityphone, importinstaller, importpriority, importaccount, importpartition, importpartitionPhone, importalarmCode, importuser, importuserPhone, importevent };
+            string[] names = { "cities", "city phone numbers", "installers", "priorities", "groups", "operators", "sms gateways", "accounts", "account e-mails", "account groups", "partitions", "partition phone numbers", "alarm codes", "users", "user phone numbers", "events" };
+            Reader[] readers = { EventsManager.GetCities, EventsManager.GetCityPhoneNumbers, EventsManager.GetInstaller, EventsManager.GetPriority, EventsManager.GetGroup, EventsManager.GetOperator, EventsManager.GetSmsGate, (out DataTable t) => EventsManager.GetAccount(out t, true), EventsManager.GetAccountEmail, EventsManager.GetAccountGroup, EventsManager.GetPartition, EventsManager.GetPartitionPhone, EventsManager.GetAlarmCode, EventsManager.GetUser, EventsManager.GetUserPhoneNumber, null };
+            Func<DataTable, Session, bool>[] importers = { importcity, importcityphone, importinstaller, importpriority, importgroup, importoperator, importsmsGateway, importaccount, importaccountemail, importgroupPartition, importpartition, importpartitionPhone, importalarmCode, importuser, importuserPhone, importevent };
 
             btnStart.Enabled = false;
             startTime = DateTime.Now;
