@@ -29,7 +29,7 @@ public class CentralInfoModel : _BaseModel<xpoVersion>
             // stays in place.
             if (station.StationWeb != null) stnetversion = station.StationWeb.FriendlyVersion;
             if (station.MainPart != null) stversion = station.MainPart.FriendlyVersion;
-            if (station.Account != null) companyname = station.Account.Name;
+            if (station.Account != null) companyname = station.Account.accountname;
         }
         else
         {
@@ -37,7 +37,7 @@ public class CentralInfoModel : _BaseModel<xpoVersion>
             serial = station.Code;
             if (station.StationWeb != null) stnetversion = station.StationWeb.FriendlyVersion;
             if (station.MainPart != null) stversion = station.MainPart.FriendlyVersion;
-            if (station.Account != null) companyname = station.Account.Name;
+            if (station.Account != null) companyname = station.Account.accountname;
         }
     }
 }

@@ -23,4 +23,19 @@ public static class EnumExtensions
         }
         return @enum.ToString();
     }
+
+    /// <summary>
+    /// Returns the Description of the member's Display attribute, otherwise the plain name.
+    /// </summary>
+    public static string GetDisplayDescription(this Enum @enum)
+    {
+        MemberInfo[] memInfo = @enum.GetType().GetMember(@enum.ToString());
+        if (memInfo.Length > 0)
+        {
+            object[] attrs = memInfo[0].GetCustomAttributes(typeof(System.ComponentModel.DataAnnotations.DisplayAttribute), false);
+            if (attrs.Length > 0)
+                return ((System.ComponentModel.DataAnnotations.DisplayAttribute)attrs[0]).Description;
+        }
+        return @enum.ToString();
+    }
 }

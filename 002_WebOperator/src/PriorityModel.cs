@@ -14,6 +14,6 @@ public class PriorityModel : _BaseModel<xpoPriority>
 {
     public override void GetData(xpoPriority model)
     {
-        ID = model.Oid;
+        ID = model.prioritynumber;
     }
 }

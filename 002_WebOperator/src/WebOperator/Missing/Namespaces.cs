@@ -50,3 +50,5 @@ namespace Securithor { }
 namespace Securithor.ScheduleClasses { }
 namespace Securithor.Controllers { }
 namespace SATJob { }
+namespace WebOperator.Models.Forms { }
+namespace WebOperator.Models.ViewModels { }

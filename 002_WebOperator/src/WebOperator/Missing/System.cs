@@ -23,4 +23,10 @@ public static class SysStringExtensions
 	{
 		return text != null && text.EndsWith(suffix) ? text.Substring(0, text.Length - suffix.Length) : text;
 	}
+
+	/// <summary>The text read as a whole number; throws when it is none.</summary>
+	public static int ToInt(this string text)
+	{
+		return int.Parse(text.Trim());
+	}
 }

@@ -78,9 +78,9 @@ namespace WebOperator.Models
             // The copy runs inside a transaction on the entity's session; if a read throws,
             // CommitTransaction is not reached.
             model.Session.BeginTransaction();
-            _id = model.id;
-            _notes = model.notes;
-            _email = model.email;
+            Id = model.alarmcodeemailid;
+            _notes = model.AccountEmail.notes;
+            _email = model.AccountEmail.email;
             _sendevent = model.sendevent;
             _sendserviceorder = model.sendserviceorder;
             model.Session.CommitTransaction();

@@ -39,16 +39,14 @@ namespace WebOperator.Models
         {
             base.GetData(model);
 
-            // Reads through model.Operator without a null check, so a comment with no operator
-            // throws NullReferenceException here.
-            this.operatornumber = model.Operator.OperatorNumber;
-            this.comment = model.Comment;
-            this.imagepath = model.ImagePath;
-            this.starttime = model.StartTime;
+            this.operatornumber = model.operatornumber;
+            this.comment = model.comment;
+            this.imagepath = model.imagepath;
+            this.starttime = model.starttime;
             // Copied as is; the value is a count of seconds.
-            this.possessionseconds = model.PossessionSeconds;
+            this.possessionseconds = model.possessionseconds;
             this.Event = model.Event;
-            this.type = model.Type;
+            this.type = model.type;
         }
     }
 }
