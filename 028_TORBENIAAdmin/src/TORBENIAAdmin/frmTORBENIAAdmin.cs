@@ -32,11 +32,11 @@ namespace TORBENIAAdmin
             try
             {
                 // load config file
-                path = programDataFolder + "/Securithor2/TORBENIA";
-                configFile = path + "/Config.conf";
+                path = programDataFolder + "/Elnenix/Elnenix/TORBENIA";
+                configFile = path + "/configTORBENIA.xml";
 
                 // The settings live under the machine-wide application data folder, so every user
-                // and the service share one Config.conf.
+                // and the service share one configTORBENIA.xml.
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);
@@ -226,7 +226,7 @@ namespace TORBENIAAdmin
                 }
 
                 // Restart service so that new configuration would be loaded
-                ServiceController ctl = new ServiceController("TORBENIA Securithor");
+                ServiceController ctl = new ServiceController("Service1");
                 try
                 {
                     // Sixty seconds is the longest wait for each state change. If the state is not
@@ -404,7 +404,7 @@ namespace TORBENIAAdmin
         {
             splashScreenManager1.ShowWaitForm();
 
-            ServiceController ctl = new ServiceController("TORBENIA Securithor");
+            ServiceController ctl = new ServiceController("Service1");
             try
             {
                 TimeSpan timeout = TimeSpan.FromMilliseconds(60000);
@@ -436,7 +436,7 @@ namespace TORBENIAAdmin
         {
             splashScreenManager1.ShowWaitForm();
 
-            ServiceController ctl = new ServiceController("TORBENIA Securithor");
+            ServiceController ctl = new ServiceController("Service1");
             try
             {
                 TimeSpan timeout = TimeSpan.FromMilliseconds(60000);

@@ -12,6 +12,11 @@ namespace DevExpress.XtraEditors.Controls
     {
         internal event EventHandler Changed;
 
+        public void AddRange(object[] items)
+        {
+            foreach (object item in items) Add(item);
+        }
+
         protected override void InsertItem(int index, object item) { base.InsertItem(index, item); OnChanged(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); OnChanged(); }
         protected override void SetItem(int index, object item) { base.SetItem(index, item); OnChanged(); }
@@ -27,7 +32,7 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItemComboBox : RepositoryItem
+    public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
         private readonly ComboBoxItemCollection items = new ComboBoxItemCollection();
 

@@ -51,6 +51,12 @@ namespace DevExpress.XtraEditors.Repository
 
         public int MaxLength { get; set; }
         public event CancelEventHandler Validating;
+
+        public Mask.MaskProperties Mask { get; } = new Mask.MaskProperties();
+        public Utils.FormatInfo DisplayFormat { get; } = new Utils.FormatInfo();
+        public Utils.FormatInfo EditFormat { get; } = new Utils.FormatInfo();
+        public string NullText { get; set; }
+        public Controls.EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
     }
 
     /// <summary>The Properties of a ButtonEdit (its buttons); in a grid column it raises ButtonClick.</summary>

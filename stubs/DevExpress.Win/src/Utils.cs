@@ -42,3 +42,13 @@ namespace DevExpress.Utils
         public ImageCollection(IContainer container) { if (container != null) container.Add(this); }
     }
 }
+
+namespace DevExpress.Utils
+{
+    public enum FormatType { None, Numeric, DateTime, Custom }
+
+    public class FormatInfo
+    {
+        public FormatType FormatType { get; set; }
+    }
+}

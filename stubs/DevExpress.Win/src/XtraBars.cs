@@ -173,6 +173,8 @@ namespace DevExpress.XtraBars
         public event ItemClickEventHandler ItemClick;
 
         public string Caption { get { return caption; } set { caption = value; OnChanged(); } }
+        public int Id { get; set; }
+        public string Name { get; set; }
         public AppearanceObject Appearance { get { return appearance; } }
 
         protected void OnChanged()
@@ -211,6 +213,47 @@ namespace DevExpress.XtraBars
 
     public class BarItems : List<BarItem>
     {
+    }
+
+    public class LinkPersistInfo
+    {
+        public LinkPersistInfo(BarItem item) { Item = item; }
+
+        public BarItem Item { get; private set; }
+    }
+
+    public class LinksInfo : List<LinkPersistInfo>
+    {
+    }
+
+    public class BarSubItem : BarItem
+    {
+        private readonly LinksInfo linksPersistInfo = new LinksInfo();
+
+        public LinksInfo LinksPersistInfo { get { return linksPersistInfo; } }
+    }
+
+    public class BarDockControl : Control
+    {
+    }
+
+    /// <summary>Keeps its items and dock controls; no menu is drawn.</summary>
+    public class BarManager : Component, ISupportInitialize
+    {
+        private readonly List<BarDockControl> dockControls = new List<BarDockControl>();
+        private readonly BarItems items = new BarItems();
+
+        public BarManager() { }
+
+        public BarManager(IContainer container) { if (container != null) container.Add(this); }
+
+        public List<BarDockControl> DockControls { get { return dockControls; } }
+        public BarItems Items { get { return items; } }
+        public Control Form { get; set; }
+        public int MaxItemId { get; set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }
 

@@ -80,6 +80,7 @@ namespace DevExpress.XtraEditors
         }
 
         public AppearanceObject Appearance { get { return appearance; } }
+        public object StyleController { get; set; }
 
         public LabelAutoSizeMode AutoSizeMode
         {
@@ -110,6 +111,7 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
 
         public object StyleController { get; set; }
+        public object MenuManager { get; set; }
 
         [Bindable(true)]
         public virtual object EditValue
@@ -329,8 +331,18 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>A text edit that holds a number; Value is its text read as a decimal.</summary>
     public class SpinEdit : TextEdit
     {
+        public SpinEdit() : base(new RepositoryItemSpinEdit()) { }
+
+        public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
+
+        public decimal Value
+        {
+            get { decimal value; return decimal.TryParse(Text, out value) ? value : 0m; }
+            set { Text = value.ToString(); }
+        }
     }
 
     public class ColorEdit : BaseEdit

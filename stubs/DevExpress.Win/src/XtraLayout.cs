@@ -1,6 +1,7 @@
 // Stand-in for DevExpress WinForms (DevExpress.XtraLayout), written for this project: a panel that
 // stacks its items from top to bottom, each control to the right of its item's caption; a control
-// that can grow (a rich text box, a grid) takes the height left over.
+// that can grow (a rich text box, a grid) takes the height left over. Items that the designer gave
+// a size are placed where it put them instead.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,8 +10,17 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraLayout
 {
-    public class BaseLayoutItem
+    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
+
+    public class BaseLayoutItem : ISupportInitialize
     {
+        public Point Location { get; set; }
+        public Size Size { get; set; }
+        public Utils.LayoutVisibility Visibility { get; set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public string Name { get; set; }
         public string Text { get; set; }
         public bool TextVisible { get; set; } = true;
@@ -21,6 +31,9 @@ namespace DevExpress.XtraLayout
     public class LayoutControlItem : BaseLayoutItem
     {
         public Control Control { get; set; }
+        public SizeConstraintsType SizeConstraintsType { get; set; }
+        public Size MinSize { get; set; }
+        public Size MaxSize { get; set; }
     }
 
     public class EmptySpaceItem : BaseLayoutItem
@@ -46,11 +59,19 @@ namespace DevExpress.XtraLayout
         public List<BaseLayoutItem> Items { get { return items; } }
         public DevExpress.Utils.DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public bool GroupBordersVisible { get; set; } = true;
+        public Utils.Padding Spacing { get; set; }
 
+    }
+
+    public class OptionsCustomizationForm
+    {
+        public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
     }
 
     public class LayoutControl : Panel, ISupportInitialize
     {
+        public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
+
         private const int Margin4 = 4, CaptionWidth = 110, RowHeight = 24;
         private readonly Dictionary<BaseLayoutItem, Label> captions = new Dictionary<BaseLayoutItem, Label>();
 
@@ -66,6 +87,11 @@ namespace DevExpress.XtraLayout
             if (Root == null) return;
             List<BaseLayoutItem> rows = new List<BaseLayoutItem>();
             Flatten(Root, rows);
+            if (rows.Exists(row => !row.Size.IsEmpty))
+            {
+                Place(Root, Point.Empty);
+                return;
+            }
             int fixedHeight = 0, growing = 0;
             foreach (BaseLayoutItem row in rows)
             {
@@ -91,6 +117,35 @@ namespace DevExpress.XtraLayout
                     item.Control.Bounds = new Rectangle(x, y, Math.Max(10, ClientSize.Width - x - Margin4), height);
                 }
                 y += height + Margin4;
+            }
+        }
+
+        /// <summary>Places each item at its designer location (inside its groups), caption first.</summary>
+        private void Place(LayoutControlGroup group, Point origin)
+        {
+            foreach (BaseLayoutItem item in group.Items)
+            {
+                Point at = new Point(origin.X + item.Location.X, origin.Y + item.Location.Y);
+                LayoutControlGroup inner = item as LayoutControlGroup;
+                if (inner != null)
+                {
+                    Place(inner, at);
+                    continue;
+                }
+                LayoutControlItem controlItem = item as LayoutControlItem;
+                if (controlItem == null || controlItem.Control == null) continue;
+                bool visible = item.Visibility != Utils.LayoutVisibility.Never;
+                int x = at.X + 2;
+                if (!string.IsNullOrEmpty(item.Text) && item.TextVisible)
+                {
+                    Label caption = Caption(item);
+                    caption.Visible = visible;
+                    caption.Bounds = new Rectangle(x, at.Y + 5, item.TextSize.Width + 4, Math.Max(item.TextSize.Height, 13) + 2);
+                    x += item.TextSize.Width + 8;
+                }
+                if (controlItem.Control.Parent != this) Controls.Add(controlItem.Control);
+                controlItem.Control.Visible = visible;
+                controlItem.Control.Bounds = new Rectangle(x, at.Y + 2, Math.Max(10, at.X + item.Size.Width - x - 2), Math.Max(10, item.Size.Height - 4));
             }
         }
 
@@ -128,5 +183,23 @@ namespace DevExpress.XtraLayout
                 Flatten(inner, rows);
             }
         }
+    }
+}
+
+namespace DevExpress.XtraLayout.Utils
+{
+    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+
+    public struct Padding
+    {
+        public Padding(int left, int right, int top, int bottom)
+        {
+            Left = left; Right = right; Top = top; Bottom = bottom;
+        }
+
+        public int Left { get; set; }
+        public int Right { get; set; }
+        public int Top { get; set; }
+        public int Bottom { get; set; }
     }
 }
