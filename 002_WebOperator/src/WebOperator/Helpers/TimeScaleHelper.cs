@@ -15,7 +15,7 @@ namespace WebOperator.Helpers
             return new TimeScaleBaseClass
             {
                 CurrentScaleValue = value,
-                TimeScaleValue = TimeScaleValue.Scale_Seconds,
+                TimeScaleValue = TimeScaleValue.Seconds,
                 TimeSpan = timespan,
                 Text = value == 1 ? Resources.Keys.Time_Second : Resources.Keys.Time_Seconds,
             };
@@ -29,7 +29,7 @@ namespace WebOperator.Helpers
             return new TimeScaleBaseClass
             {
                 CurrentScaleValue = value,
-                TimeScaleValue = TimeScaleValue.Scale_Minutes,
+                TimeScaleValue = TimeScaleValue.Minutes,
                 TimeSpan = timespan,
                 Text = value == 1 ? Resources.Keys.Time_Minute : Resources.Keys.Time_Minutes,
             };
@@ -43,7 +43,7 @@ namespace WebOperator.Helpers
             return new TimeScaleBaseClass
             {
                 CurrentScaleValue = value,
-                TimeScaleValue = TimeScaleValue.Scale_Hours,
+                TimeScaleValue = TimeScaleValue.Hours,
                 TimeSpan = timespan,
                 Text = value == 1 ? Resources.Keys.Time_Hour : Resources.Keys.Time_Hours,
             };

@@ -46,10 +46,10 @@ namespace WebOperator.Helpers
             // seconds.
             switch (this.TimeScaleValue)
             {
-                case TimeScaleValue.Scale_Hours:
+                case TimeScaleValue.Hours:
 
                     return TimeScaleHelper.GetHoursTimeScale(this.CurrentScaleValue).TimeSpan;
-                case TimeScaleValue.Scale_Minutes:
+                case TimeScaleValue.Minutes:
                     return TimeScaleHelper.GetMinutesTimeScale(this.CurrentScaleValue).TimeSpan;
                 default:
 

@@ -24,6 +24,16 @@ public static class SysStringExtensions
 		return text != null && text.EndsWith(suffix) ? text.Substring(0, text.Length - suffix.Length) : text;
 	}
 
+	/// <summary>The text without accent marks, e.g. "é" becomes "e".</summary>
+	public static string RemoveDiacritics(this string text)
+	{
+		var sb = new System.Text.StringBuilder();
+		foreach (char c in text.Normalize(System.Text.NormalizationForm.FormD))
+			if (System.Globalization.CharUnicodeInfo.GetUnicodeCategory(c) != System.Globalization.UnicodeCategory.NonSpacingMark)
+				sb.Append(c);
+		return sb.ToString().Normalize(System.Text.NormalizationForm.FormC);
+	}
+
 	/// <summary>The text read as a whole number; throws when it is none.</summary>
 	public static int ToInt(this string text)
 	{
