@@ -25,8 +25,33 @@ namespace Examples
                     Application.Run(form);
                     return 0;
 
+                case "PhoneDialog":
+                    Application.Run(new STPhoneNumberManager.frmPhoneInterface(args.Length > 1 ? args[1] : ""));
+                    return 0;
+
+                case "PhoneButtonEdit":
+                    var phoneForm = new Form { Text = "PhoneButtonEdit", Width = 300, Height = 80 };
+                    phoneForm.Controls.Add(new STPhoneNumberManager.PhoneButtonEdit { Text = args.Length > 1 ? args[1] : "", Dock = DockStyle.Top });
+                    Application.Run(phoneForm);
+                    return 0;
+
+                case "SIPSettings":
+                    var settingsForm = new Form { Text = "SIPSettings", Width = 350, Height = 580 };
+                    var settings = new STPhoneNumberManager.SIPSettings { Dock = DockStyle.Fill };
+                    var save = new Button { Text = "Save", Dock = DockStyle.Bottom };
+                    save.Click += (sender, e) => settings.saveSettings();
+                    settingsForm.Controls.Add(settings);
+                    settingsForm.Controls.Add(save);
+                    Application.Run(settingsForm);
+                    return 0;
+
+                case "SIPConferenceCall":
+                    // extension, number, record (true/false), record folder
+                    Application.Run(new STPhoneNumberManager.SIPConferenceCall(args[1], args[2], bool.Parse(args[3]), args[4]));
+                    return 0;
+
                 default:
-                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar");
+                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder");
                     return 1;
             }
         }

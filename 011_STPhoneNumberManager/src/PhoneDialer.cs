@@ -1,6 +1,6 @@
 /*
- * Dials a number through a modem on the serial port the settings name, using AT commands, on a BackgroundWorker so
- * the caller does not block. MakeCall raises a status event and starts the worker. The worker
+ * Dials a number through a modem on the serial port the settings name, using AT commands, on a
+ * BackgroundWorker so the caller does not block. MakeCall raises a status event and starts the worker. The worker
  * opens the port, resets the modem and sends the dial string, then checks the last text the port
  * delivered; it raises CallStarted unless that text is exactly NO DIALTONE. The port's
  * DataReceived handler and the worker share modemResponse, and each receive overwrites it. HangUp
@@ -184,10 +184,15 @@ namespace STPhoneNumberManager
                 modemPort.WriteLine("ATH");
                 Thread.Sleep(500);
                 // With the empty prefix, number 5551234 and extension 12 this writes
-                // ATDT5551234;12. Returning true means the commands were written, not that a call
-                // connected.
+                // ATDT5551234;12. The dial's reply gets its 500 ms too, and is read here where no
+                // DataReceived is raised (Mono). Returning true means the commands were written, not
+                // that a call connected.
+                modemPort.DiscardInBuffer();
                 modemPort.WriteLine(_prefix +
                                 string.Format("ATDT{0};{1}", _phonenumber, _extension));
+                Thread.Sleep(500);
+                if (modemPort.BytesToRead > 0)
+                    modemResponse = modemPort.ReadExisting();
                 conn = true;
             }
             catch (Exception e)

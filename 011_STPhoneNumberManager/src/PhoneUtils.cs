@@ -1,6 +1,6 @@
 /*
- * Phone-number helpers: the validity check returns true for every input, and the extractor always
- * returns null.
+ * Phone-number helpers: the extractor keeps the digits of the input (and a leading plus), and the
+ * validity check accepts 3 to 15 digits; an international number must also begin with + or 00.
  */
 namespace STPhoneNumberManager
 {
@@ -8,12 +8,22 @@ namespace STPhoneNumberManager
     {
         public static bool isValidPhoneNumber(string phone, bool internationalNumber = true)
         {
-            return true;
+            string number = getPhoneNumberString(phone);
+            int digits = number.TrimStart('+').Length;
+            if (digits < 3 || digits > 15)
+                return false;
+            return !internationalNumber || number.StartsWith("+") || number.StartsWith("00");
         }
 
         public static string getPhoneNumberString(string phoneInput)
         {
-           return null;
+            var number = new System.Text.StringBuilder();
+            foreach (char c in phoneInput ?? "")
+            {
+                if (char.IsDigit(c) || (c == '+' && number.Length == 0))
+                    number.Append(c);
+            }
+            return number.ToString();
         }
     }
 }

@@ -191,6 +191,7 @@ namespace STPhoneNumberManager
 
         private void modemAlertControl_FormClosing(object sender, AlertFormClosingEventArgs e)
         {
+            oneSecond.Stop();
             modemPhone.HangUp();
         }
         /// <summary>
@@ -316,6 +317,7 @@ namespace STPhoneNumberManager
 			if (onCall)
 			{
 				modemPhone.HangUp();
+				oneSecond.Stop();
 				modemCallBtn.Text = Dictionaries.PhoneInterface[SIPStrings.Dialing_Calling];
 				modemCallBtn.ImageOptions.Image = STPhoneNumberManager.Properties.Resources.folder_16x16;
 				closeButton.Enabled = true;
@@ -327,6 +329,12 @@ namespace STPhoneNumberManager
 				// in the constructor.
 				if (modemPhoneNumber.Text.Length > 0)
 				{
+					modemAlertControl.Show(this, "Modem", modemPhoneNumber.Text);
+					modemCallBtn.Text = Dictionaries.PhoneInterface[SIPStrings.Dialing_HangingUp];
+					modemCallBtn.ImageOptions.Image = STPhoneNumberManager.Properties.Resources.close_16x16;
+					closeButton.Enabled = false;
+					dialingCountdown = 0;
+					oneSecond.Start();
 					Thread callThread = new Thread(delegate ()
 					{
 						calling = true;
@@ -360,6 +368,17 @@ namespace STPhoneNumberManager
 				}
 				else
 				{
+					sipPhone = VirtualSIPPhone.Instance;
+					SIPVoipSDK.CRalvotraPhone phone = VirtualSIPPhone.RalvotraPhone;
+					phone.OnInitialized -= phone_OnInitialized;
+					phone.OnInitialized += phone_OnInitialized;
+					phone.OnRegistered -= phone_OnRegistered;
+					phone.OnRegistered += phone_OnRegistered;
+					phone.OnEstablishedCall -= phone_OnEstablishedCall;
+					phone.OnEstablishedCall += phone_OnEstablishedCall;
+					phone.OnClearedCall -= phone_OnClearedCall;
+					phone.OnClearedCall += phone_OnClearedCall;
+					sipAlertControl.Show(this, "SIP", Dictionaries.PhoneInterface[SIPStrings.SIPCalling]);
 					Thread callThread = new Thread(delegate ()
 					{
 						calling = true;

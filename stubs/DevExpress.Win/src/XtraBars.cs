@@ -51,9 +51,9 @@ namespace DevExpress.XtraBars.Alerter
 
         internal void OnFormClosing(AlertForm form)
         {
-            AlertFormList.RemoveAll(info => info.AlertForm == form);
             AlertFormClosingEventHandler handler = FormClosing;
             if (handler != null) handler(this, new AlertFormClosingEventArgs(form));
+            AlertFormList.RemoveAll(info => info.AlertForm == form);
         }
     }
 
