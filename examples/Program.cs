@@ -50,8 +50,15 @@ namespace Examples
                     Application.Run(new STPhoneNumberManager.SIPConferenceCall(args[1], args[2], bool.Parse(args[3]), args[4]));
                     return 0;
 
+                case "Reports":
+                    // The database named in the settings file; its password from PGPASSWORD.
+                    QuariNex.ElnenixSettings.RetrieveSettingsFromFile();
+                    Reports.DataLayer.Connect(Environment.GetEnvironmentVariable("PGPASSWORD"));
+                    Application.Run(new Reports.Views.frmReports());
+                    return 0;
+
                 default:
-                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder");
+                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports");
                     return 1;
             }
         }

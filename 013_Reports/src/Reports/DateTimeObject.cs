@@ -9,5 +9,8 @@ namespace Reports
     {
         public DateTime fromDateTime;
         public DateTime toDateTime;
+
+        public DateTime DateFrom { get { return fromDateTime; } set { fromDateTime = value; } }
+        public DateTime DateTo { get { return toDateTime; } set { toDateTime = value; } }
     }
 }

@@ -171,6 +171,15 @@ namespace Reports
 
     public void GetSettings(ReportSettings settings)
     {
+      settings.ReportType = "Account";
+      settings.AllAccounts = chkAllAccounts.Checked;
+      settings.AccountNumber = txtAccountNumber.Text;
+      settings.AllPartitions = chkAllPartitions.Checked;
+      settings.PartitionNumber = txtPartitionNumber.Text;
+      settings.Street = txtStreet.Text;
+      settings.PostalCode = txtPostalCode.Text;
+      settings.StartsWith = txtStartsWith.Text;
+      settings.Contains = txtContains.Text;
     }
 
     private void DataRowChangeEventHandler(object c, EventArgs e)
@@ -187,6 +196,49 @@ namespace Reports
 
     private void InitializeComponent()
     {
+      this.components = new Container();
+      this.xpcCity = new XPCollection();
+      this.xpcCity.ObjectType = typeof(QuariNex.XpoData.Elnenix.xpoCity);
+      this.xpcGroup = new XPCollection();
+      this.xpcGroup.ObjectType = typeof(QuariNex.XpoData.Elnenix.xpoAccountGroup);
+      this.xpcInstaller = new XPCollection();
+      this.xpcInstaller.ObjectType = typeof(QuariNex.XpoData.Elnenix.xpoInstaller);
+      this.xpcPanel = new XPCollection();
+      this.xpcPanel.ObjectType = typeof(QuariNex.XpoData.Elnenix.xpoPartitionInstallation);
+      this.layoutControl1 = new LayoutControl();
+      this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.chkAllAccounts = new CheckEdit();
+      this.chkAllAccounts.Properties.Caption = "All accounts";
+      this.txtAccountNumber = new TextEdit();
+      this.chkAllPartitions = new CheckEdit();
+      this.chkAllPartitions.Properties.Caption = "All partitions";
+      this.txtPartitionNumber = new TextEdit();
+      this.txtStreet = new TextEdit();
+      this.txtPostalCode = new TextEdit();
+      this.txtStartsWith = new TextEdit();
+      this.txtContains = new TextEdit();
+      this.gcCities = new GridControl();
+      this.gvCities = new GridView();
+      this.gcCities.MainView = this.gvCities;
+      this.gcAccountGroups = new GridControl();
+      this.gvAccountGroups = new GridView();
+      this.gcAccountGroups.MainView = this.gvAccountGroups;
+      this.gcPanels = new GridControl();
+      this.gvPanels = new GridView();
+      this.gcPanels.MainView = this.gvPanels;
+      this.gcInstallers = new GridControl();
+      this.gvInstallers = new GridView();
+      this.gcInstallers.MainView = this.gvInstallers;
+      this.layoutControl1.AddItem("", this.chkAllAccounts);
+      this.layoutControl1.AddItem("Account", this.txtAccountNumber);
+      this.layoutControl1.AddItem("", this.chkAllPartitions);
+      this.layoutControl1.AddItem("Partition", this.txtPartitionNumber);
+      this.layoutControl1.AddItem("Street", this.txtStreet);
+      this.layoutControl1.AddItem("Postal code", this.txtPostalCode);
+      this.layoutControl1.AddItem("Starts with", this.txtStartsWith);
+      this.layoutControl1.AddItem("Contains", this.txtContains);
+      this.Controls.Add(this.layoutControl1);
+      this.Size = new System.Drawing.Size(420, 500);
     }
   }
 }

@@ -212,8 +212,22 @@ namespace Reports
       public long ID { get; set; }
     }
 
+    /// <summary>The account filter, and the range from the From date at the From time to the To date at the To time.</summary>
     public void GetSettings(ReportSettings settings)
     {
+      settings.ReportType = "Event";
+      settings.AllAccounts = chkAllAccounts.Checked;
+      settings.AccountNumber = txtAccountNumber.Text;
+      settings.AllPartitions = chkAllPartitions.Checked;
+      settings.PartitionNumber = txtPartitionNumber.Text;
+      settings.Street = txtStreet.Text;
+      settings.PostalCode = txtPostalCode.Text;
+      settings.StartsWith = txtStartsWith.Text;
+      settings.Contains = txtContains.Text;
+      settings.DateFrom = dateFrom.DateTime.Date + timeFrom.DateTime.TimeOfDay;
+      settings.DateTo = dateTo.DateTime.Date + timeTo.DateTime.TimeOfDay;
+      settings.AlarmCode = txtAlarmCode.Text;
+      settings.EventSorting = rdoEvents.SelectedIndex;
     }
 
     private void CellValueChangedEventHandler(object c, EventArgs e)
@@ -230,6 +244,64 @@ namespace Reports
 
     private void InitializeComponent()
     {
+      this.components = new Container();
+      this.xpcCity = new XPCollection();
+      this.xpcCity.ObjectType = typeof(QuariNex.XpoData.Elnenix.xpoCity);
+      this.xpcGroup = new XPCollection();
+      this.xpcGroup.ObjectType = typeof(QuariNex.XpoData.Elnenix.xpoAccountGroup);
+      this.xpcInstaller = new XPCollection();
+      this.xpcInstaller.ObjectType = typeof(QuariNex.XpoData.Elnenix.xpoInstaller);
+      this.xpcPanel = new XPCollection();
+      this.xpcPanel.ObjectType = typeof(QuariNex.XpoData.Elnenix.xpoPartitionInstallation);
+      this.layoutControl1 = new LayoutControl();
+      this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.chkAllAccounts = new CheckEdit();
+      this.chkAllAccounts.Properties.Caption = "All accounts";
+      this.txtAccountNumber = new TextEdit();
+      this.chkAllPartitions = new CheckEdit();
+      this.chkAllPartitions.Properties.Caption = "All partitions";
+      this.txtPartitionNumber = new TextEdit();
+      this.txtStreet = new TextEdit();
+      this.txtPostalCode = new TextEdit();
+      this.txtStartsWith = new TextEdit();
+      this.txtContains = new TextEdit();
+      this.gcCities = new GridControl();
+      this.gvCities = new GridView();
+      this.gcCities.MainView = this.gvCities;
+      this.gcAccountGroups = new GridControl();
+      this.gvAccountGroups = new GridView();
+      this.gcAccountGroups.MainView = this.gvAccountGroups;
+      this.gcPanels = new GridControl();
+      this.gvPanels = new GridView();
+      this.gcPanels.MainView = this.gvPanels;
+      this.gcInstallers = new GridControl();
+      this.gvInstallers = new GridView();
+      this.gcInstallers.MainView = this.gvInstallers;
+      this.dateFrom = new DateEdit();
+      this.timeFrom = new TimeEdit();
+      this.dateTo = new DateEdit();
+      this.timeTo = new TimeEdit();
+      this.txtAlarmCode = new TextEdit();
+      this.rdoEvents = new RadioGroup();
+      this.rdoEvents.Properties.Items.Add(new RadioGroupItem(0, "Sort By Date"));
+      this.rdoEvents.Properties.Items.Add(new RadioGroupItem(1, "Sort By Priority"));
+      this.rdoEvents.Height = 30;
+      this.layoutControl1.AddItem("From", this.dateFrom);
+      this.layoutControl1.AddItem("", this.timeFrom);
+      this.layoutControl1.AddItem("To", this.dateTo);
+      this.layoutControl1.AddItem("", this.timeTo);
+      this.layoutControl1.AddItem("Alarm code", this.txtAlarmCode);
+      this.layoutControl1.AddItem("Events", this.rdoEvents);
+      this.layoutControl1.AddItem("", this.chkAllAccounts);
+      this.layoutControl1.AddItem("Account", this.txtAccountNumber);
+      this.layoutControl1.AddItem("", this.chkAllPartitions);
+      this.layoutControl1.AddItem("Partition", this.txtPartitionNumber);
+      this.layoutControl1.AddItem("Street", this.txtStreet);
+      this.layoutControl1.AddItem("Postal code", this.txtPostalCode);
+      this.layoutControl1.AddItem("Starts with", this.txtStartsWith);
+      this.layoutControl1.AddItem("Contains", this.txtContains);
+      this.Controls.Add(this.layoutControl1);
+      this.Size = new System.Drawing.Size(420, 500);
     }
   }
 }

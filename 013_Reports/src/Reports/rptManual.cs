@@ -106,6 +106,14 @@ namespace Reports
 			this.components = new System.ComponentModel.Container();
 			this.xpvManualEvent = new DevExpress.Xpo.XPView();
 			this.lblDateRange = new DevExpress.XtraReports.UI.XRLabel();
+			this.xpvManualEvent.ObjectType = typeof(QuariNex.XpoData.Elnenix.xpoEvent);
+			this.xpvManualEvent.Properties.AddRange(new DevExpress.Xpo.ViewProperty[] {
+				new DevExpress.Xpo.ViewProperty("Arrival", DevExpress.Xpo.SortDirection.Ascending, "[receptiontime]", false, true),
+				new DevExpress.Xpo.ViewProperty("Alarm", DevExpress.Xpo.SortDirection.None, "[originalcode]", false, true),
+				new DevExpress.Xpo.ViewProperty("Account", DevExpress.Xpo.SortDirection.None, "[matchedaccount]", false, true),
+				new DevExpress.Xpo.ViewProperty("Partition", DevExpress.Xpo.SortDirection.None, "[matchedpartition]", false, true),
+				new DevExpress.Xpo.ViewProperty("Description", DevExpress.Xpo.SortDirection.None, "[description]", false, true)});
+			this.DataSource = this.xpvManualEvent;
 		}
 
         #endregion

@@ -121,6 +121,8 @@ namespace Reports
 		{
 			this.components = new System.ComponentModel.Container();
 			this.xpcPartitionStatus = new DevExpress.Xpo.XPCollection();
+			this.xpcPartitionStatus.ObjectType = typeof(QuariNex.XpoData.Elnenix.xpoPartition);
+			this.DataSource = this.xpcPartitionStatus;
 		}
 
         #endregion

@@ -11,6 +11,8 @@ namespace Reports
         EVENTS = 1,
         CANCEL = 2,
         SAVE = 3,
+        OK = 4,
+        Cancel = 5,
     }
 
     public enum PanelsSelection
@@ -154,6 +156,8 @@ namespace Reports
         ctrCLOSE = 9,
         ctrGUARDROUND = 10,
         ctrPERIODICTEST = 11,
+        StatSamples = 12,
+        StatEvents = 13,
     }
 
     public enum talarmCodeAutoType

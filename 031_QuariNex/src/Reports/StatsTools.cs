@@ -10,8 +10,15 @@ namespace Reports {
     /// </summary>
     class StatsTools {
 
+        /// <summary>
+        /// The bucket length for a graph over the given number of days: hours up to a day, four
+        /// hours up to a week, days up to a month, weeks beyond.
+        /// </summary>
         public static tGraphXDistribution getRealMessageDistribution(DateTimeObject startDate, int days, bool isBinned) {
-            return null;
+            if (days <= 1) return tGraphXDistribution.HOUR;
+            if (days <= 7) return tGraphXDistribution.FOURHOUR;
+            if (days <= 31) return tGraphXDistribution.DAY;
+            return tGraphXDistribution.WEEK;
         }
     }
 }

@@ -57,6 +57,22 @@ namespace DevExpress.XtraEditors.Repository
         public Utils.FormatInfo EditFormat { get; } = new Utils.FormatInfo();
         public string NullText { get; set; }
         public Controls.EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
+        public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; } }
+    }
+
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    {
+    }
+
+    public class RepositoryItemDateEdit : RepositoryItemTextEdit
+    {
+    }
+
+    public enum TimeEditStyle { SpinButtons, TouchUI }
+
+    public class RepositoryItemTimeEdit : RepositoryItemDateEdit
+    {
+        public TimeEditStyle TimeEditStyle { get; set; }
     }
 
     /// <summary>The Properties of a ButtonEdit (its buttons); in a grid column it raises ButtonClick.</summary>
@@ -70,11 +86,20 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
 
         public event ButtonPressedEventHandler ButtonClick;
+        public event ButtonPressedEventHandler ButtonPressed;
 
         protected internal virtual void RaiseButtonClick(object sender, ButtonPressedEventArgs e)
         {
+            ButtonPressedEventHandler pressed = ButtonPressed;
+            if (pressed != null) pressed(sender, e);
             ButtonPressedEventHandler handler = ButtonClick;
             if (handler != null) handler(sender, e);
+        }
+
+        /// <summary>Presses a button of a cell editor of this kind.</summary>
+        public void PerformClick(EditorButton button)
+        {
+            RaiseButtonClick(this, new ButtonPressedEventArgs(button));
         }
     }
 
@@ -99,16 +124,47 @@ namespace DevExpress.XtraEditors.Repository
 namespace DevExpress.XtraEditors.Repository
 {
     /// <summary>
-    /// The rows of a look-up (DataSource) and the text shown for a value: with no display and value
-    /// members (none is set by the built code) a row is its own value and its text is its own text.
+    /// The rows of a look-up (DataSource) and the text shown for a row: its DisplayMember, or with
+    /// no display member its own text; a row's value is its ValueMember, or its text.
     /// </summary>
     public class RepositoryItemLookUpEdit : RepositoryItem
     {
-        public object DataSource { get; set; }
+        private object dataSource;
+        private string displayMember;
+        private string valueMember;
+
+        public object DataSource { get { return dataSource; } set { dataSource = value; OnPropertiesChanged(); } }
+        public string DisplayMember { get { return displayMember; } set { displayMember = value; OnPropertiesChanged(); } }
+        public string ValueMember { get { return valueMember; } set { valueMember = value; OnPropertiesChanged(); } }
+
+        private System.Collections.IList Rows
+        {
+            get
+            {
+                System.ComponentModel.IListSource source = dataSource as System.ComponentModel.IListSource;
+                return source != null ? source.GetList() : dataSource as System.Collections.IList;
+            }
+        }
+
+        public int GetDataSourceRowCount() { System.Collections.IList rows = Rows; return rows == null ? 0 : rows.Count; }
+
+        private static object Member(object row, string member)
+        {
+            if (row == null || string.IsNullOrEmpty(member)) return row;
+            PropertyDescriptor pd = TypeDescriptor.GetProperties(row).Find(member, true);
+            return pd == null ? row : pd.GetValue(row);
+        }
 
         public string GetDisplayText(object editValue)
         {
-            return Convert.ToString(editValue);
+            return Convert.ToString(Member(editValue, displayMember));
+        }
+
+        public string GetDisplayText(int index) { return GetDisplayText(Rows[index]); }
+
+        public object GetValue(int index)
+        {
+            return string.IsNullOrEmpty(valueMember) ? GetDisplayText(index) : Member(Rows[index], valueMember);
         }
     }
 

@@ -16,6 +16,7 @@ namespace DevExpress.XtraEditors.Mask
     {
         public string EditMask { get; set; }
         public MaskType MaskType { get; set; }
+        public bool UseMaskAsDisplayFormat { get; set; }
     }
 }
 

@@ -34,7 +34,9 @@ namespace DevExpress.Utils
     public class AppearanceOptions
     {
         public bool UseFont { get; set; }
+        public bool UseBackColor { get; set; }
     }
+
 
     /// <summary>The designer's image list component (holds no images).</summary>
     public class ImageCollection : Component
@@ -50,5 +52,6 @@ namespace DevExpress.Utils
     public class FormatInfo
     {
         public FormatType FormatType { get; set; }
+        public string FormatString { get; set; }
     }
 }

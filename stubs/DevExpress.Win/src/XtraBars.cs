@@ -172,9 +172,12 @@ namespace DevExpress.XtraBars
 
         public event ItemClickEventHandler ItemClick;
 
+        private bool enabled = true;
+
         public string Caption { get { return caption; } set { caption = value; OnChanged(); } }
         public int Id { get; set; }
         public string Name { get; set; }
+        public bool Enabled { get { return enabled; } set { enabled = value; OnChanged(); } }
         public AppearanceObject Appearance { get { return appearance; } }
 
         protected void OnChanged()
@@ -193,6 +196,10 @@ namespace DevExpress.XtraBars
     }
 
     public class BarButtonItem : BarItem
+    {
+    }
+
+    public class BarCheckItem : BarItem
     {
     }
 
@@ -285,7 +292,16 @@ namespace DevExpress.XtraBars.Ribbon
         private readonly List<RibbonPageGroup> groups = new List<RibbonPageGroup>();
 
         public string Text { get; set; }
+        public bool Visible { get; set; } = true;
         public List<RibbonPageGroup> Groups { get { return groups; } }
+    }
+
+    public class RibbonCustomizationMenuEventArgs : EventArgs
+    {
+    }
+
+    public class RibbonForm : DevExpress.XtraEditors.XtraForm
+    {
     }
 
     /// <summary>
@@ -320,21 +336,22 @@ namespace DevExpress.XtraBars.Ribbon
             string state = "";
             foreach (RibbonPage page in pages)
             {
-                state += page.Text + "|";
+                state += page.Text + page.Visible + "|";
                 foreach (RibbonPageGroup group in page.Groups)
-                    foreach (BarItem item in group.ItemLinks) state += item.DisplayText + "|";
+                    foreach (BarItem item in group.ItemLinks) state += item.DisplayText + item.Enabled + "|";
             }
             if (state == shown) return;
             shown = state;
             tabs.TabPages.Clear();
             foreach (RibbonPage page in pages)
             {
+                if (!page.Visible) continue;
                 TabPage tab = new TabPage(page.Text ?? "");
                 FlowLayoutPanel row = new FlowLayoutPanel { Dock = DockStyle.Fill };
                 foreach (RibbonPageGroup group in page.Groups)
                     foreach (BarItem item in group.ItemLinks)
                     {
-                        Button button = new Button { Text = item.DisplayText, AutoSize = true };
+                        Button button = new Button { Text = item.DisplayText, AutoSize = true, Enabled = item.Enabled };
                         if (item.Appearance.BackColor != Color.Empty) button.BackColor = item.Appearance.BackColor;
                         BarItem clicked = item;
                         button.Click += (sender, e) => clicked.PerformClick();

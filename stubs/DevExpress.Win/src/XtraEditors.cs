@@ -235,6 +235,12 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemCheckEdit Properties { get { return properties; } }
 
+        public event EventHandler CheckedChanged
+        {
+            add { checkBox.CheckedChanged += value; }
+            remove { checkBox.CheckedChanged -= value; }
+        }
+
         public bool Checked
         {
             get { return checkBox.Checked; }
@@ -266,6 +272,7 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public ButtonPredefines Kind { get; set; }
+        public string Caption { get; set; }
     }
 
     public class EditorButtonCollection : ObservableCollection<EditorButton>
@@ -300,33 +307,86 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>
-    /// A look-up editor shown as a drop-down list of its Properties.DataSource rows; text typed or
-    /// picked becomes the EditValue.
+    /// A lookup editor: lists the rows of Properties.DataSource by DisplayMember; EditValue is the
+    /// chosen row's ValueMember (its display text when no ValueMember is set); text typed that no
+    /// row shows becomes the EditValue.
     /// </summary>
     public class LookUpEdit : BaseEdit
     {
+        private readonly ComboBox box = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDown };
         private readonly RepositoryItemLookUpEdit properties = new RepositoryItemLookUpEdit();
-        private readonly ComboBox box = new ComboBox();
+        private bool syncing;
 
         public LookUpEdit()
         {
-            Height = box.Height;
-            box.Dock = DockStyle.Fill;
-            box.DropDown += (sender, e) =>
-            {
-                box.Items.Clear();
-                if (properties.DataSource is System.Collections.IEnumerable rows)
-                    foreach (object row in rows) box.Items.Add(properties.GetDisplayText(row));
-            };
-            box.TextChanged += (sender, e) => { if (box.Focused) EditValue = box.Text; };
+            properties.PropertiesChanged += delegate { Fill(); };
+            box.SelectedIndexChanged += delegate { if (!syncing) ItemIndex = box.SelectedIndex; };
+            box.TextChanged += delegate { if (!syncing && box.Focused) Text = box.Text; };
             Controls.Add(box);
+            Size = new Size(160, 22);
         }
 
         public RepositoryItemLookUpEdit Properties { get { return properties; } }
 
+        private void Fill()
+        {
+            syncing = true;
+            box.Items.Clear();
+            for (int i = 0; i < properties.GetDataSourceRowCount(); i++) box.Items.Add(properties.GetDisplayText(i));
+            syncing = false;
+        }
+
+        /// <summary>The index of the row that holds the EditValue, -1 when none does.</summary>
+        public int ItemIndex
+        {
+            get
+            {
+                for (int i = 0; i < properties.GetDataSourceRowCount(); i++)
+                    if (Equals(properties.GetValue(i), EditValue)) return i;
+                return -1;
+            }
+            set
+            {
+                if (value >= 0 && value < properties.GetDataSourceRowCount()) EditValue = properties.GetValue(value);
+                else EditValue = null;
+            }
+        }
+
+        /// <summary>The chosen row's display text; setting it picks the row that shows it.</summary>
+        public override string Text
+        {
+            get
+            {
+                int index = ItemIndex;
+                if (index >= 0) return properties.GetDisplayText(index);
+                return EditValue == null ? "" : Convert.ToString(EditValue);
+            }
+            set
+            {
+                for (int i = 0; i < properties.GetDataSourceRowCount(); i++)
+                    if (properties.GetDisplayText(i) == value) { ItemIndex = i; return; }
+                EditValue = value;
+            }
+        }
+
+        public override Color BackColor
+        {
+            get { return box.BackColor; }
+            set { box.BackColor = value; }
+        }
+
+        public void ShowPopup() { if (box.Items.Count == 0) Fill(); }
+
+        public void ClosePopup() { }
+
         protected override void OnEditValueChanged()
         {
-            if (!box.Focused) box.Text = Convert.ToString(EditValue);
+            syncing = true;
+            if (box.Items.Count != properties.GetDataSourceRowCount()) Fill();
+            int index = ItemIndex;
+            if (index >= 0) box.SelectedIndex = index;
+            else if (!box.Focused) box.Text = Convert.ToString(EditValue);
+            syncing = false;
             base.OnEditValueChanged();
         }
     }
@@ -343,6 +403,92 @@ namespace DevExpress.XtraEditors
             get { decimal value; return decimal.TryParse(Text, out value) ? value : 0m; }
             set { Text = value.ToString(); }
         }
+    }
+
+    public class MemoEdit : TextEdit
+    {
+        public MemoEdit() : base(new RepositoryItemMemoEdit()) { textBox.Multiline = true; Height = 60; }
+    }
+
+    /// <summary>A date editor: a DateTime EditValue is shown with the display format.</summary>
+    public class DateEdit : TextEdit
+    {
+        private DateTime held;
+        private string shown;
+
+        public DateEdit() : this(new RepositoryItemDateEdit()) { }
+
+        protected DateEdit(RepositoryItemDateEdit properties) : base(properties) { }
+
+        public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
+
+        protected virtual string DefaultFormat { get { return "d"; } }
+
+        /// <summary>The DateTime set last while its text is shown unchanged; else the text.</summary>
+        public override object EditValue
+        {
+            get
+            {
+                object value = base.EditValue;
+                return value is string && (string)value == shown ? (object)held : value;
+            }
+            set
+            {
+                if (value is DateTime)
+                {
+                    held = (DateTime)value;
+                    string format = Properties.DisplayFormat.FormatString;
+                    shown = held.ToString(string.IsNullOrEmpty(format) ? DefaultFormat : format);
+                    base.EditValue = shown;
+                }
+                else base.EditValue = value;
+            }
+        }
+
+        public DateTime DateTime
+        {
+            get
+            {
+                object value = EditValue;
+                DateTime parsed;
+                if (value is DateTime) return (DateTime)value;
+                return DateTime.TryParse(Convert.ToString(value), out parsed) ? parsed : DateTime.MinValue;
+            }
+            set { EditValue = value; }
+        }
+    }
+
+    /// <summary>A time editor: a date editor whose default display is the time of day.</summary>
+    public class TimeEdit : DateEdit
+    {
+        public TimeEdit() : base(new RepositoryItemTimeEdit()) { }
+
+        public new RepositoryItemTimeEdit Properties { get { return (RepositoryItemTimeEdit)base.Properties; } }
+
+        protected override string DefaultFormat { get { return "T"; } }
+    }
+
+    public class XtraUserControl : UserControl
+    {
+    }
+
+    public class SplitContainerControl : SplitContainer
+    {
+    }
+
+    /// <summary>A range selector over a client control: holds the client, draws nothing.</summary>
+    public class RangeControl : Control
+    {
+        public object Client { get; set; }
+    }
+
+    public class ListBoxControl : ListBox
+    {
+        public ListBoxControl() { SelectionMode = SelectionMode.MultiExtended; }
+    }
+
+    public class CheckedListBoxControl : CheckedListBox
+    {
     }
 
     public class ColorEdit : BaseEdit

@@ -3,6 +3,8 @@
 // a plain DataGridView; the view reads and writes cell values by field name (dotted paths follow
 // references), raises ShowingEditor before a user edit and CellValueChanged after it, and deletes
 // rows from the data source.
+using DevExpress.Utils;
+using DevExpress.Data;
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
@@ -80,6 +82,8 @@ namespace DevExpress.XtraGrid
         public void BeginInit() { }
 
         public void EndInit() { if (mainView != null) mainView.RefreshData(); }
+
+        public DevExpress.Utils.DefaultBoolean AllowRestoreSelectionAndFocusedRow { get; set; }
     }
 
     public class RepositoryItemCollection : Collection<RepositoryItem>
@@ -117,11 +121,43 @@ namespace DevExpress.XtraGrid.Columns
         public string FieldName { get; set; }
         public RepositoryItem ColumnEdit { get; set; }
         public bool Visible { get; set; }
+        public string Caption { get; set; }
+        public int Width { get; set; }
+        public ColumnSortOrder SortOrder { get; set; }
+        public ColumnSortMode SortMode { get; set; }
+        public GridSummaryItem SummaryItem { get; } = new GridSummaryItem();
+        public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+    }
+
+    public class GridSummaryItem
+    {
+        public SummaryItemType SummaryType { get; set; }
+        public string FieldName { get; set; }
+        public string DisplayFormat { get; set; }
+    }
+
+    public class GridColumnSummaryItemCollection : Collection<GridSummaryItem>
+    {
+        public GridSummaryItem Add(SummaryItemType type, string fieldName) { return Add(type, fieldName, null); }
+
+        public GridSummaryItem Add(SummaryItemType type, string fieldName, string displayFormat)
+        {
+            GridSummaryItem item = new GridSummaryItem { SummaryType = type, FieldName = fieldName, DisplayFormat = displayFormat };
+            Add(item);
+            return item;
+        }
     }
 
     public class GridColumnCollection : Collection<GridColumn>
     {
         public void AddRange(GridColumn[] columns) { foreach (GridColumn column in columns) Add(column); }
+
+        /// <summary>The column of the field, null when there is none.</summary>
+        public GridColumn this[string fieldName]
+        {
+            get { foreach (GridColumn column in this) if (column.FieldName == fieldName) return column; return null; }
+        }
 
         public GridColumn ColumnByName(string columnName)
         {
@@ -133,9 +169,13 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    public enum ScrollVisibility { Auto, Always, Never }
+
     public class ColumnViewOptionsBehavior
     {
-        public ColumnViewOptionsBehavior() { Editable = true; }
+        public ColumnViewOptionsBehavior() { Editable = true; AutoPopulateColumns = true; }
+        public bool AutoPopulateColumns { get; set; }
+        public bool AllowIncrementalSearch { get; set; }
         public bool Editable { get; set; }
         public bool ReadOnly { get; set; }
     }
@@ -263,6 +303,62 @@ namespace DevExpress.XtraGrid.Views.Base
             RefreshData();
         }
 
+        /// <summary>A visible column for each field of the data source's rows.</summary>
+        private void PopulateColumns()
+        {
+            IList list = List;
+            ITypedList typed = GridControl.DataSource as ITypedList ?? list as ITypedList;
+            PropertyDescriptorCollection fields = typed != null ? typed.GetItemProperties(null)
+                : list != null && list.Count > 0 ? TypeDescriptor.GetProperties(list[0]) : null;
+            if (fields == null) return;
+            foreach (PropertyDescriptor field in fields)
+                columns.Add(new GridColumn { Name = "col" + field.Name, FieldName = field.Name, Caption = field.Name, Visible = true });
+        }
+
+        public object GetRowCellValue(int rowHandle, GridColumn column) { return GetRowCellValue(rowHandle, column.FieldName); }
+
+        public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(FocusedRowHandle, column.FieldName); }
+
+        /// <summary>Writes the columns (field, caption, visibility, width, sort order) as XML.</summary>
+        public void SaveLayoutToStream(System.IO.Stream stream)
+        {
+            System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(stream);
+            writer.WriteStartElement("GridView");
+            foreach (GridColumn c in columns)
+            {
+                writer.WriteStartElement("Column");
+                writer.WriteAttributeString("FieldName", c.FieldName ?? "");
+                writer.WriteAttributeString("Caption", c.Caption ?? "");
+                writer.WriteAttributeString("Visible", c.Visible.ToString());
+                writer.WriteAttributeString("Width", c.Width.ToString());
+                writer.WriteAttributeString("SortOrder", c.SortOrder.ToString());
+                writer.WriteEndElement();
+            }
+            writer.WriteEndElement();
+            writer.Flush();
+        }
+
+        /// <summary>Reads back what SaveLayoutToStream wrote into the columns of the same fields.</summary>
+        public void RestoreLayoutFromStream(System.IO.Stream stream)
+        {
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.XmlResolver = null;
+            doc.Load(stream);
+            foreach (System.Xml.XmlNode node in doc.DocumentElement.ChildNodes)
+            {
+                System.Xml.XmlElement e = node as System.Xml.XmlElement;
+                if (e == null) continue;
+                string field = e.GetAttribute("FieldName");
+                GridColumn c = columns[field];
+                if (c == null) columns.Add(c = new GridColumn { Name = "col" + field, FieldName = field });
+                c.Caption = e.GetAttribute("Caption");
+                c.Visible = bool.Parse(e.GetAttribute("Visible"));
+                c.Width = int.Parse(e.GetAttribute("Width"));
+                c.SortOrder = (ColumnSortOrder)Enum.Parse(typeof(ColumnSortOrder), e.GetAttribute("SortOrder"));
+            }
+            RefreshData();
+        }
+
         /// <summary>Fills the grid's table with the visible columns and the rows of the data source.</summary>
         public override void RefreshData()
         {
@@ -282,12 +378,13 @@ namespace DevExpress.XtraGrid.Views.Base
                 int oldCount = table.Rows.Count;
                 table.Rows.Clear();
                 table.Columns.Clear();
+                if (columns.Count == 0 && optionsBehavior.AutoPopulateColumns) PopulateColumns();
                 foreach (GridColumn column in columns)
                 {
                     if (!column.Visible) continue;
                     DataGridViewColumn shown = column.ColumnEdit is RepositoryItemCheckEdit ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                     shown.Name = column.Name;
-                    shown.HeaderText = column.FieldName;
+                    shown.HeaderText = column.Caption ?? column.FieldName;
                     shown.Tag = column;
                     table.Columns.Add(shown);
                 }
@@ -377,7 +474,36 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsView
     {
         public bool ShowGroupPanel { get; set; }
+        public bool RowAutoHeight { get; set; }
+        public bool ShowIndicator { get; set; }
+        public bool ShowFooter { get; set; }
+        public DevExpress.XtraGrid.Views.Base.ScrollVisibility VerticalScrollVisibility { get; set; }
     }
+
+    public class GridOptionsSelection { public bool MultiSelect { get; set; } }
+
+    public class GridOptionsPrint
+    {
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+    }
+
+    /// <summary>The indicator cell of a row, with the text to draw in it.</summary>
+    public class IndicatorObjectInfoArgs { public string DisplayText { get; set; } }
+
+    /// <summary>Draws an indicator cell; the stand-in draws no indicators.</summary>
+    public class IndicatorPainter { public void DrawObject(IndicatorObjectInfoArgs info) { } }
+
+    public class RowIndicatorCustomDrawEventArgs : EventArgs
+    {
+        public RowIndicatorCustomDrawEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; private set; }
+        public IndicatorObjectInfoArgs Info { get; } = new IndicatorObjectInfoArgs();
+        public IndicatorPainter Painter { get; } = new IndicatorPainter();
+        public bool Handled { get; set; }
+    }
+
+    public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
 
     public class InitNewRowEventArgs : EventArgs
     {
@@ -394,5 +520,43 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event InitNewRowEventHandler InitNewRow;
 
         public GridOptionsView OptionsView { get { return optionsView; } }
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
+        public int GroupRowHeight { get; set; }
+        public int RowHeightAutoAdjustDelay { get; set; }
+        public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
     }
+}
+
+namespace DevExpress.Data
+{
+    public enum ColumnSortOrder { None, Ascending, Descending }
+
+    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+}
+
+namespace DevExpress.XtraGrid
+{
+    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+
+    /// <summary>A grid with a second copy of its view; the stand-in shows the one grid.</summary>
+    public class GridSplitContainer : Panel
+    {
+        public GridControl Grid { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace DevExpress.XtraGrid.Views.Layout
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace DevExpress.XtraGrid.Views.Layout.ViewInfo
+{
+    internal static class NamespaceMarker { }
 }

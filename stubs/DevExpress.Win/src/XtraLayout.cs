@@ -26,11 +26,30 @@ namespace DevExpress.XtraLayout
         public bool TextVisible { get; set; } = true;
         public Size TextSize { get; set; }
         public bool AllowHotTrack { get; set; }
+        public string CustomizationFormText { get; set; }
     }
 
     public class LayoutControlItem : BaseLayoutItem
     {
-        public Control Control { get; set; }
+        private Control control;
+
+        internal LayoutControl Owner { get; set; }
+
+        /// <summary>The item's control; a new one replaces the old one in its layout control, which comes to the front.</summary>
+        public Control Control
+        {
+            get { return control; }
+            set
+            {
+                if (Owner != null && control != null && control != value) Owner.Controls.Remove(control);
+                control = value;
+                if (Owner != null)
+                {
+                    Owner.PerformLayout();
+                    Owner.BringToFront();
+                }
+            }
+        }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public Size MinSize { get; set; }
         public Size MaxSize { get; set; }
@@ -80,6 +99,17 @@ namespace DevExpress.XtraLayout
         public void BeginInit() { }
 
         public void EndInit() { PerformLayout(); }
+
+        /// <summary>Adds an item with the caption and control under the items already there.</summary>
+        public LayoutControlItem AddItem(string text, Control control)
+        {
+            if (Root == null) Root = new LayoutControlGroup();
+            LayoutControlItem item = new LayoutControlItem { Text = text, Owner = this };
+            item.Control = control;
+            Root.Items.Add(item);
+            PerformLayout();
+            return item;
+        }
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
@@ -152,7 +182,8 @@ namespace DevExpress.XtraLayout
         private static bool Grows(BaseLayoutItem row)
         {
             LayoutControlItem item = row as LayoutControlItem;
-            return item != null && (item.Control is TextBoxBase && ((TextBoxBase)item.Control).Multiline || item.Control is XtraGrid.GridControl);
+            return item != null && (item.Control is TextBoxBase && ((TextBoxBase)item.Control).Multiline || item.Control is UserControl || item.Control is TreeView
+                || item.Control is XtraCharts.ChartControl || item.Control is ListBox);
         }
 
         private Label Caption(BaseLayoutItem row)

@@ -24,6 +24,19 @@ namespace DevExpress.Xpo
         public string Name { get; set; }
         public SortDirection Sorting { get; set; }
         public CriteriaOperator Property { get; set; }
+
+        string propertyName;
+        Aggregate? aggregate;
+
+        /// <summary>The property read, as text; with Aggregate set, that aggregate of it over the group.</summary>
+        public string PropertyName { get { return propertyName; } set { propertyName = value; Build(); } }
+        public Aggregate Aggregate { get { return aggregate ?? Aggregate.Count; } set { aggregate = value; Build(); } }
+
+        void Build()
+        {
+            CriteriaOperator p = propertyName == null ? null : CriteriaOperator.Parse(propertyName);
+            Property = aggregate.HasValue ? new AggregateOperand(null, p, aggregate.Value, null) : p;
+        }
         public bool Group { get; set; }
         public bool Fetch { get; set; }
     }
@@ -35,6 +48,7 @@ namespace DevExpress.Xpo
         public ViewProperty this[int index] { get { return (ViewProperty)List[index]; } }
         public ViewProperty this[string name] { get { return List.Cast<ViewProperty>().FirstOrDefault(p => p.Name == name); } }
         public int Add(ViewProperty property) { return List.Add(property); }
+        public ViewProperty Add() { ViewProperty p = new ViewProperty(); List.Add(p); return p; }
         public void AddRange(ViewProperty[] properties) { foreach (ViewProperty p in properties) List.Add(p); }
         public int IndexOf(ViewProperty property) { return List.IndexOf(property); }
         protected override void OnInsertComplete(int index, object value) { owner.Reset(); }
