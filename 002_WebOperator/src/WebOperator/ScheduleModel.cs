@@ -205,8 +205,8 @@ namespace WebOperator
                 if (types_ == null)
                 {
                     types_ = new List<SelectListItem>();
-                    types_.Add(new SelectListItem() { Text = LanguageHelpers.GetLocalizedEnum(xpoSchedule.tScheduleType.Regular), Value = ((int)xpoSchedule.tScheduleType.Regular).ToString() });
-                    types_.Add(new SelectListItem() { Text = LanguageHelpers.GetLocalizedEnum(xpoSchedule.tScheduleType.PeriodicTest), Value = ((int)xpoSchedule.tScheduleType.PeriodicTest).ToString() });
+                    types_.Add(new SelectListItem() { Text = xpoSchedule.tScheduleType.Regular.GetDescription(), Value = ((int)xpoSchedule.tScheduleType.Regular).ToString() });
+                    types_.Add(new SelectListItem() { Text = xpoSchedule.tScheduleType.PeriodicTest.GetDescription(), Value = ((int)xpoSchedule.tScheduleType.PeriodicTest).ToString() });
                 }
                 return types_;
             }
@@ -225,10 +225,10 @@ namespace WebOperator
                 if (sendemailsmslist_ == null)
                 {
                     sendemailsmslist_ = new List<SelectListItem>();
-                    sendemailsmslist_.Add(new SelectListItem() { Text = LanguageHelpers.GetLocalizedEnum(tScheduleSendEmailSms.OnTime), Value = ((int)tScheduleSendEmailSms.OnTime).ToString() });
-                    sendemailsmslist_.Add(new SelectListItem() { Text = LanguageHelpers.GetLocalizedEnum(tScheduleSendEmailSms.Missed), Value = ((int)tScheduleSendEmailSms.Missed).ToString() });
-                    sendemailsmslist_.Add(new SelectListItem() { Text = LanguageHelpers.GetLocalizedEnum(tScheduleSendEmailSms.Both), Value = ((int)tScheduleSendEmailSms.Both).ToString() });
-                    sendemailsmslist_.Add(new SelectListItem() { Text = LanguageHelpers.GetLocalizedEnum(tScheduleSendEmailSms.Disabled), Value = ((int)tScheduleSendEmailSms.Disabled).ToString() });
+                    sendemailsmslist_.Add(new SelectListItem() { Text = tScheduleSendEmailSms.OnTime.GetDescription(), Value = ((int)tScheduleSendEmailSms.OnTime).ToString() });
+                    sendemailsmslist_.Add(new SelectListItem() { Text = tScheduleSendEmailSms.Missed.GetDescription(), Value = ((int)tScheduleSendEmailSms.Missed).ToString() });
+                    sendemailsmslist_.Add(new SelectListItem() { Text = tScheduleSendEmailSms.Both.GetDescription(), Value = ((int)tScheduleSendEmailSms.Both).ToString() });
+                    sendemailsmslist_.Add(new SelectListItem() { Text = tScheduleSendEmailSms.Disabled.GetDescription(), Value = ((int)tScheduleSendEmailSms.Disabled).ToString() });
                 }
                 return sendemailsmslist_;
             }

@@ -40,3 +40,9 @@ public static class SysStringExtensions
 		return int.Parse(text.Trim());
 	}
 }
+
+/// <summary>The ids of the site's built-in resources; the default logo is the first.</summary>
+public enum Resources
+{
+	defaultlogo = 0
+}

@@ -15,6 +15,23 @@ namespace QuariNex.XpoData.Elnenix
 		{
 		}
 
+		/// <summary>
+		/// The kinds a schedule's type holds: 0 regular, 1 periodic test (the web operator site's lists).
+		/// </summary>
+		public enum tScheduleType : byte
+		{
+			Regular = 0,
+			PeriodicTest = 1
+		}
+
+		/// <summary>
+		/// The name of a schedule type value, e.g. "Regular" for 0.
+		/// </summary>
+		public static string GetScheduleTypeString(byte type)
+		{
+			return ((tScheduleType)type).ToString();
+		}
+
 
 		#region Fields
 
