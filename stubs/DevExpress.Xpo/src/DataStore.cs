@@ -135,6 +135,8 @@ namespace DevExpress.Xpo.DB
                 if (string.Equals(key, XpoProviderTypeParameterName, StringComparison.OrdinalIgnoreCase)) continue;
                 // "Encoding=UNICODE" names the server's client encoding; Npgsql talks UTF-8 by default
                 if (string.Equals(key, "encoding", StringComparison.OrdinalIgnoreCase)) continue;
+                // "data source" names the server (TORBENIA's connection string)
+                if (string.Equals(key, "data source", StringComparison.OrdinalIgnoreCase)) { target.Host = (string)source[key]; continue; }
                 try { target[key] = source[key]; }
                 catch (ArgumentException) { }
                 catch (FormatException) { }
