@@ -119,6 +119,7 @@ namespace STPhoneNumberManager
                         break;
                     default:
                         wrkDialer.ReportProgress(0, Dictionaries.PhoneInterface[SIPStrings.Dialing_Calling]);
+                        online = true;
                         {   OnCallStarted(); }
                         break;
                 }
@@ -222,7 +223,10 @@ namespace STPhoneNumberManager
             // With online set, +++ switches the modem to command mode and ATH0 hangs up; otherwise
             // only a cancellation request goes to the worker.
             if (online)
+            {
                 modemPort.WriteLine("+++ATH0\r\n");
+                online = false;
+            }
             else
                 wrkDialer.CancelAsync();
         }

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress WinForms (DevExpress.XtraEditors), written for this project: each editor
 // is a plain Windows Forms control that shows and holds its value and raises its events.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -187,6 +188,7 @@ namespace DevExpress.XtraEditors
         protected ButtonEdit(RepositoryItemButtonEdit properties) : base(properties)
         {
             Controls.Add(buttonPanel);
+            OnPropertiesChanged();
         }
 
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
@@ -195,14 +197,16 @@ namespace DevExpress.XtraEditors
         {
             base.OnPropertiesChanged();
             buttonPanel.Controls.Clear();
-            foreach (EditorButton editorButton in Properties.Buttons)
+            // With no buttons of its own the editor shows one default button.
+            var buttons = Properties.Buttons.Count > 0 ? (IList<EditorButton>)Properties.Buttons : new[] { new EditorButton() };
+            foreach (EditorButton editorButton in buttons)
             {
                 EditorButton pressed = editorButton;
                 var button = new Button { Text = editorButton.Kind == ButtonPredefines.Ellipsis ? "..." : "\u25BE", Dock = DockStyle.Right, Width = 24 };
                 button.Click += (sender, e) => PerformClick(pressed);
                 buttonPanel.Controls.Add(button);
             }
-            buttonPanel.Width = 24 * Properties.Buttons.Count;
+            buttonPanel.Width = 24 * buttons.Count;
         }
 
         public void PerformClick(EditorButton button)
