@@ -9,7 +9,7 @@ using QuariNex;
 using System.Text.RegularExpressions;
 using System.Text;
 using WebOperator.Security.Accounts;
-using WebOperator.Global;
+using static WebOperator.Global;
 using WebOperator.Security.Profiles;
 using WebOperator.Security;
 using WebOperator.Exceptions;

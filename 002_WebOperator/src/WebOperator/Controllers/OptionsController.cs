@@ -4,7 +4,7 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using WebOperator.Controllers.Filters;
-using WebOperator.Global;
+using static WebOperator.Global;
 using WebOperator.Helpers;
 using WebOperator.Resources;
 using WebOperator.Security;

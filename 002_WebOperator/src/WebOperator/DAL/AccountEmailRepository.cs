@@ -14,6 +14,10 @@ namespace WebOperator.DAL
     /// </summary>
     public class AccountEmailRepository : BaseRepository<QuariNex.XpoData.Elnenix.xpoAccountEmail, AccountEmailModel>
     {
+        public AccountEmailRepository(DevExpress.Xpo.UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         public override IEnumerable<AccountEmailModel> GetViewModels(object account)
         {
             var resultList = new List<AccountEmailModel>();

@@ -14,6 +14,10 @@ namespace WebOperator.DAL
 	/// </summary>
 	public class AccountRepository : BaseRepository<xpoAccount, AccountModel>
 	{
+		public AccountRepository(UnitOfWork XpoSession) : base(XpoSession)
+		{
+		}
+
 		public int GetNumberOfAccounts(long operatorid)
 		{
 			int number = 0;

@@ -12,6 +12,10 @@ namespace WebOperator.DAL
 	/// </summary>
 	public class ActionRepository : BaseRepository<xpoAction, ActionModel>
 	{
+		public ActionRepository(UnitOfWork XpoSession) : base(XpoSession)
+		{
+		}
+
 		public override IEnumerable<ActionModel> GetViewModels(object alarmcodeid)
 		{
 			UnitOfWork uow = new UnitOfWork();

@@ -12,6 +12,10 @@ namespace WebOperator.DAL
 	/// </summary>
 	public class AlarmCodeEmailRepository : BaseRepository<xpoAlarmCodeEmail, AlarmCodeEmailModel>
 	{
+		public AlarmCodeEmailRepository(UnitOfWork XpoSession) : base(XpoSession)
+		{
+		}
+
 		public override IEnumerable<AlarmCodeEmailModel> GetViewModels(object alarmcodeid)
 		{
 			UnitOfWork uow = new UnitOfWork();

@@ -15,6 +15,10 @@ namespace WebOperator.DAL
     /// </summary>
     public class AlarmCodeRepository : BaseRepository<xpoAlarmCode, AlarmCodeModel>
     {
+        public AlarmCodeRepository(UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         #region View Functions
 
         /// <summary>

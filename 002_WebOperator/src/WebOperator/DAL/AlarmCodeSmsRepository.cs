@@ -12,6 +12,10 @@ namespace WebOperator.DAL
     /// </summary>
     public class AlarmCodeSmsRepository : BaseRepository<xpoAlarmCodeSms, AlarmCodeSmsModel>
     {
+        public AlarmCodeSmsRepository(UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         public override IEnumerable<AlarmCodeSmsModel> GetViewModels(object alarmcodeid)
         {
             using (var unitOfWork = new UnitOfWork(XpoHelper.GetNewUnitOfWork().DataLayer))

@@ -12,6 +12,10 @@ namespace WebOperator.DAL
     /// </summary>
     public class CameraChannelRepository : BaseRepository<xpoCameraChannel, CameraChannelModel>
     {
+        public CameraChannelRepository(UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         public override CameraChannelModel GetViewModelByKey(object key)
         {
             using (var unitOfWork = new UnitOfWork(XpoHelper.GetNewUnitOfWork().DataLayer))

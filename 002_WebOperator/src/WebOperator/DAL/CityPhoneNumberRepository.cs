@@ -18,7 +18,7 @@ namespace WebOperator.DAL
 			Global.CheckPartition();
 			var query = new XPQuery<QuariNex.XpoData.Elnenix.xpoCityPhoneNumber>(XpoSession);
 			// The city key must be a boxed long.
-			var list = query.Where(item => item.City.Id == (long)key).ToList();
+			var list = query.Where(item => item.City.cityid == (long)key).ToList();
 			var scs = list.Select(item =>
 			{
 				var vm = new CityPhoneNumberModel();

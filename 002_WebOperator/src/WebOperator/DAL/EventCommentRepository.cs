@@ -10,6 +10,10 @@ namespace WebOperator.DAL
 {
     public class EventCommentRepository : BaseRepository<xpoEventComment, EventCommentModel>
     {
+        public EventCommentRepository(UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         /// <summary>
         /// An empty Guid key is matched as a null comment number, so it finds comments that have
         /// none rather than one keyed by the empty Guid.

@@ -14,6 +14,10 @@ namespace WebOperator.DAL
 {
     public class EventRepository : BaseRepository<QuariNex.XpoData.Elnenix.xpoEvent, EventModel>
     {
+        public EventRepository(UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         private List<object[]> eventRows;
 
         private List<object[]> EventRows

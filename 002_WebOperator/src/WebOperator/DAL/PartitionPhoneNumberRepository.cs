@@ -17,6 +17,10 @@ namespace WebOperator.DAL
     /// </summary>
     public class PartitionPhoneNumberRepository : BaseRepository<xpoPartitionPhoneNumber, PartitionPhoneNumberModel>
     {
+        public PartitionPhoneNumberRepository(UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         public override IEnumerable<PartitionPhoneNumberModel> GetViewModels(object partition)
         {
             // The key must be an xpoPartition; any other type throws an InvalidCastException here.

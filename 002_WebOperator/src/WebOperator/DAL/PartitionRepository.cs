@@ -6,6 +6,10 @@ using System.Linq;
 
 namespace WebOperator.DAL {
     public class PartitionRepository : BaseRepository<xpoPartition, PartitionModel> {
+        public PartitionRepository(UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
 
         /// <summary>
         /// Filters by the parentOperator member, so only partitions linked to the given operator

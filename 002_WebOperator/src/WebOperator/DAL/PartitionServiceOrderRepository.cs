@@ -14,6 +14,10 @@ namespace WebOperator.DAL
 {
     public class PartitionServiceOrderRepository : BaseRepository<xpoPartitionServiceOrder, PartitionServiceOrderModel>
     {
+        public PartitionServiceOrderRepository(UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         /// <summary>
         /// The key is a partition number as a boxed long; archived orders are left out and the
         /// newest come first.

@@ -32,7 +32,7 @@ namespace WebOperator.DAL
 
 			// The partition key must be a boxed int; a boxed long or other type throws an
 			// InvalidCastException here.
-			var list = XpoSession.Query<xpoPartitionZone>().Where(z => z.PartitionId == (int)partition).ToList();
+			var list = XpoSession.Query<xpoPartitionZone>().Where(z => z.Partition.partitionid == (int)partition).ToList();
 
 			// Projection is deferred, so each enumeration of the result clones the list again into
 			// new models.

@@ -15,6 +15,10 @@ namespace WebOperator.DAL
 {
     public class ScheduleRepository : BaseRepository<xpoSchedule, ScheduleModel>
     {
+        public ScheduleRepository(UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         public override IEnumerable<ScheduleModel> GetViewModels(object partitionkey)
         {
             // The same key supplies both the account number and the partition number, so only rows

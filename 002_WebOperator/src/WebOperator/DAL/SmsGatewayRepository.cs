@@ -16,6 +16,10 @@ namespace WebOperator.DAL
 {
     public class SmsGatewayRepository: BaseRepository <xpoSmsGateway,SmsGatewayModel>
     {
+        public SmsGatewayRepository(UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         /// <summary>
         /// The key is ignored; only gateways marked "Accessible" are listed, sorted by name.
         /// </summary>

@@ -18,6 +18,10 @@ namespace WebOperator.DAL
     //
     public class TemplateAlarmCodeRepository : BaseRepository<xpoTemplateAlarmCode, TemplateAlarmCodeModel>
     {
+        public TemplateAlarmCodeRepository(UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         #region Security
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -17,6 +17,10 @@ namespace WebOperator.DAL
     //
     public class TemplateNameRepository : BaseRepository<xpoTemplateName, TemplateNameModel>
     {
+        public TemplateNameRepository(UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         #region Security
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -33,7 +33,7 @@ namespace WebOperator.DAL
 
 			var query	= new XPQuery<xpoTimeslot>(XpoSession);
 			// The schedule key must be a boxed long for this cast.
-			var list	= query.Where(c => c.Schedule.Id == (long)schedule).ToList();
+			var list	= query.Where(c => c.Schedule.scheduleid == (long)schedule).ToList();
 			var scs		= list.Select(c => {
 				var vm = new TimeslotModel();
 				

@@ -15,6 +15,10 @@ namespace WebOperator.DAL
     //
     public class UserPhoneNumberRepository : BaseRepository<xpoUserPhoneNumber, UserPhoneNumberModel>
     {
+        public UserPhoneNumberRepository(DevExpress.Xpo.UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         #region Repository
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -19,6 +19,10 @@ namespace WebOperator.DAL
     //
     public class UserRepository : BaseRepository<xpoUser, UserModel>
     {
+        public UserRepository(UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         #region Security
 
         /// <summary>

@@ -19,7 +19,6 @@ namespace WebOperator.Code_Classes { }
 namespace WebOperator.Classes { }
 namespace WebOperator.DAL.Models { }
 namespace WebOperator.Localization { }
-namespace WebOperator.Global { }
 namespace WebOperator.Models.Enum { }
 namespace QuariNex.BLL.Securithor { }
 namespace QuariNex.XpoData.WebOperatorShard { }

@@ -68,7 +68,7 @@ namespace WebOperator.DAL
 		public override IEnumerable<PartitionAttachmentModel> GetViewModels(object key)
 		{
 			Global.CheckPartition();
-			return new XPQuery<xpoPartitionAttachment>(XpoSession).Where(item => item.Partition.Id == (long)key).ToList()
+			return new XPQuery<xpoPartitionAttachment>(XpoSession).Where(item => item.Partition.partitionid == (long)key).ToList()
 				.Select(item => { var vm = new PartitionAttachmentModel(); vm.InvokeClone(item); return vm; });
 		}
 
@@ -87,7 +87,7 @@ namespace WebOperator.DAL
 		public override IEnumerable<PartitionInstallationModel> GetViewModels(object key)
 		{
 			Global.CheckPartition();
-			return new XPQuery<xpoPartitionInstallation>(XpoSession).Where(item => item.Partition.Id == (long)key).ToList()
+			return new XPQuery<xpoPartitionInstallation>(XpoSession).Where(item => item.Partition.partitionid == (long)key).ToList()
 				.Select(item => { var vm = new PartitionInstallationModel(); vm.InvokeClone(item); return vm; });
 		}
 

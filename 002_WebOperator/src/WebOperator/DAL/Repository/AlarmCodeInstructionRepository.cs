@@ -21,6 +21,10 @@ namespace WebOperator.DAL.Repository
     //
     public class AlarmCodeInstructionRepository : BaseRepository<xpoAlarmCodeInstruction, AlarmCodeIntructionModel>
     {
+        public AlarmCodeInstructionRepository(UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         //
         // Get Models for Specific alarmcode
         //

@@ -18,6 +18,10 @@ namespace WebOperator.DAL.Repository
     //
     public class AlarmCodePushRepository : BaseRepository<xpoAlarmCodePushNotification, AlarmCodePushModel>
     {
+        public AlarmCodePushRepository(UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         #region Security
         /// <summary>
         /// NoInlining keeps this method as its own call frame. It always returns null, whatever

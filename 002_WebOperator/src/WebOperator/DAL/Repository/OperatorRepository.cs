@@ -14,6 +14,10 @@ namespace WebOperator.DAL.Repository
 {
     public class OperatorRepository : BaseRepository<xpoOperator, OperatorModel>
     {
+        public OperatorRepository(UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         //
         // Operator Repository : BaseRepository<xpoOperator, OperatorModel>
         //

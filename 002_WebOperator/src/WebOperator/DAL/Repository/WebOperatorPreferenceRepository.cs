@@ -16,6 +16,10 @@ namespace WebOperator.DAL.Repository
 {
     public class WebOperatorPreferenceRepository : BaseRepository<xpoWebOperatorPreferences, WebOperatorPreferenceModel>
     {
+        public WebOperatorPreferenceRepository(UnitOfWork XpoSession) : base(XpoSession)
+        {
+        }
+
         public override IEnumerable<WebOperatorPreferenceModel> GetViewModels(object key)
         {
             return null;
