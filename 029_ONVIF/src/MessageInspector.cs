@@ -19,10 +19,11 @@ namespace ONVIF
 		{
 			get
 			{
-				return null;
+				return usernameValue;
 			}
 			set
 			{
+				usernameValue = value;
 			}
 		}
 
@@ -30,15 +31,18 @@ namespace ONVIF
 		{
 			get
 			{
-				return null;
+				return passwordValue;
 			}
 			set
 			{
+				passwordValue = value;
 			}
 		}		
 
 		public PasswordDigestBehavior(string username, string password)
 		{
+			usernameValue = username;
+			passwordValue = password;
 		}
 
 		public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters)
@@ -51,6 +55,7 @@ namespace ONVIF
 		/// </summary>
 		public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime clientRuntime)
 		{
+			clientRuntime.MessageInspectors.Add(new PasswordDigestMessageInspector(Username, Password));
 		}
 
 		public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher)
@@ -74,24 +79,28 @@ namespace ONVIF
 		{
 			get
 			{
-				return null;
+				return usernameValue;
 			}
 			set
 			{
+				usernameValue = value;
 			}
 		}
 		public string Password
 		{
 			get
 			{
-				return null;
+				return passwordValue;
 			}
 			set
 			{
+				passwordValue = value;
 			}
 		}
 		public PasswordDigestMessageInspector(string username, string password)
 		{
+			usernameValue = username;
+			passwordValue = password;
 		}
 
 		public void AfterReceiveReply(ref Message reply, object correlationState)
@@ -103,6 +112,13 @@ namespace ONVIF
 		/// </summary>
 		public object BeforeSendRequest(ref Message request, IClientChannel channel)
 		{
+			// A WS-Security header holding the user name token, its password sent as a digest.
+			Microsoft.Web.Services3.Security.Tokens.UsernameToken token = new Microsoft.Web.Services3.Security.Tokens.UsernameToken(
+				usernameValue, passwordValue, Microsoft.Web.Services3.Security.Tokens.PasswordOption.SendHashed);
+			System.Xml.XmlElement securityToken = token.GetXml(new System.Xml.XmlDocument());
+			MessageHeader securityHeader = MessageHeader.CreateHeader("Security",
+				"http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd", securityToken, false);
+			request.Headers.Add(securityHeader);
 			return null;
 		}
 	}

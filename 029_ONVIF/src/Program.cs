@@ -11,6 +11,9 @@ namespace ONVIF
 		[STAThread]
 		static void Main()
 		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.Run(new frmONVIF());
 		}
 	}
 }

@@ -25,18 +25,20 @@ namespace ONVIF.ONVIFdevicemgmt
         [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI", Order=0)]
         public string XAddr {
             get {
-                return null;
+                return this.xAddrField;
             }
             set {
+                this.xAddrField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public bool RuleSupport {
             get {
-                return true;
+                return this.ruleSupportField;
             }
             set {
+                this.ruleSupportField = value;
             }
         }
         
@@ -52,18 +54,20 @@ namespace ONVIF.ONVIFdevicemgmt
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public AnalyticsDeviceExtension Extension {
             get {
-                return null;
+                return this.extensionField;
             }
             set {
+                this.extensionField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
-                return null;
+                return this.anyAttrField;
             }
             set {
+                this.anyAttrField = value;
             }
         }
         

@@ -31,72 +31,80 @@ namespace ONVIF.ONVIFdevicemgmt
         [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI", Order=0)]
         public string XAddr {
             get {
-                return null;
+                return this.xAddrField;
             }
             set {
+                this.xAddrField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int VideoSources {
             get {
-                return 0;
+                return this.videoSourcesField;
             }
             set {
+                this.videoSourcesField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public int VideoOutputs {
             get {
-                return 0;
+                return this.videoOutputsField;
             }
             set {
+                this.videoOutputsField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public int AudioSources {
             get {
-                return 0;
+                return this.audioSourcesField;
             }
             set {
+                this.audioSourcesField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public int AudioOutputs {
             get {
-                return 0;
+                return this.audioOutputsField;
             }
             set {
+                this.audioOutputsField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public int RelayOutputs {
             get {
-                return 0;
+                return this.relayOutputsField;
             }
             set {
+                this.relayOutputsField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAnyElementAttribute(Order=6)]
         public System.Xml.XmlElement[] Any {
             get {
-                return null;
+                return this.anyField;
             }
             set {
+                this.anyField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
-                return null;
+                return this.anyAttrField;
             }
             set {
+                this.anyAttrField = value;
             }
         }
         

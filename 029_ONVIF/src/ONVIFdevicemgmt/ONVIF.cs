@@ -7,7 +7,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using ONVIF.ONVIFdevicemgmt;
 
-namespace ONVIF.ONVIFdevicemgmt
+namespace ONVIF.ONVIFimaging
 {
 	[Serializable]
 	[GeneratedCode("System.Xml", "4.6.1586.0")]

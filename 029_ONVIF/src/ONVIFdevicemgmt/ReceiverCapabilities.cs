@@ -31,72 +31,80 @@ namespace ONVIF.ONVIFdevicemgmt
         [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI", Order=0)]
         public string XAddr {
             get {
-                return null;
+                return this.xAddrField;
             }
             set {
+                this.xAddrField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public bool RTP_Multicast {
             get {
-                return true;
+                return this.rTP_MulticastField;
             }
             set {
+                this.rTP_MulticastField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public bool RTP_TCP {
             get {
-                return true;
+                return this.rTP_TCPField;
             }
             set {
+                this.rTP_TCPField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public bool RTP_RTSP_TCP {
             get {
-                return true;
+                return this.rTP_RTSP_TCPField;
             }
             set {
+                this.rTP_RTSP_TCPField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public int SupportedReceivers {
             get {
-                return 0;
+                return this.supportedReceiversField;
             }
             set {
+                this.supportedReceiversField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public int MaximumRTSPURILength {
             get {
-                return 0;
+                return this.maximumRTSPURILengthField;
             }
             set {
+                this.maximumRTSPURILengthField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAnyElementAttribute(Order=6)]
         public System.Xml.XmlElement[] Any {
             get {
-                return null;
+                return this.anyField;
             }
             set {
+                this.anyField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
-                return null;
+                return this.anyAttrField;
             }
             set {
+                this.anyAttrField = value;
             }
         }
         

@@ -31,72 +31,80 @@ namespace ONVIF.ONVIFdevicemgmt
         [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI", Order=0)]
         public string XAddr {
             get {
-                return null;
+                return this.xAddrField;
             }
             set {
+                this.xAddrField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public bool ReceiverSource {
             get {
-                return true;
+                return this.receiverSourceField;
             }
             set {
+                this.receiverSourceField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public bool MediaProfileSource {
             get {
-                return true;
+                return this.mediaProfileSourceField;
             }
             set {
+                this.mediaProfileSourceField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public bool DynamicRecordings {
             get {
-                return true;
+                return this.dynamicRecordingsField;
             }
             set {
+                this.dynamicRecordingsField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public bool DynamicTracks {
             get {
-                return true;
+                return this.dynamicTracksField;
             }
             set {
+                this.dynamicTracksField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public int MaxStringLength {
             get {
-                return 0;
+                return this.maxStringLengthField;
             }
             set {
+                this.maxStringLengthField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAnyElementAttribute(Order=6)]
         public System.Xml.XmlElement[] Any {
             get {
-                return null;
+                return this.anyField;
             }
             set {
+                this.anyField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
-                return null;
+                return this.anyAttrField;
             }
             set {
+                this.anyAttrField = value;
             }
         }
         

@@ -21,27 +21,30 @@ namespace ONVIF.ONVIFdevicemgmt
         [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI", Order=0)]
         public string XAddr {
             get {
-                return null;
+                return this.xAddrField;
             }
             set {
+                this.xAddrField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAnyElementAttribute(Order=1)]
         public System.Xml.XmlElement[] Any {
             get {
-                return null;
+                return this.anyField;
             }
             set {
+                this.anyField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
-                return null;
+                return this.anyAttrField;
             }
             set {
+                this.anyAttrField = value;
             }
         }
         

@@ -30,10 +30,11 @@ namespace ONVIF.ONVIFdevicemgmt
 		{
 			get
 			{
-				return null;
+				return this.namespaceField;
 			}
 			set
 			{
+			    this.namespaceField = value;
 			}
 		}
 		
@@ -42,10 +43,11 @@ namespace ONVIF.ONVIFdevicemgmt
 		{
 			get
 			{
-				return null;
+				return this.xAddrField;
 			}
 			set
 			{
+			    this.xAddrField = value;
 			}
 		}
 		
@@ -54,10 +56,11 @@ namespace ONVIF.ONVIFdevicemgmt
 		{
 			get
 			{
-				return null;
+				return this.capabilitiesField;
 			}
 			set
 			{
+			    this.capabilitiesField = value;
 			}
 		}
 		
@@ -66,10 +69,11 @@ namespace ONVIF.ONVIFdevicemgmt
 		{
 			get
 			{
-				return null;
+				return this.versionField;
 			}
 			set
 			{
+			    this.versionField = value;
 			}
 		}
 		
@@ -78,10 +82,11 @@ namespace ONVIF.ONVIFdevicemgmt
 		{
 			get
 			{
-				return null;
+				return this.anyField;
 			}
 			set
 			{
+			    this.anyField = value;
 			}
 		}
 		
@@ -90,10 +95,11 @@ namespace ONVIF.ONVIFdevicemgmt
 		{
 			get
 			{
-				return null;
+				return this.anyAttrField;
 			}
 			set
 			{
+			    this.anyAttrField = value;
 			}
 		}
 		
@@ -119,10 +125,11 @@ namespace ONVIF.ONVIFdevicemgmt
 		{
 			get
 			{
-				return 0;
+				return this.majorField;
 			}
 			set
 			{
+			    this.majorField = value;
 			}
 		}
 		
@@ -131,10 +138,11 @@ namespace ONVIF.ONVIFdevicemgmt
 		{
 			get
 			{
-				return 0;
+				return this.minorField;
 			}
 			set
 			{
+			    this.minorField = value;
 			}
 		}
 		
@@ -164,10 +172,11 @@ namespace ONVIF.ONVIFdevicemgmt
 		{
 			get
 			{
-				return default(SystemLogType);
+				return this.typeField;
 			}
 			set
 			{
+			    this.typeField = value;
 			}
 		}
 		
@@ -176,10 +185,11 @@ namespace ONVIF.ONVIFdevicemgmt
 		{
 			get
 			{
-				return null;
+				return this.uriField;
 			}
 			set
 			{
+			    this.uriField = value;
 			}
 		}
 		
@@ -188,10 +198,11 @@ namespace ONVIF.ONVIFdevicemgmt
 		{
 			get
 			{
-				return null;
+				return this.anyField;
 			}
 			set
 			{
+			    this.anyField = value;
 			}
 		}
 		
@@ -200,10 +211,11 @@ namespace ONVIF.ONVIFdevicemgmt
 		{
 			get
 			{
-				return null;
+				return this.anyAttrField;
 			}
 			set
 			{
+			    this.anyAttrField = value;
 			}
 		}
 		
@@ -227,10 +239,11 @@ namespace ONVIF.ONVIFdevicemgmt
 		{
 			get
 			{
-				return null;
+				return this.anyField;
 			}
 			set
 			{
+			    this.anyField = value;
 			}
 		}
 		

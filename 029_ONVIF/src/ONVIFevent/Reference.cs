@@ -291,18 +291,20 @@ namespace ONVIF.ONVIFimaging
         [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
         public System.Xml.XmlElement[] Any {
             get {
-                return null;
+                return this.anyField;
             }
             set {
+                this.anyField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public bool ImageStabilization {
             get {
-                return true;
+                return this.imageStabilizationField;
             }
             set {
+                this.imageStabilizationField = value;
             }
         }
         
@@ -318,9 +320,10 @@ namespace ONVIF.ONVIFimaging
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public bool Presets {
             get {
-                return true;
+                return this.presetsField;
             }
             set {
+                this.presetsField = value;
             }
         }
         
@@ -336,9 +339,10 @@ namespace ONVIF.ONVIFimaging
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
-                return null;
+                return this.anyAttrField;
             }
             set {
+                this.anyAttrField = value;
             }
         }
         
@@ -366,36 +370,40 @@ namespace ONVIF.ONVIFimaging
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string Name {
             get {
-                return null;
+                return this.nameField;
             }
             set {
+                this.nameField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string token {
             get {
-                return null;
+                return this.tokenField;
             }
             set {
+                this.tokenField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string type {
             get {
-                return null;
+                return this.typeField;
             }
             set {
+                this.typeField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
-                return null;
+                return this.anyAttrField;
             }
             set {
+                this.anyAttrField = value;
             }
         }
         
@@ -417,9 +425,10 @@ namespace ONVIF.ONVIFimaging
         [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
         public System.Xml.XmlElement[] Any {
             get {
-                return null;
+                return this.anyField;
             }
             set {
+                this.anyField = value;
             }
         }
         
@@ -441,9 +450,10 @@ namespace ONVIF.ONVIFimaging
         [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
         public System.Xml.XmlElement[] Any {
             get {
-                return null;
+                return this.anyField;
             }
             set {
+                this.anyField = value;
             }
         }
 

@@ -26,10 +26,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(string);
+                return this.encodingField;
             }
             set
             {
+                this.encodingField = value;
             }
         }
 
@@ -38,10 +39,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(MulticastConfiguration);
+                return this.multicastField;
             }
             set
             {
+                this.multicastField = value;
             }
         }
 
@@ -50,10 +52,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(int);
+                return this.bitrateField;
             }
             set
             {
+                this.bitrateField = value;
             }
         }
 
@@ -62,10 +65,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(int);
+                return this.sampleRateField;
             }
             set
             {
+                this.sampleRateField = value;
             }
         }
 
@@ -74,10 +78,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(XmlElement[]);
+                return this.anyField;
             }
             set
             {
+                this.anyField = value;
             }
         }
 
@@ -86,10 +91,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(XmlAttribute[]);
+                return this.anyAttrField;
             }
             set
             {
+                this.anyAttrField = value;
             }
         }
     }

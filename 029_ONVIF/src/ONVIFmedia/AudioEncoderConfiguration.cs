@@ -27,10 +27,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(AudioEncoding);
+                return this.encodingField;
             }
             set
             {
+                this.encodingField = value;
             }
         }
 
@@ -39,10 +40,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(int);
+                return this.bitrateField;
             }
             set
             {
+                this.bitrateField = value;
             }
         }
 
@@ -51,10 +53,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(int);
+                return this.sampleRateField;
             }
             set
             {
+                this.sampleRateField = value;
             }
         }
 
@@ -63,10 +66,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(MulticastConfiguration);
+                return this.multicastField;
             }
             set
             {
+                this.multicastField = value;
             }
         }
 
@@ -75,10 +79,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(string);
+                return this.sessionTimeoutField;
             }
             set
             {
+                this.sessionTimeoutField = value;
             }
         }
 
@@ -87,10 +92,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(XmlElement[]);
+                return this.anyField;
             }
             set
             {
+                this.anyField = value;
             }
         }
 
@@ -99,10 +105,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(XmlAttribute[]);
+                return this.anyAttrField;
             }
             set
             {
+                this.anyAttrField = value;
             }
         }
     }

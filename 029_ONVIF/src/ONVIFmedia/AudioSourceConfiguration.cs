@@ -23,10 +23,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(string);
+                return this.sourceTokenField;
             }
             set
             {
+                this.sourceTokenField = value;
             }
         }
 
@@ -35,10 +36,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(XmlElement[]);
+                return this.anyField;
             }
             set
             {
+                this.anyField = value;
             }
         }
 
@@ -47,10 +49,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(XmlAttribute[]);
+                return this.anyAttrField;
             }
             set
             {
+                this.anyAttrField = value;
             }
         }
     }

@@ -16,18 +16,20 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public BacklightCompensationMode Mode {
             get {
-                return default(BacklightCompensationMode);
+                return this.modeField;
             }
             set {
+                this.modeField = value;
             }
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public float Level {
             get {
-                return default(float);
+                return this.levelField;
             }
             set {
+                this.levelField = value;
             }
         }
 

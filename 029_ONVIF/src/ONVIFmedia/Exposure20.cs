@@ -54,18 +54,20 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public ExposureMode Mode {
             get {
-                return default(ExposureMode);
+                return this.modeField;
             }
             set {
+                this.modeField = value;
             }
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public ExposurePriority Priority {
             get {
-                return default(ExposurePriority);
+                return this.priorityField;
             }
             set {
+                this.priorityField = value;
             }
         }
 
@@ -81,18 +83,20 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public Rectangle Window {
             get {
-                return default(Rectangle);
+                return this.windowField;
             }
             set {
+                this.windowField = value;
             }
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public float MinExposureTime {
             get {
-                return default(float);
+                return this.minExposureTimeField;
             }
             set {
+                this.minExposureTimeField = value;
             }
         }
 
@@ -108,9 +112,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public float MaxExposureTime {
             get {
-                return default(float);
+                return this.maxExposureTimeField;
             }
             set {
+                this.maxExposureTimeField = value;
             }
         }
 
@@ -126,9 +131,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public float MinGain {
             get {
-                return default(float);
+                return this.minGainField;
             }
             set {
+                this.minGainField = value;
             }
         }
 
@@ -144,9 +150,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public float MaxGain {
             get {
-                return default(float);
+                return this.maxGainField;
             }
             set {
+                this.maxGainField = value;
             }
         }
 
@@ -162,9 +169,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=7)]
         public float MinIris {
             get {
-                return default(float);
+                return this.minIrisField;
             }
             set {
+                this.minIrisField = value;
             }
         }
 
@@ -180,9 +188,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=8)]
         public float MaxIris {
             get {
-                return default(float);
+                return this.maxIrisField;
             }
             set {
+                this.maxIrisField = value;
             }
         }
 
@@ -198,9 +207,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=9)]
         public float ExposureTime {
             get {
-                return default(float);
+                return this.exposureTimeField;
             }
             set {
+                this.exposureTimeField = value;
             }
         }
 
@@ -216,9 +226,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=10)]
         public float Gain {
             get {
-                return default(float);
+                return this.gainField;
             }
             set {
+                this.gainField = value;
             }
         }
 
@@ -234,9 +245,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=11)]
         public float Iris {
             get {
-                return default(float);
+                return this.irisField;
             }
             set {
+                this.irisField = value;
             }
         }
 

@@ -44,18 +44,20 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public BacklightCompensation20 BacklightCompensation {
             get {
-                return default(BacklightCompensation20);
+                return this.backlightCompensationField;
             }
             set {
+                this.backlightCompensationField = value;
             }
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public float Brightness {
             get {
-                return default(float);
+                return this.brightnessField;
             }
             set {
+                this.brightnessField = value;
             }
         }
 
@@ -71,9 +73,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public float ColorSaturation {
             get {
-                return default(float);
+                return this.colorSaturationField;
             }
             set {
+                this.colorSaturationField = value;
             }
         }
 
@@ -89,9 +92,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public float Contrast {
             get {
-                return default(float);
+                return this.contrastField;
             }
             set {
+                this.contrastField = value;
             }
         }
 
@@ -107,27 +111,30 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public Exposure20 Exposure {
             get {
-                return default(Exposure20);
+                return this.exposureField;
             }
             set {
+                this.exposureField = value;
             }
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public FocusConfiguration20 Focus {
             get {
-                return default(FocusConfiguration20);
+                return this.focusField;
             }
             set {
+                this.focusField = value;
             }
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public IrCutFilterMode IrCutFilter {
             get {
-                return default(IrCutFilterMode);
+                return this.irCutFilterField;
             }
             set {
+                this.irCutFilterField = value;
             }
         }
 
@@ -143,9 +150,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=7)]
         public float Sharpness {
             get {
-                return default(float);
+                return this.sharpnessField;
             }
             set {
+                this.sharpnessField = value;
             }
         }
 
@@ -161,36 +169,40 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=8)]
         public WideDynamicRange20 WideDynamicRange {
             get {
-                return default(WideDynamicRange20);
+                return this.wideDynamicRangeField;
             }
             set {
+                this.wideDynamicRangeField = value;
             }
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=9)]
         public WhiteBalance20 WhiteBalance {
             get {
-                return default(WhiteBalance20);
+                return this.whiteBalanceField;
             }
             set {
+                this.whiteBalanceField = value;
             }
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=10)]
         public ImagingSettingsExtension20 Extension {
             get {
-                return default(ImagingSettingsExtension20);
+                return this.extensionField;
             }
             set {
+                this.extensionField = value;
             }
         }
 
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
-                return default(System.Xml.XmlAttribute[]);
+                return this.anyAttrField;
             }
             set {
+                this.anyAttrField = value;
             }
         }
         

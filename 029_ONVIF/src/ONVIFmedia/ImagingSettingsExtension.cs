@@ -12,9 +12,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
         public System.Xml.XmlElement[] Any {
             get {
-                return default(System.Xml.XmlElement[]);
+                return this.anyField;
             }
             set {
+                this.anyField = value;
             }
         }
         

@@ -24,10 +24,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(int);
+                return this.xField;
             }
             set
             {
+                this.xField = value;
             }
         }
 
@@ -36,10 +37,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(int);
+                return this.yField;
             }
             set
             {
+                this.yField = value;
             }
         }
 
@@ -48,10 +50,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(int);
+                return this.widthField;
             }
             set
             {
+                this.widthField = value;
             }
         }
 
@@ -60,10 +63,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(int);
+                return this.heightField;
             }
             set
             {
+                this.heightField = value;
             }
         }
 

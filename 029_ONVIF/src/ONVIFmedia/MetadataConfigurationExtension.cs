@@ -24,10 +24,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(XmlElement[]);
+                return this.anyField;
             }
             set
             {
+                this.anyField = value;
             }
         }
 

@@ -39,36 +39,40 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public ProfileCapabilities ProfileCapabilities {
             get {
-                return null;
+                return this.profileCapabilitiesField;
             }
             set {
+                this.profileCapabilitiesField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public StreamingCapabilities StreamingCapabilities {
             get {
-                return null;
+                return this.streamingCapabilitiesField;
             }
             set {
+                this.streamingCapabilitiesField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAnyElementAttribute(Order=2)]
         public System.Xml.XmlElement[] Any {
             get {
-                return null;
+                return this.anyField;
             }
             set {
+                this.anyField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public bool SnapshotUri {
             get {
-                return default(bool);
+                return this.snapshotUriField;
             }
             set {
+                this.snapshotUriField = value;
             }
         }
         
@@ -84,9 +88,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public bool Rotation {
             get {
-                return default(bool);
+                return this.rotationField;
             }
             set {
+                this.rotationField = value;
             }
         }
         
@@ -102,9 +107,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public bool VideoSourceMode {
             get {
-                return default(bool);
+                return this.videoSourceModeField;
             }
             set {
+                this.videoSourceModeField = value;
             }
         }
         
@@ -120,9 +126,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public bool OSD {
             get {
-                return default(bool);
+                return this.oSDField;
             }
             set {
+                this.oSDField = value;
             }
         }
         
@@ -138,9 +145,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public bool EXICompression {
             get {
-                return default(bool);
+                return this.eXICompressionField;
             }
             set {
+                this.eXICompressionField = value;
             }
         }
         
@@ -156,9 +164,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
-                return null;
+                return this.anyAttrField;
             }
             set {
+                this.anyAttrField = value;
             }
         }
         
@@ -194,18 +203,20 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
         public System.Xml.XmlElement[] Any {
             get {
-                return null;
+                return this.anyField;
             }
             set {
+                this.anyField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public int MaximumNumberOfProfiles {
             get {
-                return default(int);
+                return this.maximumNumberOfProfilesField;
             }
             set {
+                this.maximumNumberOfProfilesField = value;
             }
         }
         
@@ -221,9 +232,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
-                return null;
+                return this.anyAttrField;
             }
             set {
+                this.anyAttrField = value;
             }
         }
         
@@ -255,18 +267,20 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
         public System.Xml.XmlElement[] Any {
             get {
-                return null;
+                return this.anyField;
             }
             set {
+                this.anyField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
-                return null;
+                return this.anyAttrField;
             }
             set {
+                this.anyAttrField = value;
             }
         }
         
@@ -298,18 +312,20 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
         public System.Xml.XmlElement[] Any {
             get {
-                return null;
+                return this.anyField;
             }
             set {
+                this.anyField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
-                return null;
+                return this.anyAttrField;
             }
             set {
+                this.anyAttrField = value;
             }
         }
         
@@ -343,27 +359,30 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute("ImagePath", DataType="anyURI", Order=0)]
         public string[] ImagePath {
             get {
-                return null;
+                return this.imagePathField;
             }
             set {
+                this.imagePathField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public OSDImgOptionsExtension Extension {
             get {
-                return null;
+                return this.extensionField;
             }
             set {
+                this.extensionField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
-                return null;
+                return this.anyAttrField;
             }
             set {
+                this.anyAttrField = value;
             }
         }
         
@@ -395,18 +414,20 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
         public System.Xml.XmlElement[] Any {
             get {
-                return null;
+                return this.anyField;
             }
             set {
+                this.anyField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
-                return null;
+                return this.anyAttrField;
             }
             set {
+                this.anyAttrField = value;
             }
         }
         
@@ -438,18 +459,20 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
         public System.Xml.XmlElement[] Any {
             get {
-                return null;
+                return this.anyField;
             }
             set {
+                this.anyField = value;
             }
         }
         
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
-                return null;
+                return this.anyAttrField;
             }
             set {
+                this.anyAttrField = value;
             }
         }
         

@@ -30,10 +30,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(string);
+                return this.encodingField;
             }
             set
             {
+                this.encodingField = value;
             }
         }
 
@@ -42,10 +43,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(VideoResolution2);
+                return this.resolutionField;
             }
             set
             {
+                this.resolutionField = value;
             }
         }
 
@@ -54,10 +56,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(VideoRateControl2);
+                return this.rateControlField;
             }
             set
             {
+                this.rateControlField = value;
             }
         }
 
@@ -66,10 +69,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(MulticastConfiguration);
+                return this.multicastField;
             }
             set
             {
+                this.multicastField = value;
             }
         }
 
@@ -78,10 +82,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(float);
+                return this.qualityField;
             }
             set
             {
+                this.qualityField = value;
             }
         }
 
@@ -90,10 +95,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(XmlElement[]);
+                return this.anyField;
             }
             set
             {
+                this.anyField = value;
             }
         }
 
@@ -102,10 +108,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(int);
+                return this.govLengthField;
             }
             set
             {
+                this.govLengthField = value;
             }
         }
 
@@ -126,10 +133,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(string);
+                return this.profileField;
             }
             set
             {
+                this.profileField = value;
             }
         }
 
@@ -138,10 +146,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(XmlAttribute[]);
+                return this.anyAttrField;
             }
             set
             {
+                this.anyAttrField = value;
             }
         }
     }

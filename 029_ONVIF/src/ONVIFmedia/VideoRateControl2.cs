@@ -27,10 +27,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(float);
+                return this.frameRateLimitField;
             }
             set
             {
+                this.frameRateLimitField = value;
             }
         }
 
@@ -39,10 +40,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(int);
+                return this.bitrateLimitField;
             }
             set
             {
+                this.bitrateLimitField = value;
             }
         }
 
@@ -51,10 +53,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(XmlElement[]);
+                return this.anyField;
             }
             set
             {
+                this.anyField = value;
             }
         }
 
@@ -63,10 +66,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return true;
+                return this.constantBitRateField;
             }
             set
             {
+                this.constantBitRateField = value;
             }
         }
 
@@ -87,10 +91,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(XmlAttribute[]);
+                return this.anyAttrField;
             }
             set
             {
+                this.anyAttrField = value;
             }
         }
 

@@ -25,10 +25,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(string);
+                return this.sourceTokenField;
             }
             set
             {
+                this.sourceTokenField = value;
             }
         }
 
@@ -37,10 +38,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(IntRectangle);
+                return this.boundsField;
             }
             set
             {
+                this.boundsField = value;
             }
         }
 
@@ -49,10 +51,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(XmlElement[]);
+                return this.anyField;
             }
             set
             {
+                this.anyField = value;
             }
         }
 
@@ -61,10 +64,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(VideoSourceConfigurationExtension);
+                return this.extensionField;
             }
             set
             {
+                this.extensionField = value;
             }
         }
 
@@ -73,10 +77,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return default(XmlAttribute[]);
+                return this.anyAttrField;
             }
             set
             {
+                this.anyAttrField = value;
             }
         }
     }

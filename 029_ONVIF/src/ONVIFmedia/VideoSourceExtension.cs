@@ -16,27 +16,30 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
         public System.Xml.XmlElement[] Any {
             get {
-                return default(System.Xml.XmlElement[]);
+                return this.anyField;
             }
             set {
+                this.anyField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public ImagingSettings20 Imaging {
             get {
-                return default(ImagingSettings20);
+                return this.imagingField;
             }
             set {
+                this.imagingField = value;
             }
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public VideoSourceExtension2 Extension {
             get {
-                return default(VideoSourceExtension2);
+                return this.extensionField;
             }
             set {
+                this.extensionField = value;
             }
         }
 

@@ -20,45 +20,50 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public WhiteBalanceMode Mode {
             get {
-                return default(WhiteBalanceMode);
+                return this.modeField;
             }
             set {
+                this.modeField = value;
             }
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public float CrGain {
             get {
-                return default(float);
+                return this.crGainField;
             }
             set {
+                this.crGainField = value;
             }
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public float CbGain {
             get {
-                return default(float);
+                return this.cbGainField;
             }
             set {
+                this.cbGainField = value;
             }
         }
 
         [System.Xml.Serialization.XmlAnyElementAttribute(Order=3)]
         public System.Xml.XmlElement[] Any {
             get {
-                return default(System.Xml.XmlElement[]);
+                return this.anyField;
             }
             set {
+                this.anyField = value;
             }
         }
 
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
-                return default(System.Xml.XmlAttribute[]);
+                return this.anyAttrField;
             }
             set {
+                this.anyAttrField = value;
             }
         }
         

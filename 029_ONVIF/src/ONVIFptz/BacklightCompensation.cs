@@ -17,10 +17,11 @@ namespace ONVIF.ONVIFptz {
         public BacklightCompensationMode Mode {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(BacklightCompensationMode);
+                return this.modeField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.modeField = value;
             }
         }
         
@@ -28,10 +29,11 @@ namespace ONVIF.ONVIFptz {
         public float Level {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return this.levelField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.levelField = value;
             }
         }
 

@@ -25,10 +25,11 @@ namespace ONVIF.ONVIFptz {
         public string token {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(string);
+                return this.tokenField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.tokenField = value;
             }
         }
 

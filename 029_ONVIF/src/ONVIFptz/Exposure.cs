@@ -37,10 +37,11 @@ namespace ONVIF.ONVIFptz {
         public ExposureMode Mode {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(ExposureMode);
+                return this.modeField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.modeField = value;
             }
         }
         
@@ -48,10 +49,11 @@ namespace ONVIF.ONVIFptz {
         public ExposurePriority Priority {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(ExposurePriority);
+                return this.priorityField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.priorityField = value;
             }
         }
         
@@ -59,10 +61,11 @@ namespace ONVIF.ONVIFptz {
         public Rectangle Window {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(Rectangle);
+                return this.windowField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.windowField = value;
             }
         }
         
@@ -70,10 +73,11 @@ namespace ONVIF.ONVIFptz {
         public float MinExposureTime {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return this.minExposureTimeField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.minExposureTimeField = value;
             }
         }
         
@@ -81,10 +85,11 @@ namespace ONVIF.ONVIFptz {
         public float MaxExposureTime {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return this.maxExposureTimeField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.maxExposureTimeField = value;
             }
         }
         
@@ -92,10 +97,11 @@ namespace ONVIF.ONVIFptz {
         public float MinGain {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return this.minGainField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.minGainField = value;
             }
         }
         
@@ -103,10 +109,11 @@ namespace ONVIF.ONVIFptz {
         public float MaxGain {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return this.maxGainField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.maxGainField = value;
             }
         }
         
@@ -114,10 +121,11 @@ namespace ONVIF.ONVIFptz {
         public float MinIris {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return this.minIrisField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.minIrisField = value;
             }
         }
         
@@ -125,10 +133,11 @@ namespace ONVIF.ONVIFptz {
         public float MaxIris {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return this.maxIrisField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.maxIrisField = value;
             }
         }
         
@@ -136,10 +145,11 @@ namespace ONVIF.ONVIFptz {
         public float ExposureTime {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return this.exposureTimeField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.exposureTimeField = value;
             }
         }
         
@@ -147,10 +157,11 @@ namespace ONVIF.ONVIFptz {
         public float Gain {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return this.gainField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.gainField = value;
             }
         }
         
@@ -158,10 +169,11 @@ namespace ONVIF.ONVIFptz {
         public float Iris {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return this.irisField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.irisField = value;
             }
         }
 

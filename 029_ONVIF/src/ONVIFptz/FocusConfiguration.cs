@@ -26,10 +26,11 @@ namespace ONVIF.ONVIFptz {
         public AutoFocusMode AutoFocusMode {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(AutoFocusMode);
+                return this.autoFocusModeField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.autoFocusModeField = value;
             }
         }
         
@@ -37,10 +38,11 @@ namespace ONVIF.ONVIFptz {
         public float DefaultSpeed {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return this.defaultSpeedField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.defaultSpeedField = value;
             }
         }
         
@@ -48,10 +50,11 @@ namespace ONVIF.ONVIFptz {
         public float NearLimit {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return this.nearLimitField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.nearLimitField = value;
             }
         }
         
@@ -59,10 +62,11 @@ namespace ONVIF.ONVIFptz {
         public float FarLimit {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return this.farLimitField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.farLimitField = value;
             }
         }
         
@@ -70,10 +74,11 @@ namespace ONVIF.ONVIFptz {
         public System.Xml.XmlElement[] Any {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(System.Xml.XmlElement[]);
+                return this.anyField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.anyField = value;
             }
         }
         
@@ -81,10 +86,11 @@ namespace ONVIF.ONVIFptz {
         public System.Xml.XmlAttribute[] AnyAttr {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(System.Xml.XmlAttribute[]);
+                return this.anyAttrField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.anyAttrField = value;
             }
         }
 

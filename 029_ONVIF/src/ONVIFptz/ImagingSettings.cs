@@ -48,10 +48,11 @@ namespace ONVIF.ONVIFptz {
         public BacklightCompensation BacklightCompensation {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(BacklightCompensation);
+                return this.backlightCompensationField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.backlightCompensationField = value;
             }
         }
         
@@ -59,10 +60,11 @@ namespace ONVIF.ONVIFptz {
         public float Brightness {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return this.brightnessField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.brightnessField = value;
             }
         }
         
@@ -81,10 +83,11 @@ namespace ONVIF.ONVIFptz {
         public float ColorSaturation {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return this.colorSaturationField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.colorSaturationField = value;
             }
         }
         
@@ -103,10 +106,11 @@ namespace ONVIF.ONVIFptz {
         public float Contrast {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return this.contrastField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.contrastField = value;
             }
         }
         
@@ -125,10 +129,11 @@ namespace ONVIF.ONVIFptz {
         public Exposure Exposure {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(Exposure);
+                return this.exposureField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.exposureField = value;
             }
         }
         
@@ -136,10 +141,11 @@ namespace ONVIF.ONVIFptz {
         public FocusConfiguration Focus {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(FocusConfiguration);
+                return this.focusField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.focusField = value;
             }
         }
         
@@ -147,10 +153,11 @@ namespace ONVIF.ONVIFptz {
         public IrCutFilterMode IrCutFilter {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(IrCutFilterMode);
+                return this.irCutFilterField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.irCutFilterField = value;
             }
         }
         
@@ -169,10 +176,11 @@ namespace ONVIF.ONVIFptz {
         public float Sharpness {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return this.sharpnessField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.sharpnessField = value;
             }
         }
         
@@ -191,10 +199,11 @@ namespace ONVIF.ONVIFptz {
         public WideDynamicRange WideDynamicRange {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(WideDynamicRange);
+                return this.wideDynamicRangeField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.wideDynamicRangeField = value;
             }
         }
         
@@ -202,10 +211,11 @@ namespace ONVIF.ONVIFptz {
         public WhiteBalance WhiteBalance {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(WhiteBalance);
+                return this.whiteBalanceField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.whiteBalanceField = value;
             }
         }
         
@@ -213,10 +223,11 @@ namespace ONVIF.ONVIFptz {
         public ImagingSettingsExtension Extension {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(ImagingSettingsExtension);
+                return this.extensionField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.extensionField = value;
             }
         }
         
@@ -224,10 +235,11 @@ namespace ONVIF.ONVIFptz {
         public System.Xml.XmlAttribute[] AnyAttr {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(System.Xml.XmlAttribute[]);
+                return this.anyAttrField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.anyAttrField = value;
             }
         }
 

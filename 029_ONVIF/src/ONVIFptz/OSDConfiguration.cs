@@ -28,10 +28,11 @@ namespace ONVIF.ONVIFptz {
         public OSDReference VideoSourceConfigurationToken {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(OSDReference);
+                return this.videoSourceConfigurationTokenField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.videoSourceConfigurationTokenField = value;
             }
         }
         
@@ -39,10 +40,11 @@ namespace ONVIF.ONVIFptz {
         public OSDType Type {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(OSDType);
+                return this.typeField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.typeField = value;
             }
         }
         
@@ -50,10 +52,11 @@ namespace ONVIF.ONVIFptz {
         public OSDPosConfiguration Position {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(OSDPosConfiguration);
+                return this.positionField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.positionField = value;
             }
         }
         
@@ -61,10 +64,11 @@ namespace ONVIF.ONVIFptz {
         public OSDTextConfiguration TextString {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(OSDTextConfiguration);
+                return this.textStringField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.textStringField = value;
             }
         }
         
@@ -72,10 +76,11 @@ namespace ONVIF.ONVIFptz {
         public OSDImgConfiguration Image {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(OSDImgConfiguration);
+                return this.imageField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.imageField = value;
             }
         }
         
@@ -83,10 +88,11 @@ namespace ONVIF.ONVIFptz {
         public OSDConfigurationExtension Extension {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(OSDConfigurationExtension);
+                return this.extensionField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.extensionField = value;
             }
         }
         
@@ -94,10 +100,11 @@ namespace ONVIF.ONVIFptz {
         public System.Xml.XmlAttribute[] AnyAttr {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(System.Xml.XmlAttribute[]);
+                return this.anyAttrField;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.anyAttrField = value;
             }
         }
     }
