@@ -60,10 +60,10 @@ namespace STReceiver.Tests
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
-        /// <summary>The receiver's status item on the Receivers page: "alias ip:port status".</summary>
+        /// <summary>The receiver's status item on the Receivers page (after the settings item): "alias ip:port status".</summary>
         public static string Status(STReceiver form)
         {
-            return Field<RibbonPageGroup>(form, "receiverPageGroup").ItemLinks.Single().Caption;
+            return Field<RibbonPageGroup>(form, "receiverPageGroup").ItemLinks.Last().Caption;
         }
 
         public int Port { get { return int.Parse(Status(Form).Split(' ')[1].Split(':')[1]); } }
@@ -271,6 +271,26 @@ namespace STReceiver.Tests
                 .Invoke(ReceiverWindow.Field<DevExpress.XtraEditors.SimpleButton>(third, "btnSave"), new object[] { EventArgs.Empty });
             Assert.Equal("127.0.0.1", ini.ReadValue("Sender", "hostname"));
             Assert.Equal("24", ini.ReadValue("config", "timeformat"));
+
+            // The TCP receiver settings dialog: a new receiver gets a password, is saved and starts.
+            int newPort = ReceiverWindow.FreePort();
+            var timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<TCP>().FirstOrDefault();
+                if (dialog == null) return;
+                timer.Stop();
+                ReceiverWindow.Field<DevExpress.XtraEditors.TextEdit>(dialog, "textEdit1").Text = "Third";
+                ReceiverWindow.Field<DevExpress.XtraEditors.TextEdit>(dialog, "textEdit2").Text = "127.0.0.1";
+                ReceiverWindow.Field<DevExpress.XtraEditors.TextEdit>(dialog, "textEdit3").Text = newPort.ToString();
+                typeof(TCP).GetMethod("okButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            };
+            timer.Start();
+            typeof(STReceiver).GetMethod("btnAdd_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(third, new object[] { null, null });
+            Assert.Equal(newPort.ToString(), ini.ReadValue("TCP", "port"));
+            Assert.Equal(8, ini.ReadValue("TCP", "password").Length);
+            Assert.True(EventsManager.ValidateReceiverPassword(ini.ReadValue("TCP", "password")));
+            Assert.Contains("Third 127.0.0.1:" + newPort + " Listening", ReceiverWindow.Status(third));
         }
     }
 }

@@ -188,6 +188,9 @@ namespace STReceiver
             generalPage.Groups.AddRange(new[] { generalPageGroup, dcpPageGroup });
             generalPageGroup.ItemLinks.Add(svcStatusMenu);
             btnExit.ItemClick += (sender, e) => exitToolStripMenuItem_Click(sender, e);
+            btnAdd.Caption = "TCP receiver settings";
+            btnAdd.ItemClick += btnAdd_ItemClick;
+            receiverPageGroup.ItemLinks.Add(btnAdd);
 
             lblSenderHostname.Text = "Sender host name";
             lblSenderHostname.Location = new Point(10, 12);
@@ -618,6 +621,27 @@ namespace STReceiver
             Ini.WriteValue("Sender","hostport",txtSenderHostPort.Text);
             Ini.WriteValue("SearchHost","hostname",txtMCDIsearchHostName.Text);
             Ini.WriteValue("EventDisplay","displaylines",txtEventDisplayLines.Text);
+        }
+
+        // btnAdd_ItemClick - edits the TCP receiver's settings in the TCP dialog, saves them and restarts the receiver
+        void btnAdd_ItemClick(object sender,ItemClickEventArgs e)
+        {
+            TCPSettings settings = Communication.ReadSettings(Ini);
+            string password = settings == null ? null : settings.password;
+            using(TCP dialog = new TCP(ref settings,""))
+            {
+                if(dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+            }
+
+            coms.Stop();
+            if(settings.password != password)
+            {
+                EventsManager.ReceiverId = settings.receiverId;
+                EventsManager.ChangeReceiverPassword(settings.password);
+            }
+            Communication.SaveSettings(Ini,settings);
+            coms.Start(Ini,receiverPageGroup);
         }
 
         void exitToolStripMenuItem_Click(object sender,EventArgs e)

@@ -53,8 +53,12 @@ namespace STReceiver
         protected virtual void Dispose(bool disposing)
         {       
             if(disposed) return;
-            if(disposing) StopServer();
             disposed = true;
+            if(disposing)
+            {
+                StopServer();
+                if(ribbonGroup != null) ribbonGroup.ItemLinks.Remove(statusButton);
+            }
         }
        
         // The receiver checks its password, then listens on its port (and its SMTP port, when set)
@@ -300,7 +304,7 @@ namespace STReceiver
                     smtpListener.Start();
                     new Thread(() =>
                     {
-                        while(!stopping)
+                        while(!stopping && !disposed)
                         {
                             try
                             {
@@ -309,7 +313,7 @@ namespace STReceiver
                             }
                             catch(Exception)
                             {
-                                if(stopping) break;
+                                if(stopping || disposed) break;
                             }
                         }
                     }) { IsBackground = true }.Start();
@@ -347,7 +351,7 @@ namespace STReceiver
         
         private void BeginListen()
         {           
-            while(!stopping)
+            while(!stopping && !disposed)
             {
                 try
                 {
@@ -355,7 +359,7 @@ namespace STReceiver
                 }
                 catch(Exception ex)
                 {
-                    if(stopping) break;
+                    if(stopping || disposed) break;
                     AuditLog.E(ex.Message);
                 }
             }
@@ -507,11 +511,20 @@ namespace STReceiver
         } 
 
         public TCPSettings() 
-        { }
+        {
+            password = getRandomPassword();
+        }
 
         private static string getRandomPassword()
         {
-            return null;
+            const string chars = "ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnopqrstuvwxyz23456789";
+            byte[] bytes = new byte[8];
+            using(var rng = System.Security.Cryptography.RandomNumberGenerator.Create())
+                rng.GetBytes(bytes);
+            char[] password = new char[bytes.Length];
+            for(int i = 0; i < bytes.Length; i++)
+                password[i] = chars[bytes[i] % chars.Length];
+            return new string(password);
         }
     }
 

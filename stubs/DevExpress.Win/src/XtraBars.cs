@@ -342,6 +342,7 @@ namespace DevExpress.XtraBars.Ribbon
             }
             if (state == shown) return;
             shown = state;
+            int selected = tabs.SelectedIndex;
             tabs.TabPages.Clear();
             foreach (RibbonPage page in pages)
             {
@@ -360,6 +361,7 @@ namespace DevExpress.XtraBars.Ribbon
                 tab.Controls.Add(row);
                 tabs.TabPages.Add(tab);
             }
+            if (selected > 0 && selected < tabs.TabPages.Count) tabs.SelectedIndex = selected;
         }
     }
 }
