@@ -23,6 +23,17 @@ namespace STPhoneNumberManager
 
             VirtualSIPPhone.Instance.startConferenceCall();
 
+            // The window shows the call's duration; closing it ends the call.
+            System.DateTime callStart = System.DateTime.Now;
+            Timer duration = new Timer { Interval = 1000 };
+            duration.Tick += (sender, e) => callDurationLbl.Text = (int)(System.DateTime.Now - callStart).TotalSeconds + "s";
+            duration.Start();
+            FormClosed += (sender, e) =>
+            {
+                duration.Dispose();
+                VirtualSIPPhone.Instance.stopCurrentCalls();
+            };
+
 
 
             

@@ -192,7 +192,7 @@ namespace Phone.Tests
         }
 
         [Fact]
-        public void ConferenceCall_StartsTheCall_RecordsIntoTheFolder()
+        public void ConferenceCall_StartsTheCall_ShowsItsDuration_RecordsIntoTheFolder()
         {
             var window = new SIPConferenceCall("201", "5551234", true, folder);
             SIPVoipSDK.CRalvotraPhone phone = VirtualSIPPhone.RalvotraPhone;
@@ -201,7 +201,9 @@ namespace Phone.Tests
             Assert.Equal("201", phone.UserAlias);
             Assert.Equal(1, phone.ActiveCalls);
 
-            VirtualSIPPhone.Instance.stopCurrentCalls();
+            ui.Until(() => window.Controls["callDurationLbl"].Text == "1s");
+
+            window.Close();
             Assert.Equal(0, phone.ActiveCalls);
             Assert.Single(Directory.GetFiles(folder, "*.wav"));
         }
