@@ -30,6 +30,7 @@ namespace AlarmProcessingForm
     using global::DevExpress.Xpo;
     using global::DevExpress.Utils;
     using global::QuariNex.XpoData.Elnenix;
+    using global::STPhoneNumberManager;
 
     public class frmPanicMapBig : XtraForm
     {

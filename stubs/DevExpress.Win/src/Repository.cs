@@ -173,3 +173,21 @@ namespace DevExpress.XtraEditors.Repository
     {
     }
 }
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemPictureEdit : RepositoryItem
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool AllowFocused { get; set; }
+        public bool ShowMenu { get; set; }
+        public BorderStyles BorderStyle { get; set; }
+        public System.Drawing.ContentAlignment PictureAlignment { get; set; }
+        public PictureStoreMode PictureStoreMode { get; set; }
+        public PictureSizeMode SizeMode { get; set; }
+    }
+
+    public class RepositoryItemImageComboBox : RepositoryItem
+    {
+    }
+}

@@ -266,6 +266,10 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.XtraBars.Ribbon
 {
+    public class GalleryItemClickEventArgs : EventArgs
+    {
+    }
+
     public class GalleryControlGallery
     {
         public Size ImageSize { get; set; }

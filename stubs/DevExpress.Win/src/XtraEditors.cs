@@ -516,3 +516,70 @@ namespace DevExpress.XtraEditors.Controls
         public object NewValue { get; set; }
     }
 }
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A picture box editor; EditValue is the image shown.</summary>
+    public class PictureEdit : BaseEdit
+    {
+        private readonly PictureBox box = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom };
+
+        public PictureEdit()
+        {
+            Controls.Add(box);
+            box.DoubleClick += (sender, e) => OnDoubleClick(e);
+        }
+
+        public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
+
+        public Image Image
+        {
+            get { return box.Image; }
+            set { EditValue = value; }
+        }
+
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set { box.Image = value as Image; base.EditValue = value; }
+        }
+    }
+
+    /// <summary>A look-up whose drop-down is a grid view (shown as the look-up's combo box).</summary>
+    public class GridLookUpEdit : LookUpEdit
+    {
+    }
+
+    public class MarqueeProgressBarControl : ProgressBar
+    {
+        public MarqueeProgressBarControl() { Style = ProgressBarStyle.Marquee; }
+    }
+
+    public class PopupGalleryEdit : BaseEdit
+    {
+    }
+
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+
+    public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
+
+    public enum PictureStoreMode { Default, Image, ByteArray }
+
+    public enum CheckStyles { Standard, Radio }
+
+    /// <summary>An image slider: holds its images, shows the current one.</summary>
+    public class ImageSlider : PictureBox
+    {
+        public System.Collections.Generic.List<Image> Images { get; } = new System.Collections.Generic.List<Image>();
+    }
+
+    public class CustomDisplayTextEventArgs : EventArgs
+    {
+        public object Value { get; set; }
+        public string DisplayText { get; set; }
+    }
+}

@@ -546,10 +546,81 @@ namespace DevExpress.XtraGrid
     }
 }
 
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class RowAllowEventArgs : EventArgs
+    {
+        public RowAllowEventArgs(int rowHandle) { RowHandle = rowHandle; Allow = true; }
+        public int RowHandle { get; private set; }
+        public bool Allow { get; set; }
+    }
+
+    public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
+
+    public class CustomColumnSortEventArgs : EventArgs
+    {
+        public GridColumn Column { get; set; }
+        public object Value1 { get; set; }
+        public object Value2 { get; set; }
+        public int Result { get; set; }
+        public bool Handled { get; set; }
+    }
+
+    public class CustomColumnDataEventArgs : EventArgs
+    {
+        public GridColumn Column { get; set; }
+        public int ListSourceRowIndex { get; set; }
+        public object Value { get; set; }
+        public bool IsGetData { get; set; }
+    }
+
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public GridColumn Column { get; set; }
+        public object Value { get; set; }
+        public string DisplayText { get; set; }
+    }
+
+    public class RowCellCustomDrawEventArgs : EventArgs
+    {
+        public GridColumn Column { get; set; }
+        public int RowHandle { get; set; }
+        public bool Handled { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class RowStyleEventArgs : EventArgs
+    {
+        public RowStyleEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; private set; }
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+    }
+
+    public class RowCellStyleEventArgs : RowStyleEventArgs
+    {
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column) : base(rowHandle) { Column = column; }
+        public GridColumn Column { get; private set; }
+    }
+
+    public class CustomRowCellEditEventArgs : EventArgs
+    {
+        public GridColumn Column { get; set; }
+        public int RowHandle { get; set; }
+        public RepositoryItem RepositoryItem { get; set; }
+    }
+}
+
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    internal static class NamespaceMarker { }
+    public class GridHitInfo
+    {
+        public int RowHandle { get; set; }
+        public bool InRow { get; set; }
+    }
 }
+
 
 namespace DevExpress.XtraGrid.Views.Layout
 {
@@ -559,4 +630,15 @@ namespace DevExpress.XtraGrid.Views.Layout
 namespace DevExpress.XtraGrid.Views.Layout.ViewInfo
 {
     internal static class NamespaceMarker { }
+}
+
+namespace DevExpress.Data
+{
+    public enum CollectionChangeAction { Add, Remove, Refresh }
+
+    public class SelectionChangedEventArgs : EventArgs
+    {
+        public CollectionChangeAction Action { get; set; }
+        public int ControllerRow { get; set; }
+    }
 }

@@ -87,6 +87,10 @@ namespace DevExpress.XtraLayout
         public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
     }
 
+    public class TabbedControlGroup : LayoutControlGroup
+    {
+    }
+
     public class LayoutControl : Panel, ISupportInitialize
     {
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
