@@ -57,10 +57,38 @@ namespace Examples
                     Application.Run(new Reports.Views.frmReports());
                     return 0;
 
+                case "ManualAlarm":
+                    // The operator program's part: the database, the operator's right to create alarms, the new-event notice.
+                    ConnectElnenix();
+                    QuariNex.Globals.isCreator = true;
+                    QuariNex.EventManager.Start();
+                    Application.Run(new AlarmProcessingForm.frmManualAlarm());
+                    return 0;
+
+                case "PictureViewer":
+                    // image file, account, partition, code
+                    Application.Run(new AlarmProcessingForm.frmPictureViewer(args[1], args[2], args[3], args[4]));
+                    return 0;
+
+                case "VideoViewer":
+                    // video URL, account, partition, code
+                    Application.Run(new AlarmProcessingForm.frmVideoViewer(args[1], args[2], args[3], args[4]));
+                    return 0;
+
                 default:
-                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports");
+                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports|ManualAlarm|PictureViewer file account partition code|VideoViewer url account partition code");
                     return 1;
             }
+        }
+
+        /// <summary>The database named in the settings file, its tables made when missing; its password from PGPASSWORD.</summary>
+        private static void ConnectElnenix()
+        {
+            QuariNex.ElnenixSettings.RetrieveSettingsFromFile();
+            QuariNex.XpoData.Elnenix.ConnectionHelper.Connect(DevExpress.Xpo.DB.AutoCreateOption.DatabaseAndSchema, QuariNex.XpoData.Elnenix.ConnectionHelper.ConnectionString
+                .Replace("localhost", QuariNex.ElnenixSettings.DbLocation).Replace("dbport", QuariNex.ElnenixSettings.DbPort)
+                .Replace("dbuser", QuariNex.ElnenixSettings.DbUser).Replace("dbpassword", Environment.GetEnvironmentVariable("PGPASSWORD"))
+                .Replace("dbname", QuariNex.ElnenixSettings.DbName));
         }
     }
 }

@@ -219,6 +219,7 @@ namespace AlarmProcessingForm
 
         public void RefreshAccounts()
         {
+            xpvAccountList.Reload();
             gvAccounts.RefreshData();
         }
 
@@ -394,6 +395,14 @@ namespace AlarmProcessingForm
             // xpvAccountList
             // 
             this.xpvAccountList.Session = this.session;
+            this.xpvAccountList.ObjectType = typeof(QuariNex.XpoData.Elnenix.xpoPartition);
+            this.xpvAccountList.Properties.AddRange(new DevExpress.Xpo.ViewProperty[] {
+            new DevExpress.Xpo.ViewProperty("accountnumber", DevExpress.Xpo.SortDirection.Ascending, "[Account.accountnumber]", false, true),
+            new DevExpress.Xpo.ViewProperty("accountname", DevExpress.Xpo.SortDirection.None, "[Account.accountname]", false, true),
+            new DevExpress.Xpo.ViewProperty("partitionnumber", DevExpress.Xpo.SortDirection.Ascending, "[partitionid]", false, true),
+            new DevExpress.Xpo.ViewProperty("partitioname", DevExpress.Xpo.SortDirection.None, "[partitionname]", false, true),
+            new DevExpress.Xpo.ViewProperty("armed", DevExpress.Xpo.SortDirection.None, "[armed]", false, true),
+            new DevExpress.Xpo.ViewProperty("address", DevExpress.Xpo.SortDirection.None, "[address]", false, true)});
             // 
             // gvAccounts
             // 

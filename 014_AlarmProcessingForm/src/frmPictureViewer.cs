@@ -263,6 +263,7 @@ namespace AlarmProcessingForm
             MinimumSize = new System.Drawing.Size(387, 0);
             Name = "frmPictureViewer";
             Text = "Picture Viewer";
+            FormClosing += frmPictureViewer_FormClosing;
             ((System.ComponentModel.ISupportInitialize)layoutControl1).EndInit();
             ((System.ComponentModel.ISupportInitialize)txtAccount.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)txtPartition.Properties).EndInit();

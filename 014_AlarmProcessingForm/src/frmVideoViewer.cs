@@ -280,6 +280,7 @@ namespace AlarmProcessingForm
             this.Name = "frmVideoViewer";
             this.Text = "Picture Viewer";
             this.Shown += new System.EventHandler(this.frmVideoViewer_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmVideoViewer_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).EndInit();
             this.layoutControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.txtAccount.Properties)).EndInit();

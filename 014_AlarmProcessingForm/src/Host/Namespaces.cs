@@ -20,3 +20,8 @@ namespace Elmo
 {
     internal static class NamespaceMarker { }
 }
+
+namespace Melnonex
+{
+    internal static class NamespaceMarker { }
+}

@@ -50,6 +50,14 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public int MaxLength { get; set; }
+        public BorderStyles BorderStyle { get; set; }
+
+        public bool ReadOnly
+        {
+            get { return readOnly; }
+            set { readOnly = value; OnPropertiesChanged(); }
+        }
+        private bool readOnly;
         public event CancelEventHandler Validating;
 
         public Mask.MaskProperties Mask { get; } = new Mask.MaskProperties();
@@ -109,6 +117,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
+        public CheckStyles CheckStyle { get; set; }
+        public int RadioGroupIndex { get; set; }
         private string caption;
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();

@@ -4,6 +4,8 @@ using System.Drawing;
 
 namespace DevExpress.Utils
 {
+    public enum Locations { Default, Top, Left, Right, Bottom }
+
     public enum DefaultBoolean { True, False, Default }
 
     public enum WordWrap { Default, Wrap, NoWrap }
@@ -35,6 +37,7 @@ namespace DevExpress.Utils
     {
         public bool UseFont { get; set; }
         public bool UseBackColor { get; set; }
+        public bool UseForeColor { get; set; }
     }
 
 

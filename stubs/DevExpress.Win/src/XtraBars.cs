@@ -39,7 +39,7 @@ namespace DevExpress.XtraBars.Alerter
             var form = new AlertForm(this, caption, text);
             AlertFormList.Add(new AlertInfo(form));
             AlertFormLoadEventHandler load = FormLoad;
-            if (load != null) load(this, new AlertFormLoadEventArgs(form));
+            if (load != null) load(this, new AlertFormLoadEventArgs(form) { Info = AlertFormList[AlertFormList.Count - 1] });
             form.Show();
         }
 
@@ -65,6 +65,7 @@ namespace DevExpress.XtraBars.Alerter
         }
 
         public AlertForm AlertForm { get; private set; }
+        public object Tag { get; set; }
     }
 
     /// <summary>The pop-up: a small top-most window in the bottom-right corner of the screen.</summary>
@@ -135,6 +136,7 @@ namespace DevExpress.XtraBars.Alerter
         }
 
         public AlertForm AlertForm { get; private set; }
+        public AlertInfo Info { get; internal set; }
     }
 
     public class AlertFormClosingEventArgs : EventArgs

@@ -173,6 +173,7 @@ namespace DevExpress.XtraEditors
         protected virtual void OnPropertiesChanged()
         {
             textBox.PasswordChar = properties.PasswordChar;
+            textBox.ReadOnly = properties.ReadOnly;
         }
     }
 

@@ -121,6 +121,7 @@ namespace DevExpress.XtraGrid.Columns
         public string FieldName { get; set; }
         public RepositoryItem ColumnEdit { get; set; }
         public bool Visible { get; set; }
+        public int VisibleIndex { get; set; }
         public string Caption { get; set; }
         public int Width { get; set; }
         public ColumnSortOrder SortOrder { get; set; }
@@ -474,13 +475,18 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsView
     {
         public bool ShowGroupPanel { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool ShowIndicator { get; set; }
         public bool ShowFooter { get; set; }
         public DevExpress.XtraGrid.Views.Base.ScrollVisibility VerticalScrollVisibility { get; set; }
     }
 
-    public class GridOptionsSelection { public bool MultiSelect { get; set; } }
+    public class GridOptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public bool EnableAppearanceFocusedCell { get; set; }
+    }
 
     public class GridOptionsPrint
     {
@@ -525,6 +531,25 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int GroupRowHeight { get; set; }
         public int RowHeightAutoAdjustDelay { get; set; }
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
+        public event EventHandler Layout;
+        // Rows are not grouped here: the group row events are never raised.
+        public event RowAllowEventHandler GroupRowExpanding;
+        public event RowAllowEventHandler GroupRowCollapsing;
+
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
+
+        /// <summary>The handle DevExpress gives the auto filter row.</summary>
+        public bool IsFilterRow(int rowHandle) { return rowHandle == -2147483646; }
+
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        {
+            return Convert.ToString(GetRowCellValue(rowHandle, column.FieldName));
+        }
+
+        public bool IsLastRow { get { return FocusedRowHandle == RowCount - 1; } }
+        public void MoveFirst() { FocusedRowHandle = 0; }
+        public void MoveNext() { if (FocusedRowHandle < RowCount - 1) FocusedRowHandle++; }
     }
 }
 

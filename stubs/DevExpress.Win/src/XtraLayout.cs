@@ -27,6 +27,10 @@ namespace DevExpress.XtraLayout
         public Size TextSize { get; set; }
         public bool AllowHotTrack { get; set; }
         public string CustomizationFormText { get; set; }
+        public Utils.Padding Padding { get; set; }
+        public DevExpress.Utils.Locations TextLocation { get; set; }
+        public string ToolTip { get; set; }
+        public int TextToControlDistance { get; set; }
     }
 
     public class LayoutControlItem : BaseLayoutItem
@@ -77,6 +81,7 @@ namespace DevExpress.XtraLayout
 
         public List<BaseLayoutItem> Items { get { return items; } }
         public DevExpress.Utils.DefaultBoolean EnableIndentsWithoutBorders { get; set; }
+        public DevExpress.Utils.DefaultBoolean EnableIndentsWithoutTextInAccessibility { get; set; }
         public bool GroupBordersVisible { get; set; } = true;
         public Utils.Padding Spacing { get; set; }
 
