@@ -31,15 +31,15 @@ public class AlarmCodeSmsModel : _BaseModel<xpoAlarmCodeSms>
             return;
         }
 
-        notes = model.Notes;
-        destinations = model.Destinations;
+        notes = model.notes;
+        destinations = model.destinations;
         AlarmCode = model.AlarmCode;
         SmsGateway = model.SmsGateway;
         // With no gateway, the id is 0 and both gateway texts are empty strings, so views never
         // get null here.
-        smsgatewayid = (SmsGateway != null) ? SmsGateway.Oid : 0;
-        gateways = (SmsGateway != null) ? SmsGateway.Notes : "";
-        gatewaynotes = (SmsGateway != null) ? SmsGateway.Name : "";
+        smsgatewayid = (SmsGateway != null) ? SmsGateway.smsgatewayid : 0;
+        gateways = (SmsGateway != null) ? SmsGateway.gateways : "";
+        gatewaynotes = (SmsGateway != null) ? SmsGateway.notes : "";
     }
 
     public override bool Equals(object obj)

@@ -30,11 +30,11 @@ public class CameraChannelModel : _BaseModel<xpoCameraChannel>
             return;
         }
 
-        name = model.Name;
-        notes = model.Notes;
-        channelid = model.ChannelID;
+        name = model.name;
+        notes = model.notes;
+        channelid = model.channelid;
         // A channel with no camera shows an empty camera name instead of null.
-        cameraname = (model.Camera != null) ? model.Camera.Name : "";
+        cameraname = (model.Camera != null) ? model.Camera.name : "";
     }
 
     public override bool Equals(object obj)

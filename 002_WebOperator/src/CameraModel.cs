@@ -47,13 +47,13 @@ public class CameraModel : _BaseModel<xpoCamera>
             return;
         }
         // type keeps the stored byte, matching a value in types. location is read from the
-        // entity's URL.
-        type = model.Type;
-        name = model.Name;
-        location = model.URL;
-        port = model.Port;
-        login = model.DVRUser;
-        password = model.DVRPass;
+        // entity's location.
+        type = model.type;
+        name = model.name;
+        location = model.location;
+        port = model.port;
+        login = model.login;
+        password = model.password;
     }
     #endregion
 }

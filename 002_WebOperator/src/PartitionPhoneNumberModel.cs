@@ -17,7 +17,7 @@ public class PartitionPhoneNumberModel : _BaseModel<xpoPartitionPhoneNumber>, IP
     public override void GetData(xpoPartitionPhoneNumber model)
     {
         notes = model.notes;
-        phone = model.phone;
+        phone = model.phonenumber;
         extension = model.extension;
         name = model.name;
         type = model.type;
@@ -25,8 +25,8 @@ public class PartitionPhoneNumberModel : _BaseModel<xpoPartitionPhoneNumber>, IP
         // zero.
         phonenumberid = model.phonenumberid;
         Partition = model.Partition;
-        // ID takes the object's Oid, unlike the service order model, which uses its own key.
-        ID = model.Oid;
+        // ID takes the number's own key.
+        ID = model.phonenumberid;
     }
     
     public string notes { get; set; }

@@ -48,9 +48,9 @@ namespace WebOperator.DAL
 			xpoAction action = new xpoAction(uow);
 			viewModel.CopyToObject(action);
 			var alarmcode = action.AlarmCode;
-			// Tier is one past the current count, e.g. three existing actions give tier 4; two
+			// The list order is one past the current count, e.g. three existing actions give tier 4; two
 			// concurrent inserts can both get the same tier.
-			action.Tier = GetNumberOfActions(alarmcode) + 1;
+			action.listorder = GetNumberOfActions(alarmcode) + 1;
 			uow.CommitChanges();
 			return action;
 		}

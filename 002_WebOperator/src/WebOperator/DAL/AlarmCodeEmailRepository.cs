@@ -53,7 +53,7 @@ namespace WebOperator.DAL
 			UnitOfWork uow = new UnitOfWork();
 			// Reloads the stored row by id; the other values in viewModel are not copied, only
 			// propertyName is changed.
-			xpoAlarmCodeEmail alarmcodeemail = new XPCollection<xpoAlarmCodeEmail>(uow, CriteriaOperator.Parse("AlarmCodeEmailID == ?", viewModel.AlarmCodeEmailID)).FirstOrDefault();
+			xpoAlarmCodeEmail alarmcodeemail = new XPCollection<xpoAlarmCodeEmail>(uow, CriteriaOperator.Parse("alarmcodeemailid == ?", viewModel.Id)).FirstOrDefault();
 			alarmcodeemail.SetMemberValue(propertyName, value);
 			uow.CommitChanges();
 		}

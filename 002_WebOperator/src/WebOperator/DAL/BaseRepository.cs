@@ -35,6 +35,19 @@ namespace WebOperator.DAL
 		}
 
 		public abstract IEnumerable<U> GetViewModels(object key);
+
+		/// <summary>
+		/// The records matching the criteria, in the given order, at most top of them (0 or null: all).
+		/// </summary>
+		protected IEnumerable<T> GetAll(DevExpress.Data.Filtering.CriteriaOperator criteria, SortingCollection sorting, int? top)
+		{
+			Global.CheckPartition();
+
+			var collection = new XPCollection<T>(XpoSession, criteria);
+			if (sorting != null) collection.Sorting = sorting;
+			if (top.HasValue) collection.TopReturnedObjects = top.Value;
+			return collection;
+		}
 		public abstract U GetViewModelByKey(object key);
 
 		/// <summary>

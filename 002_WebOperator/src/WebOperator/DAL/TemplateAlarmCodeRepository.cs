@@ -46,14 +46,14 @@ namespace WebOperator.DAL
                 // Find if its allowd to return this object
                 // if yes, return, else throw exception
                 //
-                var xpo = FindByKey(alarmcode);
+                var xpo = GetXpo(alarmcode);
 
                 // If the lookup gives no object, reading its members throws
                 // NullReferenceException, which the ArgumentNullException handler does not catch.
                 return new TemplateAlarmCodeModel
                 {
-                    alarmcode = xpo.alarmcode,
-                    alarmdescription = xpo.alarmdescription
+                    code = xpo.code,
+                    description = xpo.description
                 };
             }
             catch (ArgumentNullException)

@@ -70,12 +70,12 @@ namespace WebOperator.Models
          public override void GetData(xpoCityPhoneNumber model)
          {
              base.GetData(model);
-             this.notes = model.Notes;
-             this.phone = model.Phone;
-             this.extension = model.Extension;
-             this.name = model.Name;
+             this.notes = model.notes;
+             this.phone = model.phonenumber;
+             this.extension = model.extension;
+             this.name = model.name;
              // Copied as the raw byte; no range is checked here.
-             this.type = model.Type;
+             this.type = model.type;
          }
  
      }

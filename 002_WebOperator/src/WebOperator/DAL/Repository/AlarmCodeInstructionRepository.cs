@@ -61,7 +61,7 @@ namespace WebOperator.DAL.Repository
             {
                 // Find the specific record by alarmcode model
                 //
-                var instruction = FindByKey(instructionid);
+                var instruction = GetXpo(instructionid);
 
                 // Specific instruction information
                 //

@@ -75,6 +75,11 @@ namespace QuariNex.XpoData.Elnenix
         public String phonenumber { get { return _phonenumber; } set { SetPropertyValue("phonenumber", ref _phonenumber, value); } }
         private String _extension;
         public String extension { get { return _extension; } set { SetPropertyValue("extension", ref _extension, value); } }
+        // The number's name and kind, which the web operator site shows and edits.
+        private String _name;
+        public String name { get { return _name; } set { SetPropertyValue("name", ref _name, value); } }
+        private Byte _type;
+        public Byte type { get { return _type; } set { SetPropertyValue("type", ref _type, value); } }
         private xpoCity _City;
         /// <summary>
         /// Stored in the cityid column. This side owns the link that fills

@@ -438,6 +438,19 @@ namespace QuariNex.XpoData.Elnenix {
             set { SetPropertyValue<string>("phonenumber", ref fphonenumber, value); }
         }
 
+        // The number's name and kind, which the web operator site shows and edits.
+        private string fname;
+        public string name {
+            get { return fname; }
+            set { SetPropertyValue<string>("name", ref fname, value); }
+        }
+
+        private byte ftype;
+        public byte type {
+            get { return ftype; }
+            set { SetPropertyValue<byte>("type", ref ftype, value); }
+        }
+
         private string fextension;
         public string extension {
             get { return fextension; }
