@@ -23,7 +23,9 @@ namespace STPhoneNumberManager
 
             VirtualSIPPhone.Instance.startConferenceCall();
 
-            // The window shows the call's duration; closing it ends the call.
+            // The window shows the call's duration; Cancel closes it (its DialogResult closes only a
+            // modal window) and closing it ends the call.
+            cancel.Click += (sender, e) => Close();
             System.DateTime callStart = System.DateTime.Now;
             Timer duration = new Timer { Interval = 1000 };
             duration.Tick += (sender, e) => callDurationLbl.Text = (int)(System.DateTime.Now - callStart).TotalSeconds + "s";

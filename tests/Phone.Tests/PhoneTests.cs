@@ -203,7 +203,7 @@ namespace Phone.Tests
 
             ui.Until(() => window.Controls["callDurationLbl"].Text == "1s");
 
-            window.Close();
+            Ui.Field<SimpleButton>(window, "cancel").PerformClick();
             Assert.Equal(0, phone.ActiveCalls);
             Assert.Single(Directory.GetFiles(folder, "*.wav"));
         }
