@@ -214,6 +214,15 @@ namespace Melnonex
 
         public ImagePanelAndToolbar()
 		  {
+            m_imagePanel = new ImagePanel();
+            m_toolbar = new ImagePanelToolbar();
+            m_imagePanel.Click += OnImagePanelClick_;
+            m_imagePanel.DoubleClick += OnImagePanelDoubleClick_;
+            m_toolbar.ImagePanelMouseActionChanged += ImagePanelMouseActionChange_;
+            m_toolbar.ImagePanelClose += ImagePanelClose_;
+            Controls.Add(m_imagePanel);
+            Controls.Add(m_toolbar);
+            Layout += OnLayout_;
 		  }
 
         /// <summary>
@@ -223,12 +232,11 @@ namespace Melnonex
         {
             set
             {
-
+                m_imagePanel.StreamWindow = value;
             }
             get
             {
-                // The getter returns null whatever was assigned, because the setter keeps nothing.
-                return null;
+                return m_imagePanel.StreamWindow;
             }
         }
 
@@ -240,16 +248,19 @@ namespace Melnonex
         {
             set
             {
+                m_imagePanel.Overlays = value;
             }
             get
             {
-                // Overlays always reads back as null, because the setter discards its value.
-                return null;
+                return m_imagePanel.Overlays;
             }
         }
 
         private void OnLayout_(object sender, LayoutEventArgs e)
         {
+            // The toolbar keeps its own height at the top; the image panel takes the rest.
+            m_toolbar.SetBounds(0, 0, Width, m_toolbar.Height);
+            m_imagePanel.SetBounds(0, m_toolbar.Height, Width, Math.Max(0, Height - m_toolbar.Height));
         }
 
         private void ImagePanelMouseActionChange_()

@@ -43,6 +43,7 @@ namespace Melnonex
 
         RequestParams m_params;
         IRequestor m_requestor;
+        uint m_requestId;
 
         public ImageQueryForm(RequestParams queryParams, IRequestor requestor)
         {
@@ -50,6 +51,7 @@ namespace Melnonex
             // The parameters are cloned so that edits on this form never change the caller's
             // object until a request is sent.
             m_params = (RequestParams)queryParams.Clone();
+            m_requestor.ResultFrameReceived += ImageRequestResultFrameHandler_;
 
             InitializeComponents_();
 
@@ -69,7 +71,9 @@ namespace Melnonex
             UpdateValues_(false);
             // A false return means the request was not started, and the callback is then not
             // expected.
-            var success = m_requestor.BeginRequestImage(m_params, ImageRequestResultFrameHandler_);
+            var success = !m_requestor.IsBusy;
+            if (success)
+                m_requestor.Query(m_requestId, m_params);
             if (!success)
                 MessageBox.Show("An error occurred while attempting to request an image.");
         }
@@ -79,7 +83,7 @@ namespace Melnonex
             // returned frame is dispsoed at the end of this function
             using (frame)
             {
-                if (error.IsError())
+                if (ErrorHelper.IsError(error))
                 {
                     MessageBox.Show("An error was returned from the image request. Please make sure you have the proper\n" +
                         "permission to view this camera and make sure the requested time range contains data.");
@@ -110,10 +114,10 @@ namespace Melnonex
             Label lblTimestamp = new Label();
             m_timestamp = new DateTimePicker();
 
-            m_tsRounding = new EnumRadioSelector<QueryMatch>("QueryMatch ", "", false);
+            m_tsRounding = new EnumRadioSelector<QueryMatch>(6, 40);
             // The selector reads the current QueryMatch from m_params through this delegate, so it
             // tracks the clone rather than the caller's object.
-            m_tsRounding.GetFixedTargetValue_ = () => m_params.QueryMatch;
+            m_tsRounding.GetFixedTargetValue_ = () => m_params.TimestampRoundMode;
 
             Label lblTimestampMin = new Label();
             m_timestampMin = new DateTimePicker();
@@ -247,32 +251,31 @@ namespace Melnonex
         {
             if (toUi)
             {
-                m_requestIdEdit.Text = m_params.RequestID;
+                m_requestIdEdit.Text = m_requestId.ToString();
                 // Setting Checked to false fires QueryLiveChanged_ only when the value actually
                 // changes, so on first load the enable states and the title keep their defaults.
                 m_queryLive.Checked = false;
                 m_timestamp.Value = DateOps.ClampToPicker(DateTime.Now.ToUniversalTime());
-                m_tsRounding.Val = m_params.QueryMatch;
+                m_tsRounding.Value = m_params.TimestampRoundMode;
                 m_timestampMax.Value = DateOps.ClampToPicker(DateTime.Now.ToUniversalTime());
                 // The default window is the last 60 minutes in UTC, ending at the same time as the
                 // max picker.
                 DateTime timeMin = DateTime.Now.ToUniversalTime() - new TimeSpan(0, 60, 0);
                 m_timestampMin.Value = DateOps.ClampToPicker(timeMin);
-                m_resolutionX.Text = m_params.RequestedResolutionX.ToString();
-                m_resolutionY.Text = m_params.RequestedResolutionY.ToString();
+                m_resolutionX.Text = m_params.Resolution.Width.ToString();
+                m_resolutionY.Text = m_params.Resolution.Height.ToString();
             }
             else
             {
-                m_params.RequestID = m_requestIdEdit.Text;
-                m_params.QueryLive = m_queryLive.Checked;
+                m_requestId = Convert.ToUInt32(m_requestIdEdit.Text);
+                m_params.Live = m_queryLive.Checked;
                 // The picker value is treated as local time and converted to UTC, while the
                 // defaults above were already UTC, so the default times shift by the local offset.
-                m_params.UTCtimeToQuery = DateOps.ClampToPicker((m_timestamp.Value.ToUniversalTime()));
-                m_params.QueryMatch = m_tsRounding.Val;
-                m_params.UTCminTimeStampToQuery = DateOps.ClampToPicker(m_timestampMin.Value.ToUniversalTime());
-                m_params.UTCmaxTimeStampToQuery = DateOps.ClampToPicker((m_timestampMax.Value.ToUniversalTime()));
-                m_params.RequestedResolutionX = Convert.ToInt32(m_resolutionX.Text);
-                m_params.RequestedResolutionY = Convert.ToInt32(m_resolutionY.Text);
+                m_params.Timestamp = DateOps.ClampToPicker((m_timestamp.Value.ToUniversalTime()));
+                m_params.TimestampRoundMode = m_tsRounding.Value;
+                m_params.TimestampMin = DateOps.ClampToPicker(m_timestampMin.Value.ToUniversalTime());
+                m_params.TimestampMax = DateOps.ClampToPicker((m_timestampMax.Value.ToUniversalTime()));
+                m_params.Resolution = new Size(Convert.ToInt32(m_resolutionX.Text), Convert.ToInt32(m_resolutionY.Text));
             }
         }
         #endregion

@@ -19,6 +19,13 @@ namespace Melnonex
         /// <param name="ignoredValues">list of values to ignore.</param>
         public EnumListSelector(List<EnumT> ignoredValues)
         {
+            CheckOnClick = true;
+            foreach (EnumT value in Enum.GetValues(typeof(EnumT)))
+            {
+                if (ignoredValues == null || !ignoredValues.Contains(value))
+                    Items.Add(value);
+            }
+            SelectedIndexChanged += OnSelectedIndexChanged_;
         }
 
         /// <summary>
@@ -32,10 +39,18 @@ namespace Melnonex
         /// <value>the selection.</value>
         public System.Collections.Generic.List<EnumT> Selection
         {
-            // The getter returns null rather than an empty list, so callers must check for null
-            // before enumerating the selection.
-            get { return null; }
-            set { }
+            get
+            {
+                List<EnumT> selection = new List<EnumT>();
+                foreach (object item in CheckedItems)
+                    selection.Add((EnumT)item);
+                return selection;
+            }
+            set
+            {
+                for (int i = 0; i < Items.Count; i++)
+                    SetItemChecked(i, value != null && value.Contains((EnumT)Items[i]));
+            }
         }
 
         /// <summary>
@@ -43,6 +58,8 @@ namespace Melnonex
         /// </summary>
         public void CheckAll()
         {
+            for (int i = 0; i < Items.Count; i++)
+                SetItemChecked(i, true);
         }
 
         /// <summary>
@@ -50,6 +67,8 @@ namespace Melnonex
         /// </summary>
         public void CheckNone()
         {
+            for (int i = 0; i < Items.Count; i++)
+                SetItemChecked(i, false);
         }
 
         /// <summary>
@@ -59,6 +78,8 @@ namespace Melnonex
         /// <param name="args">event when index changed.</param>
         private void OnSelectedIndexChanged_(object sender, EventArgs args)
         {
+            if (ValueChanged != null)
+                ValueChanged(this, args);
         }
     }
 
@@ -78,12 +99,32 @@ namespace Melnonex
         private System.Collections.Generic.List<System.Windows.Forms.RadioButton> m_radioButtons;
 
         /// <summary>
+        /// Reads the value of the object this selector edits.
+        /// </summary>
+        public Func<EnumT> GetFixedTargetValue_;
+
+        /// <summary>
         /// Initializes a new instance of the <see cref="Melnonex.EnumRadioSelector`1" /> class.
         /// </summary>
         /// <param name="numRadioPerRow">The num radio per row.</param>
         /// <param name="colSpacing">The col spacing.</param>
         public EnumRadioSelector(int numRadioPerRow, int colSpacing)
         {
+            m_radioButtons = new List<System.Windows.Forms.RadioButton>();
+            int i = 0;
+            foreach (EnumT value in Enum.GetValues(typeof(EnumT)))
+            {
+                System.Windows.Forms.RadioButton button = new System.Windows.Forms.RadioButton();
+                button.Text = value.ToString();
+                button.Tag = value;
+                button.AutoSize = true;
+                button.Location = new System.Drawing.Point((i % numRadioPerRow) * colSpacing, (i / numRadioPerRow) * 22);
+                button.Checked = i == 0;
+                button.CheckedChanged += CheckedChanged;
+                m_radioButtons.Add(button);
+                Controls.Add(button);
+                i++;
+            }
         }
 
         /// <summary>
@@ -93,6 +134,8 @@ namespace Melnonex
         /// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
         private void CheckedChanged(object sender, EventArgs e)
         {
+            if (((System.Windows.Forms.RadioButton)sender).Checked && ValueChanged != null)
+                ValueChanged(this, e);
         }
 
         /// <summary>
@@ -101,10 +144,17 @@ namespace Melnonex
         /// <value>The Value.</value>
         public EnumT Value
         {
-            // Returns default(EnumT), which for an enum is the member whose value is zero,
-            // whichever button is checked.
-            get { return default(EnumT); }
-            set { }
+            get
+            {
+                foreach (System.Windows.Forms.RadioButton button in m_radioButtons)
+                    if (button.Checked) return (EnumT)button.Tag;
+                return default(EnumT);
+            }
+            set
+            {
+                foreach (System.Windows.Forms.RadioButton button in m_radioButtons)
+                    button.Checked = button.Tag.Equals(value);
+            }
         }
     }
 
@@ -129,12 +179,12 @@ namespace Melnonex
         ///<summary>
         ///Disconnect Event Delegation.
         ///</summary>
-        private NetSDK.fDisConnect disConnect;
+        private DHNetSDK.CS.Client.fDisConnect disConnect;
 
         ///<summary>
         ///Device Information
         ///</summary>
-        private NetSDK.NET_DEVICEINFO deviceInfo;
+        private DHNetSDK.CS.NET_DEVICEINFO deviceInfo;
 
         /// <summary>
         /// Device login handle used by the calls below. It is a separate field from
@@ -160,12 +210,12 @@ namespace Melnonex
         ///<summary>
         ///Progress callback
         ///</summary>
-        private NetSDK.fDownLoadPosCallBack downLoadFun;
+        private DHNetSDK.CS.fDownLoadPosCallBack downLoadFun;
 
         ///<summary>
         ///file download instance progress bar value value
         ///</summary>
-        private NetSDK.fTimeDownLoadPosCallBack timeDownLoadPosFun;
+        private DHNetSDK.CS.fTimeDownLoadPosCallBack timeDownLoadPosFun;
 
         ///<summary>
         ///Total time
@@ -228,7 +278,7 @@ namespace Melnonex
         /// <param name="recordfileinfo"></param>
         /// <param name="dwUser"></param>
         public void TimeDownLoadPosFun(int lPlayHandle, int dwTotalSize, int dwDownLoadSize, int index,
-            NetSDK.NET_RECORDFILE_INFO recordfileinfo, IntPtr dwUser)
+            DHNetSDK.CS.NET_RECORDFILE_INFO recordfileinfo, IntPtr dwUser)
         {
         }
 
@@ -582,7 +632,7 @@ namespace Melnonex
         ///<summary>
         ///Band data callback function, a channel of intercom must be set up callback function
         ///</summary>
-        private NetSDK.fAudioDataCallBack audioFun = null;
+        private DHNetSDK.CS.fAudioDataCallBack audioFun = null;
 
         /// <summary>
         /// Channel counts are stored as bytes, which limits them to the range 0 to 255.
@@ -780,7 +830,7 @@ namespace Melnonex
             /// <summary>
             /// Stored as a struct, so the get and set accessors copy the value.
             /// </summary>
-            private NetSDK.DHDEV_TALKDECODE_INFO talkmode;
+            private DHNetSDK.CS.DHDEV_TALKDECODE_INFO talkmode;
 
             public string Name
             {
@@ -788,9 +838,9 @@ namespace Melnonex
                 set { }
             }
 
-            public NetSDK.DHDEV_TALKDECODE_INFO talkMode
+            public DHNetSDK.CS.DHDEV_TALKDECODE_INFO talkMode
             {
-                get { return default(NetSDK.DHDEV_TALKDECODE_INFO); }
+                get { return default(DHNetSDK.CS.DHDEV_TALKDECODE_INFO); }
                 set { }
             }
         }

@@ -159,6 +159,11 @@ namespace TorreVio
 			}
 		}
 
+		public object Clone()
+		{
+			return MemberwiseClone();
+		}
+
 		private void ReleaseManagedResources()
 		{
 		}

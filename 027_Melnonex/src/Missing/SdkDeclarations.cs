@@ -1,0 +1,146 @@
+/*
+ * Declarations of the camera SDK wrapper that its files use and that no file of the first commit
+ * holds: the callback delegates, the record file description, the playback and PTZ command kinds
+ * (DHNetSDK.CS, beside Client), and the configuration types that DHNetSDK's structures name.
+ * Written from their callers.
+ */
+using System;
+using System.Runtime.InteropServices;
+using System.Text;
+
+namespace DHNetSDK.CS
+{
+    public partial class Client
+    {
+        /// <summary>Called when the device connection drops.</summary>
+        public delegate void fDisConnect(int lLoginID, StringBuilder pchDVRIP, int nDVRPort, IntPtr dwUser);
+    }
+
+    /// <summary>Download or playback progress (total and done, in KB).</summary>
+    public delegate void fDownLoadPosCallBack(int lPlayHandle, uint dwTotalSize, uint dwDownLoadSize, IntPtr dwUser);
+
+    /// <summary>Progress of a download by time, with the record file being downloaded.</summary>
+    public delegate void fTimeDownLoadPosCallBack(int lPlayHandle, int dwTotalSize, int dwDownLoadSize, int index,
+        NET_RECORDFILE_INFO recordfileinfo, IntPtr dwUser);
+
+    /// <summary>Stream data of a playback.</summary>
+    public delegate int fDataCallBack(int lRealHandle, uint dwDataType, IntPtr pBuffer, uint dwBufSize, IntPtr dwUser);
+
+    /// <summary>Audio data of a talk.</summary>
+    public delegate void fAudioDataCallBack(int lTalkHandle, byte[] pDataBuf, int dwBufSize, byte byAudioFlag, IntPtr dwUser);
+
+    /// <summary>One record file on the device.</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct NET_RECORDFILE_INFO
+    {
+        public uint ch;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 128)]
+        public string filename;
+        public uint size;
+        public NET_TIME starttime;
+        public NET_TIME endtime;
+    }
+
+    /// <summary>The talk's audio encoding.</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct DHDEV_TALKDECODE_INFO
+    {
+        public int encodeType;
+        public int nAudioBit;
+        public uint dwSampleRate;
+    }
+
+    public enum PlayCon
+    {
+        StopPlayBack,
+        FastPlayBack,
+        SlowPlayBack,
+    }
+
+    public enum PTZControlType
+    {
+        PTZ_UP_CONTROL,
+        PTZ_DOWN_CONTROL,
+        PTZ_LEFT_CONTROL,
+        PTZ_RIGHT_CONTROL,
+        PTZ_ZOOM_ADD_CONTROL,
+        PTZ_ZOOM_DEC_CONTROL,
+        PTZ_FOCUS_ADD_CONTROL,
+        PTZ_FOCUS_DEC_CONTROL,
+        PTZ_APERTURE_ADD_CONTROL,
+        PTZ_APERTURE_DEC_CONTROL,
+    }
+}
+
+namespace DHNetSDK
+{
+    public enum AV_CFG_LanguageType
+    {
+        AV_CFG_Language_English,
+    }
+
+    public enum CFG_EM_STREAM_TYPE
+    {
+        CFG_EM_STREAM_MAIN,
+        CFG_EM_STREAM_EXTRA_1,
+    }
+
+    public enum CFG_TRAFFIC_SNAP_MODE
+    {
+        TRAFFIC_SNAP_MODE_AUTO,
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public struct CFG_TIME_SECTION
+    {
+        public uint dwRecordMask;
+        public int nBeginHour, nBeginMin, nBeginSec;
+        public int nEndHour, nEndMin, nEndSec;
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public struct AV_CFG_TimeSection
+    {
+        public int nStructSize;
+        public int nMask;
+        public int nBeginHour, nBeginMinute, nBeginSecond;
+        public int nEndHour, nEndMinute, nEndSecond;
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public struct CFG_TRAFFICSNAPSHOT_INFO
+    {
+        public int nChannel;
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public struct DH_QUERY_SNAP_INFO
+    {
+        public int nChannel;
+        public int nSnapCount;
+    }
+}
+
+namespace Melnonex
+{
+    /// <summary>Pan and tilt directions of the PTZ start and stop calls.</summary>
+    public enum PTZMove
+    {
+        UP,
+        DOWN,
+        LEFT,
+        RIGHT,
+        UPDOWN,
+        LEFTRIGHT,
+    }
+}
+
+namespace Melnonex.Data
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Melnonex.StreamParser
+{
+    internal static class NamespaceMarker { }
+}
