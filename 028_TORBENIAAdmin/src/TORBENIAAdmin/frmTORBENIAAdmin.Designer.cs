@@ -1470,7 +1470,7 @@ namespace TORBENIAAdmin
                 DevExpress.XtraLayout.BaseLayoutItem[] {
                 this.layoutControlItem26, this.layoutControlItem27, this.layoutControlItem28,
                     this.emptySpaceItem4, this.emptySpaceItem6,
-                this.layoutControlItem31, this.layoutControlItem32});
+                this.layoutControlItem31, this.layoutControlItem32, this.layoutControlItem6});
             this.layoutControlGroup1.Location = new
                 System.Drawing.Point(0, 0);
             this.layoutControlGroup1.Name = "Root";

@@ -58,7 +58,7 @@ namespace DevExpress.XtraEditors
         {
             box.Dock = DockStyle.Fill;
             Controls.Add(box);
-            Height = box.PreferredHeight;
+            Size = new System.Drawing.Size(100, box.PreferredHeight);
             properties.PropertiesChanged += (sender, e) =>
             {
                 box.Items.Clear();
