@@ -9,4 +9,8 @@ public class LoginModel : IViewableLog
     /// </summary>
     public long? operatornumber { get; set; }
     public string password { get; set; }
+    /// <summary>
+    /// Null when the form did not say whether the login cookie outlives the browser session.
+    /// </summary>
+    public bool? RememberMe { get; set; }
 }

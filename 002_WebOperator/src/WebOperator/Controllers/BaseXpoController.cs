@@ -93,7 +93,7 @@ namespace WebOperator.Controllers {
 		protected OperatorUnitOfWork XpoSession { get { return ObjectsLoader.GetOperatorUnitOfWork(null); } }
 
 		void AddSession(IWebOpPrincipal principal) {
-			principal.SessionID = Session.SessionID;
+			principal.SessionId = Session.SessionID;
 			OperatorSessions.Add(principal);
 		}
 
@@ -103,7 +103,7 @@ namespace WebOperator.Controllers {
 
 		public void RemoveOldSessions() {
 			// Iterates backwards so RemoveAt does not shift entries still to be checked.
-			for(int i = OperatorSessions.Count - 1; i >= 0; i--) if(OperatorSessions[i].SessionID == Session.SessionID) OperatorSessions.RemoveAt(i);
+			for(int i = OperatorSessions.Count - 1; i >= 0; i--) if(OperatorSessions[i].SessionId == Session.SessionID) OperatorSessions.RemoveAt(i);
 		}
 
 		public void ChangeLanguage(string locale) {

@@ -39,8 +39,8 @@ namespace WebOperator.Controllers {
                 return null;
 
             // get main operator, there is no operator filter during login
-            long operatornumber = op.OperatorNumber;
-            string password = op.Password;
+            long operatornumber = op.operatornumber.GetValueOrDefault();
+            string password = op.password;
 
             // retrieve XpoOperator
             xpoOperator currentOperator = getCurrentXpoOperator(operatornumber);

@@ -6,7 +6,7 @@ namespace WebOperator.DAL {
     /// Every repository shares this one unit of work, so changes made through any of them are saved
     /// or dropped together by a single Commit.
     /// </summary>
-    public class OperatorUnitOfWork : UnitOfWork {
+    public partial class OperatorUnitOfWork : UnitOfWork {
         
         /// <summary>
         /// Each access builds a new repository bound to this session; repositories hold no state of
@@ -53,7 +53,7 @@ namespace WebOperator.DAL {
         /// straight to the base method and skips this one.
         /// </summary>
         public new void Commit() {
-            base.Commit();
+            base.CommitChanges();
         }
     }
 }

@@ -3,3 +3,4 @@ global using WebOperator;
 global using WebOperator.Models;
 global using WebOperator.Models.Forms;
 global using WebOperator.Models.Interfaces;
+global using WebOperator.Helpers;

@@ -24,6 +24,14 @@ namespace WebOperator.Session
         /// identity.
         /// </summary>
         bool IsBeingKicked { get; set; }
+        /// <summary>
+        /// True once an operator has logged in with this principal.
+        /// </summary>
+        bool IsWebOperatorLogged { get; }
+        /// <summary>
+        /// Whether the logged-in operator may use the operator pages; null before login.
+        /// </summary>
+        bool? HasAccess { get; set; }
         #endregion
     }
 }

@@ -29,6 +29,8 @@ namespace WebOperator.Session
         public LogObserver LogObserver { get; set; }
         public bool IsBeingKicked { get; set; } = false;
         public string Locale { get; set; }
+        public bool IsWebOperatorLogged { get { return OperatorId != 0 && Identity != null && Identity.IsAuthenticated; } }
+        public bool? HasAccess { get; set; }
         public WebOpPrincipal() { }
 
         /// <summary>
