@@ -251,6 +251,13 @@ namespace DevExpress.XtraEditors
             get { return checkBox.Checked; }
             set { checkBox.Checked = value; }
         }
+
+        /// <summary>A bool value checks or unchecks the box.</summary>
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set { if (value is bool) checkBox.Checked = (bool)value; base.EditValue = value; }
+        }
     }
 
     public class GroupControl : GroupBox, ISupportInitialize

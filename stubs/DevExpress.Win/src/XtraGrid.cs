@@ -231,7 +231,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private readonly GridColumnCollection columns = new GridColumnCollection();
         private readonly ColumnViewOptionsBehavior optionsBehavior = new ColumnViewOptionsBehavior();
         private GridControl shownIn;
-        private int focusedRowHandle;
+        private int focusedRowHandle = int.MinValue; // no row focused until the first rows load
         private bool filling;
 
         public event ValidateRowEventHandler ValidateRow;

@@ -18,7 +18,7 @@ namespace DevExpress.Xpo
     public enum LockingOption { None, Optimistic }
 
     /// <summary>Loads and saves persistent objects through a data layer, keeping one object per row.</summary>
-    public class Session : Component, IXPDictionaryProvider
+    public class Session : Component, IXPDictionaryProvider, ISupportInitialize
     {
         IDataLayer dataLayer;
         string connectionString;
@@ -41,6 +41,8 @@ namespace DevExpress.Xpo
 
         public Session() : this((IDataLayer)null) { }
 
+        public void BeginInit() { }
+        public void EndInit() { }
         public Session(IContainer container) : this((IDataLayer)null)
         {
             if (container != null) container.Add(this);

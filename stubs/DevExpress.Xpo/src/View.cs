@@ -125,7 +125,7 @@ namespace DevExpress.Xpo
     }
 
     /// <summary>Rows of expression values over the objects of a class that match the criteria.</summary>
-    public class XPView : Component, IList, ITypedList
+    public class XPView : Component, IList, ITypedList, ISupportInitialize
     {
         Session session;
         XPClassInfo classInfo;
@@ -138,6 +138,8 @@ namespace DevExpress.Xpo
         int top, skip;
 
         public XPView() { properties = new ViewPropertiesCollection(this); }
+        public void BeginInit() { }
+        public void EndInit() { }
         public XPView(IContainer container) : this() { if (container != null) container.Add(this); }
         public XPView(Session session) : this() { this.session = session; }
         public XPView(Session session, Type objType) : this(session) { ObjectType = objType; }

@@ -1,0 +1,137 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using Npgsql;
+using QuariNex;
+using QuariNex.XpoData.Elnenix;
+using Xunit;
+
+namespace AlarmProcessing.Tests
+{
+    /// <summary>The suite's database on its own name, made again for each run, with one account, partition and alarm code.</summary>
+    public class AlarmDatabase
+    {
+        public const string Name = "alarmprocessing_test";
+        private const string Server = "Host=127.0.0.1;Port=5432;Username=postgres;Password=postgres;Database=";
+
+        public AlarmDatabase()
+        {
+            using (var conn = new NpgsqlConnection(Server + "postgres"))
+            {
+                conn.Open();
+                foreach (var sql in new[] { "DROP DATABASE IF EXISTS " + Name, "CREATE DATABASE " + Name })
+                    using (var cmd = new NpgsqlCommand(sql, conn))
+                        cmd.ExecuteNonQuery();
+            }
+            ElnenixSettings.DbLocation = "127.0.0.1";
+            ElnenixSettings.DbPort = "5432";
+            ElnenixSettings.DbUser = "postgres";
+            ElnenixSettings.DbName = Name;
+            ConnectionHelper.Connect(AutoCreateOption.DatabaseAndSchema, ConnectionHelper.ConnectionString
+                .Replace("localhost", "127.0.0.1").Replace("dbport", "5432").Replace("dbuser", "postgres")
+                .Replace("dbpassword", "postgres").Replace("dbname", Name));
+            using (UnitOfWork uow = new UnitOfWork())
+            {
+                var account = new xpoAccount(uow) { accountnumber = 1001, accountname = "Depanneur Tremblay" };
+                var partition = new xpoPartition(uow) { Account = account, partitionname = "Main floor", address = "12 rue Principale", armed = true };
+                var priority = new xpoPriority(uow) { prioritynumber = 1 };
+                new xpoAlarmCode(uow) { Partition = partition, Priority = priority, code = "E130", description = "Burglary" };
+                uow.CommitChanges();
+            }
+        }
+
+        public static object Scalar(string sql)
+        {
+            using (var conn = new NpgsqlConnection(Server + Name))
+            {
+                conn.Open();
+                using (var cmd = new NpgsqlCommand(sql, conn))
+                    return cmd.ExecuteScalar();
+            }
+        }
+    }
+
+    [CollectionDefinition("alarm database")]
+    public class AlarmDatabaseCollection : ICollectionFixture<AlarmDatabase> { }
+
+    [Collection("alarm database")]
+    public class AlarmWindowsTests
+    {
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static void Call(object form, string name)
+        {
+            form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void ManualAlarmCreatesEventOfChosenPartition()
+        {
+            Globals.isCreator = true;
+            using (var form = new AlarmProcessingForm.frmManualAlarm())
+            {
+                Field<DevExpress.XtraEditors.TextEdit>(form, "txtAlarmCode").Text = "E130";
+                Field<DevExpress.XtraEditors.TextEdit>(form, "txtZone").Text = "7";
+                Call(form, "btnCreate_Click");
+            }
+            Assert.Equal("Depanneur Tremblay|Main floor|Burglary|7|1",
+                AlarmDatabase.Scalar("SELECT accountname || '|' || partitionname || '|' || description || '|' || zone || '|' || prioritynumber FROM events WHERE originalcode = 'E130' AND originalaccount = '1001' AND originalpartition = '0001'"));
+        }
+
+        [Fact]
+        public void ManualAlarmNeedsCreatorRight()
+        {
+            Globals.isCreator = false;
+            using (var form = new AlarmProcessingForm.frmManualAlarm())
+                Assert.False(Field<DevExpress.XtraEditors.SimpleButton>(form, "btnCreate").Enabled);
+        }
+
+        [Fact]
+        public void ManualAlarmListRefreshesWhenNewEventArrives()
+        {
+            Globals.isCreator = true;
+            using (var form = new AlarmProcessingForm.frmManualAlarm())
+            {
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvAccounts");
+                int before = view.RowCount;
+                EventManager.CheckNewEvents();
+                AlarmDatabase.Scalar("INSERT INTO partitions (partitionname, accountnumber, armed) VALUES ('Garage', 1001, false)");
+                AlarmDatabase.Scalar("INSERT INTO events (receptiontime, originalaccount, originalcode, status, type, taken) VALUES (now(), '1001', 'R401', 0, 0, false)");
+                EventManager.CheckNewEvents();
+                Assert.Equal(before + 1, view.RowCount);
+            }
+        }
+
+        [Fact]
+        public void PictureViewerShowsAlarmPicture()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "alarmprocessing_test.png");
+            using (var bitmap = new Bitmap(40, 30)) bitmap.Save(file);
+            using (var form = new AlarmProcessingForm.frmPictureViewer(file, "1001", "1", "E130"))
+            {
+                Assert.Equal(new Size(40, 30), Field<DevExpress.XtraEditors.PictureEdit>(form, "pictureEdit").Image.Size);
+                Assert.Equal("1001", Field<DevExpress.XtraEditors.TextEdit>(form, "txtAccount").Text);
+            }
+        }
+
+        [Fact]
+        public void VideoViewerPlaysUrl()
+        {
+            using (var form = new AlarmProcessingForm.frmVideoViewer("http://127.0.0.1/clip.mp4", "1001", "1", "E130"))
+            {
+                var player = Field<AxWMPLib.AxWindowsMediaPlayer>(form, "axWindowsMediaPlayer");
+                Assert.Equal("http://127.0.0.1/clip.mp4", player.URL);
+                Assert.Equal("Playing", player.PlayState);
+                form.Show();
+                form.Close();
+                Assert.Equal("Stopped", player.PlayState);
+            }
+        }
+    }
+}
