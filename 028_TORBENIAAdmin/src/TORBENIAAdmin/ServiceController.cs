@@ -37,10 +37,11 @@ namespace TORBENIAAdmin
 
         public void Stop()
         {
+            int id;
             if (system != null)
                 system.Stop();
-            else
-                Run("kill", ProcessId().ToString());
+            else if ((id = ProcessId()) > 0)
+                Run("kill", id.ToString());
         }
 
         public void Start()
