@@ -65,6 +65,11 @@ namespace Examples
                     Application.Run(new AlarmProcessingForm.frmManualAlarm());
                     return 0;
 
+                case "PendingFollowup":
+                    ConnectElnenix();
+                    Application.Run(new AlarmProcessingForm.frmPendingFollowup());
+                    return 0;
+
                 case "PictureViewer":
                     // image file, account, partition, code
                     Application.Run(new AlarmProcessingForm.frmPictureViewer(args[1], args[2], args[3], args[4]));
@@ -76,7 +81,7 @@ namespace Examples
                     return 0;
 
                 default:
-                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports|ManualAlarm|PictureViewer file account partition code|VideoViewer url account partition code");
+                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports|ManualAlarm|PendingFollowup|PictureViewer file account partition code|VideoViewer url account partition code");
                     return 1;
             }
         }

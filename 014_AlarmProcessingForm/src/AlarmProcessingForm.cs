@@ -31,6 +31,8 @@ namespace AlarmProcessingForm
     using global::DevExpress.Utils;
     using global::QuariNex.XpoData.Elnenix;
     using global::STPhoneNumberManager;
+    using global::QuariNex;
+    using global::Types;
 
     public class frmPanicMapBig : XtraForm
     {
@@ -218,6 +220,8 @@ namespace AlarmProcessingForm
 
         public frmPendingFollowup()
         {
+            InitializeComponent();
+            RefreshPendingFollowup();
         }
 
         /// <summary>
@@ -225,18 +229,39 @@ namespace AlarmProcessingForm
         /// </summary>
         public void RefreshPendingFollowup()
         {
+            // Follow-ups (first choice) or pending alarms, the oldest follow-up time first
+            tEventStatus status = radioGroup1.SelectedIndex == 1 ? tEventStatus.PENDING : tEventStatus.FOLLOWUP;
+            xpcEvents.Criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("status = ? AND processedtime IS NULL", (byte)status);
+            xpcEvents.Reload();
+            gvPendingFollowup.RefreshData();
         }
 
+        /// <summary>
+        /// Hands the focused alarm back to processing: it becomes available again and the next
+        /// processing window takes it.
+        /// </summary>
         private void btnProcess_Click(object sender, EventArgs e)
         {
+            xpoEvent ev = gvPendingFollowup.GetRow(gvPendingFollowup.FocusedRowHandle) as xpoEvent;
+            if (ev == null)
+                return;
+            ev.status = (byte)tEventStatus.AVAILABLE;
+            ev.taken = false;
+            ev.availabletime = DateTime.Now;
+            ev.Save();
+            unitOfWork.CommitChanges();
+            RefreshPendingFollowup();
+            EventManager.RaiseNewEvent();
         }
 
         private void gvPendingFollowup_DoubleClick(object sender, EventArgs e)
         {
+            btnProcess_Click(sender, e);
         }
 
         private void frmPendingFollowup_FormClosing(object sender, FormClosingEventArgs e)
         {
+            unitOfWork.Dispose();
         }
 
         private void gvComments_DoubleClick(object sender, EventArgs e)
@@ -248,16 +273,58 @@ namespace AlarmProcessingForm
         /// </summary>
         private void radioGroup1_SelectedIndexChanged(object sender, EventArgs e)
         {
+            RefreshPendingFollowup();
         }
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
         }
 
         #region Windows Form Designer generated code
 
         private void InitializeComponent()
         {
+            components = new Container();
+            unitOfWork = new UnitOfWork(components);
+            xpcEvents = new XPCollection(components) { Session = unitOfWork, ObjectType = typeof(xpoEvent) };
+            xpcEvents.Sorting = new SortingCollection(new SortProperty("followuptime", DevExpress.Xpo.DB.SortingDirection.Ascending));
+            layoutControl1 = new LayoutControl { Dock = DockStyle.Fill };
+            gcPendingFollowup = new GridControl();
+            gvPendingFollowup = new GridView();
+            radioGroup1 = new RadioGroup();
+            btnProcess = new SimpleButton { Text = "Process" };
+            layoutControlGroup1 = new LayoutControlGroup { Text = "Root", GroupBordersVisible = false };
+            layoutControlItem2 = new LayoutControlItem { Control = radioGroup1, TextVisible = false };
+            lcGcPendingFollowup = new LayoutControlItem { Control = gcPendingFollowup, TextVisible = false };
+            layoutControlItem1 = new LayoutControlItem { Control = btnProcess, TextVisible = false };
+            radioGroup1.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Follow-up"));
+            radioGroup1.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Pending"));
+            radioGroup1.SelectedIndex = 0;
+            radioGroup1.SelectedIndexChanged += radioGroup1_SelectedIndexChanged;
+            colfollowuptime = new GridColumn { Caption = "Follow-up", FieldName = "followuptime", Visible = true };
+            colaccountname = new GridColumn { Caption = "Account", FieldName = "accountname", Visible = true };
+            colmatchedaccount = new GridColumn { Caption = "Account #", FieldName = "matchedaccount", Visible = true };
+            colmatchedpartition = new GridColumn { Caption = "Partition", FieldName = "matchedpartition", Visible = true };
+            coloriginalcode = new GridColumn { Caption = "Code", FieldName = "originalcode", Visible = true };
+            colzone = new GridColumn { Caption = "Zone", FieldName = "zone", Visible = true };
+            coldescription = new GridColumn { Caption = "Description", FieldName = "description", Visible = true };
+            coleventid = new GridColumn { Caption = "Event", FieldName = "eventid", Visible = true };
+            gvPendingFollowup.Columns.AddRange(new[] { colfollowuptime, colaccountname, colmatchedaccount, colmatchedpartition, coloriginalcode, colzone, coldescription, coleventid });
+            gvPendingFollowup.OptionsBehavior.Editable = false;
+            gvPendingFollowup.DoubleClick += gvPendingFollowup_DoubleClick;
+            gcPendingFollowup.MainView = gvPendingFollowup;
+            gcPendingFollowup.DataSource = xpcEvents;
+            btnProcess.Click += btnProcess_Click;
+            layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] { layoutControlItem2, lcGcPendingFollowup, layoutControlItem1 });
+            layoutControl1.Root = layoutControlGroup1;
+            layoutControl1.Controls.AddRange(new Control[] { radioGroup1, gcPendingFollowup, btnProcess });
+            ClientSize = new Size(700, 400);
+            Controls.Add(layoutControl1);
+            Text = "Pending / Follow-up";
+            FormClosing += frmPendingFollowup_FormClosing;
         }
 
         #endregion

@@ -109,6 +109,27 @@ namespace AlarmProcessing.Tests
         }
 
         [Fact]
+        public void PendingFollowupListsAndProcessesOne()
+        {
+            long id = Convert.ToInt64(AlarmDatabase.Scalar("INSERT INTO events (receptiontime, originalaccount, matchedaccount, originalcode, status, type, taken, prioritynumber, followuptime) VALUES (now(), '1001', '1001', 'E131', 2, 0, false, 0, now()) RETURNING eventid"));
+            AlarmDatabase.Scalar("INSERT INTO events (receptiontime, originalaccount, originalcode, status, type, taken, prioritynumber) VALUES (now(), '1001', 'E132', 1, 0, false, 0)");
+            using (var form = new AlarmProcessingForm.frmPendingFollowup())
+            {
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvPendingFollowup");
+                var choice = Field<DevExpress.XtraEditors.RadioGroup>(form, "radioGroup1");
+                choice.SelectedIndex = 1;
+                Assert.Equal("E132", view.GetRowCellValue(0, "originalcode"));
+                choice.SelectedIndex = 0;
+                Assert.Equal(1, view.RowCount);
+                Assert.Equal(id, view.GetRowCellValue(0, "eventid"));
+                Call(form, "btnProcess_Click");
+                Assert.Equal(0, view.RowCount);
+            }
+            Assert.Equal((short)0, AlarmDatabase.Scalar("SELECT status FROM events WHERE eventid = " + id));
+            Assert.Equal(id, OCFunction.FindMostUrgentAlarmID());
+        }
+
+        [Fact]
         public void PictureViewerShowsAlarmPicture()
         {
             string file = Path.Combine(Path.GetTempPath(), "alarmprocessing_test.png");

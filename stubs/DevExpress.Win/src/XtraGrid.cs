@@ -219,6 +219,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public string Name { get; set; }
         public GridControl GridControl { get; set; }
         public abstract void RefreshData();
+        public event EventHandler DoubleClick;
+        protected void OnDoubleClick() { EventHandler handler = DoubleClick; if (handler != null) handler(this, EventArgs.Empty); }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -371,6 +373,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 table.CellBeginEdit += TableCellBeginEdit;
                 table.CellValueChanged += TableCellValueChanged;
                 table.CurrentCellChanged += TableCurrentCellChanged;
+                table.CellDoubleClick += (sender, e) => OnDoubleClick();
                 table.CurrentCellDirtyStateChanged += (sender, e) => { if (table.IsCurrentCellDirty && table.CurrentCell is DataGridViewCheckBoxCell) table.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             }
             filling = true;
