@@ -1,9 +1,7 @@
 using System.Collections;
-using System.Configuration;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
-using QuariNex;
 using QuariNex.XpoData.Elnenix;
 
 namespace WebOperator.DAL
@@ -50,25 +48,6 @@ namespace WebOperator.DAL
 		public static CriteriaOperator GetAccessList(CriteriaOperator criteria, bool includeAll)
 		{
 			return criteria;
-		}
-	}
-}
-
-namespace WebOperator.Helpers
-{
-	/// <summary>
-	/// The site's data layer: the database named by the suite's settings file (settings.ini: location,
-	/// port, user, name), with the password from the site's dbPassword app setting.
-	/// </summary>
-	public static class XpoConnectionProvider
-	{
-		public static IDataLayer CreateDataLayer(AutoCreateOption autoCreateOption)
-		{
-			ElnenixSettings.InitializeDbSettings();
-			return ConnectionHelper.GetDataLayer(autoCreateOption, ConnectionHelper.ConnectionString
-				.Replace("localhost", ElnenixSettings.DbLocation).Replace("dbport", ElnenixSettings.DbPort)
-				.Replace("dbuser", ElnenixSettings.DbUser).Replace("dbname", ElnenixSettings.DbName)
-				.Replace("dbpassword", ConfigurationManager.AppSettings["dbPassword"]));
 		}
 	}
 }

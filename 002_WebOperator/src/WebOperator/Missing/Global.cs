@@ -1,13 +1,31 @@
 using System;
 using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using WebOperator.Helpers;
 
 namespace WebOperator
 {
 	/// <summary>
-	/// The site's application class (Global.asax).
+	/// The site's application class (Global.asax): the route table and the default data layer.
 	/// </summary>
 	public partial class Global : HttpApplication
 	{
+		protected void Application_Start()
+		{
+			RegisterRoutes(RouteTable.Routes);
+			XpoDefault.DataLayer = XpoConnectionProvider.CreateDataLayer(AutoCreateOption.DatabaseAndSchema);
+		}
+
+		public static void RegisterRoutes(RouteCollection routes)
+		{
+			routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
+			routes.MapRoute("Default", "{controller}/{action}/{id}",
+				new { controller = "Home", action = "Index", id = UrlParameter.Optional });
+		}
+
 		/// <summary>
 		/// The data layer works on partitions for a logged-in operator only: inside a web request
 		/// with no authenticated user it throws.

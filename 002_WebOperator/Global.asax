@@ -1,0 +1,1 @@
+<%@ Application Inherits="WebOperator.Global" Language="C#" %>
