@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -69,7 +70,7 @@ namespace ONVIF
 				return;
 			}
 			lblDeviceInfo.Text = ctl.DeviceInformation;
-			foreach (ChannelObject channel in ctl.Channels)
+			foreach (ChannelObject channel in ctl.Channels.Cast<ChannelObject>().OrderBy(c => c.channel))
 				lstProfiles.Items.Add(new ProfileItem(channel));
 			if (lstProfiles.Items.Count > 0)
 				lstProfiles.SelectedIndex = 0;

@@ -72,7 +72,7 @@ namespace ONVIF.ONVIFimaging {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1586.0")]
     [System.SerializableAttribute()]
-    [XmlTypeAttribute(Namespace="http://www.onvif.org/ver20/imaging/wsdl")]
+    [XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
     public partial class FocusMove {
         [XmlElementAttribute(Order=0)]
         public RelativeFocus Relative { get; set; }
@@ -144,7 +144,7 @@ namespace ONVIF.ONVIFimaging {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1586.0")]
     [System.SerializableAttribute()]
-    [XmlTypeAttribute(Namespace="http://www.onvif.org/ver20/imaging/wsdl")]
+    [XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
     public partial class MoveOptions20 {
     }
     

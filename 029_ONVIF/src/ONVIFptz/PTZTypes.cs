@@ -46,8 +46,6 @@ namespace ONVIF.ONVIFptz {
     [System.SerializableAttribute()]
     [XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
     public partial class PTZConfigurationOptions {
-        [XmlElementAttribute(Order=0)]
-        public string PTZTimeout { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1586.0")]
