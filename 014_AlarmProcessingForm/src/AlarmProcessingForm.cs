@@ -420,7 +420,13 @@ namespace AlarmProcessingForm
         /// </summary>
         public frmComments(long eventid, long operatorNumber, byte type)
         {
+            eventId = eventid;
+            opNumber = operatorNumber;
+            commentType = type;
+            InitializeComponent();
         }
+
+        private readonly byte commentType;
 
         /// <summary>
         /// This overload carries the contact's phone number, extension, account, partition, name
@@ -459,8 +465,17 @@ namespace AlarmProcessingForm
             return true;
         }
 
+        /// <summary>Stores the comment on the event (an event_comments row of the dialog's type) and closes.</summary>
         private void btnSaveComment_Click(object sender, EventArgs e)
         {
+            ReturnComment = txtComments.Text;
+            xpoEvent ev = unitOfWork.GetObjectByKey<xpoEvent>(eventId);
+            new xpoEventComment(unitOfWork) { Event = ev, operatornumber = opNumber, comment = ReturnComment, starttime = DateTime.Now, type = commentType }.Save();
+            ev.hascomment = true;
+            ev.Save();
+            unitOfWork.CommitChanges();
+            DialogResult = DialogResult.OK;
+            Close();
         }
 
         private void btnVerifyPassword_Click(object sender, EventArgs e)
@@ -500,12 +515,33 @@ namespace AlarmProcessingForm
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
         }
 
         #region Windows Form Designer generated code
 
         private void InitializeComponent()
         {
+            components = new Container();
+            unitOfWork = new UnitOfWork(components);
+            layoutControl1 = new LayoutControl { Dock = DockStyle.Fill };
+            txtComments = new MemoEdit();
+            btnSaveComment = new SimpleButton { Text = "Save" };
+            btnCancel = new SimpleButton { Text = "Cancel", DialogResult = DialogResult.Cancel };
+            layoutControlGroup1 = new LayoutControlGroup { Text = "Root", GroupBordersVisible = false };
+            layoutControlItem2 = new LayoutControlItem { Control = txtComments, Text = "Comment" };
+            layoutControlItem10 = new LayoutControlItem { Control = btnSaveComment, TextVisible = false };
+            lciCancel = new LayoutControlItem { Control = btnCancel, TextVisible = false };
+            btnSaveComment.Click += btnSaveComment_Click;
+            layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] { layoutControlItem2, layoutControlItem10, lciCancel });
+            layoutControl1.Root = layoutControlGroup1;
+            layoutControl1.Controls.AddRange(new Control[] { txtComments, btnSaveComment, btnCancel });
+            ClientSize = new Size(420, 260);
+            Controls.Add(layoutControl1);
+            CancelButton = btnCancel;
+            Text = "Comments";
         }
 
         #endregion

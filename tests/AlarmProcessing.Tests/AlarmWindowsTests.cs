@@ -130,6 +130,19 @@ namespace AlarmProcessing.Tests
         }
 
         [Fact]
+        public void CommentIsStoredOnEvent()
+        {
+            long id = Convert.ToInt64(AlarmDatabase.Scalar("INSERT INTO events (receptiontime, originalaccount, originalcode, status, type, taken, hascomment) VALUES (now(), '1001', 'E133', 0, 0, false, false) RETURNING eventid"));
+            using (var form = new AlarmProcessingForm.frmComments(id, 7, (byte)Types.tEventComment.FOLLOWUP))
+            {
+                Field<DevExpress.XtraEditors.MemoEdit>(form, "txtComments").Text = "Owner called, on his way";
+                Call(form, "btnSaveComment_Click");
+                Assert.Equal("Owner called, on his way", form.ReturnComment);
+            }
+            Assert.Equal("7|Owner called, on his way|6|true", AlarmDatabase.Scalar("SELECT c.operatornumber || '|' || c.comment || '|' || c.type || '|' || e.hascomment FROM event_comments c JOIN events e ON e.eventid = c.eventid WHERE c.eventid = " + id));
+        }
+
+        [Fact]
         public void PictureViewerShowsAlarmPicture()
         {
             string file = Path.Combine(Path.GetTempPath(), "alarmprocessing_test.png");
