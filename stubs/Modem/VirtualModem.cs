@@ -3,6 +3,7 @@
 // CR or LF) is answered: AT, ATH, ATH0 and ATZ with "OK"; ATD... with "NO DIALTONE" when no line is
 // plugged in (NoDialTone), else with "CONNECT" (the modem stays online until +++ and a hang-up).
 // Each answer is sent as it stands, without line ends. Commands received are kept in Commands.
+// A program opening the port with Mono's SerialPort needs libptymodem.so preloaded (ptymodem.c).
 using System;
 using System.Collections.Generic;
 using System.IO;

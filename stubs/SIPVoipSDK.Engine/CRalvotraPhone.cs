@@ -28,7 +28,7 @@ namespace SIPVoipSDK
         public event _IRalvotraPhoneEvents_OnEstablishedCallEventHandler OnEstablishedCall;
         public event _IRalvotraPhoneEvents_OnClearedCallEventHandler OnClearedCall;
 
-        public string License { get; private set; }
+        private string license;
         public uint LocalPort { get; set; }
         public string LocalSipUri { get; set; }
         public uint ServerPort { get; set; }
@@ -45,7 +45,7 @@ namespace SIPVoipSDK
 
         public void AddLicense(string license)
         {
-            License = license;
+            this.license = license;
         }
 
         /// <summary>Starts the phone with the configuration and registers at the server.</summary>

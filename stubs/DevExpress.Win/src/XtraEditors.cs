@@ -203,7 +203,7 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton editorButton in buttons)
             {
                 EditorButton pressed = editorButton;
-                var button = new Button { Text = editorButton.Kind == ButtonPredefines.Ellipsis ? "..." : "\u25BE", Dock = DockStyle.Right, Width = 24 };
+                var button = new Button { Text = editorButton.Kind == ButtonPredefines.Ellipsis ? "..." : "v", Dock = DockStyle.Right, Width = 24 };
                 button.Click += (sender, e) => PerformClick(pressed);
                 buttonPanel.Controls.Add(button);
             }
