@@ -457,8 +457,10 @@ namespace DevExpress.Xpo.DB
 
         void EnsureTable(XPClassInfo ci)
         {
-            if (checkedTables.Contains(ci.TableName)) return;
-            checkedTables.Add(ci.TableName);
+            // Checked once per class: two classes mapped to one table each add their own columns.
+            string checkedKey = ci.TableName + "|" + ci.FullName;
+            if (checkedTables.Contains(checkedKey)) return;
+            checkedTables.Add(checkedKey);
             Dictionary<string, string> existing = new Dictionary<string, string>(StringComparer.Ordinal);
             foreach (SelectStatementResultRow r in Select("SELECT column_name, data_type FROM information_schema.columns WHERE table_schema = current_schema() AND table_name = @t",
                 new[] { new KeyValuePair<string, object>("t", ci.TableName) }).Rows)

@@ -20,11 +20,11 @@ namespace Reports.DevXUserDesigner
     /// </summary>
     public class ReportFilterControl : XtraUserControl
     {
-        internal readonly XtraReportAccountFilterPanel AccountFilter = new XtraReportAccountFilterPanel();
-        internal readonly XtraReportEventFilterPanel EventFilter = new XtraReportEventFilterPanel();
-        internal readonly RadioGroup ReportKind = new RadioGroup();
-        internal readonly SimpleButton BtnView = new SimpleButton { Text = "View", Dock = DockStyle.Bottom };
-        internal readonly Label Result = new Label { Dock = DockStyle.Bottom, Height = 40 };
+        public readonly XtraReportAccountFilterPanel AccountFilter = new XtraReportAccountFilterPanel();
+        public readonly XtraReportEventFilterPanel EventFilter = new XtraReportEventFilterPanel();
+        public readonly RadioGroup ReportKind = new RadioGroup();
+        public readonly SimpleButton BtnView = new SimpleButton { Text = "View", Dock = DockStyle.Bottom };
+        public readonly Label Result = new Label { Dock = DockStyle.Bottom, Height = 40 };
 
         public event EventHandler ViewClicked;
 
