@@ -309,6 +309,11 @@ namespace Melnonex
             */
         public int selectedFrame;
 
+        /*
+            * isZoomingIn tells whether a zoom started by a driver is still running.
+            */
+        public bool isZoomingIn;
+
         public LoadedHandleInfo(int size)
         {
             // The three arrays are kept the same length so that index i refers to the same loaded

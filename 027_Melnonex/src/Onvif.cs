@@ -14,14 +14,20 @@ namespace Melnonex
 {
 	/// <summary>
 	/// Camera driver that talks to a network camera through ONVIF.controller. Every control method
-	/// looks up the device whose rtspId equals info.loadedHandle, so a handle that matches no
-	/// device makes the call do nothing.
+	/// sends its command to the controller's channel whose ID is the loaded handle of the selected
+	/// frame.
 	/// </summary>
 	public class Onvif:CameraProtocol
 	{
 		string cameraType;
 		string fileFiler;
         private ONVIF.controller controller;
+
+        /// <summary>The channel ID the selected frame was loaded with.</summary>
+        static int Handle(LoadedHandleInfo info)
+        {
+            return info.loadedHandle[info.selectedFrame];
+        }
 		public Onvif()
 		{
 		}
@@ -53,19 +59,16 @@ namespace Melnonex
 		}
 
         /// <summary>
-        /// The port argument is not used; the device is always added on port 80. Returns 0 once a
-        /// stream URI is known and -1 when GetUri gives an empty string.
+        /// The port argument is not used; the camera is always reached on port 80. Returns 0 once the
+        /// camera's channels (one per stream profile) are known and -1 when it has none.
         /// </summary>
         public override int Connect(string ip, UInt16 port, string username, string password, QuariNex.XpoData.Elnenix.xpoCamera camera)
 		{
-            // A new controller replaces any earlier one, so after a second Connect only devices
-            // added since then are found by the control methods.
+            // A new controller replaces any earlier one, so after a second Connect only the
+            // channels of the last camera are found by the control methods.
             controller = new ONVIF.controller();
-            controller.AddDevice(ip, 80, username, password, "");
-            // The device just added is the last in the list, so Count - 1 picks it. Its rtsp field
-            // is filled before the empty check below.
-            controller.Devices[controller.Devices.Count - 1].rtsp = controller.Devices[controller.Devices.Count - 1].GetUri();
-            if (controller.Devices[controller.Devices.Count - 1].rtsp == "")
+            controller.Connect(ip, 80, username, password, camera);
+            if (controller.Channels.Count == 0)
             {
                 return -1;
             }
@@ -74,8 +77,7 @@ namespace Melnonex
 		}
 
 		/// <summary>
-		/// Dropping the controller means a later control call needs Connect first, because the
-		/// loops read controller.Devices.
+		/// Dropping the controller means a later control call needs Connect first.
 		/// </summary>
 		public override void DisConnect()
 		{
@@ -98,20 +100,13 @@ namespace Melnonex
 		}
 
 		/// <summary>
-		/// stepValue is not used. Every device whose rtspId matches gets the command, not just the
-		/// first.
+		/// The zoom runs at the slowest speed, whatever stepValue is, until StopZoom.
 		/// </summary>
 		public override void ZoomIn(UInt16 stepValue, LoadedHandleInfo info)
 		{
 
-            foreach (ONVIF.ONVIF_Device device in controller.Devices)
-            {
-                if (info.loadedHandle == device.rtspId)
-                {
-                    device.ZoomDirect(ONVIF.controller.IN);
-                    info.isZoomingIn = true;
-                }
-            }
+            controller.incZoom_MouseDown(Handle(info), 1);
+            info.isZoomingIn = true;
             return;
 
 		}
@@ -119,59 +114,35 @@ namespace Melnonex
 		public override void ZoomOut(UInt16 stepValue, LoadedHandleInfo info)
 		{
 
-            foreach (ONVIF.ONVIF_Device device in controller.Devices)
-            {
-                if (info.loadedHandle == device.rtspId)
-                {
-                    device.ZoomDirect(ONVIF.controller.OUT);
-                    // isZoomingIn is set to true here as well as in ZoomIn, so the flag only tells
-                    // whether a zoom is running, not which way.
-                    info.isZoomingIn = true;
-                }
-            }
+            controller.decZoom_MouseDown(Handle(info), 1);
+            // isZoomingIn is set to true here as well as in ZoomIn, so the flag only tells
+            // whether a zoom is running, not which way.
+            info.isZoomingIn = true;
             return;
 		}
 
 		public override void StopZoom(LoadedHandleInfo info)
 		{
 
-            foreach (ONVIF.ONVIF_Device device in controller.Devices)
-            {
-                if (info.loadedHandle == device.rtspId)
-                {
-                    device.ZoomDirect(ONVIF.controller.STOP);
-                    info.isZoomingIn = false;
-                }
-            }
+            controller.ptz_MouseUp(Handle(info));
+            info.isZoomingIn = false;
             return;
 		}
 
 		/// <summary>
-		/// Runs the device's auto focus rather than a directional step; stepValue is not used.
+		/// Moves the focus one step nearer; stepValue is not used.
 		/// </summary>
 		public override void IncreaseFocus(UInt16 stepValue, LoadedHandleInfo info)
 		{
 
-            foreach (ONVIF.ONVIF_Device device in controller.Devices)
-            {
-                if (info.loadedHandle == device.rtspId)
-                {
-                    device.doAutoFocus();
-                }
-            }
+            controller.IncFocus(Handle(info), 1);
             return;
 		}
 
 		public override void DecreaseFocus(UInt16 stepValue, LoadedHandleInfo info)
 		{
 
-            foreach (ONVIF.ONVIF_Device device in controller.Devices)
-            {
-                if (info.loadedHandle == device.rtspId)
-                {
-                    device.FocusDirect(ONVIF.controller.OUT);
-                }
-            }
+            controller.DecFocus(Handle(info), 1);
             return;
 		}
 
@@ -180,49 +151,29 @@ namespace Melnonex
 		}
 
 		/// <summary>
-		/// The first argument is false in both iris calls. Only the second argument tells open
-		/// (false) from close (true).
+		/// The iris opens or closes one step (0.05), whatever stepValue is.
 		/// </summary>
 		public override void OpenIris(UInt16 stepValue, LoadedHandleInfo info)
 		{
 
-            foreach (ONVIF.ONVIF_Device device in controller.Devices)
-            {
-                if (info.loadedHandle == device.rtspId)
-                {
-                    device.Iris(false, false);
-                }
-            }
+            controller.OpenIris(Handle(info), 1);
             return;
 		}
 
 		public override void CloseIris(UInt16 stepValue, LoadedHandleInfo info)
 		{
 
-            foreach (ONVIF.ONVIF_Device device in controller.Devices)
-            {
-                if (info.loadedHandle == device.rtspId)
-                {
-                    device.Iris(false, true);
-                }
-            }
+            controller.CloseIris(Handle(info), 1);
             return;
 		}
 
         /// <summary>
-        /// Returns the value from the first matching device, or 0 when no device matches.
+        /// Returns the iris value of the selected frame's channel.
         /// </summary>
         public override float GetIrisVal(LoadedHandleInfo info)
         {
 
-            foreach (ONVIF.ONVIF_Device device in controller.Devices)
-            {
-                if (info.loadedHandle == device.rtspId)
-                {
-                    return device.GetIrisVal();
-                }
-            }
-            return 0;
+            return controller.GetIrisVal(Handle(info));
         }
 
 		public override void StopIris()
@@ -231,34 +182,28 @@ namespace Melnonex
 
 
 		/// <summary>
-		/// Pan and tilt always use a speed of 0.05 for both axes, whatever stepValue is. Directions
+		/// Pan and tilt always use the slowest speed (0.05), whatever stepValue is. Directions
 		/// other than the four listed are ignored.
 		/// </summary>
 		public override void PTZStartMove(PTZMove direction, UInt16 stepValue, LoadedHandleInfo info)
 		{
-            foreach (ONVIF.ONVIF_Device device in controller.Devices)
+            switch (direction)
             {
-                if (info.loadedHandle == device.rtspId)
-                {
-                    switch (direction)
-                    {
-                        case PTZMove.UP:
-                            device.PTZ_up(0.05f, 0.05f);
-                            break;
+                case PTZMove.UP:
+                    controller.Top_MouseDown(Handle(info), 1);
+                    break;
 
-                        case PTZMove.DOWN:
-                            device.PTZ_down(0.05f, 0.05f);
-                            break;
+                case PTZMove.DOWN:
+                    controller.Bottom_MouseDown(Handle(info), 1);
+                    break;
 
-                        case PTZMove.LEFT:
-                            device.PTZ_left(0.05f, 0.05f);
-                            break;
+                case PTZMove.LEFT:
+                    controller.Left_MouseDown(Handle(info), 1);
+                    break;
 
-                        case PTZMove.RIGHT:
-                            device.PTZ_right(0.05f, 0.05f);
-                            break;
-                    }
-                }
+                case PTZMove.RIGHT:
+                    controller.Right_MouseDown(Handle(info), 1);
+                    break;
             }
             return;
 
@@ -270,20 +215,14 @@ namespace Melnonex
 		/// </summary>
 		public override void PTZStopMove(PTZMove direction, UInt16 stepValue, LoadedHandleInfo info)
 		{
-            foreach (ONVIF.ONVIF_Device device in controller.Devices)
+            switch (direction)
             {
-                if (info.loadedHandle == device.rtspId)
-                {
-                    switch (direction)
-                    {
-                        case PTZMove.UPDOWN:
-                            device.PTZ_stop();
-                            break;
-                        case PTZMove.LEFTRIGHT:
-                            device.PTZ_stop();
-                            break;
-                    }
-                }
+                case PTZMove.UPDOWN:
+                    controller.ptz_MouseUp(Handle(info));
+                    break;
+                case PTZMove.LEFTRIGHT:
+                    controller.ptz_MouseUp(Handle(info));
+                    break;
             }
             return;
 
@@ -292,18 +231,12 @@ namespace Melnonex
 		
 
 		/// <summary>
-		/// The port argument is not used; the snapshot goes to savePath on every matching device.
+		/// The port argument is not used; the snapshot of the selected frame's channel goes to savePath.
 		/// </summary>
 		public override void TakePicture(LoadedHandleInfo info, int port, string savePath)
 		{
 
-            foreach (ONVIF.ONVIF_Device device in controller.Devices)
-            {
-                if (info.loadedHandle == device.rtspId)
-                {
-                    device.getScreenShot(savePath);
-                }
-            }
+            controller.TakePicture(Handle(info), savePath);
 		}
 
 		public override int PlayFeed(PanelControl pn, int _stream, cmrControl _cmrCtl)

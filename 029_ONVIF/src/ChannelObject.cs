@@ -84,10 +84,10 @@ namespace ONVIF
 			secondVid = _secondVid;
 			isVLC = cmrType != (byte)Types.tCamera.ONVIFCV;
 			mediaProfileToken = profile.token;
-			// ptzSpeed 0 to 10 stands for a tenth of the full speed each.
-			fPTZSpeed = new float[11];
+			// ptzSpeed 0 to 20 stands for a twentieth (0.05) of the full speed each.
+			fPTZSpeed = new float[21];
 			for (int i = 0; i < fPTZSpeed.Length; i++)
-				fPTZSpeed[i] = i / 10f;
+				fPTZSpeed[i] = i / 20f;
 			if (profile.PTZConfiguration != null && ptzClient != null)
 			{
 				ptzProfileToken = profile.token;

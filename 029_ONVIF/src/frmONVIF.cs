@@ -212,8 +212,8 @@ namespace ONVIF
 			this.lblSpeed = new LabelControl { Text = "Speed", Location = new Point(520, 292), AutoSize = true };
 			this.spnSpeed = new SpinEdit { Location = new Point(570, 289), Size = new Size(60, 20) };
 			this.spnSpeed.Properties.MinValue = 1;
-			this.spnSpeed.Properties.MaxValue = 10;
-			this.spnSpeed.Value = 5;
+			this.spnSpeed.Properties.MaxValue = 20;
+			this.spnSpeed.Value = 10;
 			this.btnFocusIn = new SimpleButton { Text = "Focus +", Location = new Point(520, 318), Size = new Size(90, 24) };
 			this.btnFocusOut = new SimpleButton { Text = "Focus -", Location = new Point(612, 318), Size = new Size(90, 24) };
 			this.btnFocusIn.Click += new EventHandler(this.btnFocus_Click);

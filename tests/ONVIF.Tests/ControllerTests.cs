@@ -75,7 +75,7 @@ namespace ONVIF.Tests
             };
             foreach (var move in moves)
             {
-                move.down(0, 5);
+                move.down(0, 10);
                 Assert.True(camera.Moving);
                 Assert.Equal((move.pan, move.tilt, move.zoom), (camera.PanVelocity, camera.TiltVelocity, camera.ZoomVelocity));
                 ctl.ptz_MouseUp(0);
@@ -93,15 +93,15 @@ namespace ONVIF.Tests
             Connect();
 
             ctl.IncFocus(0, 2);
-            Assert.Equal(0.7f, camera.FocusPosition, 3);
+            Assert.Equal(0.6f, camera.FocusPosition, 3);
             ctl.DecFocus(0, 5);
-            Assert.Equal(0.2f, camera.FocusPosition, 3);
+            Assert.Equal(0.35f, camera.FocusPosition, 3);
 
             Assert.Equal(-5f, ctl.GetIrisVal(0));
             ctl.CloseIris(0, 10);
-            Assert.Equal(-6f, camera.Iris);
+            Assert.Equal(-5.5f, camera.Iris);
             Assert.Equal("MANUAL", camera.ExposureMode);
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < 12; i++)
                 ctl.OpenIris(0, 10);
             Assert.Equal(Camera.MaxIris, camera.Iris);
             Assert.Equal(Camera.MaxIris, ctl.GetIrisVal(0));
