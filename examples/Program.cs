@@ -80,8 +80,19 @@ namespace Examples
                     Application.Run(new AlarmProcessingForm.frmVideoViewer(args[1], args[2], args[3], args[4]));
                     return 0;
 
+                case "ScheduledDetections":
+                    // The monitoring server's part: the database, its settings, the server up; Enter stops.
+                    ConnectElnenix();
+                    CyteTix.Managers.SettingsManager.LoadConfigs();
+                    QuariNex.Framework.App.MonitoringServer.Initialized = true;
+                    var detections = new CyteTix.ScheduledDetections();
+                    detections.StartProcessing();
+                    Console.ReadLine();
+                    detections.StopProcessing();
+                    return 0;
+
                 default:
-                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports|ManualAlarm|PendingFollowup|PictureViewer file account partition code|VideoViewer url account partition code");
+                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports|ManualAlarm|PendingFollowup|PictureViewer file account partition code|VideoViewer url account partition code|ScheduledDetections");
                     return 1;
             }
         }

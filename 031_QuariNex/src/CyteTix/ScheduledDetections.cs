@@ -132,21 +132,20 @@ namespace CyteTix
                                 using (UnitOfWork worskspace = XpoContext.GetGlobalDataWorkspace())
                                 {
                                     // Keys are stored as strings in the file and parsed back to
-                                    // Guid here to match the database key.
-                                    xpoScheduledDetection s = worskspace.GetObjectByKey<xpoScheduledDetection>(Guid.Parse(item));
+                                    // long here to match the database key.
+                                    xpoScheduledAlarm s = worskspace.GetObjectByKey<xpoScheduledAlarm>(long.Parse(item));
                                     
                                     if (s != null)
                                     {
-                                        xpoAccount account = EntitiesManager.GetAccount(s.Account);
+                                        xpoAccount account = EntitiesManager.GetAccount(s.Partition.Account.accountnumber);
 
                                         if (account != null)
                                         {
-                                            xpoPartition partition = EntitiesManager.GetPartition(account, s.Partition);
-                                            xpoUser user = EntitiesManager.GetUser(account, Convert.ToInt32(s.User));
-                                            xpoAlarmCode code = EntitiesManager.GetAlarmCode(s.Code);
+                                            xpoPartition partition = EntitiesManager.GetPartition(account, s.Partition.partitionid);
+                                            xpoUser user = EntitiesManager.GetUser(account, Convert.ToInt32(s.User?.userid));
+                                            xpoAlarmCode code = EntitiesManager.GetAlarmCode(s.AlarmCode.alarmcodeid);
                                             DateTime now = DateTime.Now;
-                                            // The frame imitates a manually entered event on the
-                                            // detection's communication channel. The timestamp
+                                            // The frame imitates a manually entered event. The timestamp
                                             // text joins the short date and the long time, for
                                             // example "03/05/2024 14:07:09" under a French
                                             // culture.
@@ -154,19 +153,19 @@ namespace CyteTix
                                             {
                                                 Datetime = now.ToShortDateString() + @" " + now.ToLongTimeString(),
                                                 Timestamp = now,
-                                                Frame = new ProtocolFrame(EventFormat.Manual, s.CommChannel, s.CommId, s.CommSerial),
+                                                Frame = new ProtocolFrame(EventFormat.Manual),
                                             };
 
-                                            eventArgs.Frame.Account = s.Account;
-                                            eventArgs.Frame.LogicalPartition = s.Partition;
-                                            eventArgs.Frame.InformationCode = s.Code;
-                                            eventArgs.Frame.LogicalUser = Convert.ToInt64(s.User);
+                                            eventArgs.Frame.Account = account.accountnumber;
+                                            eventArgs.Frame.LogicalPartition = s.Partition.partitionid;
+                                            eventArgs.Frame.InformationCode = code.code;
+                                            eventArgs.Frame.LogicalUser = Convert.ToInt64(s.User?.userid);
                                             eventArgs.Frame.ReportedAlarmState = code.AlarmState;
 
                                             // Logs the event and publishes the frame for the
                                             // monitoring server (see NewEvent) before the
                                             // notification is generated from the manual frame.
-                                            NewEvent(worskspace, EventGenerator(s, code, partition, user));
+                                            NewEvent(worskspace, EventGenerator(s, code, worskspace));
                                             App.Logger.Log($"Created user alarm event : account = {eventArgs.Frame.Account}, partition = {eventArgs.Frame.LogicalPartition}, " +
                                                            $"User = {eventArgs.Frame.LogicalUser}, Code = {eventArgs.Frame.InformationCode}");
 
@@ -175,7 +174,7 @@ namespace CyteTix
                                         }
                                         else
                                         {
-                                            App.Logger.Log($"Account {s.Account} was not found");
+                                            App.Logger.Log($"Account {s.Partition.Account.accountnumber} was not found");
                                         }
                                     }
                                     else
@@ -240,7 +239,8 @@ namespace CyteTix
             _processDetect.Interval = TimeSpan.FromMinutes(minutes).TotalMilliseconds;
 
             // Creates an empty file the first time, so the ReadLine below returns null and a fresh
-            // schedule is used.
+            // schedule is used. The folder is made when missing.
+            Directory.CreateDirectory(ScheduleFileDirectory);
             using (FileStream fileStream = new FileStream(ScheduleFilename, File.Exists(ScheduleFilename) ? FileMode.Open : FileMode.Create))
             {
                 StreamReader sr = new StreamReader(fileStream);
@@ -250,23 +250,23 @@ namespace CyteTix
 
                     using(UnitOfWork workspace = XpoContext.GetGlobalDataWorkspace())
                     {
-                        XPQuery<xpoScheduledDetection> detections = new XPQuery<xpoScheduledDetection>(workspace);
+                        XPQuery<xpoScheduledAlarm> detections = new XPQuery<xpoScheduledAlarm>(workspace);
                         
-                        foreach (xpoScheduledDetection item in detections)
+                        foreach (xpoScheduledAlarm item in detections)
                         {
-                            // A detection with a null NextExecution compares as false and is
+                            // A detection with a null expected time compares as false and is
                             // skipped. Clearing it below therefore keeps a detection from being
-                            // queued again until another NextExecution is set.
-                            if (item.NextExecution <= DateTime.Now)
+                            // queued again until another expected time is set.
+                            if (item.expectedtime <= DateTime.Now)
                             {
-                                item.LastExecution = item.NextExecution;
-                                item.NextExecution = null;
+                                item.lastexpectedtime = item.expectedtime.Value;
+                                item.expectedtime = null;
                                 item.Save();
                                 dueDetections.Add(workspace.GetKeyValue(item).ToString());
                             }
                         }
 
-                        // Commits the cleared NextExecution values before the file is written. If
+                        // Commits the cleared expected times before the file is written. If
                         // the file step then fails, these detections are already marked and will
                         // not be picked up again.
                         workspace.CommitChanges();
@@ -354,10 +354,10 @@ namespace CyteTix
 
             // Events whose code is in the Alarm state use the new-events function, and all other
             // states use the closed-events function. The rest of the frame is the same for both.
-            string frameString = @"#" + newEvent.Account + "[" + @"#" + newEvent.Account + "|" +
+            string frameString = @"#" + newEvent.Account.accountnumber + "[" + @"#" + newEvent.Account.accountnumber + "|" +
                                  (newEvent.Code.AlarmState == AlarmState.Alarm ?
-                                     ProtocolFunction.FunctionNewEvents + @"|" + "Nri" + newEvent.Partition.NumberAsString + @"/" + newEvent.Code.Code + @"/" + newEvent.User.Id :
-                                     ProtocolFunction.FunctionClosedEvents + @"|" + "Nri" + newEvent.Partition.NumberAsString + @"/" + newEvent.Code.Code + @"/" + newEvent.User.Id)
+                                     ProtocolFunction.FunctionNewEvents + @"|" + "Nri" + newEvent.matchedpartition + @"/" + newEvent.Code.code + @"/" + newEvent.User?.userid :
+                                     ProtocolFunction.FunctionClosedEvents + @"|" + "Nri" + newEvent.matchedpartition + @"/" + newEvent.Code.code + @"/" + newEvent.User?.userid)
                                 + @"]" + ProtocolFunction.FunctionEndChar + @"\";
 
             // Resizing to five keeps any existing entries up to five and drops the rest. All five
@@ -377,23 +377,17 @@ namespace CyteTix
         /// </summary>
         private xpoEvent EventGenerator(xpoScheduledAlarm alarm, UnitOfWork workspace)
         {
-            xpoAlarmCode alarmCode = workspace.GetObjectByKey<xpoAlarmCode>(alarm.Code.AlarmState == AlarmState.Alarm ?
+            xpoAlarmCode alarmCode = workspace.GetObjectByKey<xpoAlarmCode>(alarm.AlarmCode.AlarmState == AlarmState.Alarm ?
                 SettingsManager.Configuration.OnMyWayCodeAlarm :
                 SettingsManager.Configuration.OnMyWayCodeEnd);
 
-            // The true argument on GetObjectByKey makes XPO read the user, partition and account
-            // from the database instead of the session cache.
             return new xpoEvent(workspace)
             {
-                Datetime = DateTime.Now,
-                CommChannel = alarm.CommChannel,
-                CommId = alarm.CommId,
-                CommSerial = alarm.CommSerial,
-                User = workspace.GetObjectByKey<xpoUser>(alarm.User, true),
-                Code = alarmCode ?? alarm.Code,
-                Partition = workspace.GetObjectByKey<xpoPartition>(alarm.Partition, true),
-                Account = workspace.GetObjectByKey<xpoAccount>(alarm.Account, true),
-                Route = alarm.Account.Route,
+                alarmtime = DateTime.Now,
+                User = alarm.User,
+                Code = alarmCode ?? alarm.AlarmCode,
+                Partition = alarm.Partition,
+                Account = alarm.Partition.Account,
             };
         }
 
@@ -411,15 +405,11 @@ namespace CyteTix
 
             xpoEvent kinescopeEvent = new xpoEvent(workspace)
             {
-                Datetime = DateTime.Now,
-                CommChannel = alarm.CommChannel,
-                CommId = alarm.CommId,
-                CommSerial = alarm.CommSerial,
-                User = workspace.GetObjectByKey<xpoUser>(alarm.User, true),
+                alarmtime = DateTime.Now,
+                User = alarm.User,
                 Code = alarmCode,
-                Partition = workspace.GetObjectByKey<xpoPartition>(alarm.Partition, true),
-                Account = workspace.GetObjectByKey<xpoAccount>(alarm.Account, true),
-                Route = alarm.Account.Route,
+                Partition = alarm.Partition,
+                Account = alarm.Partition.Account,
             };
 
             return kinescopeEvent;
@@ -440,11 +430,9 @@ namespace CyteTix
             }
 
             xpoAlarmCode code;
-            if (alarm.Code.AlarmState == AlarmState.Alarm)
+            if (alarm.AlarmCode.AlarmState == AlarmState.Alarm)
             {
-                // RawState is compared with the integer value of PartitionState.Armed, because the
-                // partition stores its state as a raw number.
-                if (partition.RawState == (int)PartitionState.Armed)
+                if (partition.armed)
                 {
                     code = workspace
                         .GetObjectByKey<xpoAlarmCode>(
@@ -454,40 +442,32 @@ namespace CyteTix
                 else
                 {
                     App.Logger.Log(
-                        $"Not trigger alarm {alarm.Code.Type} code {alarm.Code.Code}: No armed partition found");
+                        $"Not trigger alarm {alarm.AlarmCode.type} code {alarm.AlarmCode.code}: No armed partition found");
                     return null;
                 }
 
 
                 xpoEvent kinescopeEvent = new xpoEvent(workspace)
                 {
-                    Datetime = DateTime.Now,
-                    CommChannel = alarm.CommChannel,
-                    CommId = alarm.CommId,
-                    CommSerial = alarm.CommSerial,
-                    User = workspace.GetObjectByKey<xpoUser>(alarm.User, true),
+                    alarmtime = DateTime.Now,
+                    User = alarm.User,
                     Code = code,
-                    Partition = workspace.GetObjectByKey<xpoPartition>(alarm.Partition, true),
-                    Account = workspace.GetObjectByKey<xpoAccount>(alarm.Account, true),
-                    Route = alarm.Account.Route,
+                    Partition = alarm.Partition,
+                    Account = alarm.Partition.Account,
                 };
 
                 return kinescopeEvent;
             }
 
-            code = workspace.GetObjectByKey<xpoAlarmCode>(partition.RawState == (int) PartitionState.Armed ? SettingsManager.Configuration.UnscheduledAlarmCode : SettingsManager.Configuration.OnMyWayCodeEnd);
+            code = workspace.GetObjectByKey<xpoAlarmCode>(partition.armed ? SettingsManager.Configuration.UnscheduledAlarmCode : SettingsManager.Configuration.OnMyWayCodeEnd);
 
             return new xpoEvent(workspace)
             {
-                Datetime = DateTime.Now,
-                CommChannel = alarm.CommChannel,
-                CommId = alarm.CommId,
-                CommSerial = alarm.CommSerial,
-                User = workspace.GetObjectByKey<xpoUser>(alarm.User, true),
+                alarmtime = DateTime.Now,
+                User = alarm.User,
                 Code = code,
-                Partition = workspace.GetObjectByKey<xpoPartition>(alarm.Partition, true),
-                Account = workspace.GetObjectByKey<xpoAccount>(alarm.Account, true),
-                Route = alarm.Account.Route,
+                Partition = alarm.Partition,
+                Account = alarm.Partition.Account,
             };
         }
 
@@ -497,20 +477,16 @@ namespace CyteTix
         /// </summary>
         private xpoEvent EventGenerator(xpoScheduledAlarm alarm, xpoUser user, UnitOfWork workspace)
         {
-            xpoAlarmCode alarmCode = workspace.GetObjectByKey<xpoAlarmCode>(alarm.Code.AlarmState == AlarmState.Alarm ?
+            xpoAlarmCode alarmCode = workspace.GetObjectByKey<xpoAlarmCode>(alarm.AlarmCode.AlarmState == AlarmState.Alarm ?
                 user.CustomArming : user.CustomDisarming);
 
             return new xpoEvent(workspace)
             {
-                Datetime = DateTime.Now,
-                CommChannel = alarm.CommChannel,
-                CommId = alarm.CommId,
-                CommSerial = alarm.CommSerial,
-                User = workspace.GetObjectByKey<xpoUser>(alarm.User, true),
-                Code = alarmCode ?? alarm.Code,
-                Partition = workspace.GetObjectByKey<xpoPartition>(alarm.Partition, true),
-                Account = workspace.GetObjectByKey<xpoAccount>(alarm.Account, true),
-                Route = alarm.Account.Route,
+                alarmtime = DateTime.Now,
+                User = alarm.User,
+                Code = alarmCode ?? alarm.AlarmCode,
+                Partition = alarm.Partition,
+                Account = alarm.Partition.Account,
             };
 
         }

@@ -145,7 +145,7 @@ namespace QuariNex.XpoData.Elnenix
     /// would add a column to a table that is written often.
     /// </summary>
     [Persistent("events"), OptimisticLocking(false)]
-    public class xpoEvent : XPLiteObject
+    public partial class xpoEvent : XPLiteObject
     {
         public xpoEvent(Session session) : base(session)
         {

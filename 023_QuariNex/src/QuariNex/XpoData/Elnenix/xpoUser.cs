@@ -65,6 +65,13 @@ namespace QuariNex.XpoData.Elnenix
 
 		public bool haskeys { get; set; }
 
+		/// <summary>
+		/// Keys of the alarm codes that CyteTix raises for this user's scheduled arming and disarming.
+		/// </summary>
+		public long CustomArming { get; set; }
+
+		public long CustomDisarming { get; set; }
+
         /// <summary>
         /// Aggregated: phone numbers are owned by the user and deleted with it.
         /// </summary>

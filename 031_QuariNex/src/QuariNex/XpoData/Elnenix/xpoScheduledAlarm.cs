@@ -53,7 +53,7 @@ namespace QuariNex.XpoData.Elnenix
 		public xpoReportTemplate ReportTemplate { get; set; }
 
 		[Indexed(Name = "idx_scheduledalarm_expectedtime")]
-		public DateTime expectedtime { get; set; }
+		public DateTime? expectedtime { get; set; }
 
 		public DateTime lastexpectedtime { get; set; }
 
