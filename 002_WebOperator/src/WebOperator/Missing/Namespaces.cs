@@ -51,3 +51,4 @@ namespace Securithor.Controllers { }
 namespace SATJob { }
 namespace WebOperator.Models.Forms { }
 namespace WebOperator.Models.ViewModels { }
+namespace WebOperator.Session { }
