@@ -136,7 +136,9 @@ namespace DevExpress.XtraCharts
                     g.Clear(BackColor);
                     Draw(g, new Rectangle(0, 0, w, h));
                 }
-                bitmap.Save(filePath, format);
+                // Through a managed stream, so Mono's path mapping (MONO_IOMAP) applies to the name.
+                using (System.IO.FileStream stream = System.IO.File.Create(filePath))
+                    bitmap.Save(stream, format);
             }
         }
     }

@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraReports.Parameters;
+using DevExpress.XtraReports.UserDesigner;
+using Reports.DevXUserDesigner;
+using Reports.Views;
+using Xunit;
+
+namespace Reports.Tests
+{
+    [Collection("reports")]
+    public class LayoutAndScheduleTests
+    {
+        [Fact]
+        public void ANewLayoutIsStoredWithItsFileAndListed()
+        {
+            Ui.Run(() =>
+            {
+                var panel = new XtraLayoutPanel();
+                Ui.Field<ComboBoxEdit>(panel, "cboLayout").Text = "Monthly";
+                Ui.Call(panel, "btnNew_Click", null, EventArgs.Empty);
+
+                using (var session = new Session())
+                {
+                    ReportLayout stored = session.FindObject<ReportLayout>(CriteriaOperator.Parse("Name = ?", "Monthly"));
+                    Assert.NotNull(stored);
+                    Assert.True(File.Exists(stored.FileName));
+                    Assert.Contains("Monthly", File.ReadAllText(stored.FileName));
+                }
+                GridView grid = Ui.Field<GridView>(panel, "gvLayouts");
+                Assert.Contains("Monthly", Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, "Name")));
+            });
+        }
+
+        [Fact]
+        public void TheDesignersSaveCommandStoresTheLayoutInTheDatabase()
+        {
+            Ui.Run(() =>
+            {
+                XRDesignPanel panel = DevXPrintDesigner.frptDesigner.NewReport("", tReports.XLayout);
+                panel.Report.Name = "Weekly";
+                panel.Report.FilterString = "[Name] = 'North' And [Oid] > 3";
+                panel.Report.Parameters.Add(new Parameter { Name = "currdate", Value = new DateTime(2026, 1, 2) });
+
+                panel.ExecCommand(ReportCommand.SaveFile);
+
+                using (var session = new Session())
+                {
+                    ReportLayout stored = new XPCollection<ReportLayout>(session).Single(l => l.Layout != null && l.Layout.Contains("Weekly"));
+                    Assert.True(stored.IsActive);
+                    Assert.Contains("[Name] = 'North', [Oid] &gt; 3", stored.Layout);
+                }
+                Assert.Equal(CommandVisibility.None, panel.GetCommandVisibility(ReportCommand.SaveFile));
+                Assert.Null(panel.Report.Parameters["currdate"].Value);
+                Assert.Equal(CriteriaOperator.Parse("[Name] = 'North' And [Oid] > 3").ToString(), panel.Report.FilterString);
+            });
+        }
+
+        [Fact]
+        public void AScheduleIsEditedSavedListedAndDeleted()
+        {
+            Ui.Run(() =>
+            {
+                var panel = new XtraPanelSchedule();
+                Ui.Field<ComboBoxEdit>(panel, "cboSchedule").Text = "Weekly summary";
+                Ui.Call(panel, "ProcessNewRowCreateRequest");
+
+                using (var session = new Session())
+                {
+                    ReportSchedule stored = new XPCollection<ReportSchedule>(session).Single();
+                    Assert.Equal("Weekly summary", stored.Template.Name);
+                    Assert.Equal("ops@example.org", stored.CustomEmail);
+                    Assert.True(stored.SendSummary);
+                    Assert.True(stored.SendToOwner);
+                    Assert.False(stored.SendToAccount);
+                    Assert.Contains("Event=\"ARM\"", stored.SendEvents);
+                }
+                GridView grid = Ui.Field<GridView>(panel, "gvSchedules");
+                Assert.Equal(1, grid.RowCount);
+
+                grid.FocusedRowHandle = 0;
+                Ui.Field<RepositoryItemButtonEdit>(panel, "gvBtnDelete").PerformClick(new EditorButton { Caption = "Delete" });
+                Assert.Equal(0, grid.RowCount);
+            }, form =>
+            {
+                if (!(form is frmSchedules)) return false;
+                Ui.Field<CheckEdit>(form, "chkSendEmail").Checked = true;
+                Ui.Field<TextEdit>(form, "txtEmail").Text = "ops@example.org";
+                Ui.Field<CheckEdit>(form, "chkSendOwner").Checked = true;
+                var tree = Ui.Field<DevExpress.XtraTreeList.TreeList>(form, "treeLstAlarmCode");
+                tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().First(n => n.GetDisplayText(0) == "ARM").Checked = true;
+                Ui.Field<SimpleButton>(form, "btnSave").PerformClick();
+                return true;
+            });
+        }
+    }
+}
