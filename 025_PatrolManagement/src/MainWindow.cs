@@ -43,6 +43,9 @@ namespace PatrolManagement
             if (!this._contentLoaded)
             {
                 this._contentLoaded = true;
+                this.Title = "Patrol management";
+                this.Content = new Views.MainFrameView();
+                this.Loaded += this.MainWindow_Loaded;
             }
         }
 

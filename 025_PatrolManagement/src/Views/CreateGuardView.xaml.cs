@@ -79,22 +79,22 @@ namespace PatrolManagement.Views
                     //xpoGuard正式注册前的account
                     xpoGuard guard = new xpoGuard(uow);
                     if (GuardPicture.EditValue != null)
-                        guard.MyPhoto = File.ReadAllBytes(GuardPicture.EditValue.ToString());
+                        guard.photo = File.ReadAllBytes(GuardPicture.EditValue.ToString());
 
-                    guard.Firstname = txtFirstName.GetDisplayText();
-                    guard.Lastname = txtLastName.GetDisplayText();
-                    guard.Username = txtUsername.GetDisplayText();
+                    guard.firstname = txtFirstName.GetDisplayText();
+                    guard.lastname = txtLastName.GetDisplayText();
+                    guard.username = txtUsername.GetDisplayText();
 
                     if (txtTel.Tag != null)
-                        guard.Phone = txtTel.Tag.ToString();
+                        guard.phonenumber = txtTel.Tag.ToString();
                     if (txtEmail.Tag != null)
-                        guard.Email = txtEmail.Tag.ToString();
+                        guard.email = txtEmail.Tag.ToString();
 
-                    guard.setCleanPassword(txtPassword.Password);
+                    guard.password = txtPassword.Password;
 
                     ObjectPatroller patroller = (ObjectPatroller)PatrolManagementEntryPoint.cBase.Find(obj => obj.Name == PatrolManagementEntryPoint.ProtocolNamePatroller);
 
-                    if (Utils.IsPatrollerAccountAvailable(guard.Username, guard.rawPasswordField, patroller))
+                    if (Utils.IsPatrollerAccountAvailable(guard.username, guard.password, patroller))
                     {
                         guard.Save();
                         uow.CommitChanges();

@@ -39,16 +39,16 @@ namespace PatrolManagement.Views
         {
             try
             {
-                if (PatrolManagementEntryPoint.uow.Query<xpoVehicle>().Where(m => m.Brand == txtBrand.GetDisplayText() && m.Model == txtModel.GetDisplayText()).Count<xpoVehicle>() >= 1)
+                if (PatrolManagementEntryPoint.uow.Query<xpoGuardVehicle>().Where(m => m.Brand == txtBrand.GetDisplayText() && m.VehicleModel == txtModel.GetDisplayText()).Count<xpoGuardVehicle>() >= 1)
                 {
                     Messages.errorMessage("A vehicle with the same brand and model has already been created");
                 }
                 else
                 {
-                    xpoVehicle vehicle;
-                    vehicle = new xpoVehicle(PatrolManagementEntryPoint.uow);
+                    xpoGuardVehicle vehicle;
+                    vehicle = new xpoGuardVehicle(PatrolManagementEntryPoint.uow);
                     vehicle.Brand = txtBrand.GetDisplayText();
-                    vehicle.Model = txtModel.GetDisplayText();
+                    vehicle.VehicleModel = txtModel.GetDisplayText();
                     vehicle.Color = txtColor.GetDisplayText();
                     vehicle.PlateNumber = txtLicensePlate.GetDisplayText();
 

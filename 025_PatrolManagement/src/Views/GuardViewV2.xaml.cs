@@ -15,12 +15,10 @@ using PatrolManagement.Enums;
 using PatrolManagement.Helpers;
 using PatrolManagement.Models;
 using PatrolManagement.Models.Guard;
-using PatrolManagement.Utils;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;
-using DevExpress.Xpf.Bars;
 using Newtonsoft.Json;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpo;
@@ -51,6 +49,15 @@ namespace PatrolManagement.Views
 		public GuardViewV2()
 		{
 			this.InitializeComponent();
+		}
+
+		/// <summary>
+		/// The closing of the window that holds this view.
+		/// </summary>
+		public event System.EventHandler Closed
+		{
+			add { Window.GetWindow(this).Closed += value; }
+			remove { Window.GetWindow(this).Closed -= value; }
 		}
 
 		/// <summary>
@@ -97,7 +104,7 @@ namespace PatrolManagement.Views
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void GuardView_Loaded(object sender, RoutedEventArgs e)
 		{
-			((GuardViewModel.GuardViewV2Model)DataContext).UnitOfWork.ReloadChangedObjects();
+			((PatrolManagement.Models.ViewModels.GuardViewModel)DataContext).uow.ReloadChangedObjects();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void CommandButton_Click(object sender, RoutedEventArgs e)
@@ -116,22 +123,22 @@ namespace PatrolManagement.Views
 				txtFirstname.EditValue = guard.firstname;
 				txtLastname.EditValue = guard.lastname;
 				txtUsername.EditValue = guard.username;
-				if (guard.picture != null)
+				if (guard.photo != null)
 				{
 					// BitmapFrame.Create decodes the bytes, so picture must hold an image format
 					// WPF can read, or the call throws.
-					Stream   s = new MemoryStream(guard.picture) ;
+					Stream   s = new MemoryStream(guard.photo) ;
 					GuardPicture.Source = BitmapFrame.Create(s);
 				}
 				// The numeric status is cast to guardLoginStatus, and that cast succeeds even for
 				// numbers with no named member.
-				txtStatus.Text = EnumManager.stringEnumGetter((EnumsGuard.guardLoginStatus)guard.status);
-				txtPhone.EditValue = guard.phone;
+				txtStatus.Text = EnumManager.stringEnumGetter((GuardStatus)guard.status);
+				txtPhone.EditValue = guard.phonenumber;
 				txtEmail.EditValue = guard.email;
-				txtLastConnexion.EditValue = guard.lastLoginDate;
-				if (guard.vehicle != null)
+				txtLastConnexion.EditValue = guard.lastconnected;
+				if (guard.Vehicle != null)
 				{
-					txtVehicle.EditValue = guard.vehicle.name;
+					txtVehicle.EditValue = guard.Vehicle.PlateNumber;
 				}
 				else
 				{
@@ -155,7 +162,7 @@ namespace PatrolManagement.Views
 
 		private void btnNew_Click(object sender, RoutedEventArgs e)
 		{
-			((GuardViewModel.GuardViewModel)DataContext).OpenNewGuardAddDialog();
+			((PatrolManagement.Models.ViewModels.GuardViewModel)DataContext).initCreateGuard();
 			// Enabling must come before Focus, since a disabled element cannot take focus.
 			// SelectAll then lets the first keystroke replace any text already shown.
 			txtFirstname.IsEnabled = true;

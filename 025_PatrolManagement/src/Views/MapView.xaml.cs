@@ -6,14 +6,12 @@
  * xpoGuard.
  */
 using DevExpress.Xpf.Map;
-using DevExpress.Xpf.Map.Native;
 using DevExpress.Xpo;
 using Newtonsoft.Json;
 using DevExpress.Map;
 using DevExpress.Mvvm;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Layout.Core;
 using DevExpress.Xpf.Map;
 using DevExpress.Xpf.NavBar;
 using Newtonsoft.Json;
@@ -27,7 +25,6 @@ using PatrolManagement.Models.Helpers;
 using QuariNex;
 using PatrolManagement.Models;
 using System.Windows.Media.Animation;
-using PatrolManagement.Utils;
 using System.Windows.Threading;
 using System.Linq.Expressions;
 using PatrolManagement.ViewModels;
@@ -126,9 +123,9 @@ namespace PatrolManagement.Views
         /// Backing field for MissionDetailCommand. The property has only a getter, so bindings see
         /// whatever this field holds at the moment they read it.
         /// </summary>
-        Command missionDetailCommand;
+        RelayCommand missionDetailCommand;
 
-        public Command MissionDetailCommand
+        public RelayCommand MissionDetailCommand
         {
             get
             {
@@ -143,9 +140,9 @@ namespace PatrolManagement.Views
         /// Backing field read by GoToGuardDetailCommand, which, like MissionDetailCommand, exposes
         /// it without a setter.
         /// </summary>
-        Command goToGuardDetailCommand;
+        RelayCommand goToGuardDetailCommand;
 
-        public Command GoToGuardDetailCommand
+        public RelayCommand GoToGuardDetailCommand
         {
             get
             {

@@ -13,14 +13,12 @@ using PatrolManagement.Constants;
 using PatrolManagement.Models;
 using PatrolManagement.Models.Helpers;
 using PatrolManagement.Monitoring;
-using PatrolManagement.Utils;
 using PatrolManagement.ViewModels;
 using QuariNex;
 using QuariNex.XpoData.Elnenix;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using DevExpress.Map.Core;
 using DevExpress.Xpf.Map;
 
 namespace PatrolManagement.Views
@@ -36,6 +34,15 @@ namespace PatrolManagement.Views
         public MissionView()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The closing of the window that holds this view.
+        /// </summary>
+        public event System.EventHandler Closed
+        {
+            add { Window.GetWindow(this).Closed += value; }
+            remove { Window.GetWindow(this).Closed -= value; }
         }
 
 		private void missionsGridControl_SelectedItemChanged(object sender, SelectedItemChangedEventArgs e)

@@ -157,6 +157,7 @@ namespace DevExpress.Xpo
         public bool CaseSensitive { get; set; }
         public string DisplayableProperties { get; set; }
         public bool IsLoaded { get { return loaded; } }
+        public bool IsEmpty { get { return Count == 0; } }
         internal bool IsAssociation { get { return owner != null; } }
 
         public event ListChangedEventHandler ListChanged;

@@ -13,7 +13,18 @@ namespace PatrolManagement.Models.Authentication
         [MethodImpl(MethodImplOptions.NoInlining)]
         public xpoOperator AuthenticateUser(string operatorNumber, string clearTextPassword)
         {
-            return null;
+            // The operator is found by number; the password column is decrypted on load, so it
+            // compares with the clear text.
+            long number;
+            CurrentUser = null;
+            if (!long.TryParse(operatorNumber, out number))
+                return null;
+            xpoOperator op = XPODataOperations.uowConnect().GetObjectByKey<xpoOperator>(number);
+            if (op != null && op.password == clearTextPassword)
+                CurrentUser = op;
+            return CurrentUser;
         }
+
+        public xpoOperator CurrentUser { get; private set; }
     }
 }

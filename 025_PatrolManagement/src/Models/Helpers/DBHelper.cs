@@ -6,9 +6,7 @@
 namespace PatrolManagement.Models.Helpers
 {
     using DevExpress.Xpo;
-    using QuariNex.Helpers.Database;
     using QuariNex.XpoData.Elnenix;
-    using QuariNex.XpoData.XPOClass;
     using System.Diagnostics.CodeAnalysis;
     using System.Runtime.CompilerServices;
     using System.Windows;

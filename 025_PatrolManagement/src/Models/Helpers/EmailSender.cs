@@ -11,7 +11,6 @@ namespace PatrolManagement.Models.Helpers
     using DevExpress.Xpo;
     using Newtonsoft.Json;
     using QuariNex.XpoData.Elnenix;
-    using QuariNex.XpoData.XPOClass;
     using System.Diagnostics.CodeAnalysis;
     using System.Net.Mail;
     using System.Runtime.CompilerServices;
@@ -36,12 +35,31 @@ namespace PatrolManagement.Models.Helpers
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool initFromElnenixSettingsFile()
         {
-            return true;
+            SMTPHost = PatrolManagement.Properties.Settings.Default.PatrolManagementSMTPServer;
+            return !string.IsNullOrEmpty(SMTPHost);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void enqueEmailInDatabase(string subject, string message, string destination, string[] attachements)
         {
+            // The mail service of the suite sends what the queue holds (status 0, not taken).
+            UnitOfWork uow = PatrolManagement.XPODataOperations.uowConnect();
+            xpoEmailQueue email = new xpoEmailQueue(uow);
+            email.subject = subject;
+            email.message = message;
+            email.destinations = destination;
+            email.destinationsCC = ccEmail;
+            email.status = 0;
+            email.lastchange = System.DateTime.Now;
+            if (attachements != null)
+                foreach (string path in attachements)
+                {
+                    xpoEmailAttachment attachment = new xpoEmailAttachment(uow);
+                    attachment.EmailQueued = email;
+                    attachment.filename = System.IO.Path.GetFileName(path);
+                    attachment.data = System.IO.File.ReadAllBytes(path);
+                }
+            uow.CommitChanges();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

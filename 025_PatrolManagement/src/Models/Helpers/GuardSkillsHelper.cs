@@ -16,10 +16,12 @@ namespace PatrolManagement.Models.Helpers
         [MethodImpl(MethodImplOptions.NoInlining)]
         public GuardSkillsHelper(xpoGuardSkill skill, bool enable)
         {
+            _skill = skill;
+            _isenable = enable;
         }
 
         // Properties
-        public xpoGuardSkill Skill { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
-        public bool IsEnable { [MethodImpl(MethodImplOptions.NoInlining)] get { return true; } [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public xpoGuardSkill Skill { [MethodImpl(MethodImplOptions.NoInlining)] get { return _skill; } }
+        public bool IsEnable { [MethodImpl(MethodImplOptions.NoInlining)] get { return _isenable; } [MethodImpl(MethodImplOptions.NoInlining)] set { _isenable = value; } }
     }
 }

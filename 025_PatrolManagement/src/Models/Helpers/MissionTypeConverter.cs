@@ -38,7 +38,7 @@ namespace PatrolManagement.Models.Helpers
             // No match returns an empty string.
             for (int i = 0; i < equivalences.Length; ++i)
                 if (equivalences[i] == colorValue)
-                    ret = ((QuariNex.XpoData.Elnenix.xpoMission.enumMissionType)System.Convert.ToInt32(Enum.GetValues(targetType).GetValue(i))).ToString();
+                    ret = ((Types.tGuardMissionType)System.Convert.ToInt32(Enum.GetValues(targetType).GetValue(i))).ToString();
             return ret;
         } // ConvertBack
     }

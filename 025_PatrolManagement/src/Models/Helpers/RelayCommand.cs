@@ -9,7 +9,7 @@ namespace PatrolManagement.Models.Helpers
 {
     public class RelayCommand : ICommand
     {
-        public delegate bool ExecuteMethod(object parameter);
+        public delegate void ExecuteMethod(object parameter);
 
         #region Fields
         ExecuteMethod _execute;
@@ -44,6 +44,7 @@ namespace PatrolManagement.Models.Helpers
 
         public void Execute(object parameter)
         {
+            _execute(parameter);
         }
 
         #endregion

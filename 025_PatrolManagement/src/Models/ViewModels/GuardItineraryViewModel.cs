@@ -87,6 +87,12 @@ namespace PatrolManagement.Models.ViewModels
             this._removeMissionFilterCommand = new DelegateCommand(this.OnRemoveMissionFilter);
         }
 
+        public GuardItineraryViewModel(IDialogService dialogService, long guardId) : this()
+        {
+            this._guard = XPODataOperations.uowConnect().GetObjectByKey<xpoGuard>(guardId);
+            dialogService.ShowDialog(MessageButton.OK, "Itinerary", "GuardItineraryView", this);
+        }
+
         private bool canExecuteDrawItinerary(object param)
         {
             return true;

@@ -24,7 +24,6 @@ namespace PatrolManagement.Models.ViewModels
     using System.Runtime.CompilerServices;
 
     using PatrolManagement;
-    using PatrolManagement.Utils;
     using PatrolManagement.Models.Authentication;
 
     public class GuardViewModel : ViewModelBase
@@ -145,7 +144,7 @@ namespace PatrolManagement.Models.ViewModels
             {
                 // Counts guards whose Status equals GuardStatus.OnDuty; for example, 5 guards with
                 // 2 on duty give 2. The setter below discards any value assigned to it.
-                return guardCollection.Where(g => g.Status == (int)GuardStatus.OnDuty).Count<xpoGuard>();
+                return guardCollection.Where(g => g.status == (int)GuardStatus.OnDuty).Count<xpoGuard>();
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
@@ -326,7 +325,7 @@ namespace PatrolManagement.Models.ViewModels
                 {
                     guardTimer.Stop();
                     // Show skills dialog.
-                    skillsViewModel = new SkillsManagementViewModel(SkillsDialogService, guard.myOid);
+                    skillsViewModel = new SkillsManagementViewModel(SkillsDialogService, guard.userid);
                 }
             }
         }
@@ -344,7 +343,7 @@ namespace PatrolManagement.Models.ViewModels
             {
                 // A guard counts as busy when on duty or when managing at least one mission; for
                 // example, an off-duty guard with 1 managed mission is still refused.
-                if ( (guard.status == (int)GuardStatus.OnDuty) || (guard.managedMissions.Count > 0) )
+                if ( (guard.status == (int)GuardStatus.OnDuty) || (guard.xpoGuardMissions.Count > 0) )
 
                 {
                     UIMessageDisplay.PopUp("Guard is busy", "Deactivate Guard first before deleting");
@@ -386,14 +385,14 @@ namespace PatrolManagement.Models.ViewModels
             {
                 // Busy guards fall into this empty branch with no message, so nothing changes for
                 // them.
-                if ((guard.status == (int)GuardStatus.OnDuty) || (guard.managedMissions.Count > 0))
+                if ((guard.status == (int)GuardStatus.OnDuty) || (guard.xpoGuardMissions.Count > 0))
 
                 {
                 }
                 else
                 {
                    
-                    if (UIMessageDisplay.getUserConfirmation("Confirm change password", "Are you sure you want to change " + guard.firstName + " " + guard.lastName + "'s password?"))
+                    if (UIMessageDisplay.getUserConfirmation("Confirm change password", "Are you sure you want to change " + guard.firstname + " " + guard.lastname + "'s password?"))
                     {
                         // The password is generated once and used both in the message and on the
                         // guard, so the user sees the stored value.
@@ -441,21 +440,21 @@ namespace PatrolManagement.Models.ViewModels
             else
             {
                 // As in changePassword, busy guards get no message and stay unchanged.
-                if ((guard.status == (int)GuardStatus.OnDuty) || (guard.managedMissions.Count > 0))
+                if ((guard.status == (int)GuardStatus.OnDuty) || (guard.xpoGuardMissions.Count > 0))
 
                 {
                 }
                 else
                 {
-                    if (UIMessageDisplay.getUserConfirmation("Confirm re-assignment", "Are you sure you want to re-assign " + guard.firstName + " " + guard.lastName + "?"))
+                    if (UIMessageDisplay.getUserConfirmation("Confirm re-assignment", "Are you sure you want to re-assign " + guard.firstname + " " + guard.lastname + "?"))
                     {
                         // Without a mailer service, confirming does nothing at all: no sheet, no
                         // message, and revoked is unchanged. With one, the sheet is generated, the
                         // success message is shown, and only then is revoked set to 1 and saved.
                         if (MaintenanceService.mailerService != null)
                         {
-                            MaintenanceService.mailerService.PatrolManagementGenerateAssignmentSheet(guard.myOid, Properties.Settings.Default.PatrolManagementGuardOuterTemplate, Properties.Settings.Default.PatrolManagementGuardInnerTemplate, Properties.Settings.Default.PatrolManagementGuardServerAsset, Properties.Settings.Default.PatrolManagementSMTPServer);
-                            UIMessageDisplay.PopUp("Re-assignment sheet generated", "A reassignment sheet for " + guard.firstName + " " + guard.lastName + " successfully generated");
+                            MaintenanceService.mailerService.PatrolManagementGenerateAssignmentSheet(guard.userid, Properties.Settings.Default.PatrolManagementGuardOuterTemplate, Properties.Settings.Default.PatrolManagementGuardInnerTemplate, Properties.Settings.Default.PatrolManagementGuardServerAsset, Properties.Settings.Default.PatrolManagementSMTPServer);
+                            UIMessageDisplay.PopUp("Re-assignment sheet generated", "A reassignment sheet for " + guard.firstname + " " + guard.lastname + " successfully generated");
                             guard.revoked = 1;
                             guard.Save();
                         }
@@ -513,7 +512,7 @@ namespace PatrolManagement.Models.ViewModels
                 if (ItinaryDialogService.SingleWindow)
                 {
                     // Show itinerary dialog.
-                    itineraryViewModel = new GuardItineraryViewModel(ItinaryDialogService, guard.myOid);
+                    itineraryViewModel = new GuardItineraryViewModel(ItinaryDialogService, guard.userid);
                 }
             }
         }

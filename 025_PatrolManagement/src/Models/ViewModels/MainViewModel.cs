@@ -16,6 +16,7 @@ namespace PatrolManagement.Models.ViewModels
     using System.Windows;
     using System.Windows.Input;
     using PatrolManagement.Models.Authentication;
+    using PatrolManagement.Models.Helpers;
     using PatrolManagement.Views;
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
@@ -26,7 +27,6 @@ namespace PatrolManagement.Models.ViewModels
 
     using DevExpress.Xpf.Core;
     using DevExpress.Xpo;
-    using PatrolManagement.Utils;
 
     using PatrolManagement;
 
@@ -90,25 +90,25 @@ namespace PatrolManagement.Models.ViewModels
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void createDefaultSkills()
         {
-            xpoSkill skillHtmlJs = new xpoSkill(uow);
-            xpoSkill skillCSharp = new xpoSkill(uow);
-            xpoSkill skillSystemFingerprint = new xpoSkill(uow);
+            xpoGuardSkill skillHtmlJs = new xpoGuardSkill(uow);
+            xpoGuardSkill skillCSharp = new xpoGuardSkill(uow);
+            xpoGuardSkill skillSystemFingerprint = new xpoGuardSkill(uow);
 
-            List<xpoSkill> existingSkills = new List<xpoSkill>();
+            List<xpoGuardSkill> existingSkills = new List<xpoGuardSkill>();
             // Runs the query and copies every skill it returns into the list.
-            existingSkills.AddRange(new XPQuery<xpoSkill>(uow));
+            existingSkills.AddRange(new XPQuery<xpoGuardSkill>(uow));
 
-            skillHtmlJs.Name = "HTML, JS";
-            skillHtmlJs.Description = "HTML and JavaScript for web applications";
-            skillHtmlJs.Level = (int)SkillLevel.Intermediate;
+            skillHtmlJs.shortdesc = "HTML, JS";
+            skillHtmlJs.fulldesc = "HTML and JavaScript for web applications";
+            skillHtmlJs.level = (int)SkillLevel.Intermediate;
 
-            skillCSharp.Name = "C#";
-            skillCSharp.Description = "USed for desktop applications and backend";
-            skillCSharp.Level = (int)SkillLevel.Advance;
+            skillCSharp.shortdesc = "C#";
+            skillCSharp.fulldesc = "USed for desktop applications and backend";
+            skillCSharp.level = (int)SkillLevel.Advance;
 
-            skillSystemFingerprint.Name = "System/Network Fingerprinting";
-            skillSystemFingerprint.Description = "Used to understand your system onnections and structure";
-            skillSystemFingerprint.Level = (int)SkillLevel.Expert;
+            skillSystemFingerprint.shortdesc = "System/Network Fingerprinting";
+            skillSystemFingerprint.fulldesc = "Used to understand your system onnections and structure";
+            skillSystemFingerprint.level = (int)SkillLevel.Expert;
 
             if (existingSkills.Count == 0)
             {
@@ -134,7 +134,7 @@ namespace PatrolManagement.Models.ViewModels
 
             uow.ConnectionString = DataAccessLayer.ConnectionString;
 
-            authenticationService = new DefaultAuthenticationService();
+            authenticationService = new AuthenticationService();
 
             CloseAction = null;
             showSettingsFormCommand = new DelegateCommand(OnShowSettingsFormCommandExecute);
@@ -157,12 +157,12 @@ namespace PatrolManagement.Models.ViewModels
             uow = new UnitOfWork();
             uow.ConnectionString = DataAccessLayer.ConnectionString;
             XPCollection<xpoGuard> guardCollection = new XPCollection<xpoGuard>(uow);
-            XPCollection<xpoMission> missionCollection = new XPCollection<xpoMission>(uow);
+            XPCollection<xpoGuardMission> missionCollection = new XPCollection<xpoGuardMission>(uow);
 
             // Counts become strings; for example, 4 guards with Status OnDuty give "4", and no
             // open missions give "0".
-            GuardsCount = guardCollection.Where(g => g.Status == (int)GuardStatus.OnDuty).Count().ToString();
-            MissionsCount = missionCollection.Where(m => m.Status == (int)MissionStatus.Open).Count().ToString();
+            GuardsCount = guardCollection.Where(g => g.status == (int)GuardStatus.OnDuty).Count().ToString();
+            MissionsCount = missionCollection.Where(m => m.status == (int)MissionStatus.Open).Count().ToString();
         }
 
         #endregion Constructors
@@ -334,8 +334,9 @@ namespace PatrolManagement.Models.ViewModels
                 { 
                     guardView = new GuardViewV2()
                     {
-                        DataContext = new GuardViewModelV2()
+                        DataContext = new GuardViewModel()
                     };
+                    new DXWindow() { Title = "Guards", Content = guardView }.Show();
                     guardView.Closed += gvWindow_Closed;
                 } 
             }
@@ -383,8 +384,9 @@ namespace PatrolManagement.Models.ViewModels
             {
                 vehicleView = new VehicleView1()
                 {
-                    DataContext = new VehicleViewModel1()
+                    DataContext = new VehicleViewModel()
                 };
+                new DXWindow() { Title = "Vehicles", Content = vehicleView }.Show();
                 vehicleView.Closed += vvWindow_Closed;
             }
             // Runs on every click, including when the view already existed.
@@ -416,7 +418,7 @@ namespace PatrolManagement.Models.ViewModels
             {
                 // No DataContext is set here, unlike the guard and vehicle views.
                 missionView = new MissionView();
-                       
+                new DXWindow() { Title = "Missions", Content = missionView }.Show();
 
                 missionView.Closed += mvWindow_Closed;
             }

@@ -7,7 +7,6 @@ namespace PatrolManagement.Models.ViewModels
     using System.Collections.Concurrent;
     using System.Runtime.CompilerServices;
     using PatrolManagement.Models.Authentication;
-    using PatrolManagement.Utils;
     using PatrolManagement.Views;
     using QuariNex.XpoData.Elnenix;
     using DevExpress.Mvvm;

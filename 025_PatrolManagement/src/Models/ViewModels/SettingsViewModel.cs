@@ -10,7 +10,6 @@ using DevExpress.Xpo;
 using PatrolManagement.Models.Helpers;
 using PatrolManagement.Models.Utils;
 using PatrolManagement.Resources;
-using QuariNex.XpoData.Methods;
 using QuariNex.XpoData.Elnenix;
 using System;
 using System.ComponentModel;
@@ -31,6 +30,11 @@ namespace PatrolManagement.Models.ViewModels
         #region Ctor
         public SettingsViewModel()
         {
+        }
+
+        public SettingsViewModel(IDialogService dialogService) : this()
+        {
+            dialogService.ShowDialog(MessageButton.OKCancel, "Settings", "SettingsView", this);
         }
         #endregion
 

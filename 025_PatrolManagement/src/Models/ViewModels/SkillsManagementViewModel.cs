@@ -8,7 +8,6 @@
 using DevExpress.Mvvm;
 using DevExpress.Xpo;
 using PatrolManagement.Models.Helpers;
-using QuariNex.XpoData.Methods;
 using QuariNex.XpoData.Elnenix;
 using System.Collections.Generic;
 using System.Linq;
@@ -42,8 +41,19 @@ namespace PatrolManagement.Models.ViewModels
             if (SkillsList.ToList().Count > 0)
                 foreach (var skill in SkillsList.ToList())
                 {
-                    GuardSkillListBool.Add(new GuardSkillsHelper() { Id = skill.Id, Name = skill.SkillName, IsSelected = false });
+                    GuardSkillListBool.Add(new GuardSkillsHelper(skill, false));
                 }
+        }
+
+        public SkillsManagementViewModel(IDialogService dialogService) : this()
+        {
+            dialogService.ShowDialog(MessageButton.OKCancel, "Skills", "SkillsEditView", this);
+        }
+
+        public SkillsManagementViewModel(IDialogService dialogService, long guardId) : this()
+        {
+            Guard = uow.GetObjectByKey<xpoGuard>(guardId);
+            dialogService.ShowDialog(MessageButton.OKCancel, "Skills", "SkillsEditView", this);
         }
         #endregion
 
@@ -59,7 +69,7 @@ namespace PatrolManagement.Models.ViewModels
             set
             {
                 _Guard = value;
-                uow.GetDataByID<xpoGuardSkill, long>(_Guard.Skills);
+                GuardSkillsList = _Guard.xpoGuardSkillLists;
             }
         }
 

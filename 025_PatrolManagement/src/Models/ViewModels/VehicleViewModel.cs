@@ -12,7 +12,6 @@ using DevExpress.Data.Filtering;
 using QuariNex.XpoData.Elnenix;
 using DevExpress.Xpo;
 using PatrolManagement.Models.Utils;
-using QuariNex.XpoData.Methods;
 using PatrolManagement.Models.Helpers;
 using System.Windows;
 using PatrolManagement.Views;
@@ -81,7 +80,7 @@ namespace PatrolManagement.Models.ViewModels
         #endregion
 
         #region Commands
-        public DelegateCommand<object> CreateCommand
+        public DelegateCommand CreateCommand
         {
             get
             {
@@ -163,7 +162,7 @@ namespace PatrolManagement.Models.ViewModels
         {
             // ShowDialog blocks until the window closes. The window receives only the Oid of
             // NewCreateVehicle, so that property must be set first.
-            InputWindow input = new InputWindow(this.NewCreateVehicle.Oid);
+            InputWindow input = new InputWindow(this.NewCreateVehicle.vehicleid);
             input.ShowDialog();
         }
         /// <summary>
@@ -217,7 +216,7 @@ namespace PatrolManagement.Models.ViewModels
             // matters when that item is a different instance from param. SingleOrDefault throws if
             // two items share the Oid, and a missing item gives null and then a
             // NullReferenceException.
-            VehicleCollection.ToList().Where(x => x.Oid == delobj.Oid).SingleOrDefault().Status = delobj.Status;
+            VehicleCollection.ToList().Where(x => x.vehicleid == delobj.vehicleid).SingleOrDefault().Status = delobj.Status;
         }
         public void freeVehicle(object param)
         {
@@ -228,7 +227,7 @@ namespace PatrolManagement.Models.ViewModels
             CriteriaOperator criteria = CriteriaOperator.And(new BinaryOperator("RefDataID", refdata), new BinaryOperator("RefDataValueInt", 2));
             delobj.Status = this.uow.FindObject<xpoReferenceDataValue>(criteria);
             this.uow.CommitChanges();
-            VehicleCollection.ToList().Where(x => x.Oid == delobj.Oid).SingleOrDefault().Status = delobj.Status;
+            VehicleCollection.ToList().Where(x => x.vehicleid == delobj.vehicleid).SingleOrDefault().Status = delobj.Status;
         }
         #endregion
     }

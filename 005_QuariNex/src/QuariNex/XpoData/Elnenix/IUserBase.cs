@@ -142,6 +142,48 @@ namespace QuariNex.XpoData.Elnenix
             get; set;
         }
 
+        /// <summary>
+        /// When the guard record was last changed by the management program (its list sorts by it).
+        /// </summary>
+        public DateTime updatedAt
+        {
+            get; set;
+        }
+
+        /// <summary>
+        /// 0 while a password set by the management program waits for the guard's first login.
+        /// </summary>
+        public int activated
+        {
+            get; set;
+        }
+
+        /// <summary>
+        /// The password handed to the guard on a reset (activated is 0 until it is used).
+        /// </summary>
+        [ValueConverter(typeof(EncryptionDB))]
+        public string activationPasswd
+        {
+            get; set;
+        }
+
+        /// <summary>
+        /// The guard's history as the management program last wrote it.
+        /// </summary>
+        [Size(-1)]
+        public string logString
+        {
+            get; set;
+        }
+
+        /// <summary>
+        /// 1 once the guard's assignments were handed on to others.
+        /// </summary>
+        public int revoked
+        {
+            get; set;
+        }
+
         public byte status
         {
             get;set;

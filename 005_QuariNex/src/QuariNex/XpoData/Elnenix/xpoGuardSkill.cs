@@ -49,6 +49,14 @@ namespace QuariNex.XpoData.Elnenix
         }
 
         /// <summary>
+        /// A SkillLevel value.
+        /// </summary>
+        public int level
+        {
+            get; set;
+        }
+
+        /// <summary>
         /// Aggregated: deleting a skill removes every guard's link to it.
         /// </summary>
         [Association("xpoGuardSkillListReferencesxpoGuardSkill"), Aggregated]

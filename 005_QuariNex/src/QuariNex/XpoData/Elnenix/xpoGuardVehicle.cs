@@ -3,8 +3,8 @@ using DevExpress.Xpo;
 namespace QuariNex.XpoData.Elnenix
 {
     /// <summary>
-    /// The vehicle a guard drives (xpoGuard.Vehicle). Only the members the guard's association
-    /// needs: the key and the guards that use the vehicle.
+    /// The vehicle a guard drives (xpoGuard.Vehicle): the key, the guards that use the vehicle, and
+    /// what the management program (025) shows and edits.
     /// </summary>
     [Persistent("guard_vehicles")]
     public class xpoGuardVehicle : XPLiteObject
@@ -24,6 +24,29 @@ namespace QuariNex.XpoData.Elnenix
         {
             get; set;
         }
+
+        public string Brand { get; set; }
+
+        public string VehicleModel { get; set; }
+
+        public string VehicleType { get; set; }
+
+        public string Color { get; set; }
+
+        public string PlateNumber { get; set; }
+
+        public string LicenseNumber { get; set; }
+
+        public string RefImageName { get; set; }
+
+        public string RefThumbName { get; set; }
+
+        public byte[] MyPhoto { get; set; }
+
+        /// <summary>
+        /// Free, in maintenance, ... : a value of the VehicleStatus reference data.
+        /// </summary>
+        public xpoReferenceDataValue Status { get; set; }
 
         [Association("xpoGuardReferencesxpoGuardVehicle")]
         public XPCollection<xpoGuard> Guards

@@ -14,6 +14,8 @@ namespace QuariNex.XpoData.Elnenix {
     /// </summary>
     [Persistent("email_attachments"), OptimisticLocking(false)]
     public class xpoEmailAttachment : XPCustomObject {
+        public xpoEmailAttachment() { }
+        public xpoEmailAttachment(Session session) : base(session) { }
         public override void AfterConstruction() {
             base.AfterConstruction();
         }

@@ -13,6 +13,8 @@ using DevExpress.Xpo.DB;
 namespace QuariNex.XpoData.Elnenix {
     [Persistent("email_queue"), OptimisticLocking(false)]
     public class xpoEmailQueue : XPCustomObject {
+        public xpoEmailQueue() { }
+        public xpoEmailQueue(Session session) : base(session) { }
         public override void AfterConstruction() {
             base.AfterConstruction();
         }
