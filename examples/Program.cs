@@ -65,6 +65,16 @@ namespace Examples
                     Application.Run(new AlarmProcessingForm.frmManualAlarm());
                     return 0;
 
+                case "AlarmProcessing":
+                    // [operator number]: the processing window takes the most urgent alarm when shown
+                    ConnectElnenix();
+                    QuariNex.Globals.operatorNumber = args.Length > 1 ? long.Parse(args[1]) : 1;
+                    QuariNex.EventManager.Start();
+                    var processing = new AlarmProcessingForm.frmAlarmProcessing(false, 0, DevExpress.Xpo.XpoDefault.DataLayer);
+                    processing.Shown += (sender, e) => processing.GetNextAlarm(0);
+                    Application.Run(processing);
+                    return 0;
+
                 case "PendingFollowup":
                     ConnectElnenix();
                     Application.Run(new AlarmProcessingForm.frmPendingFollowup());
@@ -92,7 +102,7 @@ namespace Examples
                     return 0;
 
                 default:
-                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports|ManualAlarm|PendingFollowup|PictureViewer file account partition code|VideoViewer url account partition code|ScheduledDetections");
+                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports|ManualAlarm|AlarmProcessing [operator]|PendingFollowup|PictureViewer file account partition code|VideoViewer url account partition code|ScheduledDetections");
                     return 1;
             }
         }

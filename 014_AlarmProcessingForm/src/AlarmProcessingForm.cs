@@ -469,6 +469,8 @@ namespace AlarmProcessingForm
         private void btnSaveComment_Click(object sender, EventArgs e)
         {
             ReturnComment = txtComments.Text;
+            ReturnDateTime = dtpFollowupExpiry.DateTime;
+            ReturnFalseAlarm = chkFalseAlarm.Checked;
             xpoEvent ev = unitOfWork.GetObjectByKey<xpoEvent>(eventId);
             new xpoEventComment(unitOfWork) { Event = ev, operatornumber = opNumber, comment = ReturnComment, starttime = DateTime.Now, type = commentType }.Save();
             ev.hascomment = true;
@@ -534,10 +536,15 @@ namespace AlarmProcessingForm
             layoutControlItem2 = new LayoutControlItem { Control = txtComments, Text = "Comment" };
             layoutControlItem10 = new LayoutControlItem { Control = btnSaveComment, TextVisible = false };
             lciCancel = new LayoutControlItem { Control = btnCancel, TextVisible = false };
+            dtpFollowupExpiry = new DateEdit { EditValue = DateTime.Now.AddMinutes(15) };
+            lciFollowupExpiry = new LayoutControlItem { Control = dtpFollowupExpiry, Text = "Follow-up" };
+            chkFalseAlarm = new CheckEdit();
+            chkFalseAlarm.Properties.Caption = "False alarm";
+            lciFalseAlarm = new LayoutControlItem { Control = chkFalseAlarm, TextVisible = false };
             btnSaveComment.Click += btnSaveComment_Click;
-            layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] { layoutControlItem2, layoutControlItem10, lciCancel });
+            layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] { layoutControlItem2, lciFollowupExpiry, lciFalseAlarm, layoutControlItem10, lciCancel });
             layoutControl1.Root = layoutControlGroup1;
-            layoutControl1.Controls.AddRange(new Control[] { txtComments, btnSaveComment, btnCancel });
+            layoutControl1.Controls.AddRange(new Control[] { txtComments, dtpFollowupExpiry, chkFalseAlarm, btnSaveComment, btnCancel });
             ClientSize = new Size(420, 260);
             Controls.Add(layoutControl1);
             CancelButton = btnCancel;

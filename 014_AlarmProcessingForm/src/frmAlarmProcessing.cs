@@ -16,6 +16,8 @@ using System.Timers;
 using DevExpress.XtraMap;
 using DevExpress.XtraEditors.Controls;
 using QuariNex.XpoData.Elnenix;
+using QuariNex;
+using Types;
 
 
 
@@ -108,7 +110,7 @@ namespace AlarmProcessingForm
         private GridHitInfo downHitInfo;
         private System.Timers.Timer guardsTimer;
         private UnitOfWork uow = null;
-        private Melnonex.frmMelnonexVideo viewer;
+        private System.Windows.Forms.Form viewer; // Melnonex.frmMelnonexVideo: 027 does not build it yet
 
         #region Designer Fields
         private System.ComponentModel.IContainer components = null;
@@ -411,6 +413,9 @@ namespace AlarmProcessingForm
             // Suspends repainting of the multi-processing grid. DevExpress counts these calls, so
             // the grid stays frozen until a matching EndUpdate brings the count back to zero.
             gvMultiProcessing.BeginUpdate();
+
+            EventManager.OnNewEvent += RefreshMultiProcessing;
+            RefreshMultiProcessing();
         }
         #endregion
 
@@ -570,20 +575,88 @@ namespace AlarmProcessingForm
 
         private void btnAlarmData_Click(object sender, EventArgs e)
         {
-            
+            xpoEvent current = unitOfWork.GetObjectByKey<xpoEvent>(originalEventId);
+            if (current != null)
+                PopupEventMediaData(current);
         }
         #endregion
 
         #region Popup windows for media data(option value in pgeMedia)
+        /// <summary>
+        /// Shows the media the event carries: a JPEG picture in the picture viewer, a video (its
+        /// URL) in the video viewer.
+        /// </summary>
         private void PopupEventMediaData(xpoEvent _event)
         {
-            
+            byte[] media = _event.data;
+            if (media == null || media.Length == 0)
+                return;
+            if (_event.datatype == (byte)tCaptureType.JPEG)
+            {
+                picViewer = new frmPictureViewer();
+                picViewer.SetPicture(Image.FromStream(new System.IO.MemoryStream(media)));
+                picViewer.Show();
+            }
+            else if (_event.datatype == (byte)tCaptureType.AVI)
+            {
+                vidViewer = new frmVideoViewer(System.Text.Encoding.UTF8.GetString(media), _event.matchedaccount, _event.matchedpartition, _event.originalcode);
+                vidViewer.Show();
+            }
         }
         #endregion
 
+        /// <summary>
+        /// Takes the given alarm (0: the most urgent available one) for this operator and shows its
+        /// account, partition, zone, code and history.
+        /// </summary>
         public void GetNextAlarm(long eventid)
         {
-          
+            if (eventid == 0)
+                eventid = OCFunction.FindMostUrgentAlarmID();
+            unitOfWork.DropIdentityMap();
+            xpoEvent ev = eventid == 0 ? null : unitOfWork.GetObjectByKey<xpoEvent>(eventid);
+            if (ev == null)
+            {
+                HideAlarmProcessing();
+                return;
+            }
+            processing = true;
+            originalEventId = ev.eventid;
+            ev.taken = true;
+            ev.assignedoperator = Globals.operatorNumber;
+            ev.Save();
+            unitOfWork.CommitChanges();
+
+            lblAccount.Text = ev.matchedaccount;
+            lblPartition.Text = ev.matchedpartition;
+            lblZone.Text = ev.zone;
+            lblAlarmCode.Text = ev.originalcode;
+            lblDescription.Text = ev.description;
+            lblAccountName.Text = ev.accountname;
+            lblPartitionName.Text = ev.partitionname;
+            lblFirstName.Text = ev.accountfirstname;
+            lblLastName.Text = ev.accountlastname;
+            lblAddress.Text = ev.address;
+            lblPostalCode.Text = ev.postalcode;
+            lblCity.Text = ev.cityname;
+            lblSource.Text = ev.source;
+            lblReceiverLine.Text = ev.receiverline;
+            txtReceptionTime.Text = ev.receptiontime.ToString();
+            txtArrivalTime.Text = Convert.ToString(ev.alarmtime);
+
+            long partitionid;
+            xpoPartition partition = long.TryParse(ev.matchedpartition, out partitionid) ? unitOfWork.GetObjectByKey<xpoPartition>(partitionid) : null;
+            txtAccountNotes.Text = partition == null ? null : partition.notes;
+            xpoAlarmCode code = ev.alarmcodeid.HasValue ? unitOfWork.GetObjectByKey<xpoAlarmCode>(ev.alarmcodeid.Value) : null;
+            txtCodeNotes.Text = code == null ? null : code.notes;
+            xpoPartitionZone zone = partition == null ? null : unitOfWork.FindObject<xpoPartitionZone>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Partition = ? AND number = ?", partition, ev.zone));
+            txtZoneNotes.Text = zone == null ? null : (zone.name + " " + zone.notes).Trim();
+
+            // History: the account's and partition's earlier events, the newest first
+            xpcHistoryPreview.Criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("matchedaccount = ? AND matchedpartition = ? AND eventid <> ?", ev.matchedaccount, ev.matchedpartition, ev.eventid);
+            xpcHistoryPreview.Reload();
+            gvHistory.RefreshData();
+            RefreshMultiProcessing();
         }
 
         private void SetArmDisarm(bool arm)
@@ -593,7 +666,7 @@ namespace AlarmProcessingForm
 
         private void btnFinalize_Click(object sender, EventArgs e)
         {
-           
+            Finalizing(tEventComment.FINALIZE);
         }
 
         private void ReturnUnprocessedAlarms()
@@ -601,9 +674,43 @@ namespace AlarmProcessingForm
            
         }
 
+        /// <summary>
+        /// Asks for the operator's comment (of the given kind) and, when it is saved, closes the alarm
+        /// (FINALIZE), puts it on follow-up until the chosen time (FOLLOWUP) or on pending (PENDING),
+        /// then takes the next alarm.
+        /// </summary>
         private void Finalizing(object param)
         {
-           
+            if (!processing)
+                return;
+            tEventComment kind = (tEventComment)param;
+            using (frmComments comments = new frmComments(originalEventId, Globals.operatorNumber, (byte)kind))
+            {
+                if (comments.ShowDialog(this) != DialogResult.OK)
+                    return;
+                unitOfWork.DropIdentityMap();
+                xpoEvent ev = unitOfWork.GetObjectByKey<xpoEvent>(originalEventId);
+                switch (kind)
+                {
+                    case tEventComment.FOLLOWUP:
+                        ev.status = (byte)tEventStatus.FOLLOWUP;
+                        ev.followuptime = comments.ReturnDateTime == DateTime.MinValue ? DateTime.Now : comments.ReturnDateTime;
+                        ev.taken = false;
+                        break;
+                    case tEventComment.PENDING:
+                        ev.status = (byte)tEventStatus.PENDING;
+                        ev.taken = false;
+                        break;
+                    default:
+                        ev.processedtime = DateTime.Now;
+                        ev.falsealarm = comments.ReturnFalseAlarm;
+                        break;
+                }
+                ev.Save();
+                unitOfWork.CommitChanges();
+            }
+            processing = false;
+            GetNextAlarm(0);
         }
 
         private void DisconnectMultiProcessingGrid()
@@ -611,9 +718,11 @@ namespace AlarmProcessingForm
            
         }
 
+        /// <summary>The alarms waiting for an operator, the most urgent first.</summary>
         public void RefreshMultiProcessing()
         {
-           
+            xpcMultiProcessing.Reload();
+            gvMultiProcessing.RefreshData();
         }
 
         private void riProcessButtonEdit_Click(object sender, EventArgs e)
@@ -623,12 +732,12 @@ namespace AlarmProcessingForm
 
         private void btnFollowup_Click(object sender, EventArgs e)
         {
-            
+            Finalizing(tEventComment.FOLLOWUP);
         }
 
         private void btnPending_Click(object sender, EventArgs e)
         {
-            
+            Finalizing(tEventComment.PENDING);
         }
         #region GridFormatting
 
@@ -699,9 +808,13 @@ namespace AlarmProcessingForm
 
         #region Form Events Handling Code
 
+        /// <summary>No alarm to process: the details are cleared.</summary>
         private void HideAlarmProcessing()
         {
-           
+            processing = false;
+            foreach (Control control in new Control[] { lblAccount, lblPartition, lblZone, lblAlarmCode, lblDescription, lblAccountName, lblPartitionName,
+                lblFirstName, lblLastName, lblAddress, lblPostalCode, lblCity, lblSource, lblReceiverLine, txtReceptionTime, txtArrivalTime, txtAccountNotes, txtCodeNotes, txtZoneNotes })
+                control.Text = "";
         }
 
         private void btnOpenMap_Click(object sender, EventArgs e)
@@ -725,7 +838,7 @@ namespace AlarmProcessingForm
 
         private void frmAlarmProcessing_FormClosing(object sender, FormClosingEventArgs e)
         {
-            
+            EventManager.OnNewEvent -= RefreshMultiProcessing;
         }
         #endregion
 
@@ -761,7 +874,7 @@ namespace AlarmProcessingForm
 
         private void btnPendingFollowup_Click(object sender, EventArgs e)
         {
-            
+            new frmPendingFollowup().Show(this);
         }
 
         private void btnPopout_Click(object sender, EventArgs e)
@@ -947,6 +1060,97 @@ namespace AlarmProcessingForm
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.unitOfWork = new DevExpress.Xpo.UnitOfWork(this.components);
+            this.xpcMultiProcessing = new DevExpress.Xpo.XPCollection(this.components) { Session = this.unitOfWork, ObjectType = typeof(xpoEvent) };
+            this.xpcMultiProcessing.Criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("status = ? AND taken = ? AND processedtime IS NULL", (byte)tEventStatus.AVAILABLE, false);
+            this.xpcMultiProcessing.Sorting = new DevExpress.Xpo.SortingCollection(new DevExpress.Xpo.SortProperty("prioritynumber", DevExpress.Xpo.DB.SortingDirection.Ascending), new DevExpress.Xpo.SortProperty("receptiontime", DevExpress.Xpo.DB.SortingDirection.Ascending));
+            this.xpcHistoryPreview = new DevExpress.Xpo.XPCollection(this.components) { Session = this.unitOfWork, ObjectType = typeof(xpoEvent) };
+            this.xpcHistoryPreview.Criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("eventid < 0");
+            this.xpcHistoryPreview.Sorting = new DevExpress.Xpo.SortingCollection(new DevExpress.Xpo.SortProperty("receptiontime", DevExpress.Xpo.DB.SortingDirection.Descending));
+            this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl { Dock = DockStyle.Fill };
+            this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup { Text = "Root", GroupBordersVisible = false };
+            var items = new List<DevExpress.XtraLayout.BaseLayoutItem>();
+            Func<string, DevExpress.XtraEditors.TextEdit> text = caption =>
+            {
+                var edit = new DevExpress.XtraEditors.TextEdit();
+                edit.Properties.ReadOnly = true;
+                items.Add(new DevExpress.XtraLayout.LayoutControlItem { Control = edit, Text = caption });
+                return edit;
+            };
+            Func<string, DevExpress.XtraEditors.MemoEdit> memo = caption =>
+            {
+                var edit = new DevExpress.XtraEditors.MemoEdit();
+                edit.Properties.ReadOnly = true;
+                items.Add(new DevExpress.XtraLayout.LayoutControlItem { Control = edit, Text = caption });
+                return edit;
+            };
+            this.gcMultiProcessing = new DevExpress.XtraGrid.GridControl();
+            this.gvMultiProcessing = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.mEventid = new DevExpress.XtraGrid.Columns.GridColumn { Caption = "Event", FieldName = "eventid", Visible = true };
+            this.mAccount = new DevExpress.XtraGrid.Columns.GridColumn { Caption = "Account", FieldName = "matchedaccount", Visible = true };
+            this.mPartition = new DevExpress.XtraGrid.Columns.GridColumn { Caption = "Partition", FieldName = "matchedpartition", Visible = true };
+            this.mAlarmcode = new DevExpress.XtraGrid.Columns.GridColumn { Caption = "Code", FieldName = "originalcode", Visible = true };
+            this.mZone = new DevExpress.XtraGrid.Columns.GridColumn { Caption = "Zone", FieldName = "zone", Visible = true };
+            this.mDescription = new DevExpress.XtraGrid.Columns.GridColumn { Caption = "Description", FieldName = "description", Visible = true };
+            this.mArrival = new DevExpress.XtraGrid.Columns.GridColumn { Caption = "Arrival", FieldName = "receptiontime", Visible = true };
+            this.gvMultiProcessing.Columns.AddRange(new[] { mEventid, mAccount, mPartition, mAlarmcode, mZone, mDescription, mArrival });
+            this.gvMultiProcessing.OptionsBehavior.Editable = false;
+            this.gcMultiProcessing.MainView = this.gvMultiProcessing;
+            this.gcMultiProcessing.DataSource = this.xpcMultiProcessing;
+            items.Add(new DevExpress.XtraLayout.LayoutControlItem { Control = this.gcMultiProcessing, TextVisible = false });
+            this.lblAccount = text("Account");
+            this.lblAccountName = text("Account name");
+            this.lblFirstName = text("First name");
+            this.lblLastName = text("Last name");
+            this.lblPartition = text("Partition");
+            this.lblPartitionName = text("Partition name");
+            this.lblZone = text("Zone");
+            this.lblAlarmCode = text("Alarm code");
+            this.lblDescription = text("Description");
+            this.lblAddress = memo("Address");
+            this.lblPostalCode = text("Postal code");
+            this.lblCity = text("City");
+            this.lblSource = text("Source");
+            this.lblReceiverLine = text("RL");
+            this.txtReceptionTime = text("Reception");
+            this.txtArrivalTime = text("Alarm time");
+            this.txtAccountNotes = memo("Notes");
+            this.txtCodeNotes = memo("Code notes");
+            this.txtZoneNotes = memo("Zone notes");
+            this.gcHistory = new DevExpress.XtraGrid.GridControl();
+            this.gvHistory = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colreceptiontime = new DevExpress.XtraGrid.Columns.GridColumn { Caption = "Reception", FieldName = "receptiontime", Visible = true };
+            this.coloriginalcode = new DevExpress.XtraGrid.Columns.GridColumn { Caption = "Code", FieldName = "originalcode", Visible = true };
+            this.colzone = new DevExpress.XtraGrid.Columns.GridColumn { Caption = "Zone", FieldName = "zone", Visible = true };
+            this.coldescription = new DevExpress.XtraGrid.Columns.GridColumn { Caption = "Description", FieldName = "description", Visible = true };
+            this.colprocessedtime = new DevExpress.XtraGrid.Columns.GridColumn { Caption = "Processed", FieldName = "processedtime", Visible = true };
+            this.coleventid = new DevExpress.XtraGrid.Columns.GridColumn { Caption = "Event", FieldName = "eventid", Visible = true };
+            this.gvHistory.Columns.AddRange(new[] { colreceptiontime, coloriginalcode, colzone, coldescription, colprocessedtime, coleventid });
+            this.gvHistory.OptionsBehavior.Editable = false;
+            this.gcHistory.MainView = this.gvHistory;
+            this.gcHistory.DataSource = this.xpcHistoryPreview;
+            items.Add(new DevExpress.XtraLayout.LayoutControlItem { Control = this.gcHistory, Text = "History" });
+            this.btnFollowup = new DevExpress.XtraEditors.SimpleButton { Text = "Follow-up" };
+            this.btnPending = new DevExpress.XtraEditors.SimpleButton { Text = "Pending" };
+            this.btnFinalize = new DevExpress.XtraEditors.SimpleButton { Text = "Finalize" };
+            this.btnPendingFollowup = new DevExpress.XtraEditors.SimpleButton { Text = "Pending / Follow-up list" };
+            this.btnAlarmData = new DevExpress.XtraEditors.SimpleButton { Text = "Alarm media" };
+            this.btnFollowup.Click += new System.EventHandler(this.btnFollowup_Click);
+            this.btnPending.Click += new System.EventHandler(this.btnPending_Click);
+            this.btnFinalize.Click += new System.EventHandler(this.btnFinalize_Click);
+            this.btnPendingFollowup.Click += new System.EventHandler(this.btnPendingFollowup_Click);
+            this.btnAlarmData.Click += new System.EventHandler(this.btnAlarmData_Click);
+            foreach (var button in new[] { btnFollowup, btnPending, btnFinalize, btnPendingFollowup, btnAlarmData })
+                items.Add(new DevExpress.XtraLayout.LayoutControlItem { Control = button, TextVisible = false });
+            this.layoutControlGroup1.Items.AddRange(items);
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            foreach (DevExpress.XtraLayout.LayoutControlItem item in items)
+                this.layoutControl1.Controls.Add(item.Control);
+            this.ClientSize = new System.Drawing.Size(800, 900);
+            this.Controls.Add(this.layoutControl1);
+            this.Text = "Alarm Processing";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmAlarmProcessing_FormClosing);
         }
         #endregion
     }

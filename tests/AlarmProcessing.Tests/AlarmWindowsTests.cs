@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
@@ -117,13 +118,15 @@ namespace AlarmProcessing.Tests
             {
                 var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvPendingFollowup");
                 var choice = Field<DevExpress.XtraEditors.RadioGroup>(form, "radioGroup1");
+                Func<string, object[]> shown = field => Enumerable.Range(0, view.RowCount).Select(row => view.GetRowCellValue(row, field)).ToArray();
                 choice.SelectedIndex = 1;
-                Assert.Equal("E132", view.GetRowCellValue(0, "originalcode"));
+                Assert.Contains("E132", shown("originalcode"));
+                Assert.DoesNotContain("E131", shown("originalcode"));
                 choice.SelectedIndex = 0;
-                Assert.Equal(1, view.RowCount);
-                Assert.Equal(id, view.GetRowCellValue(0, "eventid"));
+                Assert.DoesNotContain("E132", shown("originalcode"));
+                view.FocusedRowHandle = Array.IndexOf(shown("eventid"), id);
                 Call(form, "btnProcess_Click");
-                Assert.Equal(0, view.RowCount);
+                Assert.DoesNotContain(id, shown("eventid"));
             }
             Assert.Equal((short)0, AlarmDatabase.Scalar("SELECT status FROM events WHERE eventid = " + id));
             Assert.Equal(id, OCFunction.FindMostUrgentAlarmID());
@@ -140,6 +143,72 @@ namespace AlarmProcessing.Tests
                 Assert.Equal("Owner called, on his way", form.ReturnComment);
             }
             Assert.Equal("7|Owner called, on his way|6|true", AlarmDatabase.Scalar("SELECT c.operatornumber || '|' || c.comment || '|' || c.type || '|' || e.hascomment FROM event_comments c JOIN events e ON e.eventid = c.eventid WHERE c.eventid = " + id));
+        }
+
+        private static long NewAlarm(string code)
+        {
+            return Convert.ToInt64(AlarmDatabase.Scalar("INSERT INTO events (receptiontime, originalaccount, matchedaccount, originalpartition, matchedpartition, originalcode, zone, accountname, description, status, type, taken, prioritynumber) " +
+                "VALUES (now(), '1001', '1001', '0001', '0001', '" + code + "', '5', 'Depanneur Tremblay', 'Burglary', 0, 0, false, -1) RETURNING eventid"));
+        }
+
+        /// <summary>Answers the comment dialog that the processing window opens as a modal dialog.</summary>
+        private static void AnswerComment(string comment)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<AlarmProcessingForm.frmComments>().FirstOrDefault();
+                if (dialog == null) return;
+                timer.Stop();
+                Field<DevExpress.XtraEditors.MemoEdit>(dialog, "txtComments").Text = comment;
+                Call(dialog, "btnSaveComment_Click");
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void ProcessingTakesMostUrgentAlarmAndShowsItsDetailsAndHistory()
+        {
+            AlarmDatabase.Scalar("INSERT INTO events (receptiontime, processedtime, matchedaccount, matchedpartition, originalcode, status, type, taken, prioritynumber) VALUES (now() - interval '1 day', now(), '1001', '0001', 'R130', 0, 0, true, 0)");
+            long id = NewAlarm("E140");
+            AlarmDatabase.Scalar("INSERT INTO partition_zones (number, name, notes, partitionid) SELECT '5', 'Back door', 'Motion sensor', 1 WHERE NOT EXISTS (SELECT 1 FROM partition_zones)");
+            Globals.operatorNumber = 3;
+            using (var form = new AlarmProcessingForm.frmAlarmProcessing(false, 0, XpoDefault.DataLayer))
+            {
+                form.GetNextAlarm(0);
+                Assert.Equal("1001|0001|5|E140|Depanneur Tremblay|Back door Motion sensor",
+                    string.Join("|", new[] { "lblAccount", "lblPartition", "lblZone", "lblAlarmCode", "lblAccountName", "txtZoneNotes" }.Select(n => Field<DevExpress.XtraEditors.TextEdit>(form, n).Text)));
+                var history = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvHistory");
+                Assert.True(history.RowCount > 0);
+                Assert.DoesNotContain(Enumerable.Range(0, history.RowCount), row => Convert.ToInt64(history.GetRowCellValue(row, "eventid")) == id);
+            }
+            Assert.Equal("True|3", AlarmDatabase.Scalar("SELECT taken || '|' || assignedoperator FROM events WHERE eventid = " + id).ToString().Replace("true", "True"));
+        }
+
+        [Fact]
+        public void FollowupStoresCommentAndFollowupTime()
+        {
+            long id = NewAlarm("E141");
+            using (var form = new AlarmProcessingForm.frmAlarmProcessing(false, 0, XpoDefault.DataLayer))
+            {
+                form.GetNextAlarm(id);
+                AnswerComment("Owner will call back");
+                Call(form, "btnFollowup_Click");
+            }
+            Assert.Equal("2|false|true|Owner will call back|6", AlarmDatabase.Scalar("SELECT e.status || '|' || e.taken || '|' || (e.followuptime > now()) || '|' || c.comment || '|' || c.type FROM events e JOIN event_comments c ON c.eventid = e.eventid WHERE e.eventid = " + id));
+        }
+
+        [Fact]
+        public void FinalizeClosesAlarmWithComment()
+        {
+            long id = NewAlarm("E142");
+            using (var form = new AlarmProcessingForm.frmAlarmProcessing(false, 0, XpoDefault.DataLayer))
+            {
+                form.GetNextAlarm(id);
+                AnswerComment("Guard found nothing");
+                Call(form, "btnFinalize_Click");
+            }
+            Assert.Equal("true|Guard found nothing|2", AlarmDatabase.Scalar("SELECT (e.processedtime IS NOT NULL) || '|' || c.comment || '|' || c.type FROM events e JOIN event_comments c ON c.eventid = e.eventid WHERE e.eventid = " + id));
         }
 
         [Fact]

@@ -551,6 +551,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public bool IsLastRow { get { return FocusedRowHandle == RowCount - 1; } }
+        // Repainting is not suspended here.
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
         public void MoveFirst() { FocusedRowHandle = 0; }
         public void MoveNext() { if (FocusedRowHandle < RowCount - 1) FocusedRowHandle++; }
     }
