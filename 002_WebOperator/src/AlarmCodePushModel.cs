@@ -58,10 +58,10 @@ public class AlarmCodePushModel : _BaseModel<xpoAlarmCodePushNotification>
     {
         _alarmCode = model.AlarmCode;
         _user = model.User;
-        _firstname = model.firstname;
-        _lastname = model.lastname;
-        _userId = model.userId;
-        _password = model.password;
+        _firstname = model.User.firstname;
+        _lastname = model.User.lastname;
+        _userId = model.User.userid;
+        _password = model.User.password;
     }
 
     /// <summary>

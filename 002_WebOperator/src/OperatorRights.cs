@@ -39,12 +39,8 @@ public class OperatorRights
                     {
                         // A right granted through more than one group row is added only once, and
                         // every loaded right starts active.
-                        if (!operatorRights.Exists(x => x.rightid == operatorGroupRight.rightid))
-                            operatorRights.Add(new Right()
-                            {
-                                rightid = operatorGroupRight.rightid,
-                                active = true
-                            });
+                        if (!operatorRights.Exists(x => x.RightId == operatorGroupRight.rightid))
+                            operatorRights.Add(new Right(SessionID, operatorGroupRight.rightid, true));
                     }
                 }
             }
@@ -84,9 +80,9 @@ public class OperatorRights
         // The new SessionID does not clear the cached list, so rights loaded for an earlier
         // session are still the ones changed.
         this.SessionID = SessionId;
-        Right right = _operatorRights.Find(x => x.rightid == rightId);
+        Right right = _operatorRights.Find(x => x.RightId == rightId);
         if (right != null)
-            right.active = active;
+            right.Active = active;
     }
     public string SessionID
     {

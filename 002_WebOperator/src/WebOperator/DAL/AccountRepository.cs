@@ -81,7 +81,7 @@ namespace WebOperator.DAL
 			long maxAccountNumber = 999;
 			UnitOfWork uow = new UnitOfWork();
 			// Loads every account into memory and sorts it there to pick the highest number.
-			var lastAccount = new XPCollection<xpoAccount>(uow).OrderBy(a => a.AccountNumber).LastOrDefault();
+			var lastAccount = new XPCollection<xpoAccount>(uow).OrderBy(a => a.accountnumber).LastOrDefault();
 			if (lastAccount != null)
 			{
 				maxAccountNumber = lastAccount.AccountNumber;

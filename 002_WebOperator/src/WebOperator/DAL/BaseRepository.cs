@@ -24,6 +24,10 @@ namespace WebOperator.DAL
 		}
 
 		protected UnitOfWork XpoSession { get; set; }
+		/// <summary>
+		/// The repository's unit of work, under the name the other repositories use.
+		/// </summary>
+		protected UnitOfWork Xpo { get { return XpoSession; } }
 		protected long editId;
 
 		protected List<Transaction<T>> newObjects { get; set; }

@@ -38,3 +38,11 @@ namespace WebOperator
 		}
 	}
 }
+
+/// <summary>
+/// The program's settings as the shared classes read them: the site's database connection string.
+/// </summary>
+public static class Program
+{
+	public static string ConnectionString { get { return XpoConnectionProvider.ConnectionString; } }
+}

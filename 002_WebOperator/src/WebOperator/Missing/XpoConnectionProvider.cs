@@ -14,11 +14,19 @@ namespace WebOperator.Helpers
 	{
 		public static IDataLayer CreateDataLayer(AutoCreateOption autoCreateOption)
 		{
-			ElnenixSettings.InitializeDbSettings();
-			return ConnectionHelper.GetDataLayer(autoCreateOption, ConnectionHelper.ConnectionString
-				.Replace("localhost", ElnenixSettings.DbLocation).Replace("dbport", ElnenixSettings.DbPort)
-				.Replace("dbuser", ElnenixSettings.DbUser).Replace("dbname", ElnenixSettings.DbName)
-				.Replace("dbpassword", ConfigurationManager.AppSettings["dbPassword"]));
+			return ConnectionHelper.GetDataLayer(autoCreateOption, ConnectionString);
+		}
+
+		public static string ConnectionString
+		{
+			get
+			{
+				ElnenixSettings.InitializeDbSettings();
+				return ConnectionHelper.ConnectionString
+					.Replace("localhost", ElnenixSettings.DbLocation).Replace("dbport", ElnenixSettings.DbPort)
+					.Replace("dbuser", ElnenixSettings.DbUser).Replace("dbname", ElnenixSettings.DbName)
+					.Replace("dbpassword", ConfigurationManager.AppSettings["dbPassword"]);
+			}
 		}
 	}
 }

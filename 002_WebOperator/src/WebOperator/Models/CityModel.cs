@@ -96,16 +96,16 @@ namespace WebOperator.Models
           {
               // Runs before the field copies so the base fields are filled first.
               base.GetData(model);
-              this.name = model.Name;
-              this.province = model.Province;
-              this.country = model.Country;
-              this.timezone = model.TimeZone;
-              this.district = model.District;
+              this.name = model.name;
+              this.province = model.province;
+              this.country = model.country;
+              this.timezone = model.timezone;
+              this.district = model.district;
               // Created before the null check so views can read account members without testing
               // for null.
               this.account = new AccountModel();
-              if (model.Account != null)
-                  this.account.GetData(model.Account);
+              if (model.Accounts.Count > 0)
+                  this.account.GetData(model.Accounts[0]);
           }
   
       }

@@ -52,4 +52,30 @@ namespace QuariNex.XpoData.Elnenix
 		string finstruction;
 		public string instruction { get { return finstruction; } set { SetPropertyValue<string>(nameof(instruction), ref finstruction, value); } }
 	}
+
+	/// <summary>An operator's web session (key: the session id) and the group whose rights it holds.</summary>
+	[Persistent("operatorsession")]
+	public class xpoOperatorSession : XPCustomObject
+	{
+		public xpoOperatorSession(Session session) : base(session) { }
+		string fOid;
+		[Key, Size(64)]
+		public string Oid { get { return fOid; } set { SetPropertyValue<string>(nameof(Oid), ref fOid, value); } }
+		xpoOperator fOperator;
+		public xpoOperator Operator { get { return fOperator; } set { SetPropertyValue<xpoOperator>(nameof(Operator), ref fOperator, value); } }
+	}
+
+	/// <summary>A right granted to an operator group.</summary>
+	[Persistent("operatorgroupright")]
+	public class xpoOperatorGroupRight : XPCustomObject
+	{
+		public xpoOperatorGroupRight(Session session) : base(session) { }
+		long fOid;
+		[Key(true)]
+		public long Oid { get { return fOid; } set { SetPropertyValue<long>(nameof(Oid), ref fOid, value); } }
+		xpoGroup fxpoGroup;
+		public xpoGroup xpoGroup { get { return fxpoGroup; } set { SetPropertyValue<xpoGroup>(nameof(xpoGroup), ref fxpoGroup, value); } }
+		long frightid;
+		public long rightid { get { return frightid; } set { SetPropertyValue<long>(nameof(rightid), ref frightid, value); } }
+	}
 }
