@@ -33,6 +33,9 @@ namespace Melnonex
             // The cast throws InvalidCastException if the frame is not an IFrameImage, and that
             // happens after the form is already shown by InitializeForm.
             m_frameImage = (IFrameImage)frame;
+            // The caller disposes the frame once this constructor returns, so the bitmap is made now.
+            m_bitmap = MakeBitmapFromImageRaw(m_frameImage as IFrameImageRaw);
+            Invalidate();
         }
 
         /// <summary>
@@ -62,8 +65,6 @@ namespace Melnonex
         /// </param>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // m_bitmap is never assigned in this class, so Save is reached with whatever the field
-            // holds when the dialog returns OK.
             using (SaveFileDialog ofd = new SaveFileDialog())
             {
                 // The filter limits the listed files to .bmp, and Save with only a file name
@@ -108,6 +109,8 @@ namespace Melnonex
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            if (m_bitmap != null)
+                e.Graphics.DrawImage(m_bitmap, ClientRectangle);
         }
 
         /// <param name="rawFrame">This is any image data with resolution and color 
@@ -115,8 +118,7 @@ namespace Melnonex
         /// </param>
         private System.Drawing.Bitmap MakeBitmapFromImageRaw(IFrameImageRaw rawFrame)
         {
-            // Callers get null for every frame, so nothing produced here can be drawn or saved.
-            return null;
+            return rawFrame == null ? null : rawFrame.GetBitmap();
         }
 
     } // end class ImageDisplayForm
