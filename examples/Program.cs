@@ -101,8 +101,16 @@ namespace Examples
                     detections.StopProcessing();
                     return 0;
 
+                case "ImageQuery":
+                    // Melnonex's image query form on a requestor of the video SDK (035) engine beside the program
+                    var sdkParams = new TorreVio.SdkInitParams(TorreVio.GalrarelSdk.MajorVersion, TorreVio.GalrarelSdk.MinorVersion);
+                    sdkParams.SdkPath = AppDomain.CurrentDomain.BaseDirectory;
+                    var controlCenter = new TorreVio.GalrarelSdk().CreateInstance(sdkParams);
+                    Application.Run(new Melnonex.ImageQueryForm(new TorreVio.RequestParams { DeviceId = "camera 1", Resolution = new System.Drawing.Size(640, 480) }, controlCenter.CreateRequestor()));
+                    return 0;
+
                 default:
-                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports|ManualAlarm|AlarmProcessing [operator]|PendingFollowup|PictureViewer file account partition code|VideoViewer url account partition code|ScheduledDetections");
+                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports|ManualAlarm|AlarmProcessing [operator]|PendingFollowup|PictureViewer file account partition code|VideoViewer url account partition code|ScheduledDetections|ImageQuery");
                     return 1;
             }
         }

@@ -59,7 +59,7 @@ namespace Melnonex
             // previous query times are not shown again.
             UpdateValues_(true);
 
-            this.Size = new System.Drawing.Size(295, 400);
+            this.Size = new System.Drawing.Size(295, 470);
             this.Show();
         }
 
@@ -114,7 +114,7 @@ namespace Melnonex
             Label lblTimestamp = new Label();
             m_timestamp = new DateTimePicker();
 
-            m_tsRounding = new EnumRadioSelector<QueryMatch>(6, 40);
+            m_tsRounding = new EnumRadioSelector<QueryMatch>(2, 120);
             // The selector reads the current QueryMatch from m_params through this delegate, so it
             // tracks the clone rather than the caller's object.
             m_tsRounding.GetFixedTargetValue_ = () => m_params.TimestampRoundMode;
@@ -157,7 +157,7 @@ namespace Melnonex
             lblTimestamp.Text = "Request Timestamp";
 
             m_tsRounding.Location = new Point(25, 110);
-            m_tsRounding.Size = new System.Drawing.Size(250, 25);
+            m_tsRounding.Size = new System.Drawing.Size(250, 68);
 
             lblTimestampMin.Size = new System.Drawing.Size(175, 25);
             lblTimestampMin.Location = new Point(10, 150);

@@ -81,14 +81,19 @@ namespace TorreVio
             Interlocked.Increment(ref outstanding);
             Size size = @params.Resolution.Width > 0 && @params.Resolution.Height > 0 ? @params.Resolution : new Size(640, 480);
             DateTime time = @params.Live ? DateTime.UtcNow : @params.Timestamp;
-            ThreadPool.QueueUserWorkItem(_ =>
+            string deviceId = @params.DeviceId;
+            // The answer comes back later on the requesting thread's context (the UI thread of a form).
+            SynchronizationContext context = SynchronizationContext.Current;
+            SendOrPostCallback answer = _ =>
             {
-                GeneratedFrame frame = new GeneratedFrame(size, time, @params.DeviceId);
+                GeneratedFrame frame = new GeneratedFrame(size, time, deviceId);
                 Interlocked.Decrement(ref outstanding);
                 RequestResultFrameHandler handler = ResultFrameReceived;
                 if (handler != null) handler(requestId, AvgError.Success, frame);
                 else frame.Dispose();
-            });
+            };
+            if (context != null) context.Post(answer, null);
+            else ThreadPool.QueueUserWorkItem(_ => answer(null));
         }
 
         public void Dispose() { }
