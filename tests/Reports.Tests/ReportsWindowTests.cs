@@ -45,7 +45,10 @@ namespace Reports.Tests
                 Ui.Field<BarButtonItem>(form, "bbtnGenerateReport").PerformClick();
                 Assert.Same(form, DevXPrintDesigner.rptFilterDc.FindForm());
                 Assert.True(Ui.Field<DevExpress.XtraBars.Ribbon.RibbonControl>(form, "ribbon").Pages[1].Visible);
-                form.Hide();
+
+                // Closing the window ends the application once.
+                form.Close();
+                Assert.True(form.IsDisposed);
             });
         }
 

@@ -308,6 +308,19 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonForm : DevExpress.XtraEditors.XtraForm
     {
+        private bool closing;
+
+        /// <summary>
+        /// FormClosing is raised once per close: a handler that ends the application (which closes
+        /// the open forms, this one too) does not run again for this form.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (closing) return;
+            closing = true;
+            try { base.OnFormClosing(e); }
+            finally { closing = false; }
+        }
     }
 
     /// <summary>
