@@ -50,20 +50,22 @@ public class EventModel : _BaseModel<xpoEvent>
     {
         base.GetData(model);
         this.receptiontime = model.receptiontime;
-        this.availabletime = model.availabletime;
-        this.processedtime = model.processedtime;
+        this.availabletime = model.availabletime.GetValueOrDefault();
+        this.processedtime = model.processedtime.GetValueOrDefault();
         this.prioritynumber = model.prioritynumber;
-        this.color = model.eventcolor;
-        this.status = model.eventstatus;
-        this.source = model.eventsource;
-        this.zone = model.eventzone;
-        this.description = model.eventdescription;
-        this.data = model.eventdata;
+        // The event's colour is the colour of its priority.
+        var priority = model.Session.GetObjectByKey<xpoPriority>(model.prioritynumber);
+        this.color = priority == null ? Color.Empty : Color.FromArgb(priority.color);
+        this.status = model.status;
+        this.source = model.source;
+        this.zone = model.zone;
+        this.description = model.description;
+        this.data = model.data;
         // Keeps the XPO collection itself, so it stays tied to the session that loaded the event.
-        this.EventComment = model.EventComment;
-        // Assumes eventdata is never null; a null payload throws here rather than giving false.
-        this.hasdata = model.eventdata.Length > 0;
-        // Same rule for EventComment: a null collection throws instead of giving false.
-        this.hascomment = model.EventComment.Count > 0;
+        this.EventComment = model.xpoEventComments;
+        // Assumes data is never null; a null payload throws here rather than giving false.
+        this.hasdata = model.data.Length > 0;
+        // Same rule for the comments: a null collection throws instead of giving false.
+        this.hascomment = model.xpoEventComments.Count > 0;
     }
 }
