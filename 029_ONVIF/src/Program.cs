@@ -11,6 +11,9 @@ namespace ONVIF
 		[STAThread]
 		static void Main()
 		{
+			// Mono's WCF client hands a reply to the synchronization context of the calling thread; the
+			// UI thread waits for the reply itself, so the forms install none.
+			WindowsFormsSynchronizationContext.AutoInstall = false;
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 			Application.Run(new frmONVIF());
