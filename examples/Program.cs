@@ -109,8 +109,18 @@ namespace Examples
                     Application.Run(new Melnonex.ImageQueryForm(new TorreVio.RequestParams { DeviceId = "camera 1", Resolution = new System.Drawing.Size(640, 480) }, controlCenter.CreateRequestor()));
                     return 0;
 
+                case "ElmoControl":
+                    // alarm code id [event id]: the player of the code's camera, as the alarm window shows it.
+                    ConnectElnenix();
+                    var uow = new DevExpress.Xpo.UnitOfWork();
+                    var elmoForm = new Form { Text = "ElmoControl", Width = 640, Height = 480 };
+                    elmoForm.Controls.Add(new CyteTix.ElmoControl(uow.GetObjectByKey<QuariNex.XpoData.Elnenix.xpoAlarmCode>(long.Parse(args[1])),
+                        args.Length > 2 ? uow.GetObjectByKey<QuariNex.XpoData.Elnenix.xpoEvent>(long.Parse(args[2])) : null) { Dock = DockStyle.Fill });
+                    Application.Run(elmoForm);
+                    return 0;
+
                 default:
-                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports|ManualAlarm|AlarmProcessing [operator]|PendingFollowup|PictureViewer file account partition code|VideoViewer url account partition code|ScheduledDetections|ImageQuery");
+                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports|ManualAlarm|AlarmProcessing [operator]|PendingFollowup|PictureViewer file account partition code|VideoViewer url account partition code|ScheduledDetections|ImageQuery|ElmoControl alarmcode [event]");
                     return 1;
             }
         }

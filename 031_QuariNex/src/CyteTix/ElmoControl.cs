@@ -18,15 +18,40 @@ namespace CyteTix {
         /// The hosted ActiveX player; its lifetime follows the control's components container.
         /// </summary>
         private AxSmartVideoPlayerDualLib.AxSmartVideoPlayerDual axSmartVideoPlayerDual1;
+        /// <summary>
+        /// The camera channel of the alarm code; null when the code has no camera.
+        /// </summary>
+        private QuariNex.XpoData.Elnenix.xpoCameraChannel channel;
 
         public ElmoControl(QuariNex.XpoData.Elnenix.xpoAlarmCode _code, QuariNex.XpoData.Elnenix.xpoEvent _alarmEvent)
         {
             InitializeComponent();
+            channel = _code.Channel;
+            Load += (sender, e) => ConnectCamera();
+        }
+
+        /// <summary>
+        /// Gives the player the camera's address (its location), port and credentials and connects;
+        /// the connect event starts the live picture.
+        /// </summary>
+        private void ConnectCamera()
+        {
+            if (channel == null || channel.Camera == null) return;
+            int port;
+            int.TryParse(channel.Camera.port, out port);
+            axSmartVideoPlayerDual1.Address = channel.Camera.location;
+            axSmartVideoPlayerDual1.Port = port;
+            axSmartVideoPlayerDual1.Username = channel.Camera.login;
+            axSmartVideoPlayerDual1.Password = channel.Camera.password;
+            axSmartVideoPlayerDual1.Connect();
         }
 
         private void axSmartVideoPlayerDual1_OnConnect(object sender,
             AxSmartVideoPlayerDualLib._DSmartVideoPlayerDualEvents_OnConnectEvent e)
         {
+            if (e.status != SmartVideoPlayerDualLib.ConnectConstants.connOK) return;
+            axSmartVideoPlayerDual1.EnableChannel((short)channel.channelid, true);
+            axSmartVideoPlayerDual1.PlayLive();
         }
         #region Component Designer generated code
         /// <summary>
@@ -35,9 +60,35 @@ namespace CyteTix {
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.axSmartVideoPlayerDual1 = new AxSmartVideoPlayerDualLib.AxSmartVideoPlayerDual();
+            ((System.ComponentModel.ISupportInitialize)(this.axSmartVideoPlayerDual1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // axSmartVideoPlayerDual1
+            // 
+            this.axSmartVideoPlayerDual1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.axSmartVideoPlayerDual1.Location = new System.Drawing.Point(0, 0);
+            this.axSmartVideoPlayerDual1.Name = "axSmartVideoPlayerDual1";
+            this.axSmartVideoPlayerDual1.Size = new System.Drawing.Size(400, 300);
+            this.axSmartVideoPlayerDual1.TabIndex = 0;
+            this.axSmartVideoPlayerDual1.OnConnect += new AxSmartVideoPlayerDualLib._DSmartVideoPlayerDualEvents_OnConnectEventHandler(this.axSmartVideoPlayerDual1_OnConnect);
+            this.components.Add(this.axSmartVideoPlayerDual1);
+            // 
+            // ElmoControl
+            // 
+            this.Controls.Add(this.axSmartVideoPlayerDual1);
+            this.Name = "ElmoControl";
+            this.Size = new System.Drawing.Size(400, 300);
+            ((System.ComponentModel.ISupportInitialize)(this.axSmartVideoPlayerDual1)).EndInit();
+            this.ResumeLayout(false);
         }
         #endregion
         protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void axSmartVideoPlayerDual1_OnConnect(object sender, EventArgs e) {
