@@ -6,6 +6,8 @@
 using System;
 using System.Windows;
 using DevExpress.Xpf.Core;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
 using PatrolManagement.Models.Helpers;
 using PatrolManagement.Models.ViewModels;
 using PatrolManagement.ViewModels;
@@ -22,6 +24,7 @@ namespace PatrolManagement
 
 		private void Application_Startup(object sender, StartupEventArgs e)
 		{
+			XpoDefault.DataLayer = XpoDefault.GetDataLayer(DataAccessLayer.ConnectionString, AutoCreateOption.DatabaseAndSchema);
 			PatrolManagementEntryPoint.uow = XPODataOperations.uowConnect();
 			PatrolManagementEntryPoint.cBase.Add(new ObjectPatroller() { Name = PatrolManagementEntryPoint.ProtocolNamePatroller });
 			EmailSender mailSender = new EmailSender();

@@ -1,5 +1,6 @@
 /*
- * Builds the settings view from its XAML, an empty Grid, with no logic of its own.
+ * Builds the settings view from its XAML (the panic phone number and Save, bound to its
+ * SettingsViewModel), with no logic of its own.
  */
 using System.Windows;
 using System.Windows.Controls;

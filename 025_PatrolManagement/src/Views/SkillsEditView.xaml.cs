@@ -2,6 +2,7 @@
  * Builds the skill-editing view, whose Save and Cancel buttons route their clicks to btnSave_Click
  * and btnCancel_Click.
  */
+using PatrolManagement.Models.ViewModels;
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Grid;
@@ -17,10 +18,14 @@ namespace PatrolManagement.Views
 
 		private void btnCancel_Click(object sender, RoutedEventArgs e)
 		{
+			((SkillsManagementViewModel)DataContext).CancelSkillsChangesCommand.Execute(null);
+			Window.GetWindow(this).Close();
 		}
 
 		private void btnSave_Click(object sender, RoutedEventArgs e)
 		{
+			((SkillsManagementViewModel)DataContext).SaveSkillsCommand.Execute(null);
+			Window.GetWindow(this).DialogResult = true;
 		}
 	}
 }

@@ -37,7 +37,10 @@ namespace DevExpress.Xpf.Grid
 
 	public class GridControl : Control
 	{
-		object itemsSource, selectedItem;
+		public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register("ItemsSource", typeof(object), typeof(GridControl),
+			new PropertyMetadata(null, (d, e) => ((GridControl)d).OnItemsSourceChanged(e.OldValue, e.NewValue)));
+		public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register("SelectedItem", typeof(object), typeof(GridControl),
+			new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((GridControl)d).OnSelectedItemChanged(e.OldValue, e.NewValue)));
 		public event ItemsSourceChangedEventHandler ItemsSourceChanged;
 		public event GridSelectionChangedEventHandler SelectionChanged;
 		public event SelectedItemChangedEventHandler SelectedItemChanged;
@@ -47,25 +50,25 @@ namespace DevExpress.Xpf.Grid
 
 		public object ItemsSource
 		{
-			get { return itemsSource; }
-			set
-			{
-				var args = new ItemsSourceChangedEventArgs { OldItemsSource = itemsSource, NewItemsSource = value };
-				itemsSource = value;
-				if (ItemsSourceChanged != null) ItemsSourceChanged(this, args);
-			}
+			get { return GetValue(ItemsSourceProperty); }
+			set { SetValue(ItemsSourceProperty, value); }
+		}
+
+		void OnItemsSourceChanged(object oldValue, object newValue)
+		{
+			if (ItemsSourceChanged != null) ItemsSourceChanged(this, new ItemsSourceChangedEventArgs { OldItemsSource = oldValue, NewItemsSource = newValue });
 		}
 
 		public object SelectedItem
 		{
-			get { return selectedItem; }
-			set
-			{
-				var args = new SelectedItemChangedEventArgs { OldItem = selectedItem, NewItem = value };
-				selectedItem = value;
-				if (SelectedItemChanged != null) SelectedItemChanged(this, args);
-				if (SelectionChanged != null) SelectionChanged(this, new GridSelectionChangedEventArgs());
-			}
+			get { return GetValue(SelectedItemProperty); }
+			set { SetValue(SelectedItemProperty, value); }
+		}
+
+		void OnSelectedItemChanged(object oldValue, object newValue)
+		{
+			if (SelectedItemChanged != null) SelectedItemChanged(this, new SelectedItemChangedEventArgs { OldItem = oldValue, NewItem = newValue });
+			if (SelectionChanged != null) SelectionChanged(this, new GridSelectionChangedEventArgs());
 		}
 
 		public object CurrentItem { get { return SelectedItem; } set { SelectedItem = value; } }

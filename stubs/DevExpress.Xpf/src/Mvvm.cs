@@ -46,12 +46,13 @@ namespace DevExpress.Mvvm
 		}
 		protected virtual void OnParameterChanged(object parameter) { }
 
-		/// <summary>Services placed in the views (behaviours), found by their name.</summary>
-		public static readonly System.Collections.Generic.List<FrameworkElement> Services = new System.Collections.Generic.List<FrameworkElement>();
+		/// <summary>Services placed in the views (behaviours), found by their name. Kept as objects so view models load without WPF.</summary>
+		public static readonly System.Collections.Generic.List<object> Services = new System.Collections.Generic.List<object>();
 
 		protected T GetService<T>(string key) where T : class
 		{
-			foreach (var s in Services) if (s.Name == key && s is T) return s as T;
+			foreach (var s in Services)
+				if (s is T && key.Equals(s.GetType().GetProperty("Name").GetValue(s, null))) return s as T;
 			return null;
 		}
 		protected T GetService<T>() where T : class

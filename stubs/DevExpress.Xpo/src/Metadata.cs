@@ -190,6 +190,13 @@ namespace DevExpress.Xpo.Metadata
         List<XPClassInfo> derived;
 
         /// <summary>The persistent classes whose own table extends this class's table (direct subclasses).</summary>
+        // A type whose base class lives in an assembly the runtime lacks (WPF under Mono) is not a persistent class.
+        bool IsAssignableFrom(Type t)
+        {
+            try { return classType.IsAssignableFrom(t); }
+            catch (TypeLoadException) { return false; }
+        }
+
         public List<XPClassInfo> DerivedClasses
         {
             get
@@ -203,7 +210,7 @@ namespace DevExpress.Xpo.Metadata
                     try { types = a.GetTypes(); }
                     catch (ReflectionTypeLoadException ex) { types = ex.Types.Where(t => t != null).ToArray(); }
                     foreach (Type t in types)
-                        if (t != classType && classType.IsAssignableFrom(t) && HasOwnTable(t) && !t.IsGenericTypeDefinition)
+                        if (t != classType && IsAssignableFrom(t) && HasOwnTable(t) && !t.IsGenericTypeDefinition)
                         {
                             XPClassInfo d = dictionary.GetClassInfo(t);
                             if (d.BaseClass == this) result.Add(d);

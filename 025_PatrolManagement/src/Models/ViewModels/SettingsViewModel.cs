@@ -12,6 +12,7 @@ using PatrolManagement.Models.Utils;
 using PatrolManagement.Resources;
 using QuariNex.XpoData.Elnenix;
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Text.RegularExpressions;
 
@@ -30,6 +31,16 @@ namespace PatrolManagement.Models.ViewModels
         #region Ctor
         public SettingsViewModel()
         {
+            uow = XPODataOperations.uowConnect();
+            _SettingsCollection = new XPCollection<xpoGuardSetting>(uow);
+            xpoGuardSetting setting = _SettingsCollection.FirstOrDefault();
+            if (setting != null)
+            {
+                _panicPhoneNumber = setting.panicphonenumber;
+                _GoogleApplicationId = setting.googleapplicationid;
+                _GoogleSenderId = setting.googlesenderid;
+            }
+            _SaveCommand = new DelegateCommand(OnSaveCommandExecute, canExecuteSaveCommand);
         }
 
         public SettingsViewModel(IDialogService dialogService) : this()
@@ -84,6 +95,11 @@ namespace PatrolManagement.Models.ViewModels
         #region Command Methods
         void OnSaveCommandExecute()
         {
+            // The guards' settings are one row; it is created on the first save.
+            xpoGuardSetting setting = _SettingsCollection.FirstOrDefault() ?? new xpoGuardSetting(uow);
+            setting.panicphonenumber = PanicPhoneNumber;
+            setting.Save();
+            uow.CommitChanges();
         }
         bool canExecuteSaveCommand()
         {

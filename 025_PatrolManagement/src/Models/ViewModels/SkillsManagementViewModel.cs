@@ -33,6 +33,11 @@ namespace PatrolManagement.Models.ViewModels
         public SkillsManagementViewModel()
         {
             uow = XPODataOperations.uowConnect();
+            _SaveSkillsCommand = new DelegateCommand<object>(saveSkills);
+            _SaveSkillsChangesCommand = new DelegateCommand<object>(saveSkillsChanges);
+            _AddNewSkillCommand = new DelegateCommand(addSkill, canAddNewSkill);
+            _DeleteSkillCommand = new DelegateCommand<object>(deleteSkill);
+            _CancelSkillsChangesCommand = new DelegateCommand<object>(cancelSkillsChanges);
             initGuardSkillsList();
             GuardSkillListBool = new List<GuardSkillsHelper>();
             SkillsList = new XPCollection<xpoGuardSkill>(uow);
@@ -53,6 +58,8 @@ namespace PatrolManagement.Models.ViewModels
         public SkillsManagementViewModel(IDialogService dialogService, long guardId) : this()
         {
             Guard = uow.GetObjectByKey<xpoGuard>(guardId);
+            foreach (GuardSkillsHelper helper in GuardSkillListBool)
+                helper.IsEnable = Guard.xpoGuardSkillLists.Any(l => l.Skill.skillid == helper.Skill.skillid);
             dialogService.ShowDialog(MessageButton.OKCancel, "Skills", "SkillsEditView", this);
         }
         #endregion
@@ -164,6 +171,16 @@ namespace PatrolManagement.Models.ViewModels
         }
         void saveSkills(object parameter)
         {
+            // The guard gets a link to each checked skill it lacks and loses those unchecked.
+            foreach (GuardSkillsHelper helper in GuardSkillListBool)
+            {
+                xpoGuardSkillList link = Guard.xpoGuardSkillLists.FirstOrDefault(l => l.Skill.skillid == helper.Skill.skillid);
+                if (helper.IsEnable && link == null)
+                    new xpoGuardSkillList(uow) { Guard = Guard, Skill = helper.Skill }.Save();
+                else if (!helper.IsEnable && link != null)
+                    uow.Delete(link);
+            }
+            uow.CommitChanges();
         }
         void deleteSkill(object parameter)
         {

@@ -121,6 +121,14 @@ namespace PatrolManagement.Models.ViewModels
         public VehicleViewModel()
         {
             uow = XPODataOperations.uowConnect();
+            _CreateCommand = new DelegateCommand(createVehicle, canCreate);
+            _OnMaintenanceCommand = new DelegateCommand<object>(maintenanceVehicle);
+            _FreeVehicleCommand = new DelegateCommand<object>(freeVehicle);
+            _DeleteCommand = new DelegateCommand<object>(deleteVehicle);
+            _EditCommand = new DelegateCommand<object>(editVehicle);
+            VehicleCollection = new XPCollection<xpoGuardVehicle>(uow);
+            // The form's draft: its values are copied into the vehicle createVehicle adds.
+            NewCreateVehicle = new xpoGuardVehicle(new UnitOfWork());
         }
         #endregion
 
