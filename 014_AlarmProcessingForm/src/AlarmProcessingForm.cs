@@ -433,27 +433,70 @@ namespace AlarmProcessingForm
         /// and notes. userid is typed object, so any value, including null, can be passed.
         /// </summary>
         public frmComments(long eventid, long operatorNumber, string phonenumber, string extension, long accountnumber, long partitionnumber, object userid, string name, string notes)
+            : this(eventid, operatorNumber, (byte)Types.tEventComment.ACTION)
         {
+            phone = phonenumber;
+            ext = extension;
+            this.accountnumber = accountnumber;
+            this.partitionnumber = partitionnumber;
+            isUser = userid != null;
+            _name = name;
+            _notes = notes;
+            lblFormDescription.Text = string.Format("{0} {1} {2}", name, phonenumber, notes).Trim();
+            btnCallHangUp.Visible = true;
         }
 
+        /// <summary>Dials the contact's number and extension through the modem (011's PhoneDialer).</summary>
         private void ModemCall()
         {
+            dialer = new PhoneDialer(phone, ext);
+            dialer.CallStatus += dialer_CallStatus;
+            dialer.CallEnded += dialer_CallEnded;
+            onCall = true;
+            dialingCountdown = 0;
+            btnCallHangUp.Text = "Hang up";
+            oneSecond.Start();
+            dialer.MakeCall();
         }
 
         private void oneSecond_Tick(object sender, EventArgs e)
         {
+            dialingCountdown++;
+            lblStatus.Text = string.Format("{0} ({1})", lblStatus.Tag, dialingCountdown);
         }
 
         private void dialer_CallEnded()
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(dialer_CallEnded));
+                return;
+            }
+            onCall = false;
+            oneSecond.Stop();
+            btnCallHangUp.Text = "Call";
         }
 
         private void dialer_CallStatus(string status)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<string>(dialer_CallStatus), status);
+                return;
+            }
+            lblStatus.Tag = status;
+            lblStatus.Text = status;
         }
 
         private void btnCallHangUp_Click(object sender, EventArgs e)
         {
+            if (!onCall)
+            {
+                ModemCall();
+                return;
+            }
+            dialer.HangUp();
+            dialer_CallEnded();
         }
 
         private void btnInsertComment_Click(object sender, EventArgs e)
@@ -502,6 +545,9 @@ namespace AlarmProcessingForm
 
         private void frmComments_FormClosing(object sender, FormClosingEventArgs e)
         {
+            oneSecond.Stop();
+            if (dialer != null)
+                dialer.Dispose();
         }
 
         private void btnEmail_Click(object sender, EventArgs e)
@@ -541,10 +587,20 @@ namespace AlarmProcessingForm
             chkFalseAlarm = new CheckEdit();
             chkFalseAlarm.Properties.Caption = "False alarm";
             lciFalseAlarm = new LayoutControlItem { Control = chkFalseAlarm, TextVisible = false };
+            lblFormDescription = new LabelControl();
+            lciFormDescription = new LayoutControlItem { Control = lblFormDescription, TextVisible = false };
+            btnCallHangUp = new SimpleButton { Text = "Call", Visible = false };
+            lciHangUp = new LayoutControlItem { Control = btnCallHangUp, TextVisible = false };
+            lblStatus = new LabelControl();
+            lciStatus = new LayoutControlItem { Control = lblStatus, TextVisible = false };
+            oneSecond = new System.Windows.Forms.Timer(components) { Interval = 1000 };
+            oneSecond.Tick += oneSecond_Tick;
+            btnCallHangUp.Click += btnCallHangUp_Click;
+            FormClosing += frmComments_FormClosing;
             btnSaveComment.Click += btnSaveComment_Click;
-            layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] { layoutControlItem2, lciFollowupExpiry, lciFalseAlarm, layoutControlItem10, lciCancel });
+            layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] { lciFormDescription, lciHangUp, lciStatus, layoutControlItem2, lciFollowupExpiry, lciFalseAlarm, layoutControlItem10, lciCancel });
             layoutControl1.Root = layoutControlGroup1;
-            layoutControl1.Controls.AddRange(new Control[] { txtComments, dtpFollowupExpiry, chkFalseAlarm, btnSaveComment, btnCancel });
+            layoutControl1.Controls.AddRange(new Control[] { lblFormDescription, btnCallHangUp, lblStatus, txtComments, dtpFollowupExpiry, chkFalseAlarm, btnSaveComment, btnCancel });
             ClientSize = new Size(420, 260);
             Controls.Add(layoutControl1);
             CancelButton = btnCancel;

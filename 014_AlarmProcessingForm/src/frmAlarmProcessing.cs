@@ -656,6 +656,7 @@ namespace AlarmProcessingForm
             xpcHistoryPreview.Criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("matchedaccount = ? AND matchedpartition = ? AND eventid <> ?", ev.matchedaccount, ev.matchedpartition, ev.eventid);
             xpcHistoryPreview.Reload();
             gvHistory.RefreshData();
+            gcCallList.DataSource = partition == null ? null : partition.PartitionPhoneNumbers;
             RefreshMultiProcessing();
         }
 
@@ -823,8 +824,17 @@ namespace AlarmProcessingForm
         }
 
 
+        /// <summary>Opens the comment dialog of the alarm with the contact's number, to call it.</summary>
         private void gvCallList_DoubleClick_1(object sender, EventArgs e)
         {
+            xpoPartitionPhoneNumber contact = gvCallList.GetRow(gvCallList.FocusedRowHandle) as xpoPartitionPhoneNumber;
+            if (contact == null || !processing)
+                return;
+            long account, partition;
+            long.TryParse(lblAccount.Text, out account);
+            long.TryParse(lblPartition.Text, out partition);
+            using (frmComments call = new frmComments(originalEventId, Globals.operatorNumber, contact.phonenumber, contact.extension, account, partition, null, lblAccountName.Text, contact.notes))
+                call.ShowDialog(this);
         }
 
 
@@ -1131,6 +1141,16 @@ namespace AlarmProcessingForm
             this.gcHistory.MainView = this.gvHistory;
             this.gcHistory.DataSource = this.xpcHistoryPreview;
             items.Add(new DevExpress.XtraLayout.LayoutControlItem { Control = this.gcHistory, Text = "History" });
+            this.gcCallList = new DevExpress.XtraGrid.GridControl();
+            this.gvCallList = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.phonenumber = new DevExpress.XtraGrid.Columns.GridColumn { Caption = "Phone", FieldName = "phonenumber", Visible = true };
+            this.@extension = new DevExpress.XtraGrid.Columns.GridColumn { Caption = "Ext.", FieldName = "extension", Visible = true };
+            this.notes = new DevExpress.XtraGrid.Columns.GridColumn { Caption = "Notes", FieldName = "notes", Visible = true };
+            this.gvCallList.Columns.AddRange(new[] { phonenumber, @extension, notes });
+            this.gvCallList.OptionsBehavior.Editable = false;
+            this.gvCallList.DoubleClick += new System.EventHandler(this.gvCallList_DoubleClick_1);
+            this.gcCallList.MainView = this.gvCallList;
+            items.Add(new DevExpress.XtraLayout.LayoutControlItem { Control = this.gcCallList, Text = "Call list" });
             this.btnFollowup = new DevExpress.XtraEditors.SimpleButton { Text = "Follow-up" };
             this.btnPending = new DevExpress.XtraEditors.SimpleButton { Text = "Pending" };
             this.btnFinalize = new DevExpress.XtraEditors.SimpleButton { Text = "Finalize" };

@@ -172,6 +172,7 @@ namespace AlarmProcessing.Tests
             AlarmDatabase.Scalar("INSERT INTO events (receptiontime, processedtime, matchedaccount, matchedpartition, originalcode, status, type, taken, prioritynumber) VALUES (now() - interval '1 day', now(), '1001', '0001', 'R130', 0, 0, true, 0)");
             long id = NewAlarm("E140");
             AlarmDatabase.Scalar("INSERT INTO partition_zones (number, name, notes, partitionid) SELECT '5', 'Back door', 'Motion sensor', 1 WHERE NOT EXISTS (SELECT 1 FROM partition_zones)");
+            AlarmDatabase.Scalar("INSERT INTO partition_phonenumbers (phonenumber, extension, notes, partition_) SELECT '5551234', '12', 'Owner', 1 WHERE NOT EXISTS (SELECT 1 FROM partition_phonenumbers)");
             Globals.operatorNumber = 3;
             using (var form = new AlarmProcessingForm.frmAlarmProcessing(false, 0, XpoDefault.DataLayer))
             {
@@ -181,6 +182,7 @@ namespace AlarmProcessing.Tests
                 var history = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvHistory");
                 Assert.True(history.RowCount > 0);
                 Assert.DoesNotContain(Enumerable.Range(0, history.RowCount), row => Convert.ToInt64(history.GetRowCellValue(row, "eventid")) == id);
+                Assert.Equal("5551234", Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvCallList").GetRowCellValue(0, "phonenumber"));
             }
             Assert.Equal("True|3", AlarmDatabase.Scalar("SELECT taken || '|' || assignedoperator FROM events WHERE eventid = " + id).ToString().Replace("true", "True"));
         }
@@ -209,6 +211,73 @@ namespace AlarmProcessing.Tests
                 Call(form, "btnFinalize_Click");
             }
             Assert.Equal("true|Guard found nothing|2", AlarmDatabase.Scalar("SELECT (e.processedtime IS NOT NULL) || '|' || c.comment || '|' || c.type FROM events e JOIN event_comments c ON c.eventid = e.eventid WHERE e.eventid = " + id));
+        }
+
+        private static void Until(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        [Fact]
+        public void CommentDialogDialsContactThroughModemAndHangsUp()
+        {
+            using (var modem = new Modem.VirtualModem())
+            {
+                var settings = (System.Configuration.ApplicationSettingsBase)typeof(STPhoneNumberManager.PhoneDialer).Assembly
+                    .GetType("STPhoneNumberManager.Properties.Settings").GetProperty("Default").GetValue(null);
+                settings["PhoneComPort"] = modem.PortName;
+                long id = NewAlarm("E143");
+                using (var form = new AlarmProcessingForm.frmComments(id, 3, "5551234", "12", 1001, 1, null, "Jean Tremblay", "Owner"))
+                {
+                    form.Show();
+                    var call = Field<DevExpress.XtraEditors.SimpleButton>(form, "btnCallHangUp");
+                    call.PerformClick();
+                    var status = Field<DevExpress.XtraEditors.LabelControl>(form, "lblStatus");
+                    Until(() => modem.Online && status.Text.EndsWith("(2)"));
+                    Assert.Contains("ATDT5551234;12", modem.Commands);
+                    Assert.Equal("Hang up", call.Text);
+                    call.PerformClick();
+                    Until(() => !modem.Online);
+                    Assert.Equal("Call", call.Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void AlarmMediaShowsEventPicture()
+        {
+            long id = NewAlarm("E144");
+            byte[] jpeg;
+            using (var bitmap = new Bitmap(32, 24))
+            using (var stream = new MemoryStream())
+            {
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                jpeg = stream.ToArray();
+            }
+            using (var conn = new NpgsqlConnection("Host=127.0.0.1;Port=5432;Username=postgres;Password=postgres;Database=" + AlarmDatabase.Name))
+            {
+                conn.Open();
+                using (var cmd = new NpgsqlCommand("UPDATE events SET data = @data, datatype = 1 WHERE eventid = @id", conn))
+                {
+                    cmd.Parameters.AddWithValue("data", jpeg);
+                    cmd.Parameters.AddWithValue("id", id);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            using (var form = new AlarmProcessingForm.frmAlarmProcessing(false, 0, XpoDefault.DataLayer))
+            {
+                form.GetNextAlarm(id);
+                Call(form, "btnAlarmData_Click");
+                var viewer = Field<AlarmProcessingForm.frmPictureViewer>(form, "picViewer");
+                Assert.Equal(new Size(32, 24), Field<DevExpress.XtraEditors.PictureEdit>(viewer, "pictureEdit").Image.Size);
+                viewer.Close();
+            }
         }
 
         [Fact]
