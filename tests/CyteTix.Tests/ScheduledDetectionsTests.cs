@@ -159,6 +159,23 @@ namespace CyteTix.Tests
         }
 
         [Fact]
+        public void PendingKeyOfADetectionNoLongerThereIsKeptByTheCheckThenDroppedWithTheFile()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(ScheduleFile));
+            File.WriteAllText(ScheduleFile, "{\"ScheduledDetections\":[\"999999\"]}");
+            var detections = new ScheduledDetections();
+            detections.StartProcessing();
+
+            Tick(detections, "ExecuteSchedule");
+            Assert.Contains("\"999999\"", File.ReadAllText(ScheduleFile));
+            Tick(detections, "ExecuteAndClean");
+
+            Assert.Equal("", File.ReadAllText(ScheduleFile));
+            Assert.False(TimerOf(detections, "_cleanDetect").Enabled);
+            detections.Dispose();
+        }
+
+        [Fact]
         public void StoppingStopsTheProcessingTimerAndTheCleanUpTimerStopsOnceTheFileIsDone()
         {
             var detections = new ScheduledDetections();
