@@ -107,7 +107,7 @@ namespace Reports.Tests
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             string received = null;
-            var server = new Thread(() => received = SmtpSession(listener));
+            var server = new Thread(() => received = SmtpSession(listener) + SmtpSession(listener));
             server.Start();
             ElnenixSettings.EmailSMTP = "127.0.0.1";
             ElnenixSettings.EmailPort = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
@@ -118,10 +118,16 @@ namespace Reports.Tests
                 var form = new frmStatChartTable2(new Series[0], new[] { Table(1), Table(2), Table(3) }, new float[3]);
                 Ui.Field<TextEdit>(form, "txtEmail").Text = "boss@example.org";
                 Ui.Call(form, "btnEmail_Click", null, EventArgs.Empty);
+
+                var series = new Series("Count", ViewType.Bar);
+                var stats = new frmStatChartTable(series, 2, Table(3, 4), 7, 3.5f, tStats.opPROCESSED, ViewType.Bar);
+                Ui.Field<TextEdit>(stats, "txtEmail").Text = "chief@example.org";
+                Ui.Call(stats, "btnEmail_Click", null, EventArgs.Empty);
             });
-            Assert.True(server.Join(10000));
+            Assert.True(server.Join(20000));
             listener.Stop();
             Assert.Contains("RCPT TO:<boss@example.org>", received);
+            Assert.Contains("RCPT TO:<chief@example.org>", received);
             Assert.Contains("Subject: " + Resources.strGraphTitle, received);
             Assert.Contains("graph.png", received);
         }

@@ -18,10 +18,11 @@ namespace Reports
                 if (!string.IsNullOrEmpty(replyTo)) message.ReplyToList.Add(replyTo);
                 message.Subject = subject;
                 message.Body = body;
-                if (!string.IsNullOrEmpty(attachment)) message.Attachments.Add(new Attachment(attachment));
-
+                // Disposed here, so the attached file is closed once the mail is sent.
+                using (Attachment file = string.IsNullOrEmpty(attachment) ? null : new Attachment(attachment))
                 using (SmtpClient client = new SmtpClient(ElnenixSettings.EmailSMTP, int.Parse(ElnenixSettings.EmailPort)))
                 {
+                    if (file != null) message.Attachments.Add(file);
                     client.EnableSsl = ElnenixSettings.EmailSSL;
                     if (ElnenixSettings.EmailAuthentication)
                         client.Credentials = new NetworkCredential(ElnenixSettings.EmailUsername, ElnenixSettings.EmailPassword);

@@ -191,8 +191,18 @@ namespace Reports.Views
             }
         }
         
+        /// <summary>
+        /// Mails the chart as an image to the typed address, as the other statistics forms do.
+        /// </summary>
         private void btnEmail_Click(object c, EventArgs e)
         {
+            btnEmail.Enabled = false;
+            string path = Tools.AppPath + @"\graph.png";
+            chartControl1.ExportToImage(path, System.Drawing.Imaging.ImageFormat.Png);
+
+            Mail.Send(txtEmail.Text, "", Resources.strGraphTitle, Resources.strGraphBody, path, null, null);
+
+            btnEmail.Enabled = true;
         }
         #endregion
 
