@@ -45,9 +45,10 @@ namespace ONVIF.ONVIFdevicemgmt
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool RuleSupportSpecified {
             get {
-                return true;
+                return this.ruleSupportFieldSpecified;
             }
             set {
+                this.ruleSupportFieldSpecified = value;
             }
         }
         

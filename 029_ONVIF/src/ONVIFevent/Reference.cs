@@ -311,9 +311,10 @@ namespace ONVIF.ONVIFimaging
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ImageStabilizationSpecified {
             get {
-                return true;
+                return this.imageStabilizationFieldSpecified;
             }
             set {
+                this.imageStabilizationFieldSpecified = value;
             }
         }
         
@@ -330,9 +331,10 @@ namespace ONVIF.ONVIFimaging
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool PresetsSpecified {
             get {
-                return true;
+                return this.presetsFieldSpecified;
             }
             set {
+                this.presetsFieldSpecified = value;
             }
         }
         

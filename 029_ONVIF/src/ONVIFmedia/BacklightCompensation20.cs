@@ -36,9 +36,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool LevelSpecified {
             get {
-                return true;
+                return this.levelFieldSpecified;
             }
             set {
+                this.levelFieldSpecified = value;
             }
         }
 

@@ -74,9 +74,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool PrioritySpecified {
             get {
-                return true;
+                return this.priorityFieldSpecified;
             }
             set {
+                this.priorityFieldSpecified = value;
             }
         }
 
@@ -103,9 +104,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool MinExposureTimeSpecified {
             get {
-                return true;
+                return this.minExposureTimeFieldSpecified;
             }
             set {
+                this.minExposureTimeFieldSpecified = value;
             }
         }
 
@@ -122,9 +124,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool MaxExposureTimeSpecified {
             get {
-                return true;
+                return this.maxExposureTimeFieldSpecified;
             }
             set {
+                this.maxExposureTimeFieldSpecified = value;
             }
         }
 
@@ -141,9 +144,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool MinGainSpecified {
             get {
-                return true;
+                return this.minGainFieldSpecified;
             }
             set {
+                this.minGainFieldSpecified = value;
             }
         }
 
@@ -160,9 +164,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool MaxGainSpecified {
             get {
-                return true;
+                return this.maxGainFieldSpecified;
             }
             set {
+                this.maxGainFieldSpecified = value;
             }
         }
 
@@ -179,9 +184,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool MinIrisSpecified {
             get {
-                return true;
+                return this.minIrisFieldSpecified;
             }
             set {
+                this.minIrisFieldSpecified = value;
             }
         }
 
@@ -198,9 +204,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool MaxIrisSpecified {
             get {
-                return true;
+                return this.maxIrisFieldSpecified;
             }
             set {
+                this.maxIrisFieldSpecified = value;
             }
         }
 
@@ -217,9 +224,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ExposureTimeSpecified {
             get {
-                return true;
+                return this.exposureTimeFieldSpecified;
             }
             set {
+                this.exposureTimeFieldSpecified = value;
             }
         }
 
@@ -236,9 +244,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool GainSpecified {
             get {
-                return true;
+                return this.gainFieldSpecified;
             }
             set {
+                this.gainFieldSpecified = value;
             }
         }
 
@@ -255,9 +264,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool IrisSpecified {
             get {
-                return true;
+                return this.irisFieldSpecified;
             }
             set {
+                this.irisFieldSpecified = value;
             }
         }
 

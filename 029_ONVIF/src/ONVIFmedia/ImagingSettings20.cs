@@ -64,9 +64,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool BrightnessSpecified {
             get {
-                return true;
+                return this.brightnessFieldSpecified;
             }
             set {
+                this.brightnessFieldSpecified = value;
             }
         }
 
@@ -83,9 +84,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ColorSaturationSpecified {
             get {
-                return true;
+                return this.colorSaturationFieldSpecified;
             }
             set {
+                this.colorSaturationFieldSpecified = value;
             }
         }
 
@@ -102,9 +104,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ContrastSpecified {
             get {
-                return true;
+                return this.contrastFieldSpecified;
             }
             set {
+                this.contrastFieldSpecified = value;
             }
         }
 
@@ -141,9 +144,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool IrCutFilterSpecified {
             get {
-                return true;
+                return this.irCutFilterFieldSpecified;
             }
             set {
+                this.irCutFilterFieldSpecified = value;
             }
         }
 
@@ -160,9 +164,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool SharpnessSpecified {
             get {
-                return true;
+                return this.sharpnessFieldSpecified;
             }
             set {
+                this.sharpnessFieldSpecified = value;
             }
         }
 

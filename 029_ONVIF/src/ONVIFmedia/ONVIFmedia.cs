@@ -79,9 +79,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool SnapshotUriSpecified {
             get {
-                return default(bool);
+                return this.snapshotUriFieldSpecified;
             }
             set {
+                this.snapshotUriFieldSpecified = value;
             }
         }
         
@@ -98,9 +99,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool RotationSpecified {
             get {
-                return default(bool);
+                return this.rotationFieldSpecified;
             }
             set {
+                this.rotationFieldSpecified = value;
             }
         }
         
@@ -117,9 +119,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool VideoSourceModeSpecified {
             get {
-                return default(bool);
+                return this.videoSourceModeFieldSpecified;
             }
             set {
+                this.videoSourceModeFieldSpecified = value;
             }
         }
         
@@ -136,9 +139,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool OSDSpecified {
             get {
-                return default(bool);
+                return this.oSDFieldSpecified;
             }
             set {
+                this.oSDFieldSpecified = value;
             }
         }
         
@@ -155,9 +159,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool EXICompressionSpecified {
             get {
-                return default(bool);
+                return this.eXICompressionFieldSpecified;
             }
             set {
+                this.eXICompressionFieldSpecified = value;
             }
         }
         
@@ -223,9 +228,10 @@ namespace ONVIF.ONVIFmedia {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool MaximumNumberOfProfilesSpecified {
             get {
-                return default(bool);
+                return this.maximumNumberOfProfilesFieldSpecified;
             }
             set {
+                this.maximumNumberOfProfilesFieldSpecified = value;
             }
         }
         

@@ -121,10 +121,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return true;
+                return this.govLengthFieldSpecified;
             }
             set
             {
+                this.govLengthFieldSpecified = value;
             }
         }
 

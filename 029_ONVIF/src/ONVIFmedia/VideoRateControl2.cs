@@ -79,10 +79,11 @@ namespace ONVIF.ONVIFmedia
         {
             get
             {
-                return true;
+                return this.constantBitRateFieldSpecified;
             }
             set
             {
+                this.constantBitRateFieldSpecified = value;
             }
         }
 

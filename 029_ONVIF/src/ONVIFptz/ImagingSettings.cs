@@ -72,10 +72,11 @@ namespace ONVIF.ONVIFptz {
         public bool BrightnessSpecified {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(bool);
+                return this.brightnessFieldSpecified;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.brightnessFieldSpecified = value;
             }
         }
         
@@ -95,10 +96,11 @@ namespace ONVIF.ONVIFptz {
         public bool ColorSaturationSpecified {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(bool);
+                return this.colorSaturationFieldSpecified;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.colorSaturationFieldSpecified = value;
             }
         }
         
@@ -118,10 +120,11 @@ namespace ONVIF.ONVIFptz {
         public bool ContrastSpecified {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(bool);
+                return this.contrastFieldSpecified;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.contrastFieldSpecified = value;
             }
         }
         
@@ -165,10 +168,11 @@ namespace ONVIF.ONVIFptz {
         public bool IrCutFilterSpecified {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(bool);
+                return this.irCutFilterFieldSpecified;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.irCutFilterFieldSpecified = value;
             }
         }
         
@@ -188,10 +192,11 @@ namespace ONVIF.ONVIFptz {
         public bool SharpnessSpecified {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(bool);
+                return this.sharpnessFieldSpecified;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.sharpnessFieldSpecified = value;
             }
         }
         
