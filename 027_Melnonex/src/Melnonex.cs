@@ -249,10 +249,32 @@ namespace Melnonex
         private string fileFiler = "data .dav|*.dav";
 
         /// <summary>
+        /// The SDK session this driver works through.
+        /// </summary>
+        private DHNetSDK.CS.Client client = new DHNetSDK.CS.Client();
+
+        /// <summary>
         /// Construct a new Melnonex object.
         /// </summary>
         public Melnonex()
         {
+            disConnect = new DHNetSDK.CS.Client.fDisConnect(DisConnectEvent);
+        }
+
+        /// <summary>
+        /// Sends one PTZ command for the selected frame's channel; the step is the speed.
+        /// </summary>
+        private void PTZControl(DHNetSDK.CS.PTZControlType command, UInt16 stepValue, LoadedHandleInfo info, bool stop)
+        {
+            client.PTZControl(info.loadedChannel[info.selectedFrame], command, (char)0, (char)stepValue, (char)0, stop);
+        }
+
+        /// <summary>
+        /// The live play handle of the selected frame.
+        /// </summary>
+        private static int SelectedHandle(LoadedHandleInfo info)
+        {
+            return info.loadedHandle[info.selectedFrame];
         }
 
         /// <summary>
@@ -291,6 +313,7 @@ namespace Melnonex
         ///<param name="dwUser"></param>
         private void DisConnectEvent(int lLoginID, StringBuilder pchDVRIP, int nDVRPort, IntPtr dwUser)
         {
+            pLoginID = 0;
         }
 
         /// <summary>
@@ -299,8 +322,7 @@ namespace Melnonex
         /// <returns>the camera type (e.g. ONVIF).</returns>
         public override string GetCameraType()
         {
-            // Callers must handle a null camera type.
-            return null;
+            return cameraType;
         }
 
         /// <summary>
@@ -309,8 +331,7 @@ namespace Melnonex
         /// <returns>the string containing the file filter.</returns>
         public override string GetFileFilter()
         {
-            // A null filter means callers cannot pass this result straight to a file dialog.
-            return null;
+            return fileFiler;
         }
 
         /// <summary>
@@ -343,7 +364,10 @@ namespace Melnonex
         ///<param name="password">Password</param>
         public override int Connect(string ip, ushort port, string username, string password, xpoCamera camera)
         {
-            // Returns 0 for any address and credentials.
+            // 0 when logged in, -1 when the device refuses, as the other drivers answer.
+            if (!client.Login(username, password, ip, port))
+                return -1;
+            pLoginID = 1;
             return 0;
         }
 
@@ -352,6 +376,8 @@ namespace Melnonex
         ///</summary>
         public override void DisConnect()
         {
+            client.Logout();
+            pLoginID = 0;
         }
 
         /// <summary>
@@ -368,38 +394,47 @@ namespace Melnonex
 
         public override void ZoomIn(UInt16 stepValue, LoadedHandleInfo info)
         {
+            PTZControl(DHNetSDK.CS.PTZControlType.PTZ_ZOOM_ADD_CONTROL, stepValue, info, false);
         }
 
         public override void ZoomOut(UInt16 stepValue, LoadedHandleInfo info)
         {
+            PTZControl(DHNetSDK.CS.PTZControlType.PTZ_ZOOM_DEC_CONTROL, stepValue, info, false);
         }
 
         public override void IncreaseFocus(UInt16 stepValue, LoadedHandleInfo info)
         {
+            PTZControl(DHNetSDK.CS.PTZControlType.PTZ_FOCUS_ADD_CONTROL, stepValue, info, false);
         }
 
         public override void DecreaseFocus(UInt16 stepValue, LoadedHandleInfo info)
         {
+            PTZControl(DHNetSDK.CS.PTZControlType.PTZ_FOCUS_DEC_CONTROL, stepValue, info, false);
         }
 
         public override void OpenIris(UInt16 stepValue, LoadedHandleInfo info)
         {
+            PTZControl(DHNetSDK.CS.PTZControlType.PTZ_APERTURE_ADD_CONTROL, stepValue, info, false);
         }
 
         public override void CloseIris(UInt16 stepValue, LoadedHandleInfo info)
         {
+            PTZControl(DHNetSDK.CS.PTZControlType.PTZ_APERTURE_DEC_CONTROL, stepValue, info, false);
         }
 
         public override void SetVolume(int volume, LoadedHandleInfo info)
         {
+            client.SetVolume(SelectedHandle(info), volume);
         }
 
         public override void OpenSound(LoadedHandleInfo info)
         {
+            client.OpenSound(SelectedHandle(info));
         }
 
         public override void CloseSound(LoadedHandleInfo info)
         {
+            client.CloseSound();
         }
 
         /// <summary>
@@ -419,10 +454,27 @@ namespace Melnonex
         /// </summary>
         public override void PTZStartMove(PTZMove direction, UInt16 stepValue, LoadedHandleInfo info)
         {
+            PTZControl(PTZCommand(direction), stepValue, info, false);
         }
 
         public override void PTZStopMove(PTZMove direction, UInt16 stepValue, LoadedHandleInfo info)
         {
+            PTZControl(PTZCommand(direction), stepValue, info, true);
+        }
+
+        /// <summary>
+        /// The SDK command of a pan or tilt direction (UPDOWN stops as UP, LEFTRIGHT as LEFT).
+        /// </summary>
+        private static DHNetSDK.CS.PTZControlType PTZCommand(PTZMove direction)
+        {
+            switch (direction)
+            {
+                case PTZMove.DOWN: return DHNetSDK.CS.PTZControlType.PTZ_DOWN_CONTROL;
+                case PTZMove.LEFT:
+                case PTZMove.LEFTRIGHT: return DHNetSDK.CS.PTZControlType.PTZ_LEFT_CONTROL;
+                case PTZMove.RIGHT: return DHNetSDK.CS.PTZControlType.PTZ_RIGHT_CONTROL;
+                default: return DHNetSDK.CS.PTZControlType.PTZ_UP_CONTROL;
+            }
         }
 
         /// <summary>
@@ -449,8 +501,7 @@ namespace Melnonex
         ///<param name="_stream"></param>
         public override int PlayFeed(int loadedHandle, IntPtr _handle, int _channel, int _stream)
         {
-            // Returns 0 for every channel and stream.
-            return 0;
+            return client.RealPlay(_channel, _handle);
         }
 
         ///<summary>
@@ -458,6 +509,7 @@ namespace Melnonex
         ///</summary>
         public override void StopFeed(int loadedHandle)
         {
+            client.StopRealPlay(loadedHandle);
         }
 
         ///<summary>

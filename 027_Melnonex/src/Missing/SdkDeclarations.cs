@@ -1,7 +1,7 @@
 /*
  * Declarations of the camera SDK wrapper that its files use and that no file of the first commit
  * holds: the callback delegates, the record file description, the playback and PTZ command kinds
- * (DHNetSDK.CS, beside Client), and the configuration types that DHNetSDK's structures name.
+ * (DHNetSDK.CS, beside Client), the sound calls a driver makes through Client, and the configuration types that DHNetSDK's structures name.
  * Written from their callers.
  */
 using System;
@@ -14,6 +14,15 @@ namespace DHNetSDK.CS
     {
         /// <summary>Called when the device connection drops.</summary>
         public delegate void fDisConnect(int lLoginID, StringBuilder pchDVRIP, int nDVRPort, IntPtr dwUser);
+
+        /// <summary>Sound of a live play handle on.</summary>
+        public bool OpenSound(int realPlayHandle) { return NET_CLIENT_OpenSound(realPlayHandle) != 0; }
+
+        /// <summary>Sound off.</summary>
+        public bool CloseSound() { return NET_CLIENT_CloseSound() != 0; }
+
+        /// <summary>Volume (0 to 0xffff) of a live play handle.</summary>
+        public bool SetVolume(int realPlayHandle, int volume) { return NET_CLIENT_SetVolume(realPlayHandle, volume) != 0; }
     }
 
     /// <summary>Download or playback progress (total and done, in KB).</summary>

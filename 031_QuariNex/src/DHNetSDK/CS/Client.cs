@@ -343,7 +343,7 @@ namespace DHNetSDK.CS
         /// </summary>
         public int RealPlay(int intChannelID, IntPtr hWnd)
         {
-            int realPlayHandle = 0;
+            int realPlayHandle = NET_CLIENT_RealPlay(CurrentClientInfo.ID, intChannelID, hWnd);
             return realPlayHandle;
         }
 
@@ -353,7 +353,7 @@ namespace DHNetSDK.CS
         public bool StopRealPlay(int intChannelID)
         {
             // 停止监视
-            bool blnRealPlay = true;
+            bool blnRealPlay = NET_CLIENT_StopRealPlay(intChannelID);
             return blnRealPlay;
         }
         #endregion
