@@ -172,6 +172,17 @@ namespace PatrolManagement.Views
 
 		private void btnPassword_Click(object sender, RoutedEventArgs e)
 		{
+			// The operator types the selected guard's new password; Cancel changes nothing.
+			xpoGuard guard = guardsGridControl.SelectedItem as xpoGuard;
+			if (guard == null)
+				return;
+			string password = PatrolManagement.Models.Dialogs.ChangePasswordDialog.Prompt(DataContext, guard);
+			if (password != null)
+			{
+				guard.password = password;
+				guard.Save();
+				((PatrolManagement.Models.ViewModels.GuardViewModel)DataContext).uow.CommitChanges();
+			}
 		}
 
 		private void btnLocalize_Click(object sender, RoutedEventArgs e)

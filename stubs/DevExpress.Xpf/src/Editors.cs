@@ -21,8 +21,12 @@ namespace DevExpress.Xpf.Editors
 		public object ErrorContent { get; set; }
 	}
 
+	public delegate void ValidationEventHandler(object sender, ValidationEventArgs e);
+
 	public class BaseEdit : ContentControl
 	{
+		/// <summary>Raised with each new value; an invalid one leaves its ErrorContent on the editor.</summary>
+		public event ValidationEventHandler Validate;
 		public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register("EditValue", typeof(object), typeof(BaseEdit),
 			new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnEditValueChanged, CoerceEditValue));
 		public event EditValueChangingEventHandler EditValueChanging;
@@ -43,6 +47,12 @@ namespace DevExpress.Xpf.Editors
 		{
 			var edit = (BaseEdit)d;
 			edit.Content = e.NewValue;
+			if (edit.Validate != null)
+			{
+				var validation = new ValidationEventArgs { Value = e.NewValue };
+				edit.Validate(edit, validation);
+				edit.ErrorContent = validation.IsValid ? null : validation.ErrorContent;
+			}
 			if (edit.EditValueChanged != null) edit.EditValueChanged(edit, EventArgs.Empty);
 		}
 		public bool IsReadOnly { get; set; }

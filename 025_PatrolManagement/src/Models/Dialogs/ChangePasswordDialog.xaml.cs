@@ -48,29 +48,34 @@ namespace PatrolManagement.Models.Dialogs
         /// dialog to any particular view model or guard class.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ChangePasswordDialog(object viewmodel, object guard)
+        public ChangePasswordDialog(object viewmodel, object guard) : this()
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void PromptDialog_Loaded(object sender, RoutedEventArgs e)
         {
+            System.Windows.Input.Keyboard.Focus(this.password);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Prompt(object viewmodel, object guard)
         {
-            return null;
+            // The new password when the operator confirms, null when cancelled.
+            ChangePasswordDialog dialog = new ChangePasswordDialog(viewmodel, guard);
+            return dialog.ShowDialog() == true ? dialog.password.Password : null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnOk_Click(object sender, RoutedEventArgs e)
         {
+            this.DialogResult = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCancel_Click(object sender, RoutedEventArgs e)
         {
+            this.DialogResult = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -81,6 +86,26 @@ namespace PatrolManagement.Models.Dialogs
         [MethodImpl(MethodImplOptions.NoInlining), DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
         public void InitializeComponent()
         {
+            if (!this._contentLoaded)
+            {
+                this._contentLoaded = true;
+                this.Title = "Change password";
+                this.SizeToContent = SizeToContent.WidthAndHeight;
+                this.Loaded += this.PromptDialog_Loaded;
+                this.password = new PasswordBoxEdit() { Width = 240, Margin = new Thickness(10) };
+                this.password.SizeChanged += this.password_SizeChanged;
+                this.btnOk = new Button() { Content = "OK", IsDefault = true, Width = 80 };
+                this.btnOk.Click += this.btnOk_Click;
+                this.btnCancel = new Button() { Content = "Cancel", IsCancel = true, Width = 80 };
+                this.btnCancel.Click += this.btnCancel_Click;
+                StackPanel buttons = new StackPanel() { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right };
+                buttons.Children.Add(this.btnOk);
+                buttons.Children.Add(this.btnCancel);
+                StackPanel panel = new StackPanel();
+                panel.Children.Add(this.password);
+                panel.Children.Add(buttons);
+                this.Content = panel;
+            }
         }
 
         /// <summary>

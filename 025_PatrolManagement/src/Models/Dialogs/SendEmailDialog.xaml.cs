@@ -42,7 +42,7 @@ namespace PatrolManagement.Models.Dialogs
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public SendEmailDialog(object mission)
+        public SendEmailDialog(object mission) : this()
         {
         }
 
@@ -77,23 +77,57 @@ namespace PatrolManagement.Models.Dialogs
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void txtEmail_Validate(object sender, ValidationEventArgs e)
         {
+            e.IsValid = IsValidEmail(e.Value as string);
+            if (!e.IsValid)
+                e.ErrorContent = PatrolManagement.Resources.ErrorResources.InvalidEmail;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsValidEmail(string emailAddress)
         {
-            return true;
+            try
+            {
+                return !string.IsNullOrWhiteSpace(emailAddress) && new System.Net.Mail.MailAddress(emailAddress).Address == emailAddress;
+            }
+            catch (System.FormatException)
+            {
+                return false;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Prompt(object viewmodel, object mission)
         {
-            return null;
+            // The address typed in, once the window is closed; null when it is not an address.
+            SendEmailDialog dialog = new SendEmailDialog(mission);
+            dialog.ShowDialog();
+            string address = dialog.txtEmail.GetDisplayText();
+            return dialog.IsValidEmail(address) ? address : null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining), DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
         public void InitializeComponent()
         {
+            if (!this._contentLoaded)
+            {
+                this._contentLoaded = true;
+                this.Title = "Send the mission report";
+                this.SizeToContent = SizeToContent.WidthAndHeight;
+                this.Loaded += this.PromptDialog_Loaded;
+                this.txtEmail = new TextEdit() { Width = 260, Margin = new Thickness(10) };
+                this.txtEmail.Validate += this.txtEmail_Validate;
+                this.btnOk = new Button() { Content = "OK", IsDefault = true, Width = 80 };
+                this.btnOk.Click += this.btnOk_Click;
+                this.btnCancel = new Button() { Content = "Cancel", IsCancel = true, Width = 80 };
+                this.btnCancel.Click += this.btnCancel_Click;
+                StackPanel buttons = new StackPanel() { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right };
+                buttons.Children.Add(this.btnOk);
+                buttons.Children.Add(this.btnCancel);
+                StackPanel panel = new StackPanel();
+                panel.Children.Add(this.txtEmail);
+                panel.Children.Add(buttons);
+                this.Content = panel;
+            }
         }
 
         [EditorBrowsable(EditorBrowsableState.Never), DebuggerNonUserCode, MethodImpl(MethodImplOptions.NoInlining), GeneratedCode("PresentationBuildTasks", "4.0.0.0")]

@@ -273,6 +273,7 @@ namespace PatrolManagement.Models.ViewModels
             // Saves the draft; the timer stopped by initCreateGuard stays stopped until
             // startGuardRefresh or cancelCreateGuard runs.
             NewGuard.Save();
+            uow.CommitChanges();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -354,6 +355,7 @@ namespace PatrolManagement.Models.ViewModels
                     {
                         // Reached only after the user confirms.
                         guard.Delete();
+                        uow.CommitChanges();
                     }
                 }
             }
@@ -369,6 +371,7 @@ namespace PatrolManagement.Models.ViewModels
             {
                 guard.Validate();
                 guard.Save();
+                uow.CommitChanges();
             }
         }
 
@@ -420,6 +423,7 @@ namespace PatrolManagement.Models.ViewModels
                         //add to the guard's log as a blank string to update the guard's history
                         guard.logString = "";
                         guard.Save();
+                        uow.CommitChanges();
 
                         // The popup, which includes the new password, comes after both saves.
                         UIMessageDisplay.PopUp("Guard password changed message", message.ToString());
@@ -457,6 +461,7 @@ namespace PatrolManagement.Models.ViewModels
                             UIMessageDisplay.PopUp("Re-assignment sheet generated", "A reassignment sheet for " + guard.firstname + " " + guard.lastname + " successfully generated");
                             guard.revoked = 1;
                             guard.Save();
+                            uow.CommitChanges();
                         }
                     }
                 }
