@@ -37,6 +37,13 @@ namespace Reports.Tests
                 }
                 GridView grid = Ui.Field<GridView>(panel, "gvLayouts");
                 Assert.Contains("Monthly", Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, "Name")));
+
+                // Edit opens the layout's file in a designer titled with the layout's name.
+                Ui.Call(panel, "btnEdit_Click", null, EventArgs.Empty);
+                Form designer = Application.OpenForms.Cast<Form>().Last();
+                Assert.EndsWith(":" + Reports.Model.Rec.TheInternalSystem + " Monthly", designer.Text);
+                Assert.Equal("Monthly", Ui.All(designer).OfType<XRDesignPanel>().Single().Report.Name);
+                designer.Hide();
             });
         }
 
