@@ -1,6 +1,9 @@
 using DevExpress.XtraEditors;
+using Microsoft.Web.Services3.Messaging;
 using Microsoft.Web.Services3.Security.Tokens;
 using QuariNex;
+using QuariNex.Publics;
+using QuariNex.Varriables;
 using QuariNex.XpoData.Elnenix;
 using DevExpress.Xpo;
 using System;

@@ -1,5 +1,6 @@
 using AxAXVLC;
 using DevExpress.XtraEditors;
+using QuariNex.Publics;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
