@@ -1,5 +1,6 @@
 /*
- * The program's start: the login window first; once an operator is signed in, the main window.
+ * The program's start: the login window first; once an operator is signed in, the main window
+ * (which checks the update manifest named in the settings).
  * The patrol protocol is registered and the mailer of the guard sheets is set up from the Elnenix
  * settings.
  */
@@ -30,6 +31,8 @@ namespace PatrolManagement
 			EmailSender mailSender = new EmailSender();
 			if (mailSender.initFromElnenixSettingsFile())
 				MaintenanceService.mailerService = new MailerService(mailSender);
+
+			PatrolManagement.Updater.ALVENEXUpdateUtils.DISTRIBUTION_MANIFEST_FILE_URL = PatrolManagement.Properties.Settings.Default.UpdateManifestUrl;
 
 			ShutdownMode = ShutdownMode.OnExplicitShutdown;
 			DXWindow loginWindow = new DXWindow() { Title = "Patrol management", SizeToContent = SizeToContent.WidthAndHeight };

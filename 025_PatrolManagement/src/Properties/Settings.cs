@@ -1,6 +1,7 @@
 /*
  * The program's settings (user scope, saved with Save): first start, guard session, time
- * indicator, and the SMTP server and templates of the guard sheets that are mailed.
+ * indicator, the update manifest, and the SMTP server and templates of the guard sheets that are
+ * mailed.
  */
 namespace PatrolManagement.Properties
 {
@@ -34,6 +35,16 @@ namespace PatrolManagement.Properties
         {
             get { return (bool)this["ShowTimeIndicator"]; }
             set { this["ShowTimeIndicator"] = value; }
+        }
+
+        /// <summary>
+        /// The update server's manifest of the latest version (on this machine unless set).
+        /// </summary>
+        [UserScopedSetting, DefaultSettingValue("http://127.0.0.1/Publish/installer/update_client.json")]
+        public string UpdateManifestUrl
+        {
+            get { return (string)this["UpdateManifestUrl"]; }
+            set { this["UpdateManifestUrl"] = value; }
         }
 
         [UserScopedSetting, DefaultSettingValue("127.0.0.1")]

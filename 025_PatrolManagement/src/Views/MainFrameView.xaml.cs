@@ -38,6 +38,9 @@ namespace PatrolManagement.Views
 
 		private void MainFrameView_Loaded(object sender, RoutedEventArgs e)
 		{
+			// The check waits on the update server, so it runs beside the window; a newer version
+			// is opened from the main thread.
+			System.Threading.Tasks.Task.Run(() => new UpdaterWorkingThread(true));
 		}
 
 		private void updater_NewVersion(string url, string remoteSha1)
