@@ -22,52 +22,63 @@ namespace Melnonex.Tests
 
         private string[] Calls() { return File.Exists(log) ? File.ReadAllLines(log) : new string[0]; }
 
-        /// <summary>A PTZ button press and release send the direction's start and stop commands with
-        /// the chosen speed for the selected frame's channel.</summary>
+        /// <summary>A camera's viewer plays a channel into its panel; PTZ presses and releases then
+        /// send the direction's start and stop commands with the chosen speed for that channel.</summary>
         [Fact]
-        public void PtzStartAndStopCarryDirectionSpeedAndChannel()
+        public void ViewerPtzStartAndStopCarryDirectionSpeedAndChannel()
         {
-            var driver = new global::Melnonex.Melnonex();
-            Assert.Equal(0, driver.Connect("127.0.0.1", 37777, "admin", "admin", null));
-            var info = new LoadedHandleInfo(2) { selectedFrame = 1 };
-            info.loadedChannel[1] = 3;
-
-            driver.PTZStartMove(PTZMove.RIGHT, 5, info);
-            driver.PTZStopMove(PTZMove.RIGHT, 5, info);
-            driver.ZoomIn(7, info);
+            var camera = new cmrControl(new global::Melnonex.Melnonex(), 0);
+            Assert.Equal(0, camera.protocol.Connect("127.0.0.1", 37777, "admin", "admin", null));
+            cmrViewerData viewer = camera.GetViewer(1);
+            int handle = 0;
+            Ui.Run(() =>
+            {
+                var panel = new DevExpress.XtraEditors.PanelControl();
+                viewer.PlayFeed(panel, 3, 0);
+                handle = viewer.GetCurrentHandle();
+                viewer.PTZStartMove(PTZMove.RIGHT, 5);
+                viewer.PTZStopMove(PTZMove.RIGHT, 5);
+                viewer.ZoomIn(7);
+                viewer.StopFeed(panel);
+                panel.Dispose();
+            });
 
             // login 1, channel 3, command, param1, speed, param3, stop
             Assert.Equal(new[]
             {
+                "CLIENT_RealPlay 1 3",
                 "CLIENT_DHPTZControl 1 3 3 0 5 0 0",
                 "CLIENT_DHPTZControl 1 3 3 0 5 0 1",
                 "CLIENT_DHPTZControl 1 3 4 0 7 0 0",
+                "CLIENT_StopRealPlay " + handle,
             }, Calls());
         }
 
-        /// <summary>A live feed is played on the channel and its handle then carries sound and volume.</summary>
+        /// <summary>Sound on, volume and sound off act on the viewer's live play handle.</summary>
         [Fact]
-        public void LiveFeedHandleCarriesSoundAndVolume()
+        public void ViewerSoundAndVolumeActOnItsPlayHandle()
         {
-            var driver = new global::Melnonex.Melnonex();
-            driver.Connect("127.0.0.1", 37777, "admin", "admin", null);
-            int handle = driver.PlayFeed(0, IntPtr.Zero, 2, 0);
+            var camera = new cmrControl(new global::Melnonex.Melnonex(), 0);
+            camera.protocol.Connect("127.0.0.1", 37777, "admin", "admin", null);
+            cmrViewerData viewer = camera.GetCurrentViewer();
+            int handle = 0;
+            Ui.Run(() =>
+            {
+                var panel = new DevExpress.XtraEditors.PanelControl();
+                viewer.PlayFeed(panel, 2, 0);
+                handle = viewer.GetCurrentHandle();
+                viewer.SetSound(true);
+                viewer.SetVolume(80);
+                viewer.SetSound(false);
+                panel.Dispose();
+            });
             Assert.True(handle > 0);
-            var info = new LoadedHandleInfo(1);
-            info.loadedHandle[0] = handle;
-
-            driver.OpenSound(info);
-            driver.SetVolume(80, info);
-            driver.CloseSound(info);
-            driver.StopFeed(handle);
-
             Assert.Equal(new[]
             {
                 "CLIENT_RealPlay 1 2",
                 "CLIENT_OpenSound " + handle,
                 "CLIENT_SetVolume " + handle + " 80",
                 "CLIENT_CloseSound",
-                "CLIENT_StopRealPlay " + handle,
             }, Calls());
         }
     }

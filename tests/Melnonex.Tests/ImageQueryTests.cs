@@ -24,34 +24,27 @@ namespace Melnonex.Tests
             Assert.NotNull(controlCenter);
 
             Size shown = Size.Empty;
-            Exception failure = null;
-            var thread = new Thread(() =>
+            Ui.Run(() =>
             {
-                try
-                {
-                    var form = new ImageQueryForm(new RequestParams { DeviceId = "camera 1", Resolution = new Size(640, 480) },
-                        controlCenter.CreateRequestor());
-                    var boxes = All(form).OfType<TextBox>().ToList();
-                    boxes[1].Text = "320";   // X
-                    boxes[2].Text = "240";   // Y
-                    All(form).OfType<Button>().Single(b => b.Text == "Request").PerformClick();
-                    for (int i = 0; i < 100 && shown.IsEmpty; i++)
-                    {
-                        Application.DoEvents();
-                        var display = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "ImageDisplayForm");
-                        var bitmap = display == null ? null
-                            : (Bitmap)display.GetType().GetField("m_bitmap", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
-                        if (bitmap != null) shown = bitmap.Size;
-                        Thread.Sleep(50);
-                    }
-                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.Hide();
-                }
-                catch (Exception ex) { failure = ex; }
+                var form = new ImageQueryForm(new RequestParams { DeviceId = "camera 1", Resolution = new Size(640, 480) },
+                    controlCenter.CreateRequestor());
+                var boxes = All(form).OfType<TextBox>().ToList();
+                boxes[1].Text = "320";   // X
+                boxes[2].Text = "240";   // Y
+                All(form).OfType<Button>().Single(b => b.Text == "Request").PerformClick();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(60)));
-            if (failure != null) throw new Exception("the form failed", failure);
+            for (int i = 0; i < 100 && shown.IsEmpty; i++)
+            {
+                Thread.Sleep(50);
+                Ui.Run(() =>
+                {
+                    var display = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "ImageDisplayForm");
+                    var bitmap = display == null ? null
+                        : (Bitmap)display.GetType().GetField("m_bitmap", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
+                    if (bitmap != null) shown = bitmap.Size;
+                });
+            }
+            Ui.Run(() => { foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.Hide(); });
             Assert.Equal(new Size(320, 240), shown);
         }
 

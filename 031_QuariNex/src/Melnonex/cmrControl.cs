@@ -18,6 +18,7 @@ namespace Melnonex
         public GridView gvChannels;
         public CheckButton chkBtnRec;
         private int totalCameras;
+        private int _pLoginID;
         public int channel;
         public int videoStream;
         public int selectedView;
@@ -60,25 +61,34 @@ namespace Melnonex
         {
             get
             {
-                return 0;
+                return _pLoginID;
             }
             set
             {
+                _pLoginID = value;
             }
         }
         public cmrViewerData GetCurrentViewer()
         {
-            return null;
+            return GetViewer(selectedView);
         }
         public cmrViewerData GetViewer(int index)
         {
-            return null;
+            if (index < 0 || index >= cmrViewers.Length)
+                return null;
+            return cmrViewers[index];
         }
         public void ClearPanelsColor()
         {
+            foreach (PanelControl[] panels in new[] { pn2, pn4, pn8 })
+                foreach (PanelControl panel in panels)
+                    if (panel != null) panel.BackColor = Color.Gray;
         }
         public void SetPanelsColor(int index)
         {
+            foreach (PanelControl[] panels in new[] { pn2, pn4, pn8 })
+                if (index >= 0 && index < panels.Length && panels[index] != null)
+                    panels[index].BackColor = backColor;
         }
     }
     public class cmrViewerData
@@ -107,80 +117,101 @@ namespace Melnonex
 
         public void SetSound(bool _sound)
         {
+            if (_sound) OpenSound();
+            else CloseSound();
         }
         public bool IsFrameRecording()
         {
-            return true;
+            return isRecording;
         }
         public void SetRecording()
         {
+            isRecording = true;
         }
         public void ResetRecording()
         {
+            isRecording = false;
         }
         public int GetCurrentHandle()
         {
-            return 0;
+            return info == null ? 0 : info.loadedHandle[info.selectedFrame];
         }
         public int GetCurrentChannel()
         {
-            return 0;
+            return info == null ? 0 : info.loadedChannel[info.selectedFrame];
         }
         public int GetChannel(int index)
         {
-            return 0;
+            return info == null ? 0 : info.loadedChannel[index];
         }
         public void ResetSelectedFrame()
         {
+            if (info != null) info.selectedFrame = 0;
         }
         public void StopCurrentLiveRecording()
         {
+            _cmrCtl.protocol.StopLiveRecording(info);
+            ResetRecording();
         }
         public void StartLiveRecording(string path)
         {
+            _cmrCtl.protocol.StartLiveRecording(info, path);
+            SetRecording();
         }
         public void ZoomIn(ushort stepValue)
         {
+            _cmrCtl.protocol.ZoomIn(stepValue, info);
         }
         public void ZoomOut(ushort stepValue)
         {
+            _cmrCtl.protocol.ZoomOut(stepValue, info);
         }
         public void StopZoom()
         {
+            _cmrCtl.protocol.StopZoom(info);
         }
         public void IncreaseFocus(ushort stepValue)
         {
+            _cmrCtl.protocol.IncreaseFocus(stepValue, info);
         }
         public void DecreaseFocus(ushort stepValue)
         {
+            _cmrCtl.protocol.DecreaseFocus(stepValue, info);
         }
         public void StopFocus()
         {
+            _cmrCtl.protocol.StopFocus();
         }
         public void OpenIris(ushort stepValue)
         {
+            _cmrCtl.protocol.OpenIris(stepValue, info);
         }
         public void CloseIris(ushort stepValue)
         {
+            _cmrCtl.protocol.CloseIris(stepValue, info);
         }
         public float GetIrisVal()
         {
-            return 0; 
+            return _cmrCtl.protocol.GetIrisVal(info);
         }
         public void StopIris()
         {
+            _cmrCtl.protocol.StopIris();
         }
         public void ChangeVolume(bool inc)
         {
         }
         public void SetVolume(int _volume)
         {
+            _cmrCtl.protocol.SetVolume(_volume, info);
         }
         public void OpenSound()
         {
+            _cmrCtl.protocol.OpenSound(info);
         }
         public void CloseSound()
         {
+            _cmrCtl.protocol.CloseSound(info);
         }
         /// <summary>
         /// talk is passed by ref, as in CameraProtocol.StartTalk, so the form reference the caller
@@ -188,19 +219,23 @@ namespace Melnonex
         /// </summary>
         public void StartTalk(ref frmMelnonexTalk talk)
         {
+            _cmrCtl.protocol.StartTalk(ref talk);
         }
         public void StopTalk(ref frmMelnonexTalk talk)
         {
+            _cmrCtl.protocol.StopTalk(ref talk);
         }
         public void PTZStartMove(PTZMove direction, ushort stepValue)
         {
+            _cmrCtl.protocol.PTZStartMove(direction, stepValue, info);
         }
         public void PTZStopMove(PTZMove direction, ushort stepValue)
         {
-
+            _cmrCtl.protocol.PTZStopMove(direction, stepValue, info);
         }
         public void TakePicture(string savePath)
         {
+            _cmrCtl.protocol.TakePicture(info, numFram, savePath);
         }
         /// <summary>
         /// Takes the target panel together with a channel and stream, matching the panel-based
@@ -208,9 +243,19 @@ namespace Melnonex
         /// </summary>
         public void PlayFeed(PanelControl pic, int _channel, int _stream)
         {
+            // The feed plays into the panel; its handle and channel become this viewer's frame.
+            int handle = _cmrCtl.protocol.PlayFeed(pLoginID, pic.Handle, _channel, _stream);
+            info = new LoadedHandleInfo(1);
+            info.loadedHandle[0] = handle;
+            info.loadedChannel[0] = _channel;
+            _videoStream = _stream;
         }
         public void StopFeed(PanelControl pic)
         {
+            if (info == null)
+                return;
+            _cmrCtl.protocol.StopFeed(GetCurrentHandle());
+            info = null;
         }
     }
 }
