@@ -192,7 +192,7 @@ namespace DevExpress.XtraLayout
         {
             LayoutControlItem item = row as LayoutControlItem;
             return item != null && (item.Control is TextBoxBase && ((TextBoxBase)item.Control).Multiline || item.Control is UserControl || item.Control is TreeView
-                || item.Control is XtraCharts.ChartControl || item.Control is ListBox);
+                || item.Control is XtraCharts.ChartControl || item.Control is ListBox || item.Control is XtraEditors.RadioGroup);
         }
 
         private Label Caption(BaseLayoutItem row)
