@@ -33,7 +33,11 @@ namespace PatrolManagement.Tests
 		}
 	}
 
-	public class SettingsTests : IClassFixture<PatrolManagementDatabase>
+	[CollectionDefinition("patrolmgmt database")]
+	public class PatrolManagementDatabaseCollection : ICollectionFixture<PatrolManagementDatabase> { }
+
+	[Collection("patrolmgmt database")]
+	public class SettingsTests
 	{
 		static object NewSettingsViewModel()
 		{
@@ -57,6 +61,47 @@ namespace PatrolManagement.Tests
 			using (var uow = new UnitOfWork() { ConnectionString = DatabaseConnectionHelper.GetConnectionString() })
 				Assert.Equal("5145551234", new XPCollection<xpoGuardSetting>(uow).Single().panicphonenumber);
 			Assert.Equal("5145551234", number.GetValue(NewSettingsViewModel()));
+		}
+	}
+}
+
+namespace PatrolManagement.Tests
+{
+	using System.Collections;
+	using System.Reflection;
+
+	[Collection("patrolmgmt database")]
+	public class ItineraryTests
+	{
+		[Fact]
+		public void TheGuardsPositionsInTheRangeAreDrawnAsOneLine()
+		{
+			long guardId;
+			var start = new DateTime(2026, 3, 1, 8, 0, 0);
+			using (var uow = new UnitOfWork() { ConnectionString = DatabaseConnectionHelper.GetConnectionString() })
+			{
+				var guard = new xpoGuard(uow) { username = "itinerary", firstname = "A", lastname = "B" };
+				for (int i = 0; i < 3; i++)
+					new xpoGuardLocation(uow) { Guard = guard, time = start.AddHours(i), latitude = 45 + i, longitude = -73 - i };
+				uow.CommitChanges();
+				guardId = guard.userid;
+			}
+			Type type = typeof(PatrolManagement.Utils).Assembly.GetType("PatrolManagement.Models.ViewModels.GuardItineraryViewModel");
+			object model = Activator.CreateInstance(type, true);
+			type.GetProperty("Guard").SetValue(model, PatrolManagement.XPODataOperations.uowConnect().GetObjectByKey<xpoGuard>(guardId));
+			type.GetProperty("FromDate").SetValue(model, start.Date);
+			type.GetProperty("FromTime").SetValue(model, start.AddMinutes(30));
+			type.GetProperty("ToDate").SetValue(model, start.Date);
+			type.GetProperty("ToTime").SetValue(model, start.AddHours(3));
+			((ICommand)type.GetProperty("DrawItineraryCommand").GetValue(model)).Execute(null);
+
+			dynamic line = type.GetProperty("MapPolyline").GetValue(model);
+			Assert.Equal(new[] { 46.0, 47.0 }, ((IEnumerable)line.Points).Cast<dynamic>().Select(p => (double)p.Latitude).ToArray());
+			Assert.Equal(3, ((ICollection)type.GetProperty("MapItems").GetValue(model)).Count);
+
+			type.GetProperty("ToTime").SetValue(model, start.AddMinutes(45));
+			((ICommand)type.GetProperty("DrawItineraryCommand").GetValue(model)).Execute(null);
+			Assert.Equal("No position in this range", type.GetProperty("LastPositionAlert").GetValue(model));
 		}
 	}
 }

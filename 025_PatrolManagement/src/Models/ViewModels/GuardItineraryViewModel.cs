@@ -13,6 +13,7 @@ using Newtonsoft.Json.Serialization;
 using PatrolManagement.Models.Helpers;
 using QuariNex.XpoData.Elnenix;
 using System;
+using System.Linq;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Net.Http;
@@ -85,6 +86,44 @@ namespace PatrolManagement.Models.ViewModels
             this._drawMissionItinaryCommand = new DelegateCommand<object>(this.OnDrawMissionItinary);
             this._guardMissionFilterCommand = new DelegateCommand<object>(this.OnApplyMissionFilter);
             this._removeMissionFilterCommand = new DelegateCommand(this.OnRemoveMissionFilter);
+            this._mapItems = new ObservableCollection<MapItem>();
+            this._mapPolyline = new MapPolyline();
+            // The range starts as today, from midnight to now.
+            this._fromDate = this._toDate = DateTime.Today;
+            this._toTime = DateTime.Now;
+        }
+
+        /// <summary>
+        /// The guard's positions from one moment to another, oldest first.
+        /// </summary>
+        private System.Collections.Generic.List<xpoGuardLocation> GuardLocations(DateTime from, DateTime to)
+        {
+            return this._guard.xpoGuardLocations.Where(l => l.time >= from && l.time <= to).OrderBy(l => l.time).ToList();
+        }
+
+        /// <summary>
+        /// Draws the positions as one line, with a pin at its start and one at its end, and centres
+        /// the map on the start.
+        /// </summary>
+        private void DrawItinerary(DateTime from, DateTime to)
+        {
+            this._mapItems.Clear();
+            this._mapPolyline = new MapPolyline();
+            var locations = GuardLocations(from, to);
+            if (locations.Count == 0)
+            {
+                LastPositionAlert = "No position in this range";
+                return;
+            }
+            LastPositionAlert = null;
+            foreach (xpoGuardLocation location in locations)
+                this._mapPolyline.Points.Add(new GeoPoint(location.latitude, location.longitude));
+            this._mapItems.Add(this._mapPolyline);
+            this._mapItems.Add(new MapPushpin() { Location = new GeoPoint(locations[0].latitude, locations[0].longitude), Text = locations[0].time.ToString() });
+            xpoGuardLocation last = locations[locations.Count - 1];
+            this._mapItems.Add(new MapPushpin() { Location = new GeoPoint(last.latitude, last.longitude), Text = last.time.ToString() });
+            FirstMark = this._mapPolyline.Points[0];
+            RaisePropertiesChanged("MapItems", "MapPolyline", "FirstMark", "LastPositionAlert");
         }
 
         public GuardItineraryViewModel(IDialogService dialogService, long guardId) : this()
@@ -211,34 +250,57 @@ namespace PatrolManagement.Models.ViewModels
 
         private void OnDrawMissionItinary(object param)
         {
+            // The guard's way during the mission, from its start to its end.
+            xpoGuardMission mission = param as xpoGuardMission;
+            if (mission != null)
+                DrawItinerary(mission.starttime, mission.endtime);
         }
 
         private void OnDrawItineraryCommandExecute(object param)
         {
-
+            DrawItinerary(FromDate.Date + FromTime.TimeOfDay, ToDate.Date + ToTime.TimeOfDay);
         }
 
         private void OnApplyMissionFilter(object param)
         {
+            IsFilterEnabled = true;
         }
 
         private void OnRemoveMissionFilter()
         {
+            IsFilterEnabled = false;
         }
 
 
         private void OnFindPositionCommandExecute(object param)
         {
+            // The last position at or before the given moment.
+            if (!(param is DateTime))
+                return;
+            xpoGuardLocation location = GuardLocations(DateTime.MinValue, (DateTime)param).LastOrDefault();
+            this._mapItems.Clear();
+            if (location == null)
+            {
+                LastPositionAlert = "No position before " + param;
+                return;
+            }
+            LastPositionAlert = location.time.ToString();
+            FirstMark = new GeoPoint(location.latitude, location.longitude);
+            this._mapItems.Add(new MapPushpin() { Location = (GeoPoint)FirstMark, Text = location.time.ToString() });
         }
 
         private void OnLocalizeCommandExecute()
         {
-
+            // Centres the map on the guard's latest position.
+            xpoGuardLocation location = this._guard.xpoGuardLocations.OrderBy(l => l.time).LastOrDefault();
+            if (location != null)
+                FirstMark = new GeoPoint(location.latitude, location.longitude);
         }
 
         private void OnCloseCommandExecute()
         {
-
+            if (CurrentWindowService != null)
+                CurrentWindowService.Close();
         }
         #endregion
 
