@@ -198,7 +198,8 @@ public class AlarmCodeModel : _BaseModel<xpoAlarmCode>
     public override void GetData(xpoAlarmCode model)
     {
         _priority = model.Priority;
-        _camera = model.Camera;
+        // The code's camera is the camera of its channel.
+        _camera = model.Channel == null ? null : model.Channel.Camera;
         _partitionAttachment = model.PartitionAttachment;
         _channel = model.Channel;
         _type = model.type;
@@ -210,10 +211,10 @@ public class AlarmCodeModel : _BaseModel<xpoAlarmCode>
         _disableend = model.disableend;
         _autoserviceorder = model.autoserviceorder;
         _autotype = model.autotype;
-        _prioritynumber = model.prioritynumber;
-        _scheduleid = model.scheduleid;
-        _camerachannelid = model.camerachannelid;
-        _attachmentid = model.attachmentid;
+        _prioritynumber = model.Priority == null ? 0 : model.Priority.prioritynumber;
+        _scheduleid = model.Schedule == null ? (long?)null : model.Schedule.scheduleid;
+        _camerachannelid = model.Channel == null ? (long?)null : model.Channel.camerachannelid;
+        _attachmentid = model.PartitionAttachment == null ? (long?)null : model.PartitionAttachment.attachmentid;
     }
 
     /// <summary>

@@ -12,8 +12,7 @@ using WebOperator.ViewModels;
 namespace WebOperator.DAL 
 {
     /// <summary>
-    /// Repository for the phone numbers attached to a partition, matched by partition number
-    /// together with its account number.
+    /// Repository for the phone numbers attached to a partition.
     /// </summary>
     public class PartitionPhoneNumberRepository : BaseRepository<xpoPartitionPhoneNumber, PartitionPhoneNumberModel>
     {
@@ -25,11 +24,9 @@ namespace WebOperator.DAL
         {
             // The key must be an xpoPartition; any other type throws an InvalidCastException here.
             xpoPartition _partition = (xpoPartition)partition;
-            // Both numbers are compared because a partition number only identifies a partition
-            // within its account.
-            return Xpo.Query<PartitionPhoneNumberModel>()
-                        .Where(p => p.partitionnumber == _partition.partitionnumber && p.partitionaccount.partitionaccountnumber == _partition.partitionaccount.partitionaccountnumber)
-                        .Select(p => p);      
+            return Xpo.Query<xpoPartitionPhoneNumber>()
+                        .Where(p => p.Partition.partitionid == _partition.partitionid)
+                        .ToList().Select(p => { var vm = new PartitionPhoneNumberModel(); vm.FillFromXpo(p); return vm; });
         }
 
         public override PartitionPhoneNumberModel GetViewModelByKey(object key)
@@ -37,9 +34,9 @@ namespace WebOperator.DAL
             // The key must be a boxed long; an int key fails the unboxing cast.
             long partitionphonenumberid = (long)key;
 
-            return Xpo.Query<PartitionPhoneNumberModel>()
-                    .Where(p => p.partitionphonenumberid == partitionphonenumberid)
-                    .Select(p => p)
+            return Xpo.Query<xpoPartitionPhoneNumber>()
+                    .Where(p => p.phonenumberid == partitionphonenumberid)
+                    .ToList().Select(p => { var vm = new PartitionPhoneNumberModel(); vm.FillFromXpo(p); return vm; })
                     .SingleOrDefault();
         }
     }
