@@ -89,6 +89,8 @@ namespace PatrolManagement.Views
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void focusGuard(xpoGuard guardToFocus)
 		{
+			guardsGridControl.SelectedItem = guardToFocus;
+			loadAllTextEdit(guardToFocus);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -158,6 +160,8 @@ namespace PatrolManagement.Views
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void guardsGridControl_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
 		{
+			// The guard clicked in the list is shown in the detail editors.
+			loadAllTextEdit(guardsGridControl.SelectedItem as xpoGuard);
 		}
 
 		private void btnNew_Click(object sender, RoutedEventArgs e)

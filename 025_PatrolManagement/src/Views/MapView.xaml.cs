@@ -17,6 +17,8 @@ using DevExpress.Xpf.NavBar;
 using Newtonsoft.Json;
 using PatrolManagement.Constants;
 using System;
+using System.Linq;
+using DevExpress.Data.Filtering;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -61,7 +63,13 @@ namespace PatrolManagement.Views
 
         void model_GuardZoom(xpoGuard guardid)
         {
+            // Centres the map on the guard's latest position.
+            xpoGuardLocation location = guardid == null ? null : guardid.xpoGuardLocations.OrderBy(l => l.time).LastOrDefault();
+            if (location != null)
+                mapControl.CenterPoint = new GeoPoint(location.latitude, location.longitude);
         }
+
+        UnitOfWork uow;
 
         /// <summary>
         /// push.coordinates is a JSON string that is parsed back into a GeoLocation, whose lat and
@@ -81,6 +89,19 @@ namespace PatrolManagement.Views
       
         private void MapView_Loaded(object sender, RoutedEventArgs e)
         {
+            // The guards in the list and on the map at their latest position, and the missions in
+            // progress beside them.
+            uow = XPODataOperations.uowConnect();
+            XPCollection<xpoGuard> guards = new XPCollection<xpoGuard>(uow);
+            guardsGrid.ItemsSource = guards;
+            itemsLayerTest2.Items.Clear();
+            foreach (xpoGuard guard in guards)
+            {
+                xpoGuardLocation location = guard.xpoGuardLocations.OrderBy(l => l.time).LastOrDefault();
+                if (location != null)
+                    itemsLayerTest2.Items.Add(new MapPushpin { Location = new GeoPoint(location.latitude, location.longitude), Text = guard.firstname + " " + guard.lastname });
+            }
+            getAllMissionDetails();
         }
         
         private void guardList_MouseEnter(object sender, MouseEventArgs e)
@@ -156,6 +177,7 @@ namespace PatrolManagement.Views
 
         private void guardsGrid_SelectedItemChanged(object sender, SelectedItemChangedEventArgs e)
         {
+            model_GuardZoom(e.NewItem as xpoGuard);
         }
 
         private void itemsLayerTest2_ViewportChanged(object sender, ViewportChangedEventArgs e)
@@ -168,6 +190,7 @@ namespace PatrolManagement.Views
 
         private void getAllMissionDetails()
         {
+            missionsGrid.ItemsSource = new XPCollection<xpoGuardMission>(uow, CriteriaOperator.Parse("status = ?", (byte)Types.tGuardMissionStatus.INPROGRESS));
         }
     }
 }
