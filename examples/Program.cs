@@ -101,6 +101,12 @@ namespace Examples
                     detections.StopProcessing();
                     return 0;
 
+                case "Cameras":
+                    // Melnonex's live viewer on the database of the settings file (password from PGPASSWORD)
+                    ConnectElnenix();
+                    Application.Run(new Melnonex.frmCmrShow(new Melnonex.Melnonex(), new DevExpress.Xpo.Session()));
+                    return 0;
+
                 case "ImageQuery":
                     // Melnonex's image query form on a requestor of the video SDK (035) engine beside the program
                     var sdkParams = new TorreVio.SdkInitParams(TorreVio.GalrarelSdk.MajorVersion, TorreVio.GalrarelSdk.MinorVersion);

@@ -44,7 +44,7 @@ namespace Melnonex
         /// <summary>
         /// 构造函数
         /// </summary>
-        public usrCtlFour(Melnonex.cmrControl __cmrControl)
+        public usrCtlFour(cmrControl __cmrControl)
         {
             // The panels are created inside InitializeComponent, so it must run before any handler
             // is attached below; subscribing first would throw a NullReferenceException on the
@@ -70,6 +70,11 @@ namespace Melnonex
             panelCtl2.DoubleClick += new EventHandler(panelClt2_DoubleClick);
             panelCtl3.DoubleClick += new EventHandler(panelClt3_DoubleClick);
             panelCtl4.DoubleClick += new EventHandler(panelClt4_DoubleClick);
+            // A tile accepts what is dragged over it only if the host says so.
+            panelCtl1.DragOver += new DragEventHandler(pictureEdit1_DragOver);
+            panelCtl2.DragOver += new DragEventHandler(pictureEdit2_DragOver);
+            panelCtl3.DragOver += new DragEventHandler(pictureEdit3_DragOver);
+            panelCtl4.DragOver += new DragEventHandler(pictureEdit4_DragOver);
             
             // The VisibleChanged handler currently has an empty body.
             this.VisibleChanged += new EventHandler(usrCtlFour_VisibleChanged);

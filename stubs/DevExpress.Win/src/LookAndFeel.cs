@@ -11,6 +11,7 @@ namespace DevExpress.LookAndFeel
         public static UserLookAndFeel Default { get { return defaultLookAndFeel; } }
 
         public string SkinName { get; set; }
+        public LookAndFeelStyle Style { get; set; }
         public bool UseDefaultLookAndFeel { get; set; }
 
         public void SetSkinStyle(string skinName)
@@ -23,6 +24,8 @@ namespace DevExpress.LookAndFeel
             if (source != null) SkinName = source.SkinName;
         }
     }
+
+    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
 
     /// <summary>The designer component that holds the program-wide look and feel.</summary>
     public class DefaultLookAndFeel : Component

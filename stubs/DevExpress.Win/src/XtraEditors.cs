@@ -313,7 +313,10 @@ namespace DevExpress.XtraEditors
     /// <summary>A panel with a border.</summary>
     public class PanelControl : Panel, ISupportInitialize
     {
+        private readonly UserLookAndFeel lookAndFeel = new UserLookAndFeel();
+
         public PanelControl() { BorderStyle = BorderStyle.FixedSingle; }
+        public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -484,8 +487,27 @@ namespace DevExpress.XtraEditors
     {
     }
 
+    public enum SplitFixedPanel { None, Panel1, Panel2 }
+
+    /// <summary>A split container: SplitterPosition is the splitter distance, FixedPanel the panel
+    /// that keeps its size.</summary>
     public class SplitContainerControl : SplitContainer
     {
+        private readonly UserLookAndFeel lookAndFeel = new UserLookAndFeel();
+
+        public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
+
+        public int SplitterPosition
+        {
+            get { return SplitterDistance; }
+            set { if (value > 0) SplitterDistance = value; }
+        }
+
+        public new SplitFixedPanel FixedPanel
+        {
+            get { return (SplitFixedPanel)(int)base.FixedPanel; }
+            set { base.FixedPanel = (System.Windows.Forms.FixedPanel)(int)value; }
+        }
     }
 
     /// <summary>A range selector over a client control: holds the client, draws nothing.</summary>
