@@ -5,6 +5,9 @@ using System.Reflection;
 using OnvifCamera;
 using Xunit;
 
+// One test at a time: the two classes start camera stand-ins and WCF clients that Mono does not always survive side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ONVIF.Tests
 {
     /// <summary>
