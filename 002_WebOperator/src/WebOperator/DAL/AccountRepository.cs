@@ -84,7 +84,7 @@ namespace WebOperator.DAL
 			var lastAccount = new XPCollection<xpoAccount>(uow).OrderBy(a => a.accountnumber).LastOrDefault();
 			if (lastAccount != null)
 			{
-				maxAccountNumber = lastAccount.AccountNumber;
+				maxAccountNumber = lastAccount.accountnumber;
 			}
 			return maxAccountNumber;
 		}
