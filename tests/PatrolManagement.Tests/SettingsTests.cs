@@ -105,3 +105,36 @@ namespace PatrolManagement.Tests
 		}
 	}
 }
+
+namespace PatrolManagement.Tests
+{
+	using PatrolManagement.ViewModels;
+
+	[Collection("patrolmgmt database")]
+	public class LoginTests
+	{
+		[Fact]
+		public void AnOperatorSignsInWithNumberAndPasswordOnly()
+		{
+			using (var uow = new UnitOfWork() { ConnectionString = DatabaseConnectionHelper.GetConnectionString() })
+			{
+				new xpoOperator(uow) { operatornumber = 4711, password = "guardpass", firstname = "Op" };
+				uow.CommitChanges();
+			}
+			var login = new LoginViewModel() { OperatorNumber = "4711", Password = "wrong" };
+			bool loggedIn = false;
+			login.LoggedIn += delegate { loggedIn = true; };
+
+			login.trytoConnect();
+			Assert.False(loggedIn);
+			Assert.Equal("Invalid operator number or password", login.ErrorMsg);
+			Assert.Null(login.Operator);
+
+			login.Password = "guardpass";
+			login.trytoConnect();
+			Assert.True(loggedIn);
+			Assert.Null(login.ErrorMsg);
+			Assert.Equal(4711, login.Operator.operatornumber);
+		}
+	}
+}

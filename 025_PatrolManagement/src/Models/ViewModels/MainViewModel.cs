@@ -115,6 +115,7 @@ namespace PatrolManagement.Models.ViewModels
                 skillHtmlJs.Save();
                 skillCSharp.Save();
                 skillSystemFingerprint.Save();
+                uow.CommitChanges();
             }
         }
 
