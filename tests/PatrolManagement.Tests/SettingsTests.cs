@@ -138,3 +138,39 @@ namespace PatrolManagement.Tests
 		}
 	}
 }
+
+namespace PatrolManagement.Tests
+{
+	using System.Collections;
+
+	[Collection("patrolmgmt database")]
+	public class SkillsTests
+	{
+		[Fact]
+		public void TheCheckedSkillsAreSavedForTheGuardAndUncheckedOnesRemoved()
+		{
+			long guardId, keptId, droppedId;
+			using (var uow = new UnitOfWork() { ConnectionString = DatabaseConnectionHelper.GetConnectionString() })
+			{
+				var guard = new xpoGuard(uow) { username = "skilled", firstname = "C", lastname = "D" };
+				var kept = new xpoGuardSkill(uow) { shortdesc = "First aid" };
+				var dropped = new xpoGuardSkill(uow) { shortdesc = "Dog handler" };
+				new xpoGuardSkillList(uow) { Guard = guard, Skill = dropped };
+				uow.CommitChanges();
+				guardId = guard.userid; keptId = kept.skillid; droppedId = dropped.skillid;
+			}
+			Type type = typeof(PatrolManagement.Utils).Assembly.GetType("PatrolManagement.Models.ViewModels.SkillsManagementViewModel");
+			object model = Activator.CreateInstance(type);
+			// the view model's own session holds the guard it edits
+			var uowField = type.GetField("uow", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			type.GetProperty("Guard").SetValue(model, ((UnitOfWork)uowField.GetValue(model)).GetObjectByKey<xpoGuard>(guardId));
+			foreach (dynamic helper in (IEnumerable)type.GetProperty("GuardSkillListBool").GetValue(model))
+				helper.IsEnable = helper.Skill.skillid == keptId;
+
+			((ICommand)type.GetProperty("SaveSkillsCommand").GetValue(model)).Execute(null);
+
+			using (var uow = new UnitOfWork() { ConnectionString = DatabaseConnectionHelper.GetConnectionString() })
+				Assert.Equal(new[] { keptId }, uow.GetObjectByKey<xpoGuard>(guardId).xpoGuardSkillLists.Select(l => l.Skill.skillid).ToArray());
+		}
+	}
+}
