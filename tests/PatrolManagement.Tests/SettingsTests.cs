@@ -174,3 +174,30 @@ namespace PatrolManagement.Tests
 		}
 	}
 }
+
+namespace PatrolManagement.Tests
+{
+	using System.IO;
+
+	[Collection("patrolmgmt database")]
+	public class EmailQueueTests
+	{
+		[Fact]
+		public void AReportIsQueuedInTheDatabaseWithItsAttachments()
+		{
+			string attachment = Path.GetTempFileName();
+			File.WriteAllText(attachment, "photo");
+			Type type = typeof(PatrolManagement.Utils).Assembly.GetType("PatrolManagement.Models.Helpers.EmailSender");
+			object sender = Activator.CreateInstance(type, true);
+			type.GetMethod("enqueEmailInDatabase").Invoke(sender, new object[] { "Mission report 7", "All quiet", "boss@example.org", new[] { attachment } });
+			File.Delete(attachment);
+
+			using (var uow = new UnitOfWork() { ConnectionString = DatabaseConnectionHelper.GetConnectionString() })
+			{
+				xpoEmailQueue email = new XPCollection<xpoEmailQueue>(uow).Single(m => m.subject == "Mission report 7");
+				Assert.Equal(new object[] { "All quiet", "boss@example.org", (byte)0, false }, new object[] { email.message, email.destinations, email.status, email.taken });
+				Assert.Equal("photo", System.Text.Encoding.UTF8.GetString(email.xpoEmailAttachments.Single().data));
+			}
+		}
+	}
+}
