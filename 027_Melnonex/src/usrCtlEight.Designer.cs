@@ -60,6 +60,54 @@ namespace Melnonex
         /// </summary>
         private void InitializeComponent()
         {
+            // Two rows of four tiles: splitContainerControl1 splits the rows, 2 and 3 split each row
+            // in halves, 4 to 7 hold two tiles each.
+            this.splitContainerControl1 = new SplitContainerControl();
+            this.splitContainerControl2 = new SplitContainerControl();
+            this.splitContainerControl3 = new SplitContainerControl();
+            this.splitContainerControl4 = new SplitContainerControl();
+            this.splitContainerControl5 = new SplitContainerControl();
+            this.splitContainerControl6 = new SplitContainerControl();
+            this.splitContainerControl7 = new SplitContainerControl();
+            this.panelCtl1 = new PanelControl();
+            this.panelCtl2 = new PanelControl();
+            this.panelCtl3 = new PanelControl();
+            this.panelCtl4 = new PanelControl();
+            this.panelCtl5 = new PanelControl();
+            this.panelCtl6 = new PanelControl();
+            this.panelCtl7 = new PanelControl();
+            this.panelCtl8 = new PanelControl();
+            this.SuspendLayout();
+            SplitContainerControl[] splits = { splitContainerControl1, splitContainerControl2, splitContainerControl3,
+                splitContainerControl4, splitContainerControl5, splitContainerControl6, splitContainerControl7 };
+            for (int i = 0; i < splits.Length; i++)
+            {
+                splits[i].Dock = DockStyle.Fill;
+                splits[i].Name = "splitContainerControl" + (i + 1);
+            }
+            this.splitContainerControl1.Orientation = Orientation.Horizontal;
+            this.splitContainerControl1.Panel1.Controls.Add(this.splitContainerControl2);
+            this.splitContainerControl1.Panel2.Controls.Add(this.splitContainerControl3);
+            this.splitContainerControl2.Panel1.Controls.Add(this.splitContainerControl4);
+            this.splitContainerControl2.Panel2.Controls.Add(this.splitContainerControl5);
+            this.splitContainerControl3.Panel1.Controls.Add(this.splitContainerControl6);
+            this.splitContainerControl3.Panel2.Controls.Add(this.splitContainerControl7);
+            PanelControl[] panels = { panelCtl1, panelCtl2, panelCtl3, panelCtl4, panelCtl5, panelCtl6, panelCtl7, panelCtl8 };
+            for (int i = 0; i < panels.Length; i++)
+            {
+                panels[i].Dock = DockStyle.Fill;
+                panels[i].Name = "panelCtl" + (i + 1);
+                panels[i].TabIndex = i;
+                panels[i].AllowDrop = true;
+                panels[i].BackColor = System.Drawing.Color.Gray;
+                if (i % 2 == 0) splits[3 + i / 2].Panel1.Controls.Add(panels[i]);
+                else splits[3 + i / 2].Panel2.Controls.Add(panels[i]);
+            }
+            this.AutoScaleMode = AutoScaleMode.None;
+            this.Controls.Add(this.splitContainerControl1);
+            this.Name = "usrCtlEight";
+            this.Size = new System.Drawing.Size(873, 238);
+            this.ResumeLayout(false);
         }
 
         #endregion

@@ -55,24 +55,38 @@ namespace Melnonex.Tests
                         cmd.ExecuteNonQuery();
             }
 
-            int listed = 0, played = -1;
+            int listed = 0, played4 = -1, played8 = -1, view8 = -1;
             Ui.Run(() =>
             {
                 var form = new frmCmrShow(new global::Melnonex.Melnonex(), new Session());
                 form.Show();
                 listed = All(form).OfType<ListBoxControl>().Single().Items.Count;
                 var channel = (xpoCameraChannel)All(form).OfType<ListBoxControl>().Single().Items[0];
-                var tile = All(form).OfType<PanelControl>().Single(p => p.Name == "panelCtl2");
-                // the drop as Windows Forms raises it on the tile
-                typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(tile, new object[] { new DragEventArgs(new DataObject(channel), 0, 10, 10, DragDropEffects.Copy, DragDropEffects.Copy) });
-                played = form.CameraControl.GetCurrentViewer().GetCurrentChannel();
+                Drop(All(form).OfType<usrCtlFour>().Single(), "panelCtl2", channel);
+                played4 = form.CameraControl.GetCurrentViewer().GetCurrentChannel();
+
+                All(form).OfType<SimpleButton>().Single(b => b.Text == "8").PerformClick();
+                var eight = All(form).OfType<usrCtlEight>().Single();
+                Assert.True(eight.Visible);
+                Drop(eight, "panelCtl7", channel);
+                view8 = form.CameraControl.selectedView;
+                played8 = form.CameraControl.GetCurrentViewer().GetCurrentChannel();
                 form.Close();
             });
 
             Assert.Equal(1, listed);
-            Assert.Equal(2, played);
-            Assert.Equal(new[] { "CLIENT_RealPlay 1 2" }, File.ReadAllLines(log));
+            Assert.Equal(2, played4);
+            Assert.Equal(6, view8);
+            Assert.Equal(2, played8);
+            Assert.Equal(new[] { "CLIENT_RealPlay 1 2", "CLIENT_RealPlay 1 2" }, File.ReadAllLines(log));
+        }
+
+        /// <summary>The drop as Windows Forms raises it on a tile of a layout.</summary>
+        private static void Drop(Control layout, string tileName, xpoCameraChannel channel)
+        {
+            var tile = All(layout).OfType<PanelControl>().Single(p => p.Name == tileName);
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(tile, new object[] { new DragEventArgs(new DataObject(channel), 0, 10, 10, DragDropEffects.Copy, DragDropEffects.Copy) });
         }
 
         private static System.Collections.Generic.IEnumerable<Control> All(Control parent)

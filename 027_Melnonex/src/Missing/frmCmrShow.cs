@@ -1,8 +1,9 @@
 /*
  * The live camera viewer that usrCtlFour reports to (DoubleClick, MouseDown, DragOver with the tile),
  * found nowhere in the first commit; written from those calls and from cmrControl: the camera
- * channels of the database are listed on the left, a channel dragged onto a tile of the four-tile
- * layout connects to its camera and plays into that tile through the tile's viewer.
+ * channels of the database are listed on the left, a channel dragged onto a tile of the four- or
+ * eight-tile layout (buttons 4 and 8) connects to its camera and plays into that tile through the
+ * tile's viewer.
  */
 using System.Windows.Forms;
 using DevExpress.Xpo;
@@ -15,6 +16,7 @@ namespace Melnonex
     {
         private readonly ListBoxControl lstChannels;
         private readonly usrCtlFour viewer4;
+        private readonly usrCtlEight viewer8;
         private readonly cmrControl _cmrControl;
 
         public frmCmrShow(CameraProtocol protocol, Session session)
@@ -36,9 +38,37 @@ namespace Melnonex
             viewer4.Dock = DockStyle.Fill;
             foreach (PanelControl panel in Tiles(viewer4))
                 panel.AllowDrop = true;
+            viewer8 = new usrCtlEight(_cmrControl);
+            viewer8.Dock = DockStyle.Fill;
+            viewer8.Visible = false;
+
+            PanelControl layouts = new PanelControl();
+            layouts.Dock = DockStyle.Top;
+            layouts.Height = 30;
+            SimpleButton btnViewer4 = new SimpleButton();
+            btnViewer4.Text = "4";
+            btnViewer4.SetBounds(4, 3, 40, 23);
+            btnViewer4.Click += (sender, e) => ShowLayout(viewer4);
+            SimpleButton btnViewer8 = new SimpleButton();
+            btnViewer8.Text = "8";
+            btnViewer8.SetBounds(48, 3, 40, 23);
+            btnViewer8.Click += (sender, e) => ShowLayout(viewer8);
+            layouts.Controls.Add(btnViewer4);
+            layouts.Controls.Add(btnViewer8);
 
             Controls.Add(viewer4);
+            Controls.Add(viewer8);
+            Controls.Add(layouts);
             Controls.Add(lstChannels);
+        }
+
+        /// <summary>
+        /// Only one layout is shown at a time.
+        /// </summary>
+        private void ShowLayout(Control layout)
+        {
+            viewer4.Visible = layout == viewer4;
+            viewer8.Visible = layout == viewer8;
         }
 
         /// <summary>
@@ -100,7 +130,7 @@ namespace Melnonex
         /// </summary>
         public new void MouseDown(PanelControl panel)
         {
-            foreach (PanelControl tile in Tiles(viewer4))
+            foreach (PanelControl tile in Tiles(viewer8.Contains(panel) ? (Control)viewer8 : viewer4))
                 tile.BackColor = System.Drawing.Color.Gray;
             panel.BackColor = _cmrControl.backColor;
             _cmrControl.selectedView = Viewer(panel).numFram;
