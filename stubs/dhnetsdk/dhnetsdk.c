@@ -2,11 +2,76 @@
  * Stand-in for the camera/DVR network SDK (dhnetsdk.dll) that DHNetSDK.CS.Client declares, written
  * for this project: no device is reached. Each entry point the wrapper calls returns as a device
  * would (a login or play handle, success) and appends one line with its name and arguments to the
- * file named by DHNETSDK_LOG (when set), so a run can see what reached the SDK.
+ * file named by DHNETSDK_LOG (when set), so a run can see what reached the SDK. A live play paints a
+ * test pattern (colour bars) into the window it is given until it is stopped; Xlib is loaded at run
+ * time, and without a display nothing is painted.
  */
+#include <dlfcn.h>
+#include <pthread.h>
 #include <stdarg.h>
 #include <stdio.h>
 #include <stdlib.h>
+#include <unistd.h>
+
+#define MAX_PLAYS 64
+
+struct play
+{
+	int handle;
+	unsigned long window;
+	volatile int running;
+	pthread_t thread;
+};
+
+static struct play plays[MAX_PLAYS];
+
+/* Paints colour bars into the play's X window five times a second while the play runs. */
+static void *paint_test_pattern(void *arg)
+{
+	static const unsigned long colours[] = { 0xffffff, 0xffff00, 0x00ffff, 0x00ff00, 0xff00ff, 0xff0000, 0x0000ff };
+	struct play *p = arg;
+	void *x11 = dlopen("libX11.so.6", RTLD_NOW);
+	void *(*open_display)(const char *);
+	void *(*create_gc)(void *, unsigned long, unsigned long, void *);
+	int (*set_foreground)(void *, void *, unsigned long);
+	int (*fill_rectangle)(void *, unsigned long, void *, int, int, unsigned, unsigned);
+	int (*get_geometry)(void *, unsigned long, unsigned long *, int *, int *, unsigned *, unsigned *, unsigned *, unsigned *);
+	int (*flush)(void *);
+	int (*free_gc)(void *, void *);
+	int (*close_display)(void *);
+	void *display, *gc;
+	if (x11 == NULL)
+		return NULL;
+	open_display = dlsym(x11, "XOpenDisplay");
+	create_gc = dlsym(x11, "XCreateGC");
+	set_foreground = dlsym(x11, "XSetForeground");
+	fill_rectangle = dlsym(x11, "XFillRectangle");
+	get_geometry = dlsym(x11, "XGetGeometry");
+	flush = dlsym(x11, "XFlush");
+	free_gc = dlsym(x11, "XFreeGC");
+	close_display = dlsym(x11, "XCloseDisplay");
+	if ((display = open_display(NULL)) == NULL)
+		return NULL;
+	gc = create_gc(display, p->window, 0, NULL);
+	while (p->running)
+	{
+		unsigned long root;
+		int x, y, i;
+		unsigned width, height, border, depth;
+		if (!get_geometry(display, p->window, &root, &x, &y, &width, &height, &border, &depth))
+			break;
+		for (i = 0; i < 7; i++)
+		{
+			set_foreground(display, gc, colours[i]);
+			fill_rectangle(display, p->window, gc, i * (int)width / 7, 0, width / 7 + 1, height);
+		}
+		flush(display);
+		usleep(200000);
+	}
+	free_gc(display, gc);
+	close_display(display);
+	return NULL;
+}
 
 static int next_handle = 100;
 
@@ -31,11 +96,30 @@ int CLIENT_Logout(int login) { log_call("CLIENT_Logout %d", login); return 1; }
 
 int CLIENT_RealPlay(int login, int channel, void *hwnd)
 {
+	int handle = next_handle++;
+	struct play *p = &plays[handle % MAX_PLAYS];
 	log_call("CLIENT_RealPlay %d %d", login, channel);
-	return next_handle++;
+	if (hwnd != NULL && !p->running && getenv("DISPLAY") != NULL)
+	{
+		p->handle = handle;
+		p->window = (unsigned long)hwnd;
+		p->running = 1;
+		if (pthread_create(&p->thread, NULL, paint_test_pattern, p) == 0)
+			pthread_detach(p->thread);
+		else
+			p->running = 0;
+	}
+	return handle;
 }
 
-int CLIENT_StopRealPlay(int play) { log_call("CLIENT_StopRealPlay %d", play); return 1; }
+int CLIENT_StopRealPlay(int play)
+{
+	struct play *p = &plays[play % MAX_PLAYS];
+	log_call("CLIENT_StopRealPlay %d", play);
+	if (p->handle == play)
+		p->running = 0;
+	return 1;
+}
 
 int CLIENT_DHPTZControl(int login, int channel, int command, unsigned char p1, unsigned char p2, unsigned char p3, int stop)
 {
