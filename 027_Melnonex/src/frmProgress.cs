@@ -20,10 +20,27 @@ namespace Melnonex
             // The download poll ticks once a second; Dispose stops it if it is still running.
             downloadTimer = new System.Timers.Timer(1000);
             downloadTimer.Elapsed += new ElapsedEventHandler(downloadTimer_Elapsed);
+
+            protocol.DownloadByTime(pPlayBackChannelID, startTime, endTime, fileName);
+            downloadTimer.Start();
          }
 
+        /// <summary>
+        /// Shows the download's position; at 100 the poll stops and the form closes.
+        /// </summary>
         private void downloadTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
+            if (!IsHandleCreated) return;
+            int position = protocol.GetDownloadPosition();
+            BeginInvoke((MethodInvoker)delegate
+            {
+                pbdlProgress.Position = position;
+                if (position >= 100)
+                {
+                    downloadTimer.Stop();
+                    Close();
+                }
+            });
         }
 
         protected override void Dispose(bool disposing)

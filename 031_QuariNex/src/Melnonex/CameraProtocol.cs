@@ -14,6 +14,9 @@ namespace Melnonex
 {
     public class CameraProtocol
     {
+        /// <summary>The protocol of no known device: every member does nothing.</summary>
+        public static readonly CameraProtocol UNKNOWN = new CameraProtocol();
+
         public virtual string GetSaveVideoPath()
         {
             return null;

@@ -13,6 +13,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public int Minimum { get { return minimum; } set { minimum = value; OnPropertiesChanged(); } }
         public int Maximum { get { return maximum; } set { maximum = value; OnPropertiesChanged(); } }
+        public bool ShowTitle { get; set; }
     }
 }
 
