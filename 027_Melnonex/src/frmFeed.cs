@@ -331,7 +331,7 @@ namespace Melnonex
                     return;
                 }
 
-                _cmrControl.SnapPicture();
+                _cmrControl.GetCurrentViewer().TakePicture(_savePath);
                 MessageBox.Show("Snapshot Complete", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
@@ -351,6 +351,18 @@ namespace Melnonex
             {
                 MessageBox.Show("Debe haber una dirección de guardado de Capturas y del Archivo, por favor verifique en Configuración", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
+            }
+
+            // The chosen time range of the channel is downloaded into a file of the save folder;
+            // the progress window shows it until it is done.
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.InitialDirectory = _savePath;
+                dialog.Filter = _cmrControl.protocol.GetFileFilter();
+                if (dialog.ShowDialog(this) != DialogResult.OK) return;
+
+                dlProgress = new frmProgress(_cmrControl.protocol, pPlayBackChannelID, (DateTime)dtEditStart.EditValue, (DateTime)dtEditEnd.EditValue, dialog.FileName);
+                dlProgress.ShowDialog(this);
             }
         }
 

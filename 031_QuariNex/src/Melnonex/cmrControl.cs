@@ -78,6 +78,32 @@ namespace Melnonex
                 return null;
             return cmrViewers[index];
         }
+        /// <summary>
+        /// Plays, pauses or stops the protocol's playback (a DH_PLAYMODE value).
+        /// </summary>
+        public void PlaybackControl(int mode)
+        {
+            switch ((DH_PLAYMODE)mode)
+            {
+                case DH_PLAYMODE.PLAY: protocol.PlayerPlBckStartPlay(); break;
+                case DH_PLAYMODE.PAUSE: protocol.PlayerPlBckPausePlay(); break;
+                case DH_PLAYMODE.STOP: protocol.PlayerPlBckStopPlay(); break;
+            }
+        }
+        /// <summary>
+        /// The playback position of the port (the played time).
+        /// </summary>
+        public int PlaybackGetPos(int port)
+        {
+            return (int)protocol.PlayerGetPlayedTime(port, true);
+        }
+        /// <summary>
+        /// Moves the playback of the port to the given point.
+        /// </summary>
+        public void VodSeek(int port, uint position)
+        {
+            protocol.PlayerSetPlayedTime(port, position);
+        }
         public void ClearPanelsColor()
         {
             foreach (PanelControl[] panels in new[] { pn2, pn4, pn8 })

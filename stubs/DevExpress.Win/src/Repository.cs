@@ -72,7 +72,7 @@ namespace DevExpress.XtraEditors.Repository
     {
     }
 
-    public class RepositoryItemDateEdit : RepositoryItemTextEdit
+    public class RepositoryItemDateEdit : RepositoryItemButtonEdit
     {
     }
 

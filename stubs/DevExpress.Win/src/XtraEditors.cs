@@ -503,6 +503,13 @@ namespace DevExpress.XtraEditors
             set { if (value > 0) SplitterDistance = value; }
         }
 
+        /// <summary>True: the panels stand side by side; false: one above the other.</summary>
+        public bool Horizontal
+        {
+            get { return Orientation == Orientation.Vertical; }
+            set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
+        }
+
         public new SplitFixedPanel FixedPanel
         {
             get { return (SplitFixedPanel)(int)base.FixedPanel; }
