@@ -527,14 +527,22 @@ namespace Melnonex
         /// </summary>
         public override void PlayerPlBckStartPlay()
         {
+            if (pPlayBackHandle != 0)
+                client.PausePlayBack(pPlayBackHandle, false);
         }
 
         public override void PlayerPlBckStopPlay()
         {
+            if (pPlayBackHandle == 0)
+                return;
+            client.PlayBackControl(pPlayBackHandle, DHNetSDK.CS.PlayCon.StopPlayBack);
+            pPlayBackHandle = 0;
         }
 
         public override void PlayerPlBckPausePlay()
         {
+            if (pPlayBackHandle != 0)
+                client.PausePlayBack(pPlayBackHandle, true);
         }
 
         #endregion
@@ -614,8 +622,12 @@ namespace Melnonex
         public override bool PlayBackByTime(DateTime startTime, DateTime endTime, int pPlayBackChannelID,
             PanelControl pn, cmrControl _cmrCtl)
         {
-            // Reports success for any time range and channel, even when the start time is after
-            // the end time.
+            // A playback already running is resumed by PlayerPlBckStartPlay, not started again.
+            if (pPlayBackHandle != 0)
+                return true;
+            if (!client.PlayBackByTime(pPlayBackChannelID, startTime, endTime, pn.Handle, null, IntPtr.Zero))
+                return false;
+            pPlayBackHandle = client.PlayBackHandle;
             return true;
         }
 

@@ -234,6 +234,8 @@ namespace Melnonex
             }
             else
             {
+                // The chosen range of the channel plays into the panel.
+                _cmrControl.protocol.PlayBackByTime((DateTime)dtEditStart.EditValue, (DateTime)dtEditEnd.EditValue, pPlayBackChannelID, panelCtl, _cmrControl);
                 _cmrControl.PlaybackControl((int)DH_PLAYMODE.PLAY);
             }
         }

@@ -94,11 +94,11 @@ void CLIENT_Cleanup(void) { log_call("CLIENT_Cleanup"); }
 int CLIENT_GetLastError(void) { return 0; }
 int CLIENT_Logout(int login) { log_call("CLIENT_Logout %d", login); return 1; }
 
-int CLIENT_RealPlay(int login, int channel, void *hwnd)
+/* A new play handle; its window shows the test pattern until the play is stopped. */
+static int start_play(void *hwnd)
 {
 	int handle = next_handle++;
 	struct play *p = &plays[handle % MAX_PLAYS];
-	log_call("CLIENT_RealPlay %d %d", login, channel);
 	if (hwnd != NULL && !p->running && getenv("DISPLAY") != NULL)
 	{
 		p->handle = handle;
@@ -112,12 +112,33 @@ int CLIENT_RealPlay(int login, int channel, void *hwnd)
 	return handle;
 }
 
-int CLIENT_StopRealPlay(int play)
+static void stop_play(int play)
 {
 	struct play *p = &plays[play % MAX_PLAYS];
-	log_call("CLIENT_StopRealPlay %d", play);
 	if (p->handle == play)
 		p->running = 0;
+}
+
+int CLIENT_RealPlay(int login, int channel, void *hwnd)
+{
+	log_call("CLIENT_RealPlay %d %d", login, channel);
+	return start_play(hwnd);
+}
+
+/* A playback of a time range plays like a live channel: a handle, and the test pattern in its window. */
+int CLIENT_PlayBackByTime(int login, int channel, int *start, int *end, void *hwnd, void *pos, void *user)
+{
+	log_call("CLIENT_PlayBackByTime %d %d %04d-%02d-%02d %02d:%02d:%02d %04d-%02d-%02d %02d:%02d:%02d", login, channel,
+		start[0], start[1], start[2], start[3], start[4], start[5], end[0], end[1], end[2], end[3], end[4], end[5]);
+	return start_play(hwnd);
+}
+
+int CLIENT_PausePlayBack(int play, int pause) { log_call("CLIENT_PausePlayBack %d %d", play, pause); return 1; }
+
+int CLIENT_StopRealPlay(int play)
+{
+	log_call("CLIENT_StopRealPlay %d", play);
+	stop_play(play);
 	return 1;
 }
 
@@ -130,6 +151,6 @@ int CLIENT_DHPTZControl(int login, int channel, int command, unsigned char p1, u
 int CLIENT_OpenSound(int play) { log_call("CLIENT_OpenSound %d", play); return 1; }
 int CLIENT_CloseSound(void) { log_call("CLIENT_CloseSound"); return 1; }
 int CLIENT_SetVolume(int play, int volume) { log_call("CLIENT_SetVolume %d %d", play, volume); return 1; }
-int CLIENT_StopPlayBack(int play) { log_call("CLIENT_StopPlayBack %d", play); return 1; }
+int CLIENT_StopPlayBack(int play) { log_call("CLIENT_StopPlayBack %d", play); stop_play(play); return 1; }
 int CLIENT_FastPlayBack(int play) { log_call("CLIENT_FastPlayBack %d", play); return 1; }
 int CLIENT_SlowPlayBack(int play) { log_call("CLIENT_SlowPlayBack %d", play); return 1; }

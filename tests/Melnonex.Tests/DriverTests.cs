@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace Melnonex.Tests
@@ -80,6 +81,41 @@ namespace Melnonex.Tests
                 "CLIENT_SetVolume " + handle + " 80",
                 "CLIENT_CloseSound",
             }, Calls());
+        }
+
+        /// <summary>The playback window of a stored channel: Play plays the chosen range into its
+        /// panel, Pause and Play pause and resume that playback, Stop stops it.</summary>
+        [Fact]
+        public void PlaybackWindowPlayPauseStopActOnThePlayback()
+        {
+            var camera = new cmrControl(new global::Melnonex.Melnonex(), 0);
+            camera.protocol.Connect("127.0.0.1", 37777, "admin", "admin", null);
+            Ui.Run(() =>
+            {
+                var feed = new frmFeed(4, camera.pLoginID, camera, Path.GetTempPath());
+                feed.Show();
+                Field<DevExpress.XtraEditors.DateEdit>(feed, "dtEditStart").EditValue = new DateTime(2026, 12, 18, 10, 0, 0);
+                Field<DevExpress.XtraEditors.DateEdit>(feed, "dtEditEnd").EditValue = new DateTime(2026, 12, 18, 10, 5, 30);
+                foreach (string button in new[] { "btnPlay", "btnPause", "btnPlay", "btnStop" })
+                    Field<DevExpress.XtraEditors.SimpleButton>(feed, button).PerformClick();
+                feed.Dispose();
+            });
+
+            string[] calls = Calls();
+            Assert.Equal("CLIENT_PlayBackByTime 1 4 2026-12-18 10:00:00 2026-12-18 10:05:30", calls[0]);
+            string handle = calls[1].Split(' ')[1];
+            Assert.Equal(new[]
+            {
+                "CLIENT_PausePlayBack " + handle + " 0",
+                "CLIENT_PausePlayBack " + handle + " 1",
+                "CLIENT_PausePlayBack " + handle + " 0",
+                "CLIENT_StopPlayBack " + handle,
+            }, calls.Skip(1));
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
         }
     }
 }

@@ -23,6 +23,12 @@ namespace DHNetSDK.CS
 
         /// <summary>Volume (0 to 0xffff) of a live play handle.</summary>
         public bool SetVolume(int realPlayHandle, int volume) { return NET_CLIENT_SetVolume(realPlayHandle, volume) != 0; }
+
+        /// <summary>The handle of the last playback by time (0 when it failed).</summary>
+        public int PlayBackHandle { get; private set; }
+
+        /// <summary>Pauses (true) or resumes (false) a playback handle.</summary>
+        public bool PausePlayBack(int playBackHandle, bool pause) { return NET_CLIENT_PausePlayBack(playBackHandle, pause ? 1 : 0); }
     }
 
     /// <summary>Download or playback progress (total and done, in KB).</summary>

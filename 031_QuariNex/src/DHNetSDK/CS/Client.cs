@@ -387,8 +387,11 @@ namespace DHNetSDK.CS
         /// 按时间回放
         /// </summary>
         public bool PlayBackByTime(int nChannelID, DateTime tmStart, DateTime tmEnd, IntPtr hWnd, fDownLoadPosCallBack cbDownLoadPos, IntPtr dwUserData)
-        {           
-            return true;
+        {
+            NET_TIME netTimeStart = AddDateTime(tmStart);
+            NET_TIME netTimeEnd = AddDateTime(tmEnd);
+            PlayBackHandle = NET_CLIENT_PlayBackByTime(CurrentClientInfo.ID, nChannelID, ref netTimeStart, ref netTimeEnd, hWnd, cbDownLoadPos, dwUserData);
+            return PlayBackHandle != 0;
         }
 
         /// <summary>
