@@ -20,6 +20,7 @@ struct play
 	int handle;
 	unsigned long window;
 	volatile int running;
+	volatile int painting;
 	pthread_t thread;
 };
 
@@ -41,7 +42,10 @@ static void *paint_test_pattern(void *arg)
 	int (*close_display)(void *);
 	void *display, *gc;
 	if (x11 == NULL)
+	{
+		p->painting = 0;
 		return NULL;
+	}
 	open_display = dlsym(x11, "XOpenDisplay");
 	create_gc = dlsym(x11, "XCreateGC");
 	set_foreground = dlsym(x11, "XSetForeground");
@@ -51,7 +55,10 @@ static void *paint_test_pattern(void *arg)
 	free_gc = dlsym(x11, "XFreeGC");
 	close_display = dlsym(x11, "XCloseDisplay");
 	if ((display = open_display(NULL)) == NULL)
+	{
+		p->painting = 0;
 		return NULL;
+	}
 	gc = create_gc(display, p->window, 0, NULL);
 	while (p->running)
 	{
@@ -70,6 +77,7 @@ static void *paint_test_pattern(void *arg)
 	}
 	free_gc(display, gc);
 	close_display(display);
+	p->painting = 0;
 	return NULL;
 }
 
@@ -104,19 +112,24 @@ static int start_play(void *hwnd)
 		p->handle = handle;
 		p->window = (unsigned long)hwnd;
 		p->running = 1;
+		p->painting = 1;
 		if (pthread_create(&p->thread, NULL, paint_test_pattern, p) == 0)
 			pthread_detach(p->thread);
 		else
-			p->running = 0;
+			p->running = p->painting = 0;
 	}
 	return handle;
 }
 
+/* Stops the play's painting and waits until it is done, so that its window can be destroyed. */
 static void stop_play(int play)
 {
 	struct play *p = &plays[play % MAX_PLAYS];
-	if (p->handle == play)
-		p->running = 0;
+	if (p->handle != play)
+		return;
+	p->running = 0;
+	while (p->painting)
+		usleep(10000);
 }
 
 int CLIENT_RealPlay(int login, int channel, void *hwnd)
