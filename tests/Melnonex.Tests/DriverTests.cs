@@ -71,6 +71,7 @@ namespace Melnonex.Tests
                 viewer.SetSound(true);
                 viewer.SetVolume(80);
                 viewer.SetSound(false);
+                viewer.StopFeed(panel);
                 panel.Dispose();
             });
             Assert.True(handle > 0);
@@ -80,6 +81,7 @@ namespace Melnonex.Tests
                 "CLIENT_OpenSound " + handle,
                 "CLIENT_SetVolume " + handle + " 80",
                 "CLIENT_CloseSound",
+                "CLIENT_StopRealPlay " + handle,
             }, Calls());
         }
 

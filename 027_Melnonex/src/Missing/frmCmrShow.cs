@@ -142,6 +142,16 @@ namespace Melnonex
         }
 
         /// <summary>
+        /// Closing the viewer stops what its tiles play.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            for (int i = 0; i < 9; i++)
+                _cmrControl.GetViewer(i).StopFeed(null);
+            base.OnFormClosed(e);
+        }
+
+        /// <summary>
         /// The camera control of this viewer (its viewers and protocol).
         /// </summary>
         public cmrControl CameraControl
