@@ -115,6 +115,14 @@ namespace Examples
                     Application.Run(new Melnonex.ImageQueryForm(new TorreVio.RequestParams { DeviceId = "camera 1", Resolution = new System.Drawing.Size(640, 480) }, controlCenter.CreateRequestor()));
                     return 0;
 
+                case "Playback":
+                    // channel [save folder]: Melnonex's playback window of a stored channel of the camera SDK
+                    var playbackCamera = new Melnonex.cmrControl(new Melnonex.Melnonex(), 0);
+                    playbackCamera.protocol.Connect("127.0.0.1", 37777, "admin", "admin", null);
+                    Application.Run(new Melnonex.frmFeed(int.Parse(args[1]), playbackCamera.pLoginID, playbackCamera,
+                        args.Length > 2 ? args[2] : System.IO.Path.GetTempPath()));
+                    return 0;
+
                 case "ElmoControl":
                     // alarm code id [event id]: the player of the code's camera, as the alarm window shows it.
                     ConnectElnenix();
@@ -126,7 +134,7 @@ namespace Examples
                     return 0;
 
                 default:
-                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports|ManualAlarm|AlarmProcessing [operator]|PendingFollowup|PictureViewer file account partition code|VideoViewer url account partition code|ScheduledDetections|ImageQuery|ElmoControl alarmcode [event]");
+                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports|ManualAlarm|AlarmProcessing [operator]|PendingFollowup|PictureViewer file account partition code|VideoViewer url account partition code|ScheduledDetections|ImageQuery|Playback channel [folder]|ElmoControl alarmcode [event]");
                     return 1;
             }
         }
