@@ -639,22 +639,32 @@ namespace Melnonex
         /// <param name="fileName">The file to download</param>
         public override void DownloadByTime(int channel, DateTime startTime, DateTime endTime, string fileName)
         {
+            downloadFile = fileName;
+            totalSeconds2 = 0;
+            elapsedSeconds2 = 0;
+            // The SDK reports the total and the part downloaded; the delegate is kept while it runs.
+            timeDownLoadPosFun = (handle, total, done, index, file, user) =>
+            {
+                totalSeconds2 = total;
+                elapsedSeconds2 = done;
+            };
+            fileHandle = client.DownloadByTime(channel, startTime, endTime, fileName, timeDownLoadPosFun);
         }
 
         /// <summary>
-        /// Callers must handle a null file name.
+        /// The file of the last download; null before one.
         /// </summary>
         public override string GetDownloadFile()
         {
-            return null;
+            return downloadFile;
         }
 
         /// <summary>
-        /// The position stays at 0 for the whole download.
+        /// The download's progress in percent, as the SDK reports it.
         /// </summary>
         public override int GetDownloadPosition()
         {
-            return 0;
+            return totalSeconds2 > 0 ? (int)((long)elapsedSeconds2 * 100 / totalSeconds2) : 0;
         }
 
         /// <summary>
@@ -662,6 +672,9 @@ namespace Melnonex
         /// </summary>
         public override void StopDownload()
         {
+            if (fileHandle != 0)
+                client.StopDownload(fileHandle);
+            fileHandle = 0;
         }
 
         public override DateTime GetDevTime()

@@ -146,6 +146,46 @@ int CLIENT_PlayBackByTime(int login, int channel, int *start, int *end, void *hw
 	return start_play(hwnd);
 }
 
+/* The record file description handed to a download's progress callback. */
+struct record_file
+{
+	unsigned ch;
+	char filename[128];
+	unsigned size;
+	int start[6];
+	int end[6];
+};
+
+typedef void (*download_progress)(int handle, int total, int done, int index, struct record_file file, void *user);
+
+/* A download by time writes a small recording file describing the range, then reports it done. */
+int CLIENT_DownloadByTime(int login, int channel, int type, int *start, int *end, const char *path, download_progress progress, void *user)
+{
+	int handle = next_handle++, i;
+	struct record_file file = { 0 };
+	FILE *out;
+	log_call("CLIENT_DownloadByTime %d %d %d %04d-%02d-%02d %02d:%02d:%02d %04d-%02d-%02d %02d:%02d:%02d %s", login, channel, type,
+		start[0], start[1], start[2], start[3], start[4], start[5], end[0], end[1], end[2], end[3], end[4], end[5], path);
+	if ((out = fopen(path, "w")) == NULL)
+		return 0;
+	fprintf(out, "dhnetsdk stand-in recording: channel %d, %04d-%02d-%02d %02d:%02d:%02d to %04d-%02d-%02d %02d:%02d:%02d\n", channel,
+		start[0], start[1], start[2], start[3], start[4], start[5], end[0], end[1], end[2], end[3], end[4], end[5]);
+	fclose(out);
+	file.ch = channel;
+	snprintf(file.filename, sizeof file.filename, "%s", path);
+	file.size = 1;
+	for (i = 0; i < 6; i++)
+	{
+		file.start[i] = start[i];
+		file.end[i] = end[i];
+	}
+	if (progress != NULL)
+		progress(handle, 1, 1, 0, file, user);
+	return handle;
+}
+
+int CLIENT_StopDownload(int download) { log_call("CLIENT_StopDownload %d", download); return 1; }
+
 int CLIENT_PausePlayBack(int play, int pause) { log_call("CLIENT_PausePlayBack %d %d", play, pause); return 1; }
 
 int CLIENT_StopRealPlay(int play)

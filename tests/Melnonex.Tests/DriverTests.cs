@@ -115,6 +115,38 @@ namespace Melnonex.Tests
             }, calls.Skip(1));
         }
 
+        /// <summary>The download window downloads the channel's range into the file through the
+        /// driver and closes once the SDK reports it done.</summary>
+        [Fact]
+        public void DownloadWindowWritesTheRangeAndClosesWhenDone()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "melnonex-" + Guid.NewGuid().ToString("N") + ".dav");
+            var camera = new cmrControl(new global::Melnonex.Melnonex(), 0);
+            camera.protocol.Connect("127.0.0.1", 37777, "admin", "admin", null);
+            frmProgress progress = null;
+            Ui.Run(() =>
+            {
+                progress = new frmProgress(camera.protocol, 4, new DateTime(2026, 12, 18, 10, 0, 0), new DateTime(2026, 12, 18, 10, 5, 30), file);
+                progress.Show();
+            });
+            bool closed = false;
+            for (int i = 0; i < 60 && !closed; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                Ui.Run(() => closed = progress.IsDisposed);
+            }
+            try
+            {
+                Assert.True(closed);
+                Assert.Equal(new[] { "CLIENT_DownloadByTime 1 4 0 2026-12-18 10:00:00 2026-12-18 10:05:30 " + file }, Calls());
+                Assert.Contains("channel 4, 2026-12-18 10:00:00 to 2026-12-18 10:05:30", File.ReadAllText(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         private static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);

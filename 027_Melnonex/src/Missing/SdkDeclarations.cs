@@ -24,6 +24,18 @@ namespace DHNetSDK.CS
         /// <summary>Volume (0 to 0xffff) of a live play handle.</summary>
         public bool SetVolume(int realPlayHandle, int volume) { return NET_CLIENT_SetVolume(realPlayHandle, volume) != 0; }
 
+        /// <summary>Downloads the recordings of a channel's time range into the file; the
+        /// download handle, 0 when it failed.</summary>
+        public int DownloadByTime(int nChannelID, DateTime tmStart, DateTime tmEnd, string sSavedFileName, fTimeDownLoadPosCallBack cbTimeDownLoadPos)
+        {
+            NET_TIME netTimeStart = AddDateTime(tmStart);
+            NET_TIME netTimeEnd = AddDateTime(tmEnd);
+            return NET_CLIENT_DownloadByTime(CurrentClientInfo.ID, nChannelID, 0, ref netTimeStart, ref netTimeEnd, sSavedFileName, cbTimeDownLoadPos, IntPtr.Zero);
+        }
+
+        /// <summary>Stops a download.</summary>
+        public bool StopDownload(int downloadHandle) { return NET_CLIENT_StopDownload(downloadHandle) != 0; }
+
         /// <summary>The handle of the last playback by time (0 when it failed).</summary>
         public int PlayBackHandle { get; private set; }
 
