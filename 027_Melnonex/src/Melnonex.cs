@@ -483,6 +483,8 @@ namespace Melnonex
         /// </summary>
         public override void TakePicture(int port, DateTime dt, string savePath)
         {
+            if (pPlayBackHandle != 0)
+                client.CapturePicture(pPlayBackHandle, System.IO.Path.Combine(savePath, dt.ToString("yyyyMMdd_HHmmss") + ".bmp"));
         }
 
         /// <summary>
@@ -490,6 +492,8 @@ namespace Melnonex
         /// </summary>
         public override void TakePicture(LoadedHandleInfo info, int port, string savePath)
         {
+            if (info != null)
+                client.CapturePicture(info.loadedHandle[info.selectedFrame], System.IO.Path.Combine(savePath, DateTime.Now.ToString("yyyyMMdd_HHmmss") + "_" + port + ".bmp"));
         }
 
         ///<summary>

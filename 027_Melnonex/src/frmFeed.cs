@@ -333,7 +333,7 @@ namespace Melnonex
                     return;
                 }
 
-                _cmrControl.GetCurrentViewer().TakePicture(_savePath);
+                _cmrControl.protocol.TakePicture(port, DateTime.Now, _savePath);
                 MessageBox.Show("Snapshot Complete", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)

@@ -86,7 +86,8 @@ namespace Melnonex.Tests
         }
 
         /// <summary>The playback window of a stored channel: Play plays the chosen range into its
-        /// panel, Pause and Play pause and resume that playback, Stop stops it.</summary>
+        /// panel, Pause and Play pause and resume that playback, a snapshot of it is written as a
+        /// BMP file named after its time, Stop stops it.</summary>
         [Fact]
         public void PlaybackWindowPlayPauseStopActOnThePlayback()
         {
@@ -98,12 +99,15 @@ namespace Melnonex.Tests
                 feed.Show();
                 Field<DevExpress.XtraEditors.DateEdit>(feed, "dtEditStart").EditValue = new DateTime(2026, 12, 18, 10, 0, 0);
                 Field<DevExpress.XtraEditors.DateEdit>(feed, "dtEditEnd").EditValue = new DateTime(2026, 12, 18, 10, 5, 30);
-                foreach (string button in new[] { "btnPlay", "btnPause", "btnPlay", "btnStop" })
+                foreach (string button in new[] { "btnPlay", "btnPause", "btnPlay" })
                     Field<DevExpress.XtraEditors.SimpleButton>(feed, button).PerformClick();
+                camera.protocol.TakePicture(0, new DateTime(2026, 12, 18, 10, 1, 2), Path.GetTempPath());
+                Field<DevExpress.XtraEditors.SimpleButton>(feed, "btnStop").PerformClick();
                 feed.Dispose();
             });
 
             string[] calls = Calls();
+            string snapshot = Path.Combine(Path.GetTempPath(), "20261218_100102.bmp");
             Assert.Equal("CLIENT_PlayBackByTime 1 4 2026-12-18 10:00:00 2026-12-18 10:05:30", calls[0]);
             string handle = calls[1].Split(' ')[1];
             Assert.Equal(new[]
@@ -111,8 +115,13 @@ namespace Melnonex.Tests
                 "CLIENT_PausePlayBack " + handle + " 0",
                 "CLIENT_PausePlayBack " + handle + " 1",
                 "CLIENT_PausePlayBack " + handle + " 0",
+                "CLIENT_CapturePicture " + handle + " " + snapshot,
                 "CLIENT_StopPlayBack " + handle,
             }, calls.Skip(1));
+            byte[] bmp = File.ReadAllBytes(snapshot);
+            File.Delete(snapshot);
+            Assert.Equal((byte)'B', bmp[0]);
+            Assert.Equal((byte)'M', bmp[1]);
         }
 
         /// <summary>The download window downloads the channel's range into the file through the

@@ -33,6 +33,12 @@ namespace DHNetSDK.CS
             return NET_CLIENT_DownloadByTime(CurrentClientInfo.ID, nChannelID, 0, ref netTimeStart, ref netTimeEnd, sSavedFileName, cbTimeDownLoadPos, IntPtr.Zero);
         }
 
+        [DllImport("dhnetsdk.dll", EntryPoint = "CLIENT_CapturePicture")]
+        private static extern int NET_CLIENT_CapturePicture(int lPlayHandle, string pchPicFileName);
+
+        /// <summary>Saves the current picture of a live or playback handle as a BMP file.</summary>
+        public bool CapturePicture(int playHandle, string fileName) { return NET_CLIENT_CapturePicture(playHandle, fileName) != 0; }
+
         /// <summary>Stops a download.</summary>
         public bool StopDownload(int downloadHandle) { return NET_CLIENT_StopDownload(downloadHandle) != 0; }
 
