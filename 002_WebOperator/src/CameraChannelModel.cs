@@ -18,6 +18,13 @@ public class CameraChannelModel : _BaseModel<xpoCameraChannel>
     #endregion
 
     #region methods
+    public CameraChannelModel() { }
+
+    public CameraChannelModel(xpoCameraChannel model, WebOperator.Controllers.Filters.LogHandler logger) : base(logger)
+    {
+        GetData(model);
+    }
+
     /// <summary>
     /// Fills the name, notes and channel number from the entity. A null model stops right after the
     /// base call.

@@ -19,6 +19,7 @@ public class CameraModel : _BaseModel<xpoCamera>
 
     #region Reference
     public xpoPartition Partition { get; set; }
+    public CameraConfigModel ConfigViewModel { get; set; }
     #endregion
 
     #region static fields

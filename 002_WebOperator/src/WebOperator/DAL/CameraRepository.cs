@@ -24,7 +24,7 @@ namespace WebOperator.DAL
 			Global.CheckPartition();
 
 			// Partition key must be a boxed int.
-			var list = XpoSession.Query<xpoCamera>().Where(c => c.Partition.Id == (int)partition).ToList();
+			var list = XpoSession.Query<xpoCamera>().Where(c => c.Partition.partitionid == (int)partition).ToList();
 
 			var scs     = list.Select(c => {
 			var vm = new CameraModel();
@@ -33,7 +33,7 @@ namespace WebOperator.DAL
 				
 				// Only Springbox cameras with stored XML get a parsed config model; other cameras
 				// leave it unset.
-				if (c.Type == CameraType.Springbox && c.Config != null)
+				if ((CameraType)c.type == CameraType.Springbox && c.Config != null)
 				{
 					var sbcameraconfig = CameraConfigMapper.FromXml<xpoSpringboxCameraConfig>(c.Config);
 					vm.ConfigViewModel = new CameraConfigModel();
@@ -57,7 +57,7 @@ namespace WebOperator.DAL
 			vm.InvokeClone(m);
 
 			// Unlike the list query, Config is not checked for null here before parsing.
-			if (m.Type == CameraType.Springbox)
+			if ((CameraType)m.type == CameraType.Springbox)
 			{
 				var sbcameraconfig = CameraConfigMapper.FromXml<xpoSpringboxCameraConfig>(m.Config);
 				vm.ConfigViewModel = new CameraConfigModel();

@@ -68,6 +68,7 @@ public enum CameraType:byte
         Dlux, //- 3
         Frontel, //- 4
         HTTP,//- 5
+        Springbox,//- 6
         ExternalFile = 255 // 255
     }
 

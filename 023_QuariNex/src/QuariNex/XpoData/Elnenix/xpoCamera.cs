@@ -54,6 +54,19 @@ namespace QuariNex.XpoData.Elnenix {
             }
         }
         
+        /// <summary>
+        /// A Springbox camera's settings as XML.
+        /// </summary>
+        [SizeAttribute(-1)]
+        public string Config {
+            get {
+                return ((string)(this.GetPropertyValue<string>("Config")));
+            }
+            set {
+                SetPropertyValue<string>("Config", value);
+            }
+        }
+        
         [SizeAttribute(-1)]
         public string location {
             get {
