@@ -4,7 +4,7 @@ using System.Web;
 /// View model for one e-mail contact of an account, filled from the persisted xpoAccountEmail
 /// record.
 /// </summary>
-public class AccountEmailModel:_BaseModel<QuariNex.XpoData.Elnenix.xpoAccountEmail>
+public partial class AccountEmailModel:_BaseModel<QuariNex.XpoData.Elnenix.xpoAccountEmail>
 {
     private string _notes;
     private string _email;

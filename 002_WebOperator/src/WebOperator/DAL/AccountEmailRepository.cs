@@ -27,27 +27,27 @@ namespace WebOperator.DAL
             {
                 Account_Email = x.Account_Email ?? string.Empty,
                 Account_EmailObject = x.Account_Email != null ? 
-                new AccountRepository().Queryable().FirstOrDefault(y=>y.Account_Email == x.Account_Email) : null,
+                new AccountRepository().Queryable().FirstOrDefault(y=>y.wamemailaddress == x.Account_Email) : null,
                 Account_ID = x.Account_Id ?? string.Empty,
                 Account_IDObject = x.Account_Id != null ?
-                new AccountRepository().Queryable().FirstOrDefault(y=>y.Account_Id == x.Account_Id) : null,
+                new AccountRepository().Queryable().FirstOrDefault(y=>y.accountnumber.ToString() == x.Account_Id) : null,
                 Account_Name = x.Account_Name ?? string.Empty,
                 Account_Out_Target = x.Account_Out_Target ?? string.Empty,
-                Account_Out_TargetObject  = x.Account_Out_Target != null ? new AccountRepository().Queryable().FirstOrDefault(y=>y.Account_Id == x.Account_Out_Target): null,
+                Account_Out_TargetObject  = x.Account_Out_Target != null ? new AccountRepository().Queryable().FirstOrDefault(y=>y.accountnumber.ToString() == x.Account_Out_Target): null,
                 Addr_City = x.Addr_City ?? string.Empty,
                 Addr_Line1 = x.Addr_Line1 ?? string.Empty,
                 Addr_Line2 = x.Addr_Line2 ?? string.Empty,
                 Addr_Street = x.Addr_Street ?? string.Empty,
                 Addr_Zip = x.Addr_Zip ?? string.Empty,
                 Device_ID = x.Device_Id ?? string.Empty,
-                Device_IDObject = x.Device_Id != null ? new DeviceRepository().Queryable().FirstOrDefault(y=>y.Device_Id == x.Device_Id) : null,
-                Email = x.Email ?? string.Empty,
+                Device_IDObject = x.Device_Id != null ? new DeviceRepository().Queryable().FirstOrDefault(y=>y.cameraid.ToString() == x.Device_Id) : null,
+                email = x.email ?? string.Empty,
                 Info = x.Info ?? string.Empty,
                 IsActive = x.IsActive,
                 IsModified = x.IsModified,
                 Out_Target_Name = x.Out_Target_Name ?? string.Empty,
                 Vehicle_ID = x.Vehicle_Id ?? string.Empty,
-                Vehicle_IDObject = x.Vehicle_Id != null ? new VehicleRepository().Queryable().FirstOrDefault(y=>y.Vehicle_Id == x.Vehicle_Id) : null,
+                Vehicle_IDObject = x.Vehicle_Id != null ? new VehicleRepository().Queryable().FirstOrDefault(y=>y.vehicleid.ToString() == x.Vehicle_Id) : null,
             }));
             return resultList;
         }
@@ -61,27 +61,27 @@ namespace WebOperator.DAL
             {
                 Account_Email = x.Account_Email ?? string.Empty,
                 Account_EmailObject = x.Account_Email != null ?
-                new AccountRepository().Queryable().FirstOrDefault(y => y.Account_Email == x.Account_Email) : null,
+                new AccountRepository().Queryable().FirstOrDefault(y => y.wamemailaddress == x.Account_Email) : null,
                 Account_ID = x.Account_Id ?? string.Empty,
                 Account_IDObject = x.Account_Id != null ?
-                new AccountRepository().Queryable().FirstOrDefault(y => y.Account_Id == x.Account_Id) : null,
+                new AccountRepository().Queryable().FirstOrDefault(y => y.accountnumber.ToString() == x.Account_Id) : null,
                 Account_Name = x.Account_Name ?? string.Empty,
                 Account_Out_Target = x.Account_Out_Target ?? string.Empty,
-                Account_Out_TargetObject = x.Account_Out_Target != null ? new AccountRepository().Queryable().FirstOrDefault(y => y.Account_Id == x.Account_Out_Target) : null,
+                Account_Out_TargetObject = x.Account_Out_Target != null ? new AccountRepository().Queryable().FirstOrDefault(y => y.accountnumber.ToString() == x.Account_Out_Target) : null,
                 Addr_City = x.Addr_City ?? string.Empty,
                 Addr_Line1 = x.Addr_Line1 ?? string.Empty,
                 Addr_Line2 = x.Addr_Line2 ?? string.Empty,
                 Addr_Street = x.Addr_Street ?? string.Empty,
                 Addr_Zip = x.Addr_Zip ?? string.Empty,
                 Device_ID = x.Device_Id ?? string.Empty,
-                Device_IDObject = x.Device_Id != null ? new DeviceRepository().Queryable().FirstOrDefault(y => y.Device_Id == x.Device_Id) : null,
-                Email = x.Email ?? string.Empty,
+                Device_IDObject = x.Device_Id != null ? new DeviceRepository().Queryable().FirstOrDefault(y => y.cameraid.ToString() == x.Device_Id) : null,
+                email = x.email ?? string.Empty,
                 Info = x.Info ?? string.Empty,
                 IsActive = x.IsActive,
                 IsModified = x.IsModified,
                 Out_Target_Name = x.Out_Target_Name ?? string.Empty,
                 Vehicle_ID = x.Vehicle_Id ?? string.Empty,
-                Vehicle_IDObject = x.Vehicle_Id != null ? new VehicleRepository().Queryable().FirstOrDefault(y => y.Vehicle_Id == x.Vehicle_Id) : null,
+                Vehicle_IDObject = x.Vehicle_Id != null ? new VehicleRepository().Queryable().FirstOrDefault(y => y.vehicleid.ToString() == x.Vehicle_Id) : null,
             }));
             return resultList;
         }
@@ -99,27 +99,27 @@ namespace WebOperator.DAL
                 return new AccountEmailModel{       
                     Account_Email = profile.Account_Email ?? string.Empty,
                     Account_EmailObject = profile.Account_Email != null ?
-                        new AccountRepository().Queryable().FirstOrDefault(y=>y.Account_Email == profile.Account_Email) : null,
+                        new AccountRepository().Queryable().FirstOrDefault(y=>y.wamemailaddress == profile.Account_Email) : null,
                     Account_ID = profile.Account_Id ?? string.Empty,
                     Account_IDObject = profile.Account_Id != null ?
-                        new AccountRepository().Queryable().FirstOrDefault(y=>y.Account_Id == profile.Account_Id) : null,
+                        new AccountRepository().Queryable().FirstOrDefault(y=>y.accountnumber.ToString() == profile.Account_Id) : null,
                     Account_Name = profile.Account_Name ?? string.Empty,
                     Account_Out_Target = profile.Account_Out_Target ?? string.Empty,
-                    Account_Out_TargetObject  = profile.Account_Out_Target != null ? new AccountRepository().Queryable().FirstOrDefault(y=>y.Account_Id == profile.Account_Out_Target): null,
+                    Account_Out_TargetObject  = profile.Account_Out_Target != null ? new AccountRepository().Queryable().FirstOrDefault(y=>y.accountnumber.ToString() == profile.Account_Out_Target): null,
                     Addr_City = profile.Addr_City ?? string.Empty,
                     Addr_Line1 = profile.Addr_Line1 ?? string.Empty,
                     Addr_Line2 = profile.Addr_Line2 ?? string.Empty,
                     Addr_Street = profile.Addr_Street ?? string.Empty,
                     Addr_Zip = profile.Addr_Zip ?? string.Empty,
                     Device_ID = profile.Device_Id ?? string.Empty,
-                    Device_IDObject = profile.Device_Id != null ? new DeviceRepository().Queryable().FirstOrDefault(y=>y.Device_Id == profile.Device_Id) : null,
-                    Email = profile.Email ?? string.Empty,
+                    Device_IDObject = profile.Device_Id != null ? new DeviceRepository().Queryable().FirstOrDefault(y=>y.cameraid.ToString() == profile.Device_Id) : null,
+                    email = profile.email ?? string.Empty,
                     Info = profile.Info ?? string.Empty,
                     IsActive = profile.IsActive,
                     IsModified = profile.IsModified,
                     Out_Target_Name = profile.Out_Target_Name ?? string.Empty,
                     Vehicle_ID = profile.Vehicle_Id ?? string.Empty,
-                    Vehicle_IDObject = profile.Vehicle_Id != null ? new VehicleRepository().Queryable().FirstOrDefault(y=>y.Vehicle_Id == profile.Vehicle_Id) : null,
+                    Vehicle_IDObject = profile.Vehicle_Id != null ? new VehicleRepository().Queryable().FirstOrDefault(y=>y.vehicleid.ToString() == profile.Vehicle_Id) : null,
                 };
             }
             catch (Exception ex)

@@ -12,7 +12,7 @@ namespace WebOperator.DAL
 	/// Repository for customer accounts; each method opens its own UnitOfWork, so no two calls
 	/// share loaded objects.
 	/// </summary>
-	public class AccountRepository : BaseRepository<xpoAccount, AccountModel>
+	public partial class AccountRepository : BaseRepository<xpoAccount, AccountModel>
 	{
 		public AccountRepository(UnitOfWork XpoSession) : base(XpoSession)
 		{

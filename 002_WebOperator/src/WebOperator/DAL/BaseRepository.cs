@@ -9,7 +9,7 @@ using QuariNex.XpoData.Elnenix;
 
 namespace WebOperator.DAL
 {
-	public abstract class BaseRepository<T, U> where T : XPBaseObject where U : _BaseModel<T>
+	public abstract partial class BaseRepository<T, U> where T : XPBaseObject where U : _BaseModel<T>
 	{
 		protected class Transaction<V>
 		{

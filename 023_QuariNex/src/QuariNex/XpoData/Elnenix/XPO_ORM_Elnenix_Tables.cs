@@ -475,7 +475,7 @@ namespace QuariNex.XpoData.Elnenix
     /// locking. A stale copy therefore fails to save after another session has changed the row.
     /// </summary>
     [Persistent("account_emails")]
-    public class xpoAccountEmail : XPCustomObject
+    public partial class xpoAccountEmail : XPCustomObject
     {
         public override void AfterConstruction() { base.AfterConstruction(); }
 

@@ -8,7 +8,7 @@ namespace QuariNex.XpoData.Elnenix
     /// settings and status rows, all of which are aggregated and deleted with the operator.
     /// </summary>
     [Persistent("operators")]
-    public class xpoOperator : XPCustomObject
+    public partial class xpoOperator : XPCustomObject
     {
         // Fields...
         private bool _deadman;
