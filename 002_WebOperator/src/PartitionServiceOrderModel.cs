@@ -14,7 +14,7 @@ using QuariNex.Multimedia;
 /// <summary>
 /// View model for a partition service order together with its e-mail recipients.
 /// </summary>
-public class PartitionServiceOrderModel : _BaseModel<xpoPartitionServiceOrder>
+public partial class PartitionServiceOrderModel : _BaseModel<xpoPartitionServiceOrder>
 {
     public override void GetData(xpoPartitionServiceOrder model)
     {
@@ -25,12 +25,13 @@ public class PartitionServiceOrderModel : _BaseModel<xpoPartitionServiceOrder>
         codedescription = model.codedescription;
         printableinfo = model.printableinfo;
         status = model.status;
-        // Copies each recipient into a new AccountEmailModel, so the view model holds its own list
-        // rather than the persistent collection. An order with no e-mails yields an empty list.
-        accountemails = model.AccountEmails.ToList().ConvertAll(x => new AccountEmailModel() { AccountEmailID = x.AccountEmailID, email = x.email, replyto = x.replyto, recipientnames = x.recipientnames, emailnotes = x.emailnotes, frompartitionserviceorder = x.frompartitionserviceorder, smtpaccountid = x.smtpaccountid });
+        // Copies each e-mail address of the order's account into a new AccountEmailModel, so the view
+        // model holds its own list rather than the persistent collection. An account with no e-mails
+        // yields an empty list.
+        accountemails = model.Partition.Account.xpoAccountEmails.ToList().ConvertAll(x => new AccountEmailModel() { ID = x.accountemailid, email = x.email, notes = x.notes, sendreport = x.sendreport, shared = x.shared, Account = x.Account });
         Partition = model.Partition;
-        // ID comes from ServiceOrderID, not Oid, so lookups by ID must use that key.
-        ID = model.ServiceOrderID;
+        // ID comes from serviceorderid, so lookups by ID must use that key.
+        ID = model.serviceorderid;
     }
 
     public string name { get; set; }

@@ -21,7 +21,7 @@ namespace WebOperator
     /// View model for one schedule; _BaseModel does the copying to and from xpoSchedule, so
     /// property names here are part of that mapping.
     /// </summary>
-    public class ScheduleModel : _BaseModel<xpoSchedule>
+    public partial class ScheduleModel : _BaseModel<xpoSchedule>
     {
         string name_ = String.Empty; //default constructor uses the PropertyInfo.SetValue() thus name_ = "" instead of null.
         public string name

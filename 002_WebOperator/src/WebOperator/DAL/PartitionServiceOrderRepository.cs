@@ -26,9 +26,9 @@ namespace WebOperator.DAL
         {
             long partitionnumber = (long)key;
 
-            return Xpo.Query<PartitionServiceOrderModel>()
-                .Where(p => p.partition.partitionnumber == partitionnumber && p.archived == false)
-                .Select(p => p).OrderByDescending(p=>p.orderdate);
+            return Xpo.Query<xpoPartitionServiceOrder>()
+                .Where(p => p.Partition.partitionid == partitionnumber && p.archived == false)
+                .OrderByDescending(p=>p.createdtime).ToList().Select(p => { var vm = new PartitionServiceOrderModel(); vm.InvokeClone(p); return vm; });
         }
 
         public override PartitionServiceOrderModel GetViewModelByKey(object key)
@@ -36,9 +36,9 @@ namespace WebOperator.DAL
             long id = (long)key;
 
             // FirstOrDefault returns null when no order has this id.
-            return Xpo.Query<PartitionServiceOrderModel>()
-                    .Where(p => p.id == id)
-                    .Select(p => p).FirstOrDefault();
+            return Xpo.Query<xpoPartitionServiceOrder>()
+                    .Where(p => p.serviceorderid == id).ToList()
+                    .Select(p => { var vm = new PartitionServiceOrderModel(); vm.InvokeClone(p); return vm; }).FirstOrDefault();
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace WebOperator.DAL
         public xpoPartitionServiceOrder Insert(PartitionServiceOrderModel viewModel, string emailaddress)
         {
             var partition = Xpo.Query<xpoPartition>()
-                          .Where(p => p.partitionnumber == viewModel.partition.partitionnumber).FirstOrDefault();
+                          .Where(p => p.partitionid == viewModel.Partition.partitionid).FirstOrDefault();
 
             if (partition == null) { return null; }
 
@@ -57,24 +57,21 @@ namespace WebOperator.DAL
             SetBaseModelPropertyValues(so, viewModel);
 
             // Email match ignores case and surrounding spaces on both sides.
-            var user = Xpo.Query<xpoUserInfo>()
-                  .Where(u => u.emailaddress.ToLower().Trim() == emailaddress.ToLower().Trim()).FirstOrDefault();
+            var user = Xpo.Query<xpoOperator>()
+                  .Where(u => u.email.ToLower().Trim() == emailaddress.ToLower().Trim()).FirstOrDefault();
 
             if (user != null)
             {
-                so.enteredby = user.userid;
-                so.staffid = user.staffid;
+                so.operatornumber = user.operatornumber;
             }
             else
             {
-                // With no matching user, the order is entered as user 1 and takes the staff id of
-                // the partition's service engineer.
-                so.enteredby = 1; //Admin
-                so.staffid = Xpo.GetObjectByKey<xpoPartitionServiceEngineer>(partition.serviceengineerid).staffid;
+                // With no matching operator, the order is entered as operator 1.
+                so.operatornumber = 1; //Admin
             }
             
             // The partition is set after the property copy so the copied values cannot replace it.
-            so.partition = partition;
+            so.Partition = partition;
            
             return  so;
         }

@@ -13,7 +13,7 @@ using WebOperator.ViewModels;
 
 namespace WebOperator.DAL
 {
-    public class ScheduleRepository : BaseRepository<xpoSchedule, ScheduleModel>
+    public partial class ScheduleRepository : BaseRepository<xpoSchedule, ScheduleModel>
     {
         public ScheduleRepository(UnitOfWork XpoSession) : base(XpoSession)
         {
@@ -26,16 +26,16 @@ namespace WebOperator.DAL
             long partitionaccountnumber = (long)partitionkey;
             long partitionnumber = (long)partitionkey;
 
-            return Xpo.Query<ScheduleModel>()
-                .Where(p => p.partition.partitionaccount.partitionaccountnumber == partitionaccountnumber && p.partition.partitionnumber == partitionnumber)
-                .Select(p => p);
+            return Xpo.Query<xpoSchedule>()
+                .Where(p => p.PartitionSchedules.Any(ps => ps.Partition.Account.accountnumber == partitionaccountnumber && ps.Partition.partitionid == partitionnumber))
+                .Select(p => p.Select0());
         }
 
         public ScheduleModel GetViewModelForAlarmCode(long scheduleid)
         {
-            return Xpo.Query<ScheduleModel>()
+            return Xpo.Query<xpoSchedule>()
                 .Where(p => p.scheduleid == scheduleid)
-                .Select(p => p).FirstOrDefault();
+                .Select(p => p.Select0()).FirstOrDefault();
         }
 
         /// <summary>
@@ -44,8 +44,8 @@ namespace WebOperator.DAL
         public void EditActiveDetection(ScheduleModel schedule,xpoPartition partition)
         {
             List<ParameterValue> parameters = new List<ParameterValue>();
-            parameters.Add(new ParameterValue() { Name = "@accountnumber", Value = partition.partitionaccount.partitionaccountnumber });
-            parameters.Add(new ParameterValue() { Name = "@partitionnumber", Value = partition.partitionnumber });
+            parameters.Add(new ParameterValue() { Name = "@accountnumber", Value = partition.Account.accountnumber });
+            parameters.Add(new ParameterValue() { Name = "@partitionnumber", Value = partition.partitionid });
             parameters.Add(new ParameterValue() { Name = "@daytype", Value = schedule.daytype });
             // "All" maps to 0; any other day type maps to the character code of its first letter.
             parameters.Add(new ParameterValue() { Name = "@setformarkingby", Value = schedule.daytype == "All" ? 0 : (int)schedule.daytype[0] });
@@ -53,9 +53,9 @@ namespace WebOperator.DAL
            
             // Only a stored schedule (id above 0) is written; an undefined schedule leaves the
             // database unchanged.
-            if (schedule.scheduleid > 0)
+            if (schedule.Id > 0)
             {
-                parameters.Add(new ParameterValue() { Name = "@id", Value = schedule.scheduleid }); 
+                parameters.Add(new ParameterValue() { Name = "@id", Value = schedule.Id }); 
                 this.ExecuteProcedureNonQuery(Xpo, "xpoScheduleEditActiveDetection",0,parameters);
             }
 
@@ -66,7 +66,7 @@ namespace WebOperator.DAL
         {
             long id = (long)scheduleid;
 
-            return Xpo.Query<ScheduleModel>()
+            return Xpo.Query<xpoSchedule>()
             .Where(p => p.scheduleid == id)
             .Select(p => p.Select0()).SingleOrDefault();
         }
@@ -79,10 +79,10 @@ namespace WebOperator.DAL
            
       
                 return
-                    Xpo.Query<ScheduleModel>()
+                    Xpo.Query<xpoSchedule>()
                     .Where(
                         p => 
-                            p.partition.partitionaccount.partitionaccountnumber == accountnumber
+                            p.PartitionSchedules.Any(ps => ps.Partition.Account.accountnumber == accountnumber)
                     ).Select(p => p.Select0());
            
         }
@@ -91,20 +91,20 @@ namespace WebOperator.DAL
         {
             try
             {
-                xpoUserInfo userinfo = Xpo.Query<xpoUserInfo>().Where(p => p.userid == userid).FirstOrDefault();
+                xpoUser userinfo = Xpo.Query<xpoUser>().Where(p => p.userid == userid).FirstOrDefault();
                 if (userinfo == null) return null;
 
                 //Account Number is always populated for operator and Monitoring Centre other than System User
-                Int64 accountnumber = userinfo.accountnumber.GetValueOrDefault(0);
+                Int64 accountnumber = userinfo.Partition == null || userinfo.Partition.Account == null ? 0 : userinfo.Partition.Account.accountnumber;
                 // Users without an account number get no schedule.
                 if (accountnumber == 0) return null;
                     
                 return
-                    Xpo.Query<ScheduleModel>()
+                    Xpo.Query<xpoSchedule>()
                     .Where(
                         p =>
-                            p.partition.partitionaccount.partitionaccountnumber == accountnumber
-                    ).Select(p => p.Select0()).OrderBy(p => p.scheduleid).FirstOrDefault();
+                            p.PartitionSchedules.Any(ps => ps.Partition.Account.accountnumber == accountnumber)
+                    ).Select(p => p.Select0()).OrderBy(p => p.Id).FirstOrDefault();
             }
             catch (Exception err)
             {
@@ -119,7 +119,7 @@ namespace WebOperator.DAL
         /// </summary>
         public xpoSchedule Edit(ScheduleModel viewModel, string propertyName, byte[] targetValues)
         {
-            xpoSchedule graph = Xpo.GetObjectByKey<xpoSchedule>(viewModel.scheduleid);
+            xpoSchedule graph = Xpo.GetObjectByKey<xpoSchedule>(viewModel.Id);
 
             if (graph != null)
             {
@@ -149,14 +149,14 @@ namespace WebOperator.DAL
 
         public xpoSchedule Edit(ScheduleModel viewModel,xpoPartition partition)
         {
-            xpoSchedule graph = Xpo.GetObjectByKey<xpoSchedule>(viewModel.scheduleid);
+            xpoSchedule graph = Xpo.GetObjectByKey<xpoSchedule>(viewModel.Id);
 
             // Null means the schedule was removed after the form was loaded.
             if (graph == null) return graph; //could happen if the post has changed. 
 
             SetBaseModelPropertyValues(graph, viewModel);
 
-            graph.partition = partition;
+            graph.SetPartition(partition);
             // Rules are checked but the schedule is returned whether or not any rule is broken.
             bool isvalid = this.BusinessRules.isValid(graph);
             foreach (string rule in this.BusinessRules.BeokenRulesInfo())
@@ -174,7 +174,7 @@ namespace WebOperator.DAL
             xpoSchedule graph = (xpoSchedule)Xpo.CreateXpoObjectInstance<xpoSchedule>();
             SetBaseModelPropertyValues(graph, viewModel);
 
-            graph.partition = partition;
+            graph.SetPartition(partition);
 
             return graph;
         }

@@ -26,14 +26,14 @@ namespace WebOperator.DAL
 		{
 			Global.CheckPartition();
 
-			var m = scheduledalarms.Find(obj => obj.Id == id);
+			var m = scheduledalarms.Find(obj => obj.scheduledalarmid == id);
 			if (m != null)
 				return m;
 
 			var query = new XPQuery<xpoScheduledAlarm>(XpoSession);
 
 			var list = from g in query
-					   where g.Id == id
+					   where g.scheduledalarmid == id
 					   select g;
 
 			m = list.FirstOrDefault();
@@ -48,8 +48,8 @@ namespace WebOperator.DAL
 			var query = new XPQuery<xpoScheduledAlarm>(XpoSession);
 
 			var list = from g in query
-					   where g.Schedule.Id == schedule.Id
-					      && g.Alarmcode.Id == alarm.Id
+					   where g.Schedule.scheduleid == schedule.scheduleid
+					      && g.AlarmCode.alarmcodeid == alarm.alarmcodeid
 					   select g;
 
 			var s = list.FirstOrDefault();
@@ -58,7 +58,7 @@ namespace WebOperator.DAL
 				s = new xpoScheduledAlarm(XpoSession)
 				{
 					Schedule  = schedule,
-					Alarmcode = alarm
+					AlarmCode = alarm
 				};
 
 			return s;
@@ -71,7 +71,7 @@ namespace WebOperator.DAL
 			var query = new XPQuery<xpoScheduledAlarm>(XpoSession);
 
 			var list = from g in query
-					   where g.Alarmcode.Id == alarm.Id
+					   where g.AlarmCode.alarmcodeid == alarm.alarmcodeid
 					   select g;
 
 			var items = list.ToArray();
@@ -87,12 +87,12 @@ namespace WebOperator.DAL
 			var query = new XPQuery<xpoScheduledAlarm>(XpoSession);
 
 			var list = from c in query
-					   where c.Alarmcode.Id == alarm.Id
+					   where c.AlarmCode.alarmcodeid == alarm.alarmcodeid
 					   select c;
 
 			var s = list.FirstOrDefault();
 			// Assumes the alarm has a scheduled alarm; with none, s is null and this line throws.
-			var sm = new ScheduleModel(s.Id);
+			var sm = new ScheduleModel(s.scheduledalarmid);
 
 			var now = DateTime.Now;
 			var date = new DateTime(now.Year, now.Month, now.Day);
@@ -103,15 +103,15 @@ namespace WebOperator.DAL
 			{
 				// Timeslots are matched to calendar days by weekday only; the date part of the
 				// timeslot time is otherwise ignored.
-				var timeslots = s.Schedule.Timeslots.Where(t => t.Time.DayOfWeek == date.DayOfWeek);
+				var timeslots = s.Schedule.Timeslots.Where(t => t.start.DayOfWeek == date.DayOfWeek);
 
 				var evs = timeslots.Select(t =>
 				{
 					// Example: a slot at 08:30 on a Monday gives 08:30 on each Monday from today
 					// onward.
-					var start = date.AddTicks(t.Time.TimeOfDay.Ticks);
+					var start = date.AddTicks(t.start.TimeOfDay.Ticks);
 
-					var e = new ScheduleEvent(s.Id, t.Id, s.Schedule.Id, start, start.AddSeconds(t.Duration), false);
+					var e = new ScheduleEvent(s.scheduledalarmid, t.timeslotid, s.Schedule.scheduleid, start, start.AddSeconds(t.duration), false);
 
 					// An event is all-day only when its bounds equal the schedule's start and
 					// finish exactly, to the tick.
@@ -129,13 +129,13 @@ namespace WebOperator.DAL
 				// included is the finish date.
 				if (date >= s.Schedule.finishDate.Date)
 				{
-					var etimeslots = s.Schedule.Timeslots.Where(t => t.Time.DayOfWeek == date.DayOfWeek);
+					var etimeslots = s.Schedule.Timeslots.Where(t => t.start.DayOfWeek == date.DayOfWeek);
 
 					var eevs = etimeslots.Select(t =>
 					{
-						var start = date.AddTicks(t.Time.TimeOfDay.Ticks);
+						var start = date.AddTicks(t.start.TimeOfDay.Ticks);
 
-						var e = new ScheduleEvent(s.Id, t.Id, s.Schedule.Id, start, start.AddSeconds(t.Duration), false);
+						var e = new ScheduleEvent(s.scheduledalarmid, t.timeslotid, s.Schedule.scheduleid, start, start.AddSeconds(t.duration), false);
 
 						if (e.start == s.Schedule.startDate && e.end == s.Schedule.finishDate)
 							e.allday = true;

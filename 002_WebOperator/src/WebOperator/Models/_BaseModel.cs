@@ -19,9 +19,19 @@ namespace WebOperator.Models
         public WebOperator.Controllers.Filters.LogHandler Logger { get; private set; }
 
         /// <summary>
-        /// Copies values from the given record into this model.
+        /// Copies values from the given record into this model: every property the model has under the
+        /// same name and type, except the key.
         /// </summary>
-        public virtual void GetData(T model) { }
+        public virtual void GetData(T model)
+        {
+            foreach (var p in GetType().GetProperties())
+            {
+                if (p.Name == "Id" || p.Name == "ID" || !p.CanWrite || p.GetIndexParameters().Length > 0) continue;
+                var source = typeof(T).GetProperty(p.Name);
+                if (source == null || !source.CanRead || source.PropertyType != p.PropertyType) continue;
+                p.SetValue(this, source.GetValue(model, null), null);
+            }
+        }
 
         long _Id;
         public long Id { get { return _Id; } set { _Id = value; } }

@@ -77,6 +77,11 @@ namespace QuariNex.XpoData.Elnenix
         public string printablertfhash { get; set; }
 
         /// <summary>
+        /// An archived order is left out of the partition's list of orders.
+        /// </summary>
+        public bool archived { get; set; }
+
+        /// <summary>
         /// Aggregated: deleting the order deletes its parts with it.
         /// </summary>
         [Aggregated]

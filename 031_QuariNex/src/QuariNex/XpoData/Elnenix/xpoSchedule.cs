@@ -4,6 +4,7 @@
  * with the schedule. Alarm codes, users and partitions are only linked, so they survive its
  * deletion.
  */
+using System;
 using DevExpress.Xpo;
 
 namespace QuariNex.XpoData.Elnenix
@@ -64,6 +65,18 @@ namespace QuariNex.XpoData.Elnenix
 		public bool synchronized { get; set; }
 
 		public byte recurrencetype { get; set; }
+
+		/// <summary>
+		/// The first and last day the schedule runs (the web operator site's scheduled alarms).
+		/// </summary>
+		public DateTime startDate { get; set; }
+
+		public DateTime finishDate { get; set; }
+
+		/// <summary>
+		/// The row version the web operator site last wrote.
+		/// </summary>
+		public byte[] bsversion { get; set; }
 
 		/// <summary>
 		/// Held in memory only and never saved.
