@@ -4,7 +4,7 @@ using System.Drawing;
 using QuariNex.XpoData.Elnenix;
 using DevExpress.Xpo;
 
-public class EventModel : _BaseModel<xpoEvent>
+public partial class EventModel : _BaseModel<xpoEvent>
 {
     public string description { get; set; }
 

@@ -15,26 +15,26 @@ namespace WebOperator.DAL
         }
 
         /// <summary>
-        /// An empty Guid key is matched as a null comment number, so it finds comments that have
-        /// none rather than one keyed by the empty Guid.
+        /// A key of 0 is matched as a null comment number, so it finds comments that have
+        /// none rather than one keyed by 0.
         /// </summary>
         public override EventCommentModel GetViewModelByKey(object eventCommentkey)
         {
-            CriteriaOperator filterOperator = !eventCommentkey.Equals(Guid.Empty) ? new BinaryOperator(xpoEventComment.Fields.EventCommentnumber.PropertyName, eventCommentkey, BinaryOperatorType.Equal) : new BinaryOperator(xpoEventComment.Fields.EventCommentnumber.PropertyName, null, BinaryOperatorType.Equal);
+            CriteriaOperator filterOperator = !eventCommentkey.Equals(0L) ? new BinaryOperator(nameof(xpoEventComment.commentid), eventCommentkey, BinaryOperatorType.Equal) : new BinaryOperator(nameof(xpoEventComment.commentid), null, BinaryOperatorType.Equal);
             return GetViewModel(filterOperator);
         }
 
         /// <summary>
-        /// The argument is an event number, not an event object; an empty Guid selects comments
+        /// The argument is an event number, not an event object; 0 selects comments
         /// whose event number is null.
         /// </summary>
         public override IEnumerable<EventCommentModel> GetViewModels(object xpoEvent)
         {
             CriteriaOperator filterOperator = new GroupOperator(GroupOperatorType.Or,
-                !xpoEvent.Equals(Guid.Empty) ? new BinaryOperator(xpoEventComment.Fields.Event.PropertyName + "." + QuariNex.XpoData.Elnenix.xpoEvent.Fields.Eventnumber.PropertyName, xpoEvent, BinaryOperatorType.Equal) : new BinaryOperator(xpoEventComment.Fields.Event.PropertyName + "." + QuariNex.XpoData.Elnenix.xpoEvent.Fields.Eventnumber.PropertyName, null, BinaryOperatorType.Equal));
+                !xpoEvent.Equals(0L) ? new BinaryOperator(nameof(xpoEventComment.Event) + "." + nameof(QuariNex.XpoData.Elnenix.xpoEvent.eventid), xpoEvent, BinaryOperatorType.Equal) : new BinaryOperator(nameof(xpoEventComment.Event) + "." + nameof(QuariNex.XpoData.Elnenix.xpoEvent.eventid), null, BinaryOperatorType.Equal));
             // Comments come back ordered by creation time, comparing each raw value against the
             // formatted value of the other.
-            return GetViewModelsByFilter(filterOperator, (x, y) => x.Createdon.CompareTo(FormatCreatedOnAndModifiedOnValue(y.Createdon)));
+            return GetViewModelsByFilter(filterOperator, (x, y) => x.starttime.CompareTo(FormatCreatedOnAndModifiedOnValue(y.starttime)));
         }
     }
 }

@@ -12,7 +12,7 @@ using WebOperator.Models;
 
 namespace WebOperator.DAL
 {
-    public class EventRepository : BaseRepository<QuariNex.XpoData.Elnenix.xpoEvent, EventModel>
+    public partial class EventRepository : BaseRepository<QuariNex.XpoData.Elnenix.xpoEvent, EventModel>
     {
         public EventRepository(UnitOfWork XpoSession) : base(XpoSession)
         {
@@ -44,14 +44,14 @@ namespace WebOperator.DAL
                 // processing, unprocessed or partial, or that are not for investigation; the date
                 // test applies to the whole OR group.
                 CriteriaOperator filter = CriteriaOperator.And(
-                    new BinaryOperator(eventRepository.MapPropertyName(nameof(EventModel.Dateonly)), oneMonthAgo, BinaryOperatorType.GreaterOrEqual),
+                    new BinaryOperator(eventRepository.MapPropertyName(nameof(EventModel.receptiontime)), oneMonthAgo, BinaryOperatorType.GreaterOrEqual),
                     new GroupOperator(GroupOperatorType.Or,
-                    new BinaryOperator(eventRepository.MapPropertyName(nameof(EventModel.Processstatus)), (short)ProcessStatus.Received, BinaryOperatorType.Equal),
-                    new BinaryOperator(eventRepository.MapPropertyName(nameof(EventModel.Processstatus)), (short)ProcessStatus.Saved, BinaryOperatorType.Equal),
-                    new BinaryOperator(eventRepository.MapPropertyName(nameof(EventModel.Processstatus)), (short)ProcessStatus.Processing, BinaryOperatorType.Equal),
-                    new BinaryOperator(eventRepository.MapPropertyName(nameof(EventModel.Processstatus)), (short)ProcessStatus.UnProcessed, BinaryOperatorType.Equal),
-                     new BinaryOperator(eventRepository.MapPropertyName(nameof(EventModel.Processstatus)), (short)ProcessStatus.Partial, BinaryOperatorType.Equal),
-                    new BinaryOperator(eventRepository.MapPropertyName(nameof(EventModel.ForInvestigation)), false, BinaryOperatorType.Equal)
+                    new BinaryOperator(eventRepository.MapPropertyName(nameof(EventModel.status)), (byte)Types.tEventStatus.NEW, BinaryOperatorType.Equal),
+                    new BinaryOperator(eventRepository.MapPropertyName(nameof(EventModel.status)), (byte)Types.tEventStatus.PENDING, BinaryOperatorType.Equal),
+                    new BinaryOperator(eventRepository.MapPropertyName(nameof(EventModel.status)), (byte)Types.tEventStatus.SINGEPROCESSING, BinaryOperatorType.Equal),
+                    new BinaryOperator(eventRepository.MapPropertyName(nameof(EventModel.status)), (byte)Types.tEventStatus.AVAILABLE, BinaryOperatorType.Equal),
+                     new BinaryOperator(eventRepository.MapPropertyName(nameof(EventModel.status)), (byte)Types.tEventStatus.FOLLOWUP, BinaryOperatorType.Equal),
+                    new BinaryOperator(eventRepository.MapPropertyName(nameof(xpoEvent.falsealarm)), false, BinaryOperatorType.Equal)
                     ));
 
                 return eventRepository.LoadViewModelsByFilter(filter).AsQueryable();
@@ -74,9 +74,9 @@ namespace WebOperator.DAL
                 string[] arr = groupname.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
                 groupname = arr[0];
             }
-            CriteriaOperator filterOperator = new BinaryOperator(XpoHelper.GetFullPropertyName(typeof(Hold), Hold.Fields.Holdgroup.PropertyName + "." + HoldGroup.Fields.Groupname.PropertyName), groupname, BinaryOperatorType.Equal);
+            CriteriaOperator filterOperator = new BinaryOperator(nameof(xpoEvent.GroupEventLookup) + "." + nameof(xpoGroupEventLookup.groupname), groupname, BinaryOperatorType.Equal);
             // Results are ordered by process status.
-            return GetViewModelsByFilter(filterOperator, (x, y) => x.ProcessStatus.CompareTo(y.ProcessStatus));
+            return GetViewModelsByFilter(filterOperator, (x, y) => x.status.CompareTo(y.status));
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace WebOperator.DAL
 
             // The type argument takes no part in the lookup; every event number is checked against
             // the event table.
-            CriteriaOperator filterOperator = CriteriaOperator.And(new BinaryOperator(xpoEvent.Fields.Eventnumber.PropertyName, o, BinaryOperatorType.Equal));
+            CriteriaOperator filterOperator = CriteriaOperator.And(new BinaryOperator(nameof(xpoEvent.eventid), o, BinaryOperatorType.Equal));
             return ObjectRes.Count(typeof(xpoEvent), filterOperator) >= 1;
         }
 
@@ -106,7 +106,7 @@ namespace WebOperator.DAL
         {
             // The type argument is ignored here too, and deleting a key that does not exist
             // removes nothing.
-            CriteriaOperator filterOperator = CriteriaOperator.And(new BinaryOperator(xpoEvent.Fields.Eventnumber.PropertyName, o, BinaryOperatorType.Equal));
+            CriteriaOperator filterOperator = CriteriaOperator.And(new BinaryOperator(nameof(xpoEvent.eventid), o, BinaryOperatorType.Equal));
             ObjectRes.DeleteBy(typeof(xpoEvent), filterOperator);
         }
 
@@ -124,7 +124,7 @@ namespace WebOperator.DAL
             object[] values =
                     {
                         o, viewModel.PolicyNo, viewModel.ContactID, viewModel.Alarmresetuser==String.Empty ? UserRightsProvider.GetCurrentUserName() : viewModel.Alarmresetuser, viewModel.AlarmType, viewModel.Region,
-                        viewModel.CableLength , viewModel.CableLoss, viewModel.FiberLength, viewModel.FiberLoss, viewModel.Macaddress, viewModel.Processstatus
+                        viewModel.CableLength , viewModel.CableLoss, viewModel.FiberLength, viewModel.FiberLoss, viewModel.Macaddress, viewModel.status
                     };
 
             // A separate unit of work means the insert commits on its own, outside any session
@@ -141,48 +141,48 @@ namespace WebOperator.DAL
         /// <returns></returns>
         public override QuariNex.XpoData.Elnenix.xpoEvent Insert(EventModel viewModel)
         {
-            // A missing key is replaced by a new sequential Guid before the lookup.
-            if (viewModel.Eventnumber == null || viewModel.Eventnumber == Guid.Empty)
-                viewModel.Eventnumber = NewSequentialGuid();
+            // A missing key is replaced by a new event number before the lookup.
+            if (viewModel.Id == 0)
+                viewModel.Id = NewSequentialGuid();
 
-            QuariNex.XpoData.Elnenix.xpoEvent oEvent = GetEventByKey(viewModel.Eventnumber);
+            QuariNex.XpoData.Elnenix.xpoEvent oEvent = GetEventByKey(viewModel.Id);
 
-            // If no stored event matches the key, a fresh Guid is assigned, so the event loaded
+            // If no stored event matches the key, a fresh number is assigned, so the event loaded
             // below uses that new key.
-            if (viewModel.Eventnumber != oEvent.Eventnumber)
-                viewModel.Eventnumber = NewSequentialGuid();
+            if (oEvent == null || viewModel.Id != oEvent.eventid)
+                viewModel.Id = NewSequentialGuid();
 
             HoldCommandRepository repo = new HoldCommandRepository();
-            Customer cus = repo.GetCustomerByName(viewModel.Customername);
+            xpoAccount cus = repo.GetCustomerByName(viewModel.accountname);
             // The customer is found by name and must have a hold, since its hold number is read
             // directly.
-            Hold hold = repo.GetHoldByKey(cus.Holdnumber.Holdnumber);
-            CriteriaOperator filterOperator = CriteriaOperator.And(new BinaryOperator(XpoHelper.GetPropertyName(typeof(Command), Command.Fields.Description), viewModel.Description),
-                        new BinaryOperator(XpoHelper.GetPropertyName(typeof(Command), Command.Fields.Hold), hold),
-                        new BinaryOperator(XpoHelper.GetPropertyName(typeof(Command), Command.Fields.Active), true),
-                        new BinaryOperator(XpoHelper.GetPropertyName(typeof(Command), Command.Fields.IsPerGroup), false));
-            Command command = repo.GetCommand(filterOperator);
+            xpoPartition hold = repo.GetHoldByKey(cus.Partitions.First().partitionid);
+            CriteriaOperator filterOperator = CriteriaOperator.And(new BinaryOperator(nameof(xpoAlarmCode.description), viewModel.description),
+                        new BinaryOperator(nameof(xpoAlarmCode.Partition), hold),
+                        new BinaryOperator(nameof(xpoAlarmCode.ignoreschedule), false),
+                        new BinaryOperator(nameof(xpoAlarmCode.autoserviceorder), false));
+            xpoAlarmCode command = repo.GetCommand(filterOperator);
 
             // The event is reloaded by the final key; the print step reads its fields, so it must
             // exist by now.
-            QuariNex.XpoData.Elnenix.xpoEvent event_ = ObjectRes.GetObjectByKey<QuariNex.XpoData.Elnenix.xpoEvent>(viewModel.Eventnumber);
+            QuariNex.XpoData.Elnenix.xpoEvent event_ = ObjectRes.GetObjectByKey<QuariNex.XpoData.Elnenix.xpoEvent>(viewModel.Id);
 
             try
             {
                 EventPrintVM EVM = new EventPrintVM();
-                EVM.Eventnumber = event_.Eventnumber;
-                EVM.Hold = event_.Hold;
-                EVM.Contact = event_.Contact;
-                EVM.Date = event_.Date;
-                EVM.Dateonly = event_.Dateonly;
-                EVM.Processstatus = event_.Processstatus;
-                EVM.Eventtype = event_.Eventtype;
-                EVM.Command = event_.Command;
-                EVM.Reserved = event_.Description;
-                EVM.Hintextra = event_.Hintextra;
-                EVM.Controlername = event_.Controlername;
-                EVM.Customername = event_.Customername;
-                EVM.Sitename = event_.Sitename;
+                EVM.Eventnumber = event_.eventid;
+                EVM.Hold = event_.matchedpartition;
+                EVM.Contact = event_.zone;
+                EVM.Date = event_.receptiontime;
+                EVM.Dateonly = event_.receptiontime.Date;
+                EVM.Processstatus = event_.status;
+                EVM.Eventtype = event_.type;
+                EVM.Command = event_.originalcode;
+                EVM.Reserved = event_.description;
+                EVM.Hintextra = event_.source;
+                EVM.Controlername = event_.panelname;
+                EVM.Customername = event_.accountname;
+                EVM.Sitename = event_.partitionname;
                 EVM.Print = true;
 
                 var reporter = new Reporter(QueueReport.ManualEvent, EVM, "WebOperator");
@@ -202,55 +202,55 @@ namespace WebOperator.DAL
         {
             try
             {
-                // The procedure returns one column of hold Guids, one per contact that needs a
+                // The procedure returns one column of partition numbers, one per contact that needs a
                 // hold-up alarm.
                 var query = "SP_GETCONTACTSFORHOLDUP";
                 var unitOfWork = new UnitOfWork(XpoDefault.DataLayer);
                 // The sequence is lazy; the rows are read only when the loop walks it.
-                IEnumerable<Guid> hUps = unitOfWork.ExecuteSproc(query).ResultSet[0].Rows.Select(r => r.Values[0]).Cast<Guid>();
+                IEnumerable<long> hUps = unitOfWork.ExecuteSproc(query).ResultSet[0].Rows.Select(r => r.Values[0]).Cast<long>();
 
                 foreach (var h in hUps)
                 {
                     HoldRepository holdrepo = new HoldRepository();
-                    QuariNex.XpoData.Elnenix.Hold hold = holdrepo.GetHoldByKey(h);
+                    xpoPartition hold = holdrepo.GetHoldByKey(h);
 
-                    CriteriaOperator filterOperator = CriteriaOperator.And(new BinaryOperator(XpoHelper.GetPropertyName(typeof(Command), Command.Fields.Description), "Hold-Up Alarm"),
-                    new BinaryOperator(XpoHelper.GetPropertyName(typeof(Command), Command.Fields.Hold), hold),
-                    new BinaryOperator(XpoHelper.GetPropertyName(typeof(Command), Command.Fields.Active), true),
-                    new BinaryOperator(XpoHelper.GetPropertyName(typeof(Command), Command.Fields.IsPerGroup), false));
+                    CriteriaOperator filterOperator = CriteriaOperator.And(new BinaryOperator(nameof(xpoAlarmCode.description), "Hold-Up Alarm"),
+                    new BinaryOperator(nameof(xpoAlarmCode.Partition), hold),
+                    new BinaryOperator(nameof(xpoAlarmCode.ignoreschedule), false),
+                    new BinaryOperator(nameof(xpoAlarmCode.autoserviceorder), false));
 
                     var query2 = "SP_GETEVENTNUMBER";
                     unitOfWork = new UnitOfWork(XpoDefault.DataLayer);
                     // A fresh event number comes from the database; with no row it falls back to
-                    // the empty Guid.
-                    Guid eventnumber = unitOfWork.ExecuteSproc(query2).ResultSet[0].Rows.Select(r => r.Values[0]).Cast<Guid>().FirstOrDefault();
+                    // 0.
+                    long eventnumber = unitOfWork.ExecuteSproc(query2).ResultSet[0].Rows.Select(r => r.Values[0]).Cast<long>().FirstOrDefault();
 
                     var query3 = "select SP_INSERTEVENTS(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9)";
                     unitOfWork = new UnitOfWork(XpoDefault.DataLayer);
                     // This call passes ten parameters, with 0 and 3 in fixed positions, and the
                     // current local time.
-                    unitOfWork.ExecuteScalar(query3, new object[] { eventnumber, hold.Holdname, hold.Controlername, hold.Contactid, 0, hold.Sitename, hold.Customername, 3, hold.Holdgroup.Groupname, DateTime.Now });
+                    unitOfWork.ExecuteScalar(query3, new object[] { eventnumber, hold.partitionname, hold.Account.accountname, hold.partitionid, 0, hold.address, hold.Account.accountname, 3, UserRightsProvider.GetUserGroupName(), DateTime.Now });
 
-                    Command command = hold.GetCommand(filterOperator);
+                    xpoAlarmCode command = hold.GetCommand(filterOperator);
 
                     // The event is loaded by the number used for the insert, so the stored
                     // procedure must have created it.
                     QuariNex.XpoData.Elnenix.xpoEvent event_ = ObjectRes.GetObjectByKey<QuariNex.XpoData.Elnenix.xpoEvent>(eventnumber);
 
                     EventPrintVM EVM = new EventPrintVM();
-                    EVM.Eventnumber = event_.Eventnumber;
-                    EVM.Hold = event_.Hold;
-                    EVM.Contact = event_.Contact;
-                    EVM.Date = event_.Date;
-                    EVM.Dateonly = event_.Dateonly;
-                    EVM.Processstatus = event_.Processstatus;
-                    EVM.Eventtype = event_.Eventtype;
-                    EVM.Command = event_.Command;
-                    EVM.Reserved = event_.Description;
-                    EVM.Hintextra = event_.Hintextra;
-                    EVM.Controlername = event_.Controlername;
-                    EVM.Customername = event_.Customername;
-                    EVM.Sitename = event_.Sitename;
+                    EVM.Eventnumber = event_.eventid;
+                    EVM.Hold = event_.matchedpartition;
+                    EVM.Contact = event_.zone;
+                    EVM.Date = event_.receptiontime;
+                    EVM.Dateonly = event_.receptiontime.Date;
+                    EVM.Processstatus = event_.status;
+                    EVM.Eventtype = event_.type;
+                    EVM.Command = event_.originalcode;
+                    EVM.Reserved = event_.description;
+                    EVM.Hintextra = event_.source;
+                    EVM.Controlername = event_.panelname;
+                    EVM.Customername = event_.accountname;
+                    EVM.Sitename = event_.partitionname;
                     EVM.Print = true;
 
                     // Each hold-up event goes to the queue as a hold-up report; an error stops the
@@ -273,11 +273,11 @@ namespace WebOperator.DAL
         {
             try
             {
-                // Both branches build the same filter; a key that does not parse as a Guid throws
+                // Both branches build the same filter; a key that does not parse as a number throws
                 // and ends as null.
-                CriteriaOperator filterOperator = CriteriaOperator.And(Guid.Parse(eventid.ToString()).Equals(Guid.Empty) ?
-                    new BinaryOperator(xpoEvent.Fields.Eventnumber.PropertyName, eventid, BinaryOperatorType.Equal) :
-                    new BinaryOperator(xpoEvent.Fields.Eventnumber.PropertyName, eventid, BinaryOperatorType.Equal));
+                CriteriaOperator filterOperator = CriteriaOperator.And(long.Parse(eventid.ToString()).Equals(0L) ?
+                    new BinaryOperator(nameof(xpoEvent.eventid), eventid, BinaryOperatorType.Equal) :
+                    new BinaryOperator(nameof(xpoEvent.eventid), eventid, BinaryOperatorType.Equal));
 
                 return GetViewModel(filterOperator);
             }
