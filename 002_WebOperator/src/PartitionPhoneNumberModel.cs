@@ -11,7 +11,7 @@ using QuariNex.Multimedia;
 /// View model for one partition phone number, filled from its persistent object by GetData and
 /// exposed through IPhoneNumber.
 /// </summary>
-public class PartitionPhoneNumberModel : _BaseModel<xpoPartitionPhoneNumber>, IPhoneNumber
+public partial class PartitionPhoneNumberModel : _BaseModel<xpoPartitionPhoneNumber>, IPhoneNumber
 {
 
     public override void GetData(xpoPartitionPhoneNumber model)

@@ -64,7 +64,7 @@ public class TimeslotModel : _BaseModel<xpoTimeslot>
     #endregion
 }
 
-public class UserModel : _BaseModel<xpoUser>
+public partial class UserModel : _BaseModel<xpoUser>
 {
     [DisplayName("First Name")]
     public string firstname { get; set; }
@@ -113,7 +113,7 @@ public class UserModel : _BaseModel<xpoUser>
     }
 }
 
-public class PartitionZoneModel : _BaseModel<xpoPartitionZone>
+public partial class PartitionZoneModel : _BaseModel<xpoPartitionZone>
 {
     public string zonenumber { get; set; }
     public string name { get; set; }
@@ -123,5 +123,10 @@ public class PartitionZoneModel : _BaseModel<xpoPartitionZone>
 
     public override void GetData(xpoPartitionZone model)
     {
+        Id = model.partitionzoneid;
+        zonenumber = model.number;
+        name = model.name;
+        notes = model.notes;
+        Partition = model.Partition;
     }
 }

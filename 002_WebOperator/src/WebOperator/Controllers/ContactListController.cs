@@ -6,7 +6,9 @@ using System.Net;
 using System.Security.Claims;
 using System.Web;
 using System.Web.Mvc;
+using QuariNex.XpoData.Elnenix;
 using WebOperator.Controllers.Filters;
+using WebOperator.Models.Forms;
 
 namespace WebOperator.Controllers
 {
@@ -20,7 +22,7 @@ namespace WebOperator.Controllers
             var partitionkey = ((Authorization.WebAuthIdentity)User.Identity).PartitionKey;
             ViewData["partitionkey"] = partitionkey;
 
-            var userCount = unitOfWork.Query<PartitionUser>().Where(u => u.PartitionKey == partitionkey).ToList().Count;
+            var userCount = unitOfWork.Query<xpoUser>().Where(u => u.Partition.partitionid.ToString() == partitionkey).ToList().Count;
             var isDemoPartition = (userCount <= 1);
 
             ViewData["isDemoPartition"] = isDemoPartition;
@@ -34,12 +36,12 @@ namespace WebOperator.Controllers
         public ActionResult PartitionPhoneNumbersPartial(string partitionkey)
         {
             var unitOfWork = ((Authorization.WebAuthIdentity)User.Identity).UnitOfWork;
-            var model = unitOfWork.Query<PartitionPhoneNumber>().Where(p => p.PartitionKey == partitionkey).OrderBy(p => p.PhoneNumberType).ThenByDescending(p => p.Created).AsEnumerable().Select(p => new PartitionPhoneNumberModel()
+            var model = unitOfWork.Query<xpoPartitionPhoneNumber>().Where(p => p.Partition.partitionid.ToString() == partitionkey).OrderBy(p => p.type).ThenByDescending(p => p.Created).AsEnumerable().Select(p => new PartitionPhoneNumberModel()
             {
-                ID = p.ID,
-                PartitionKeyID = p.PartitionKeyID,
-                Number = p.Number,
-                PhoneNumberType = p.PhoneNumberType,
+                ID = p.phonenumberid,
+                Partition = p.Partition,
+                phone = p.phonenumber,
+                type = p.type,
                 Status = p.Status,
                 Created = p.Created,
                 LastModified = p.LastModified
@@ -57,14 +59,14 @@ namespace WebOperator.Controllers
 
             var existingModel = new PartitionPhoneNumberModel();
 
-            var existingPhoneNumber = unitOfWork.Query<PartitionPhoneNumber>().FirstOrDefault(n => n.ID == phonenumber.ID);
+            var existingPhoneNumber = unitOfWork.Query<xpoPartitionPhoneNumber>().FirstOrDefault(n => n.phonenumberid == phonenumber.ID);
 
-            foreach (var n in unitOfWork.Query<PartitionPhoneNumber>().Where(p => p.PartitionKeyID == partitionkey))
-                n.Number = Common.NumberExtensions.GetRationalizedPhoneNumber(n.Number);
+            foreach (var n in unitOfWork.Query<xpoPartitionPhoneNumber>().Where(p => p.Partition.partitionid.ToString() == partitionkey))
+                n.phonenumber = Common.NumberExtensions.GetRationalizedPhoneNumber(n.phonenumber);
 
-            var phone = Common.NumberExtensions.GetRationalizedPhoneNumber(phonenumber.Number);
+            var phone = Common.NumberExtensions.GetRationalizedPhoneNumber(phonenumber.phone);
 
-            if ((existingPhoneNumber == null || phone != existingPhoneNumber.Number) && unitOfWork.Query<PartitionPhoneNumber>().Where(p => p.PartitionKeyID == null || p.PartitionKeyID == partitionkey).Select(p => p.Number).Contains(phone))
+            if ((existingPhoneNumber == null || phone != existingPhoneNumber.phonenumber) && unitOfWork.Query<xpoPartitionPhoneNumber>().Where(p => p.Partition == null || p.Partition.partitionid.ToString() == partitionkey).Select(p => p.phonenumber).Contains(phone))
                 ModelState.AddModelError("Number", "Phone number is already in use.");
 
             if (ModelState.IsValid)
@@ -73,12 +75,12 @@ namespace WebOperator.Controllers
                 {
                     if (insert == true)
                     {
-                        var newPhoneNumber = new PartitionPhoneNumber(unitOfWork)
+                        var newPhoneNumber = new xpoPartitionPhoneNumber(unitOfWork)
                         {
-                            PartitionKeyID = partitionkey,
-                            Number = phone,
+                            Partition = unitOfWork.GetObjectByKey<xpoPartition>(long.Parse(partitionkey)),
+                            phonenumber = phone,
                             Status = phonenumber.Status,
-                            PhoneNumberType = phonenumber.PhoneNumberType,
+                            type = phonenumber.type,
                             Created = DateTime.Now,
                             LastModified = DateTime.Now,
                             ModifiedByUserID = userId
@@ -88,9 +90,9 @@ namespace WebOperator.Controllers
 
                     else
                     {
-                        existingPhoneNumber.Number = phone;
+                        existingPhoneNumber.phonenumber = phone;
                         existingPhoneNumber.Status = phonenumber.Status;
-                        existingPhoneNumber.PhoneNumberType = phonenumber.PhoneNumberType;
+                        existingPhoneNumber.type = phonenumber.type;
                         existingPhoneNumber.LastModified = DateTime.Now;
                         existingPhoneNumber.ModifiedByUserID = userId;
                     }
@@ -99,10 +101,10 @@ namespace WebOperator.Controllers
 
                     existingModel = new PartitionPhoneNumberModel()
                     {
-                        PartitionKeyID = existingPhoneNumber.PartitionKeyID,
-                        ID = existingPhoneNumber.ID,
-                        Number = existingPhoneNumber.Number,
-                        PhoneNumberType = existingPhoneNumber.PhoneNumberType,
+                        Partition = existingPhoneNumber.Partition,
+                        ID = existingPhoneNumber.phonenumberid,
+                        phone = existingPhoneNumber.phonenumber,
+                        type = existingPhoneNumber.type,
                         Status = existingPhoneNumber.Status,
                         Created = existingPhoneNumber.Created,
                         LastModified = existingPhoneNumber.LastModified
@@ -110,11 +112,11 @@ namespace WebOperator.Controllers
                 }
                 catch (Exception)
                 {
-                    unitOfWork.Rollback();
+                    unitOfWork.RollbackTransaction();
                     return PartialView("_ErrorPartial", new ErrorModel()
                     {
                         ErrorMessage = "There was an error editing the phone number.  Please let us know if this problem persists.",
-                        ErrorDescription = "Error in PartitionPhoneEdit Modify. PartitionKey: " + partitionkey + " Phone number: " + phonenumber.Number
+                        ErrorDescription = "Error in PartitionPhoneEdit Modify. PartitionKey: " + partitionkey + " Phone number: " + phonenumber.phone
                     });
                 }
             }
@@ -126,7 +128,7 @@ namespace WebOperator.Controllers
         public ActionResult PartitionPhoneDelete([ModelBinder(typeof(DevExpressEditorsBinder))] PartitionPhoneNumberModel phonenumber, string partitionkey)
         {
             var unitOfWork = ((Authorization.WebAuthIdentity)User.Identity).UnitOfWork;
-            var existingPhoneNumber = unitOfWork.Query<PartitionPhoneNumber>().FirstOrDefault(n => n.ID == phonenumber.ID);
+            var existingPhoneNumber = unitOfWork.Query<xpoPartitionPhoneNumber>().FirstOrDefault(n => n.phonenumberid == phonenumber.ID);
 
             if (existingPhoneNumber == null)
                 ModelState.AddModelError("ID", "Phone number doesn't exist.");
@@ -138,11 +140,11 @@ namespace WebOperator.Controllers
             }
             catch (Exception)
             {
-                unitOfWork.Rollback();
+                unitOfWork.RollbackTransaction();
                 return PartialView("_ErrorPartial", new ErrorModel()
                 {
                     ErrorMessage = "There was an error deleting the phone number.  Please let us know if this problem persists.",
-                    ErrorDescription = "Error in PartitionPhoneDelete Modify. PartitionKey: " + partitionkey + " Phone number: " + phonenumber.Number
+                    ErrorDescription = "Error in PartitionPhoneDelete Modify. PartitionKey: " + partitionkey + " Phone number: " + phonenumber.phone
                 });
             }
             ViewData["selectedpartitionkey"] = partitionkey;
@@ -156,11 +158,11 @@ namespace WebOperator.Controllers
         public ActionResult AccountEmailsPartial(string partitionkey)
         {
             var unitOfWork = ((Authorization.WebAuthIdentity)User.Identity).UnitOfWork;
-            var model = unitOfWork.Query<AccountEmail>().Where(p => p.PartitionKey == partitionkey).AsEnumerable().Select(p => new AccountEmailModel()
+            var model = unitOfWork.Query<xpoAccountEmail>().Where(p => p.Account.Partitions.Any(x => x.partitionid.ToString() == partitionkey)).AsEnumerable().Select(p => new AccountEmailModel()
             {
-                ID = p.ID,
-                PartitionKeyID = p.PartitionKeyID,
-                AccountEmailAddress = p.AccountEmailAddress
+                ID = p.accountemailid,
+                Account = p.Account,
+                email = p.email
             });
 
             ViewData["selectedpartitionkey"] = partitionkey;
@@ -175,10 +177,11 @@ namespace WebOperator.Controllers
 
             var existingModel = new AccountEmailModel();
 
-            var existingAccountEmail = unitOfWork.Query<AccountEmail>().FirstOrDefault(n => n.ID == accountemail.ID);
-            var email = accountemail.AccountEmailAddress;
+            var existingAccountEmail = unitOfWork.Query<xpoAccountEmail>().FirstOrDefault(n => n.accountemailid == accountemail.ID);
+            var email = accountemail.email;
+            var account = unitOfWork.GetObjectByKey<xpoPartition>(long.Parse(partitionkey)).Account;
 
-            if ((existingAccountEmail == null || email != existingAccountEmail.AccountEmailAddress) && unitOfWork.Query<AccountEmail>().Where(p => p.PartitionKeyID == null || p.PartitionKeyID == partitionkey).Select(p => p.AccountEmailAddress).Contains(email))
+            if ((existingAccountEmail == null || email != existingAccountEmail.email) && unitOfWork.Query<xpoAccountEmail>().Where(p => p.Account == null || p.Account == account).Select(p => p.email).Contains(email))
                 ModelState.AddModelError("AccountEmailAddress", "Email address is already in use.");
 
             if (ModelState.IsValid)
@@ -187,10 +190,10 @@ namespace WebOperator.Controllers
                 {
                     if (insert == true)
                     {
-                        var newAccountEmail = new AccountEmail(unitOfWork)
+                        var newAccountEmail = new xpoAccountEmail(unitOfWork)
                         {
-                            PartitionKeyID = partitionkey,
-                            AccountEmailAddress = email,
+                            Account = account,
+                            email = email,
                             Status = Status.Active,
                             Created = DateTime.Now,
                             LastModified = DateTime.Now,
@@ -201,7 +204,7 @@ namespace WebOperator.Controllers
 
                     else
                     {
-                        existingAccountEmail.AccountEmailAddress = email;
+                        existingAccountEmail.email = email;
                         existingAccountEmail.LastModified = DateTime.Now;
                         existingAccountEmail.ModifiedByUserID = userId;
                     }
@@ -210,18 +213,18 @@ namespace WebOperator.Controllers
 
                     existingModel = new AccountEmailModel()
                     {
-                        PartitionKeyID = existingAccountEmail.PartitionKeyID,
-                        ID = existingAccountEmail.ID,
-                        AccountEmailAddress = existingAccountEmail.AccountEmailAddress
+                        Account = existingAccountEmail.Account,
+                        ID = existingAccountEmail.accountemailid,
+                        email = existingAccountEmail.email
                     };
                 }
                 catch (Exception)
                 {
-                    unitOfWork.Rollback();
+                    unitOfWork.RollbackTransaction();
                     return PartialView("_ErrorPartial", new ErrorModel()
                     {
                         ErrorMessage = "There was an error editing the email address.  Please let us know if this problem persists.",
-                        ErrorDescription = "Error in AccountEmailEdit Modify. PartitionKey: " + partitionkey + " Email: " + accountemail.AccountEmailAddress
+                        ErrorDescription = "Error in AccountEmailEdit Modify. PartitionKey: " + partitionkey + " Email: " + accountemail.email
                     });
                 }
             }
@@ -233,7 +236,7 @@ namespace WebOperator.Controllers
         public ActionResult AccountEmailDelete([ModelBinder(typeof(DevExpressEditorsBinder))] AccountEmailModel accountemail, string partitionkey)
         {
             var unitOfWork = ((Authorization.WebAuthIdentity)User.Identity).UnitOfWork;
-            var existingAccountEmail = unitOfWork.Query<AccountEmail>().FirstOrDefault(n => n.ID == accountemail.ID);
+            var existingAccountEmail = unitOfWork.Query<xpoAccountEmail>().FirstOrDefault(n => n.accountemailid == accountemail.ID);
 
             if (existingAccountEmail == null)
                 ModelState.AddModelError("ID", "Email address doesn't exist.");
@@ -245,11 +248,11 @@ namespace WebOperator.Controllers
             }
             catch (Exception)
             {
-                unitOfWork.Rollback();
+                unitOfWork.RollbackTransaction();
                 return PartialView("_ErrorPartial", new ErrorModel()
                 {
                     ErrorMessage = "There was an error deleting the email address.  Please let us know if this problem persists.",
-                    ErrorDescription = "Error in AccountEmailDelete Modify. PartitionKey: " + partitionkey + " Email: " + accountemail.AccountEmailAddress
+                    ErrorDescription = "Error in AccountEmailDelete Modify. PartitionKey: " + partitionkey + " Email: " + accountemail.email
                 });
             }
             ViewData["selectedpartitionkey"] = partitionkey;
@@ -264,13 +267,13 @@ namespace WebOperator.Controllers
         {
             var unitOfWork = ((Authorization.WebAuthIdentity)User.Identity).UnitOfWork;
 
-            var model = unitOfWork.Query<PartitionUser>().Where(p => p.PartitionKey == partitionkey).OrderByDescending(p => p.Status).ThenBy(p => p.FirstName).ThenBy(p => p.LastName).AsEnumerable().Select(p => new UserModel()
+            var model = unitOfWork.Query<xpoUser>().Where(p => p.Partition.partitionid.ToString() == partitionkey).OrderByDescending(p => p.Status).ThenBy(p => p.firstname).ThenBy(p => p.lastname).AsEnumerable().Select(p => new UserModel()
             {
-                PartitionKeyID = p.PartitionKeyID,
-                UserID = p.UserID,
-                FirstName = p.FirstName,
-                LastName = p.LastName,
-                Password = p.Password,
+                Partition = p.Partition,
+                UserID = p.userid.ToString(),
+                firstname = p.firstname,
+                lastname = p.lastname,
+                password = p.password,
                 UserName = p.UserName,
                 Status = p.Status,
                 Created = p.Created,
@@ -290,7 +293,7 @@ namespace WebOperator.Controllers
 
             var existingModel = new UserModel();
 
-            var existingUser = unitOfWork.Query<PartitionUser>().FirstOrDefault(n => n.UserID.ToString() == user.UserID);
+            var existingUser = unitOfWork.Query<xpoUser>().FirstOrDefault(n => n.userid.ToString() == user.UserID);
 
             if (ModelState.IsValid)
             {
@@ -298,12 +301,12 @@ namespace WebOperator.Controllers
                 {
                     if (insert == true)
                     {
-                        var newly = new PartitionUser(unitOfWork)
+                        var newly = new xpoUser(unitOfWork)
                         {
-                            PartitionKeyID = partitionkey,
-                            FirstName = user.FirstName,
-                            LastName = user.LastName,
-                            Password = Utility.HashGenerator.GenerateSHA256(user.Password),
+                            Partition = unitOfWork.GetObjectByKey<xpoPartition>(long.Parse(partitionkey)),
+                            firstname = user.firstname,
+                            lastname = user.lastname,
+                            password = Utility.HashGenerator.GenerateSHA256(user.password),
                             RoleID = user.RoleID,
                             UserName = user.UserName,
                             Status = Status.Active,
@@ -316,9 +319,9 @@ namespace WebOperator.Controllers
 
                     else
                     {
-                        existingUser.FirstName = user.FirstName;
-                        existingUser.LastName = user.LastName;
-                        existingUser.Password = Utility.HashGenerator.GenerateSHA256(user.Password);
+                        existingUser.firstname = user.firstname;
+                        existingUser.lastname = user.lastname;
+                        existingUser.password = Utility.HashGenerator.GenerateSHA256(user.password);
                         existingUser.RoleID = user.RoleID;
                         existingUser.UserName = user.UserName;
                         existingUser.Status = user.Status;
@@ -328,15 +331,15 @@ namespace WebOperator.Controllers
 
                     unitOfWork.CommitChanges();
 
-                    unitOfWork.Query<PartitionUser>().Where(u => u.ID == userId).FirstOrDefault().UpdatePartitionKeyCache();
+                    unitOfWork.Query<xpoUser>().Where(u => u.userid == userId).FirstOrDefault().UpdatePartitionKeyCache();
 
                     existingModel = new UserModel()
                     {
-                        PartitionKeyID = existingUser.PartitionKeyID,
-                        UserID = existingUser.UserID.ToString(),
-                        FirstName = existingUser.FirstName,
-                        LastName = existingUser.LastName,
-                        Password = existingUser.Password,
+                        Partition = existingUser.Partition,
+                        UserID = existingUser.userid.ToString(),
+                        firstname = existingUser.firstname,
+                        lastname = existingUser.lastname,
+                        password = existingUser.password,
                         UserName = existingUser.UserName,
                         Status = existingUser.Status,
                         Created = existingUser.Created,
@@ -345,7 +348,7 @@ namespace WebOperator.Controllers
                 }
                 catch (Exception)
                 {
-                    unitOfWork.Rollback();
+                    unitOfWork.RollbackTransaction();
                     return PartialView("_ErrorPartial", new ErrorModel()
                     {
                         ErrorMessage = "There was an error editing the user.  Please let us know if this problem persists.",
@@ -361,7 +364,7 @@ namespace WebOperator.Controllers
         public ActionResult UserDelete([ModelBinder(typeof(DevExpressEditorsBinder))] UserModel user, string partitionkey)
         {
             var unitOfWork = ((Authorization.WebAuthIdentity)User.Identity).UnitOfWork;
-            var existingUser = unitOfWork.Query<PartitionUser>().FirstOrDefault(n => n.UserID.ToString() == user.UserID);
+            var existingUser = unitOfWork.Query<xpoUser>().FirstOrDefault(n => n.userid.ToString() == user.UserID);
 
             if (existingUser == null)
                 ModelState.AddModelError("ID", "User doesn't exist.");
@@ -373,7 +376,7 @@ namespace WebOperator.Controllers
             }
             catch (Exception)
             {
-                unitOfWork.Rollback();
+                unitOfWork.RollbackTransaction();
                 return PartialView("_ErrorPartial", new ErrorModel()
                 {
                     ErrorMessage = "There was an error deleting the user.  Please let us know if this problem persists.",
@@ -391,12 +394,12 @@ namespace WebOperator.Controllers
         {
             var unitOfWork = ((Authorization.WebAuthIdentity)User.Identity).UnitOfWork;
 
-            var model = unitOfWork.Query<UserPhoneNumber>().Where(p => p.UserID == userid).OrderBy(p => p.PhoneNumberType).ThenByDescending(p => p.Created).AsEnumerable().Select(p => new UserPhoneNumberModel()
+            var model = unitOfWork.Query<xpoUserPhoneNumber>().Where(p => p.User.userid == userid).OrderBy(p => p.type).ThenByDescending(p => p.Created).AsEnumerable().Select(p => new UserPhoneNumberModel()
             {
-                ID = p.ID,
-                UserID = p.UserID,
-                Number = p.Number,
-                PhoneNumberType = p.PhoneNumberType,
+                ID = p.phonenumberid,
+                User = p.User,
+                phone = p.phonenumber,
+                type = p.type,
                 Status = p.Status,
                 Created = p.Created,
                 LastModified = p.LastModified
@@ -414,14 +417,14 @@ namespace WebOperator.Controllers
 
             var existingModel = new UserPhoneNumberModel();
 
-            var existingPhoneNumber = unitOfWork.Query<UserPhoneNumber>().FirstOrDefault(n => n.ID == phonenumber.ID);
+            var existingPhoneNumber = unitOfWork.Query<xpoUserPhoneNumber>().FirstOrDefault(n => n.phonenumberid == phonenumber.ID);
 
-            foreach (var n in unitOfWork.Query<UserPhoneNumber>().Where(p => p.UserID == userid))
-                n.Number = Common.NumberExtensions.GetRationalizedPhoneNumber(n.Number);
+            foreach (var n in unitOfWork.Query<xpoUserPhoneNumber>().Where(p => p.User.userid == userid))
+                n.phonenumber = Common.NumberExtensions.GetRationalizedPhoneNumber(n.phonenumber);
 
-            var phone = Common.NumberExtensions.GetRationalizedPhoneNumber(phonenumber.Number);
+            var phone = Common.NumberExtensions.GetRationalizedPhoneNumber(phonenumber.phone);
 
-            if ((existingPhoneNumber == null || phone != existingPhoneNumber.Number) && unitOfWork.Query<UserPhoneNumber>().Where(p => p.UserID == userid).Select(p => p.Number).Contains(phone))
+            if ((existingPhoneNumber == null || phone != existingPhoneNumber.phonenumber) && unitOfWork.Query<xpoUserPhoneNumber>().Where(p => p.User.userid == userid).Select(p => p.phonenumber).Contains(phone))
                 ModelState.AddModelError("Number", "Phone number is already in use.");
 
             if (ModelState.IsValid)
@@ -430,12 +433,12 @@ namespace WebOperator.Controllers
                 {
                     if (insert == true)
                     {
-                        var newPhoneNumber = new UserPhoneNumber(unitOfWork)
+                        var newPhoneNumber = new xpoUserPhoneNumber(unitOfWork)
                         {
-                            UserID = userid,
-                            Number = phone,
+                            User = unitOfWork.GetObjectByKey<xpoUser>(userid),
+                            phonenumber = phone,
                             Status = phonenumber.Status,
-                            PhoneNumberType = phonenumber.PhoneNumberType,
+                            type = phonenumber.type,
                             Created = DateTime.Now,
                             LastModified = DateTime.Now,
                             ModifiedByUserID = localUserId
@@ -445,24 +448,24 @@ namespace WebOperator.Controllers
 
                     else
                     {
-                        existingPhoneNumber.Number = phone;
+                        existingPhoneNumber.phonenumber = phone;
                         existingPhoneNumber.Status = phonenumber.Status;
-                        existingPhoneNumber.PhoneNumberType = phonenumber.PhoneNumberType;
+                        existingPhoneNumber.type = phonenumber.type;
                         existingPhoneNumber.LastModified = DateTime.Now;
                         existingPhoneNumber.ModifiedByUserID = localUserId;
                     }
 
                     unitOfWork.CommitChanges();
 
-                    foreach (var user in unitOfWork.Query<PartitionUser>().Where(u => u.UserID == localUserId))
+                    foreach (var user in unitOfWork.Query<xpoUser>().Where(u => u.userid == localUserId))
                         user.UpdatePartitionKeyCache();
 
                     existingModel = new UserPhoneNumberModel()
                     {
-                        ID = existingPhoneNumber.ID,
-                        UserID = existingPhoneNumber.UserID,
-                        Number = existingPhoneNumber.Number,
-                        PhoneNumberType = existingPhoneNumber.PhoneNumberType,
+                        ID = existingPhoneNumber.phonenumberid,
+                        User = existingPhoneNumber.User,
+                        phone = existingPhoneNumber.phonenumber,
+                        type = existingPhoneNumber.type,
                         Status = existingPhoneNumber.Status,
                         Created = existingPhoneNumber.Created,
                         LastModified = existingPhoneNumber.LastModified
@@ -470,11 +473,11 @@ namespace WebOperator.Controllers
                 }
                 catch (Exception)
                 {
-                    unitOfWork.Rollback();
+                    unitOfWork.RollbackTransaction();
                     return PartialView("_ErrorPartial", new ErrorModel()
                     {
                         ErrorMessage = "There was an error editing the phone number.  Please let us know if this problem persists.",
-                        ErrorDescription = "Error in UserPhoneNumberEdit Modify. PartitionKey: " + partitionkey + " UserID: " + userid + " Phone number: " + phonenumber.Number
+                        ErrorDescription = "Error in UserPhoneNumberEdit Modify. PartitionKey: " + partitionkey + " UserID: " + userid + " Phone number: " + phonenumber.phone
                     });
                 }
             }
@@ -487,7 +490,7 @@ namespace WebOperator.Controllers
         public ActionResult UserPhoneNumberDelete([ModelBinder(typeof(DevExpressEditorsBinder))] UserPhoneNumberModel phonenumber, long userid, string partitionkey)
         {
             var unitOfWork = ((Authorization.WebAuthIdentity)User.Identity).UnitOfWork;
-            var existingPhoneNumber = unitOfWork.Query<UserPhoneNumber>().FirstOrDefault(n => n.ID == phonenumber.ID);
+            var existingPhoneNumber = unitOfWork.Query<xpoUserPhoneNumber>().FirstOrDefault(n => n.phonenumberid == phonenumber.ID);
 
             if (existingPhoneNumber == null)
                 ModelState.AddModelError("ID", "Phone number doesn't exist.");
@@ -499,11 +502,11 @@ namespace WebOperator.Controllers
             }
             catch (Exception)
             {
-                unitOfWork.Rollback();
+                unitOfWork.RollbackTransaction();
                 return PartialView("_ErrorPartial", new ErrorModel()
                 {
                     ErrorMessage = "There was an error deleting the phone number.  Please let us know if this problem persists.",
-                    ErrorDescription = "Error in UserPhoneNumberDelete Modify. PartitionKey: " + partitionkey + " Phone number: " + phonenumber.Number
+                    ErrorDescription = "Error in UserPhoneNumberDelete Modify. PartitionKey: " + partitionkey + " Phone number: " + phonenumber.phone
                 });
             }
 
@@ -511,11 +514,11 @@ namespace WebOperator.Controllers
             var userToken = Common.HttpContextHelper.GetUserBySavedToken(unitOfWork, HttpContext);
             if (userToken != null)
             {
-                var userObject = unitOfWork.GetObjectByKey<PartitionUser>(userToken.UserGuid);
+                var userObject = unitOfWork.GetObjectByKey<xpoUser>(userToken.UserGuid);
                 if (userObject != null && userObject.RecentPhoneNumbers != null)
                 {
-                    if (userObject.RecentPhoneNumbers.Contains(phonenumber.Number))
-                        userObject.RecentPhoneNumbers = userObject.RecentPhoneNumbers.Replace(phonenumber.Number, "");
+                    if (userObject.RecentPhoneNumbers.Contains(phonenumber.phone))
+                        userObject.RecentPhoneNumbers = userObject.RecentPhoneNumbers.Replace(phonenumber.phone, "");
                     unitOfWork.CommitChanges();
                     Common.HttpContextHelper.RefreshSavedToken(unitOfWork, HttpContext);
                 }
@@ -533,7 +536,7 @@ namespace WebOperator.Controllers
         public ActionResult UserInfoPartial(long? userid, string partitionkey)
         {
             var unitOfWork = ((Authorization.WebAuthIdentity)User.Identity).UnitOfWork;
-            var user = unitOfWork.Query<PartitionUser>().FirstOrDefault(n => n.UserID == userid);
+            var user = unitOfWork.Query<xpoUser>().FirstOrDefault(n => n.userid == userid);
 
             ViewData["selectedpartitionkey"] = partitionkey;
             return PartialView("_UserInfoPartial", user);

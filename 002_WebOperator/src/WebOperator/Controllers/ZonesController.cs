@@ -18,7 +18,7 @@ namespace WebOperator.Controllers
         public ActionResult PartitionZonesPartial(string partitionkey)
         {
             return PartialView("PartitionZonesPartial",
-                PartitionZoneModel.GetPartitionZones(partitionkey, GetPrincipal()));
+                PartitionZoneModel.GetPartitionZones(partitionkey, session));
         }
 
         /// <summary>
@@ -39,14 +39,14 @@ namespace WebOperator.Controllers
                 {
                     // The partition comes from the request key, not from the bound zone, so an
                     // edit cannot move a zone to another partition.
-                    zone.Partition = partitionkey;
+                    zone.PartitionKey = partitionkey;
                     switch (insert)
                     {
                         case true:
-                            zone.Add(GetPrincipal());
+                            zone.Add(session);
                             break;
                         default:
-                            zone.Update(GetPrincipal());
+                            zone.Update(session);
                             break;
                     }
                 }
@@ -54,7 +54,7 @@ namespace WebOperator.Controllers
                 {
                     // Save failures become a model error that names the zone, instead of surfacing
                     // as an error page.
-                    this.ModelState.AddModelError("", string.Format(Resources.ResUtilityOp.UA026, zone.Name,
+                    this.ModelState.AddModelError("", string.Format(Resources.ResUtilityOp.UA026, zone.name,
                         e.Message));
                 }
             }
@@ -62,7 +62,7 @@ namespace WebOperator.Controllers
             // partition.
             ViewData["partitionkey"] = partitionkey;
             return PartialView("PartitionZonesPartial",
-                PartitionZoneModel.GetPartitionZones(partitionkey, GetPrincipal()));
+                PartitionZoneModel.GetPartitionZones(partitionkey, session));
         }
 
         [ValidateInput(false)]
@@ -77,11 +77,11 @@ namespace WebOperator.Controllers
             {
                 try
                 {
-                    zone.Delete(GetPrincipal());
+                    zone.Delete(session);
                 }
                 catch (Exception e)
                 {
-                    this.ModelState.AddModelError("", string.Format(Resources.ResUtilityOp.UA027, zone.Name,
+                    this.ModelState.AddModelError("", string.Format(Resources.ResUtilityOp.UA027, zone.name,
                         e.Message));
                 }
             }
@@ -90,7 +90,7 @@ namespace WebOperator.Controllers
             // The zone list is reloaded after the delete, so the grid shows the state as stored.
             ViewData["partitionkey"] = partitionkey;
             return PartialView("PartitionZonesPartial",
-                PartitionZoneModel.GetPartitionZones(partitionkey, GetPrincipal()));
+                PartitionZoneModel.GetPartitionZones(partitionkey, session));
         }
     }
 }

@@ -1,8 +1,17 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Security.Principal;
+using System.Text;
+using System.Web;
 using System.Xml.Serialization;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using QuariNex.XpoData.Elnenix;
+using WebOperator.DAL;
+using WebOperator.Session;
 
 // Classes of the contact list, zones and camera screens that no file held, written from their callers.
 namespace QuariNex.XpoData.Elnenix
@@ -50,6 +59,215 @@ namespace WebOperator.DAL
 		public static CriteriaOperator PrepareCriteria(this DevExpress.Xpo.Session session, xpoPartition partition, string referencePath)
 		{
 			return new BinaryOperator(referencePath + ".Partition", partition);
+		}
+	}
+}
+
+namespace WebOperator.Models
+{
+	/// <summary>
+	/// What the contact list's _ErrorPartial shows when a change could not be saved.
+	/// </summary>
+	public class ErrorModel
+	{
+		public string ErrorMessage { get; set; }
+		public string ErrorDescription { get; set; }
+	}
+}
+
+namespace WebOperator.Models.Forms
+{
+	public partial class UserPhoneNumberModel
+	{
+		public Status Status { get; set; }
+		public DateTime Created { get; set; }
+		public DateTime LastModified { get; set; }
+	}
+}
+
+/// <summary>
+/// The contact list's columns of a partition phone number.
+/// </summary>
+public partial class PartitionPhoneNumberModel
+{
+	public Status Status { get; set; }
+	public DateTime Created { get; set; }
+	public DateTime LastModified { get; set; }
+}
+
+/// <summary>
+/// A partition user as the contact list lists and edits it.
+/// </summary>
+public partial class UserModel
+{
+	public string UserID { get; set; }
+	public string UserName { get; set; }
+	public long RoleID { get; set; }
+	public Status Status { get; set; }
+	public DateTime Created { get; set; }
+	public DateTime LastModified { get; set; }
+}
+
+/// <summary>
+/// The zones screen's list of a partition's zones and its add, update and delete, each on its own
+/// unit of work through the zone repository.
+/// </summary>
+public partial class PartitionZoneModel
+{
+	/// <summary>The partition the zone is added to or kept in (its partitionid).</summary>
+	public string PartitionKey { get; set; }
+
+	public override void UpdateXpo(xpoPartitionZone model)
+	{
+		base.UpdateXpo(model);
+		model.number = zonenumber;
+	}
+
+	public static List<PartitionZoneModel> GetPartitionZones(string partitionkey, IWebOpPrincipal principal)
+	{
+		using (var uow = new UnitOfWork())
+			return new PartitionZoneRepository(uow).GetViewModels((int)long.Parse(partitionkey)).ToList();
+	}
+
+	public void Add(IWebOpPrincipal principal)
+	{
+		using (var uow = new UnitOfWork())
+		{
+			Partition = uow.GetObjectByKey<xpoPartition>(long.Parse(PartitionKey));
+			new PartitionZoneRepository(uow).Insert(this);
+			uow.CommitChanges();
+		}
+	}
+
+	public void Update(IWebOpPrincipal principal)
+	{
+		using (var uow = new UnitOfWork())
+		{
+			Partition = uow.GetObjectByKey<xpoPartition>(long.Parse(PartitionKey));
+			new PartitionZoneRepository(uow).Edit(this);
+			uow.CommitChanges();
+		}
+	}
+
+	public void Delete(IWebOpPrincipal principal)
+	{
+		using (var uow = new UnitOfWork())
+		{
+			new PartitionZoneRepository(uow).Delete(this);
+			uow.CommitChanges();
+		}
+	}
+}
+
+namespace WebOperator.Utility
+{
+	public static class HashGenerator
+	{
+		/// <summary>
+		/// The SHA-256 hash of the text's UTF-8 bytes, as lower-case hex.
+		/// </summary>
+		public static string GenerateSHA256(string text)
+		{
+			using (var sha = SHA256.Create())
+				return string.Concat(sha.ComputeHash(Encoding.UTF8.GetBytes(text ?? "")).Select(b => b.ToString("x2")));
+		}
+	}
+}
+
+namespace WebOperator.Common
+{
+	public static class NumberExtensions
+	{
+		/// <summary>
+		/// A phone number as it is stored and compared: its digits only, a leading + kept.
+		/// </summary>
+		public static string GetRationalizedPhoneNumber(string number)
+		{
+			if (number == null) return null;
+			var trimmed = number.Trim();
+			var digits = new string(trimmed.Where(char.IsDigit).ToArray());
+			return trimmed.StartsWith("+") ? "+" + digits : digits;
+		}
+	}
+
+	/// <summary>
+	/// The partition user a request's saved-token cookie names.
+	/// </summary>
+	public class SavedUserToken
+	{
+		public long UserGuid { get; set; }
+	}
+
+	public static class HttpContextHelper
+	{
+		const string TokenCookie = "UserToken";
+
+		/// <summary>
+		/// The user whose id the request's saved-token cookie holds, or null without one.
+		/// </summary>
+		public static SavedUserToken GetUserBySavedToken(UnitOfWork unitOfWork, HttpContextBase context)
+		{
+			var cookie = context.Request.Cookies[TokenCookie];
+			long id;
+			if (cookie == null || !long.TryParse(cookie.Value, out id) || unitOfWork.GetObjectByKey<xpoUser>(id) == null)
+				return null;
+			return new SavedUserToken { UserGuid = id };
+		}
+
+		/// <summary>
+		/// Writes the saved-token cookie again for the user it names (a new expiry).
+		/// </summary>
+		public static void RefreshSavedToken(UnitOfWork unitOfWork, HttpContextBase context)
+		{
+			var token = GetUserBySavedToken(unitOfWork, context);
+			if (token != null)
+				context.Response.Cookies.Add(new HttpCookie(TokenCookie, token.UserGuid.ToString()) { Expires = DateTime.Now.AddDays(30) });
+		}
+	}
+}
+
+namespace WebOperator.Controllers.Authorization
+{
+	/// <summary>
+	/// The logged-in operator's identity as the contact list reads it: the operator's id, the
+	/// session's unit of work and the partition selected on the account screen.
+	/// </summary>
+	public class WebAuthIdentity : IIdentity
+	{
+		public WebAuthIdentity(string name, long uniqueID, UnitOfWork unitOfWork)
+		{
+			Name = name;
+			UniqueID = uniqueID;
+			UnitOfWork = unitOfWork;
+		}
+
+		public string Name { get; private set; }
+		public string AuthenticationType { get { return "Forms"; } }
+		public bool IsAuthenticated { get { return true; } }
+		public long UniqueID { get; private set; }
+		public UnitOfWork UnitOfWork { get; private set; }
+		public string PartitionKey { get; set; }
+
+		/// <summary>
+		/// Drops what the unit of work holds, so the next reads see the stored rows.
+		/// </summary>
+		public void UpdateUserIdentity()
+		{
+			UnitOfWork.DropIdentityMap();
+		}
+	}
+}
+
+namespace QuariNex.XpoData.Elnenix
+{
+	public static class ContactUserExtensions
+	{
+		/// <summary>
+		/// The site keeps no partition keys per user (a user's partition is read with it), so there is
+		/// nothing to refresh.
+		/// </summary>
+		public static void UpdatePartitionKeyCache(this xpoUser user)
+		{
 		}
 	}
 }

@@ -11,7 +11,7 @@ namespace WebOperator.Models.Forms
     /// Form model for one contact phone number of an account user, also exposed through
     /// IPhoneNumber.
     /// </summary>
-    public class UserPhoneNumberModel : _BaseModel<xpoUserPhoneNumber>, IPhoneNumber
+    public partial class UserPhoneNumberModel : _BaseModel<xpoUserPhoneNumber>, IPhoneNumber
     {
         public UserPhoneNumberModel() { }
         /// <summary>

@@ -7,7 +7,7 @@ using System.Security.Cryptography;
 namespace QuariNex.XpoData.Elnenix
 {
     [Persistent("partition_zones")]
-    public class xpoPartitionZone : XPCustomObject
+    public partial class xpoPartitionZone : XPCustomObject
     {
         // Public Properties
         [Key(true)]

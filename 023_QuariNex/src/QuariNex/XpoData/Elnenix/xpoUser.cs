@@ -6,7 +6,7 @@ namespace QuariNex.XpoData.Elnenix
 { 
 	[Persistent("users")] 
     
-	public class xpoUser : XPCustomObject 
+	public partial class xpoUser : XPCustomObject 
 	{ 
 		public override void AfterConstruction()
 		{

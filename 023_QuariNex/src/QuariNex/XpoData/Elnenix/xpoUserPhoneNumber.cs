@@ -6,7 +6,7 @@ namespace QuariNex.XpoData.Elnenix
 { 
 	[Persistent("user_phonenumbers")] 
     
-	public class xpoUserPhoneNumber : XPCustomObject 
+	public partial class xpoUserPhoneNumber : XPCustomObject 
 	{ 
 		public override void AfterConstruction()
 		{
