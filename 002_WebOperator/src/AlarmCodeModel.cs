@@ -9,7 +9,7 @@ using System.Web.Mvc;
 /// Edit view model for one alarm code. Scalar fields mirror the record, while the selected models
 /// and choice lists are filled separately by the caller.
 /// </summary>
-public class AlarmCodeModel : _BaseModel<xpoAlarmCode>
+public partial class AlarmCodeModel : _BaseModel<xpoAlarmCode>
 {
     xpoPriority _priority;
     xpoCamera _camera;

@@ -3,7 +3,7 @@ using DevExpress.XtraPrinting;
 using QuariNex.XpoData.Elnenix;
 using System.Web;
 
-public class AlarmCodeSmsModel : _BaseModel<xpoAlarmCodeSms>
+public partial class AlarmCodeSmsModel : _BaseModel<xpoAlarmCodeSms>
 {
     #region Content
     public string notes { get; set; }

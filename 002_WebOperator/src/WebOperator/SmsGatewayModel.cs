@@ -35,6 +35,9 @@ namespace WebOperator
         public override void GetData(xpoSmsGateway model)
         {
             base.GetData(model);
+            Id = model.smsgatewayid;
+            notes = model.notes;
+            gateways = model.gateways;
         }
     }
 }

@@ -21,9 +21,9 @@ namespace WebOperator.DAL
 			UnitOfWork uow = new UnitOfWork();
 			// An unknown id gives a null alarm code, and the criteria below then matches actions
 			// with no alarm code.
-			xpoAlarmCode alarmcode = new XPCollection<xpoAlarmCode>(uow, CriteriaOperator.Parse("AlarmCodeID == ?", alarmcodeid)).FirstOrDefault();
+			xpoAlarmCode alarmcode = new XPCollection<xpoAlarmCode>(uow, CriteriaOperator.Parse("alarmcodeid == ?", alarmcodeid)).FirstOrDefault();
 			XPCollection actions = new XPCollection(uow, typeof(xpoAction), CriteriaOperator.Parse("AlarmCode == ?", alarmcode));
-			actions.Sorting.Add(new SortProperty("Tier", DevExpress.Xpo.DB.SortingDirection.Ascending));
+			actions.Sorting.Add(new SortProperty("listorder", DevExpress.Xpo.DB.SortingDirection.Ascending));
 			List<ActionModel> viewModels = new List<ActionModel>();
 			foreach (xpoAction action in actions)
 			{
@@ -60,7 +60,7 @@ namespace WebOperator.DAL
 			ActionModel viewModel = new ActionModel();
 			UnitOfWork uow = new UnitOfWork();
 
-			xpoAction action = new XPCollection<xpoAction>(uow, CriteriaOperator.Parse("ActionID == ?", key)).FirstOrDefault();
+			xpoAction action = new XPCollection<xpoAction>(uow, CriteriaOperator.Parse("actionid == ?", key)).FirstOrDefault();
 			viewModel.FillFromXpo(action);
 
 			return viewModel;

@@ -13,7 +13,7 @@ namespace WebOperator.DAL
     /// Repository for alarm codes: each public method opens its own unit of work from a fresh data
     /// layer, so objects never cross calls.
     /// </summary>
-    public class AlarmCodeRepository : BaseRepository<xpoAlarmCode, AlarmCodeModel>
+    public partial class AlarmCodeRepository : BaseRepository<xpoAlarmCode, AlarmCodeModel>
     {
         public AlarmCodeRepository(UnitOfWork XpoSession) : base(XpoSession)
         {
@@ -29,27 +29,20 @@ namespace WebOperator.DAL
         {
             using (var unitOfWork = new UnitOfWork(XpoHelper.GetNewUnitOfWork().DataLayer))
             {
-                // When AutoCloningPartition is set, the partition service's partition overrides
-                // the argument.
-                dynamic currentPartition = AutoCloningPartition ? Q.Service<IPartitionService>().Partition : partition;
+                dynamic currentPartition = partition;
 
                 XPQuery<xpoAlarmCode> alarmcodeQuery = new XPQuery<xpoAlarmCode>(unitOfWork);
                 // PrepareCriteria scopes the query to the chosen partition; the Or below widens it
                 // so codes without a priority are not dropped.
                 CriteriaOperator filter = unitOfWork.PrepareCriteria((xpoPartition)currentPartition, alarmcodeQuery, null);
                 //  As the Order By Priority no longer works via the filter, but must now be done manually
-                filter = CriteriaOperator.Or(filter, new FunctionOperator(FunctionOperatorType.IsNull, new OperandProperty("Priority.Priority")));
-                // The search string is applied after the Or, so it narrows both the partition rows
-                // and the null-priority rows.
-                ViewHelper.FilterWithSearchString(GetType(), ref filter);
-
-                alarmcodeQuery.Filter = filter;
+                filter = CriteriaOperator.Or(filter, new FunctionOperator(FunctionOperatorType.IsNull, new OperandProperty("Priority")));
                 // Rows are loaded here and sorted in memory below, because ordering in the query
                 // put null priorities in the wrong place.
-                XPCollection<xpoAlarmCode> xpo_alarmcodes = new XPCollection<xpoAlarmCode>(unitOfWork, alarmcodeQuery);
+                XPCollection<xpoAlarmCode> xpo_alarmcodes = new XPCollection<xpoAlarmCode>(unitOfWork, filter);
                 //  Now manually sort them into correct order with nulls at the END (so opposite of DevEx, since their object model will work the other way round)
 
-                List<xpoAlarmCode> xpo_alarmcodes_out = Q.OrderBy(xpo_alarmcodes, "Priority.Priority", false).ToList<xpoAlarmCode>();
+                List<xpoAlarmCode> xpo_alarmcodes_out = xpo_alarmcodes.OrderBy(a => a.Priority == null).ThenBy(a => a.Priority == null ? 0 : a.Priority.prioritynumber).ToList<xpoAlarmCode>();
 
                 List<AlarmCodeModel> viewModels = new List<AlarmCodeModel>();
                 foreach (xpoAlarmCode xpo_alarmcode in xpo_alarmcodes_out)
@@ -70,27 +63,23 @@ namespace WebOperator.DAL
         {
             using (var unitOfWork = new UnitOfWork(XpoHelper.GetNewUnitOfWork().DataLayer))
             {
-                // Uses the repository's Partition property rather than a parameter when
-                // AutoCloningPartition is off.
-                dynamic currentPartition = AutoCloningPartition ? Q.Service<IPartitionService>().Partition : Partition;
+                // Uses the repository's Partition property rather than a parameter.
+                dynamic currentPartition = Partition;
 
                 XPQuery<xpoAlarmCode> alarmcodeQuery = new XPQuery<xpoAlarmCode>(unitOfWork);
                 CriteriaOperator filter = unitOfWork.PrepareCriteria((xpoPartition)currentPartition, alarmcodeQuery, null);
                 //  As the Order By Priority no longer works via the filter, but must now be done manually
-                filter = CriteriaOperator.Or(filter, new FunctionOperator(FunctionOperatorType.IsNull, new OperandProperty("Priority.Priority")));
+                filter = CriteriaOperator.Or(filter, new FunctionOperator(FunctionOperatorType.IsNull, new OperandProperty("Priority")));
                 if (templatenameid != null)
                 {
                     // The template filter is And-ed onto the widened criteria, so null-priority
                     // codes must also match the template.
-                    filter = CriteriaOperator.And(filter, new BinaryOperator("TemplateName", templatenameid, BinaryOperatorType.Equal));
+                    filter = CriteriaOperator.And(filter, new BinaryOperator("TemplateName", (object)templatenameid, BinaryOperatorType.Equal));
                 }
-                ViewHelper.FilterWithSearchString(GetType(), ref filter);
-
-                alarmcodeQuery.Filter = filter;
-                XPCollection<xpoAlarmCode> xpo_alarmcodes = new XPCollection<xpoAlarmCode>(unitOfWork, alarmcodeQuery);
+                XPCollection<xpoAlarmCode> xpo_alarmcodes = new XPCollection<xpoAlarmCode>(unitOfWork, filter);
                 //  Now manually sort them into correct order with nulls at the END (so opposite of DevEx, since their object model will work the other way round)
 
-                List<xpoAlarmCode> xpo_alarmcodes_out = Q.OrderBy(xpo_alarmcodes, "Priority.Priority", false).ToList<xpoAlarmCode>();
+                List<xpoAlarmCode> xpo_alarmcodes_out = xpo_alarmcodes.OrderBy(a => a.Priority == null).ThenBy(a => a.Priority == null ? 0 : a.Priority.prioritynumber).ToList<xpoAlarmCode>();
 
                 List<AlarmCodeModel> viewModels = new List<AlarmCodeModel>();
                 foreach (xpoAlarmCode xpo_alarmcode in xpo_alarmcodes_out)
@@ -109,32 +98,27 @@ namespace WebOperator.DAL
         {
             using (var unitOfWork = new UnitOfWork(XpoHelper.GetNewUnitOfWork().DataLayer))
             {
+                partition = unitOfWork.GetObjectByKey<xpoPartition>(partition.partitionid);
                 foreach (AlarmCodeModel ac in importCodes)
                 {
                     // Codes are matched by code text within the given partition, so the same code
                     // may exist in other partitions.
-                    xpoAlarmCode dbAlarmCode = XpoHelper.GetXpoObject<xpoAlarmCode>(unitOfWork, new BinaryOperator("AlarmCode", ac.AlarmCode)
+                    xpoAlarmCode dbAlarmCode = unitOfWork.FindObject<xpoAlarmCode>(new BinaryOperator("code", ac.code)
                         & new BinaryOperator("Partition", partition));
                     // New code: created with all imported fields and yielded to the caller as
                     // imported.
                     if (dbAlarmCode == null)
                     {
                         dbAlarmCode = new xpoAlarmCode(unitOfWork);
-                        dbAlarmCode.AlarmCode = ac.AlarmCode;
-                        dbAlarmCode.Description = ac.Description;
-                        // TemplateName is used as the key of the response plan template.
-                        dbAlarmCode.ResponsesResponsePlansTemplates = GetXpoObjectByKey<xpoResponsesResponsePlansTemplates>(unitOfWork, ac.TemplateName);
+                        dbAlarmCode.code = ac.code;
+                        dbAlarmCode.description = ac.description;
                         dbAlarmCode.Partition = partition;
-                        dbAlarmCode.Secondlanguage = ac.Secondlanguage;
-                        // Reuses the partition's priority with the same number; otherwise a new
-                        // one labelled "Imported Priority N" is created in that partition.
-                        dbAlarmCode.Priority = partition.Priorities.FirstOrDefault(p => p.PriorityNumber == ac.PriorityNumber);
+                        // Reuses the priority with the same number; otherwise a new one is created.
+                        dbAlarmCode.Priority = GetPriority(unitOfWork, ac.prioritynumber);
                         if (dbAlarmCode.Priority == null)
                         {
                             dbAlarmCode.Priority = new xpoPriority(unitOfWork);
-                            dbAlarmCode.Priority.PriorityNumber = ac.PriorityNumber;
-                            dbAlarmCode.Priority.PriorityDescription = "Imported Priority " + ac.PriorityNumber.ToString();
-                            dbAlarmCode.Priority.Partition = partition;
+                            dbAlarmCode.Priority.prioritynumber = ac.prioritynumber;
                         }
                         // Save only marks the object in the unit of work; the database write
                         // happens at CommitChanges below.
@@ -143,25 +127,19 @@ namespace WebOperator.DAL
                     }
                     else if (overwrite)
                     {
-                        //  Only Import if there's no associated trigger alarms
-                        if (dbAlarmCode.TriggerAlarms.Count == 0)
                         {
-                            // Existing code is overwritten only when overwrite is set and no
-                            // trigger alarms refer to it; otherwise it is skipped and not yielded.
-                            dbAlarmCode.AlarmCode = ac.AlarmCode;
-                            dbAlarmCode.Description = ac.Description;
-                            dbAlarmCode.ResponsesResponsePlansTemplates = GetXpoObjectByKey<xpoResponsesResponsePlansTemplates>(unitOfWork, ac.TemplateName);
-                            dbAlarmCode.Secondlanguage = ac.Secondlanguage;
-                            dbAlarmCode.Priority = partition.Priorities.FirstOrDefault(p => p.PriorityNumber == ac.PriorityNumber);
+                            // Existing code is overwritten only when overwrite is set; otherwise
+                            // it is skipped and not yielded.
+                            dbAlarmCode.code = ac.code;
+                            dbAlarmCode.description = ac.description;
+                            dbAlarmCode.Priority = GetPriority(unitOfWork, ac.prioritynumber);
                             if (dbAlarmCode.Priority == null)
                             {
                                 dbAlarmCode.Priority = new xpoPriority(unitOfWork);
-                                dbAlarmCode.Priority.PriorityNumber = ac.PriorityNumber;
-                                dbAlarmCode.Priority.PriorityDescription = "Imported Priority " + ac.PriorityNumber.ToString();
-                                dbAlarmCode.Priority.Partition = partition;
+                                dbAlarmCode.Priority.prioritynumber = ac.prioritynumber;
                             }
                             // Overwriting removes every SMS notification attached to the code.
-                            foreach(xpoAlarmCodeSms acs in dbAlarmCode.AlarmCodeSms)
+                            foreach(xpoAlarmCodeSms acs in dbAlarmCode.xpoAlarmCodeSms.ToList())
                             {
                                 acs.Delete();
                             }
@@ -179,11 +157,8 @@ namespace WebOperator.DAL
                 {
                     if (xpo_alarmcode.Priority == null)
                     {
-                        // Null priorities get the partition's priority number 0, or stay null if
-                        // it has none.
-                        xpo_alarmcode.Priority = (from p in partition.Priorities
-                                                  where p.PriorityNumber == 0
-                                                  select p).FirstOrDefault();
+                        // Null priorities get priority number 0, or stay null if there is none.
+                        xpo_alarmcode.Priority = GetPriority(unitOfWork, 0);
                     }
                 }
 
@@ -216,23 +191,12 @@ namespace WebOperator.DAL
         }
 
         /// <summary>
-        /// Looks up the priority by number in the repository's Partition, not the partition of the
-        /// model; null when there is no partition or no match.
+        /// Looks up the priority by number in the given unit of work (priorities are shared by all
+        /// partitions); null when there is no match.
         /// </summary>
-        private xpoPriority GetPriority(long prioritynumber)
+        private xpoPriority GetPriority(UnitOfWork unitOfWork, long prioritynumber)
         {
-            if (Partition != null)
-            {
-                foreach (xpoPriority p in Partition.Priorities)
-                {
-                    if (p.PriorityNumber == prioritynumber)
-                    {
-                        return p;
-                    }
-                }
-            }
-
-            return null;
+            return unitOfWork.GetObjectByKey<xpoPriority>(prioritynumber);
         }
 
         #region Db Functions
@@ -246,26 +210,19 @@ namespace WebOperator.DAL
             using (var unitOfWork = new UnitOfWork(XpoHelper.GetNewUnitOfWork().DataLayer))
             {
                 xpoAlarmCode alarmcode = new xpoAlarmCode(unitOfWork);
-                alarmcode.AlarmCode = viewModel.AlarmCode;
-                alarmcode.Description = viewModel.Description;
-                alarmcode.ResponsesResponsePlansTemplates = GetXpoObjectByKey<xpoResponsesResponsePlansTemplates>(unitOfWork, viewModel.TemplateName);
-                alarmcode.Partition = unitOfWork.GetObjectByKey<xpoPartition>(viewModel.Partition.Id);
-                alarmcode.Secondlanguage = viewModel.Secondlanguage;
-                // GetPriority returns an object loaded in another session, not in this unit of
-                // work.
-                alarmcode.Priority = GetPriority(viewModel.PriorityNumber);
+                alarmcode.Partition = unitOfWork.GetObjectByKey<xpoPartition>(Partition.partitionid);
+                alarmcode.Priority = GetPriority(unitOfWork, viewModel.prioritynumber);
                 if (alarmcode.Priority == null)
                 {
                     alarmcode.Priority = new xpoPriority(unitOfWork);
-                    alarmcode.Priority.PriorityDescription = "Imported Priority " + viewModel.PriorityNumber.ToString();
-                    alarmcode.Priority.PriorityNumber = viewModel.PriorityNumber;
-                    alarmcode.Priority.Partition = alarmcode.Partition;
+                    alarmcode.Priority.prioritynumber = viewModel.prioritynumber;
                 }
-                // Only Save is called, with no CommitChanges.
+                SetFields(unitOfWork, alarmcode, viewModel);
                 alarmcode.Save();
+                unitOfWork.CommitChanges();
 
-                Log.Instance.From("WebOperator").With(alarmcode.Partition.PartitionDescription)
-                        .Info("'{0}' has been created in '{1}' Alarm Code table", alarmcode.AlarmCode, alarmcode.Partition.PartitionDescription);
+                Log.Instance.From("WebOperator").With(alarmcode.Partition.partitionname)
+                        .Info("'{0}' has been created in '{1}' Alarm Code table", alarmcode.code, alarmcode.Partition.partitionname);
                 return alarmcode;
             }
         }
@@ -279,19 +236,36 @@ namespace WebOperator.DAL
             using (var unitOfWork = new UnitOfWork(XpoHelper.GetNewUnitOfWork().DataLayer))
             {
                 // A missing id gives a null object and the next line throws.
-                xpoAlarmCode alarmcode = GetXpoObjectByKey(unitOfWork, viewModel.AlarmCodeID);
-                alarmcode.AlarmCode = viewModel.AlarmCode;
-                alarmcode.Description = viewModel.Description;
-                alarmcode.ResponsesResponsePlansTemplates = GetXpoObjectByKey<xpoResponsesResponsePlansTemplates>(unitOfWork, viewModel.TemplateName);
-                alarmcode.Partition = unitOfWork.GetObjectByKey<xpoPartition>(viewModel.Partition.Id);
-                alarmcode.Secondlanguage = viewModel.Secondlanguage;
-                alarmcode.Priority = GetPriority(viewModel.PriorityNumber);
+                xpoAlarmCode alarmcode = unitOfWork.GetObjectByKey<xpoAlarmCode>(viewModel.Id);
+                alarmcode.Priority = GetPriority(unitOfWork, viewModel.prioritynumber);
+                SetFields(unitOfWork, alarmcode, viewModel);
                 alarmcode.Save();
+                unitOfWork.CommitChanges();
 
-                Log.Instance.From("WebOperator").With(alarmcode.Partition.PartitionDescription)
-                        .Info("The '{0}' Alarm Code in the '{1}' Alarm Code table has been updated", alarmcode.AlarmCode, alarmcode.Partition.PartitionDescription);
+                Log.Instance.From("WebOperator").With(alarmcode.Partition.partitionname)
+                        .Info("The '{0}' Alarm Code in the '{1}' Alarm Code table has been updated", alarmcode.code, alarmcode.Partition.partitionname);
                 return alarmcode;
             }
+        }
+
+        /// <summary>
+        /// The model's fields, and the schedule, camera channel and attachment it names by id (none
+        /// for a null id).
+        /// </summary>
+        private static void SetFields(UnitOfWork unitOfWork, xpoAlarmCode alarmcode, AlarmCodeModel viewModel)
+        {
+            alarmcode.type = viewModel.type;
+            alarmcode.code = viewModel.code;
+            alarmcode.description = viewModel.description;
+            alarmcode.notes = viewModel.notes;
+            alarmcode.listorder = viewModel.listorder;
+            alarmcode.disablestart = viewModel.disablestart;
+            alarmcode.disableend = viewModel.disableend;
+            alarmcode.autoserviceorder = viewModel.autoserviceorder;
+            alarmcode.autotype = viewModel.autotype;
+            alarmcode.Schedule = viewModel.scheduleid == null ? null : unitOfWork.GetObjectByKey<xpoSchedule>(viewModel.scheduleid.Value);
+            alarmcode.Channel = viewModel.camerachannelid == null ? null : unitOfWork.GetObjectByKey<xpoCameraChannel>(viewModel.camerachannelid.Value);
+            alarmcode.PartitionAttachment = viewModel.attachmentid == null ? null : unitOfWork.GetObjectByKey<xpoPartitionAttachment>(viewModel.attachmentid.Value);
         }
 
         #endregion Db Functions

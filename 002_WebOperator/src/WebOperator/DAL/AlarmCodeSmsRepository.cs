@@ -20,11 +20,10 @@ namespace WebOperator.DAL
         {
             using (var unitOfWork = new UnitOfWork(XpoHelper.GetNewUnitOfWork().DataLayer))
             {
-                // Declared dynamic so the AlarmCodeSms collection is reached at run time.
-                dynamic alarmcode = unitOfWork.GetObjectByKey<xpoAlarmCode>(alarmcodeid);
+                xpoAlarmCode alarmcode = unitOfWork.GetObjectByKey<xpoAlarmCode>(alarmcodeid);
                 // When the alarm code is not found, SMS rows are queried by key directly, which
                 // may still find rows whose code is deleted.
-                XPCollection<xpoAlarmCodeSms> xpo_alarmcodesms = alarmcode != null ? alarmcode.AlarmCodeSms : new XPCollection<xpoAlarmCodeSms>(unitOfWork, new BinaryOperator("AlarmCode", alarmcodeid));
+                XPCollection<xpoAlarmCodeSms> xpo_alarmcodesms = alarmcode != null ? alarmcode.xpoAlarmCodeSms : new XPCollection<xpoAlarmCodeSms>(unitOfWork, new BinaryOperator("AlarmCode", alarmcodeid));
 
                 List<AlarmCodeSmsModel> viewModels = new List<AlarmCodeSmsModel>();
                 foreach (xpoAlarmCodeSms xpo_alarmcodesms2 in xpo_alarmcodesms)
@@ -64,9 +63,9 @@ namespace WebOperator.DAL
         {
             using (var unitOfWork = new UnitOfWork(XpoHelper.GetNewUnitOfWork().DataLayer))
             {
-                xpoAlarmCodeSms alarmcodesms = GetXpoObjectByKey(unitOfWork, viewModel.AlarmCodeSmsID);
+                xpoAlarmCodeSms alarmcodesms = unitOfWork.GetObjectByKey<xpoAlarmCodeSms>(viewModel.Id);
 
-                alarmcodesms.SetPropertyValue(propertyName, value);
+                alarmcodesms.SetMemberValue(propertyName, value);
             }
         }
     }

@@ -21,22 +21,22 @@ namespace WebOperator.DAL
         }
 
         /// <summary>
-        /// The key is ignored; only gateways marked "Accessible" are listed, sorted by name.
+        /// The key is ignored; every gateway is listed, sorted by its notes (its name).
         /// </summary>
         public override IEnumerable<SmsGatewayModel> GetViewModels(object key)
         {
-            return Xpo.Query<SmsGatewayModel>()
-                    .Where(p => p.accessibilitystatus == "Accessible")
-                    .Select(p => p)
-                    .OrderBy(p => p.name);
+            return Xpo.Query<xpoSmsGateway>().ToList()
+                    .Select(p => { var vm = new SmsGatewayModel(); vm.InvokeClone(p); return vm; })
+                    .OrderBy(p => p.notes);
         }
 
         public override SmsGatewayModel GetViewModelByKey(object key)
         {
-            // The key must be a boxed Guid; SingleOrDefault throws if two gateways share an id.
-            return Xpo.Query<SmsGatewayModel>()
-                    .Where(p => p.id == (Guid)key)
-                    .Select(p => p).SingleOrDefault();
+            var gateway = Xpo.GetObjectByKey<xpoSmsGateway>(key);
+            if (gateway == null) return null;
+            var vm = new SmsGatewayModel();
+            vm.InvokeClone(gateway);
+            return vm;
         }
     }
 }

@@ -99,7 +99,7 @@ namespace WebOperator.Models {
         /// phone, extension and type keep their defaults.
         /// </summary>
         public ActionModel(long actionid,int listorder, xpoUserPhoneNumber upn, xpoPartitionPhoneNumber ppn, xpoCityPhoneNumber cpn,long accountnumber,int partitionnumber) {
-            _id = actionid;
+            Id = actionid;
             _listorder = listorder;
             _UserPhoneNumber = upn;
             _PartitionPhoneNumber = ppn;
@@ -110,22 +110,36 @@ namespace WebOperator.Models {
         }
         #region "functions"
         /// <summary>
-        /// Only the scalar fields are copied, so the linked phone numbers and alarm code keep
+        /// Only the scalar fields are copied (name, notes, phone, extension, id and type are those
+        /// of the phone number the action calls), so the linked phone numbers and alarm code keep
         /// whatever they held before.
         /// </summary>
         public override void GetData(xpoAction model) {
             // The reads run between BeginTransaction and CommitTransaction on the entity's own
             // session; an exception while copying skips the commit.
             model.Session.BeginTransaction();
-            _id = model.id;
-            _name = model.name;
-            _notes = model.notes ;
-            _phone = model.phone ;
-            _extension = model.extension;
+            Id = model.actionid;
+            if (model.UserPhoneNumber != null) {
+                var n = model.UserPhoneNumber;
+                SetPhone(n.User == null ? null : (n.User.firstname + " " + n.User.lastname).Trim(), n.notes, n.phonenumber, n.extension, n.phonenumberid, (byte)tAction.USER);
+            } else if (model.PartitionPhoneNumber != null) {
+                var n = model.PartitionPhoneNumber;
+                SetPhone(n.name, n.notes, n.phonenumber, n.extension, n.phonenumberid, (byte)tAction.PARTITION);
+            } else if (model.CityPhoneNumber != null) {
+                var n = model.CityPhoneNumber;
+                SetPhone(n.name, n.notes, n.phonenumber, n.extension, n.phonenumberid, (byte)tAction.CITY);
+            }
             _listorder = model.listorder;
-            _phonenumberid = model.phonenumberid;
-            _type = model.type;
             model.Session.CommitTransaction();
+        }
+
+        void SetPhone(string name, string notes, string phone, string extension, long phonenumberid, byte type) {
+            _name = name;
+            _notes = notes;
+            _phone = phone;
+            _extension = extension;
+            _phonenumberid = phonenumberid;
+            _type = type;
         }
 
         public override bool Equals(object action)
