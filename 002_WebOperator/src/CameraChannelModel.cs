@@ -4,7 +4,7 @@ using QuariNex.XpoData;
 using QuariNex.XpoData.Elnenix;
 using System.Web;
 
-public class CameraChannelModel : _BaseModel<xpoCameraChannel>
+public partial class CameraChannelModel : _BaseModel<xpoCameraChannel>
 {
     #region Content
     public string name { get; set; }

@@ -6,7 +6,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 
-public class CameraModel : _BaseModel<xpoCamera>
+public partial class CameraModel : _BaseModel<xpoCamera>
 {
     #region Content
     public byte type { get; set; }

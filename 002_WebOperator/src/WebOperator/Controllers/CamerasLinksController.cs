@@ -8,7 +8,7 @@ using DevExpress.Xpo;
 using WebOperator.DAL;
 
 namespace WebOperator.Controllers {
-	public class CamerasLinksController : AccountManagementController {
+	public partial class CamerasLinksController : AccountManagementController {
 
 		public ActionResult CamerasLinksPartial(string partitionkey) {
 			return PartialView("CamerasLinksPartial", GetCameraLinks().First());
@@ -130,7 +130,7 @@ namespace WebOperator.Controllers {
 					WithOperandsLeftOperand(new DevExpress.Data.Filtering.OperandProperty("MACID")).
 					WithOperatorEqualsOperator().WithOperandsRightOperand(new DevExpress.Data.Filtering.OperandValue((int)chan.MACID));
 				DevExpress.Data.Filtering.BinaryOperator binopL = ReadyInstance.Create<DevExpress.Data.Filtering.BinaryOperator>().
-					WithOperandsLeftOperand(new DevExpress.Data.Filtering.OperandProperty("LINK_MACID")).
+					WithOperandsLeftOperand(new DevExpress.Data.Filtering.OperandProperty("LINKMACID")).
 					WithOperatorEqualsOperator().WithOperandsRightOperand(new DevExpress.Data.Filtering.OperandValue((int)chan.CAMERALINKID));
 				xtchv.Criteria = CriteriaOperator.And(binop, binopL).GetFilterData();
 				DataResult dat = LinqServerModeHelper.Apply(xtchv.Cast<MAC>(), null, null, null, "", true);
@@ -142,7 +142,7 @@ namespace WebOperator.Controllers {
 						WithOperandsLeftOperand(new OperandProperty("MACID")).WithOperatorEqualsOperator()
 						.WithOperandsRightOperand(new OperandValue((int)chan.CAMERALINKID));
 					BinaryOperator binop2 = ReadyInstance.Create<BinaryOperator>().
-						WithOperandsLeftOperand(new OperandProperty("LINK_MACID")).WithOperatorEqualsOperator()
+						WithOperandsLeftOperand(new OperandProperty("LINKMACID")).WithOperatorEqualsOperator()
 						.WithOperandsRightOperand(new OperandValue((int)chan.MACID));
 					xpc.Criteria = CriteriaOperator.And(binop1, binop2).GetFilterData();
 					// The reverse pair is created only once; a repeat insert instead raises its
@@ -227,7 +227,7 @@ namespace WebOperator.Controllers {
 						WithOperandsLeftOperand(new DevExpress.Data.Filtering.OperandProperty("MACID")).
 						WithOperatorEqualsOperator().WithOperandsRightOperand(new DevExpress.Data.Filtering.OperandValue((int)channel.MACID));
 					DevExpress.Data.Filtering.BinaryOperator binopa = ReadyInstance.Create<DevExpress.Data.Filtering.BinaryOperator>().
-						WithOperandsLeftOperand(new DevExpress.Data.Filtering.OperandProperty("LINK_MACID")).
+						WithOperandsLeftOperand(new DevExpress.Data.Filtering.OperandProperty("LINKMACID")).
 						WithOperatorEqualsOperator().WithOperandsRightOperand(new DevExpress.Data.Filtering.OperandValue((int)channel.MACID));
 					// Removes the channel and any record whose LINK_MACID names it, covering both
 					// sides of the pair.

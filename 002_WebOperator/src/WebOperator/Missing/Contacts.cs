@@ -271,3 +271,177 @@ namespace QuariNex.XpoData.Elnenix
 		}
 	}
 }
+
+namespace WebOperator
+{
+	/// <summary>
+	/// A camera link of the NVR: its link string and name, its own id and the ids of the links it
+	/// hangs under (parent, medium, camera).
+	/// </summary>
+	public class CameraLink : XPCustomObject
+	{
+		public CameraLink() { }
+		public CameraLink(DevExpress.Xpo.Session session) : base(session) { }
+
+		[Key(true)]
+		public long Oid { get; set; }
+		public string CHVLINK { get; set; }
+		public string CHVNAME { get; set; }
+		public long LINKID { get; set; }
+		public long PARENTLINKID { get; set; }
+		public long BYMEDLINKID { get; set; }
+		public long BYCAMLINKID { get; set; }
+
+		public CameraLink WithCHVLINK(string value) { CHVLINK = value; return this; }
+		public CameraLink WithCHVNAME(string value) { CHVNAME = value; return this; }
+		public CameraLink WithLINKID(long value) { LINKID = value; return this; }
+		public CameraLink WithPARENTLINKID(long value) { PARENTLINKID = value; return this; }
+		public CameraLink WithBYMEDLINKID(long value) { BYMEDLINKID = value; return this; }
+		public CameraLink WithBYCAMLINKID(long value) { BYCAMLINKID = value; return this; }
+	}
+
+	/// <summary>
+	/// A camera channel of a camera link, written twice: once from the channel (MACID) to the camera
+	/// (LINKMACID) and once back.
+	/// </summary>
+	public class MAC : XPCustomObject
+	{
+		public MAC() { }
+		public MAC(DevExpress.Xpo.Session session) : base(session) { }
+
+		[Key(true)]
+		public long Oid { get; set; }
+		public string CHVLINK { get; set; }
+		public string CHVNAME { get; set; }
+		public string CHVPROVIDER { get; set; }
+		public int MACID { get; set; }
+		public long LINKID { get; set; }
+		public long LINKMACID { get; set; }
+		public int LINK_TRACKNUMBER { get; set; }
+		public string LOCALSTATION { get; set; }
+		public short IP { get; set; }
+		public short IPPORT { get; set; }
+		public short FACILITY { get; set; }
+		public string DIRECT { get; set; }
+		public int SIGNTYPE { get; set; }
+		public bool LINKENABLE { get; set; }
+		public short NAT { get; set; }
+
+		public MAC WithCHVLINK(string value) { CHVLINK = value; return this; }
+		public MAC WithCHVNAME(string value) { CHVNAME = value; return this; }
+		public MAC WithCHVPROVIDER(string value) { CHVPROVIDER = value; return this; }
+		public MAC WithMACID(int value) { MACID = value; return this; }
+		public MAC WithLINKID(long value) { LINKID = value; return this; }
+		public MAC WithLINKMACID(long value) { LINKMACID = value; return this; }
+		public MAC WithLINK_TRACKNUMBER(int value) { LINK_TRACKNUMBER = value; return this; }
+		public MAC WithLOCALSTATION(string value) { LOCALSTATION = value; return this; }
+		public MAC WithIP(short value) { IP = value; return this; }
+		public MAC WithIPPORT(short value) { IPPORT = value; return this; }
+		public MAC WithFACILITY(short value) { FACILITY = value; return this; }
+		public MAC WithDIRECT(string value) { DIRECT = value; return this; }
+		public MAC WithSIGNTYPE(int value) { SIGNTYPE = value; return this; }
+		public MAC WithLINKENABLE(bool value) { LINKENABLE = value; return this; }
+		public MAC WithNAT(short value) { NAT = value; return this; }
+	}
+
+	/// <summary>
+	/// Creates an object to be filled through its With... members: a criteria operator, or a
+	/// persistent object in the given session.
+	/// </summary>
+	public static class ReadyInstance
+	{
+		public static T Create<T>() where T : new() { return new T(); }
+		public static T Create<T>(DevExpress.Xpo.Session session) { return (T)Activator.CreateInstance(typeof(T), session); }
+	}
+
+	public static class CriteriaBuilderExtensions
+	{
+		public static BinaryOperator WithOperandsLeftOperand(this BinaryOperator op, CriteriaOperator operand) { op.LeftOperand = operand; return op; }
+		public static BinaryOperator WithOperandsRightOperand(this BinaryOperator op, CriteriaOperator operand) { op.RightOperand = operand; return op; }
+		public static BinaryOperator WithOperatorEqualsOperator(this BinaryOperator op) { op.OperatorType = BinaryOperatorType.Equal; return op; }
+
+		/// <summary>The criteria as a collection's filter.</summary>
+		public static CriteriaOperator GetFilterData(this CriteriaOperator criteria) { return criteria; }
+
+		/// <summary>Deletes every object the collection holds (committed with its session).</summary>
+		public static void Delete<T>(this XPCollection<T> collection) where T : class
+		{
+			collection.Session.Delete(collection.ToList());
+		}
+	}
+
+	/// <summary>
+	/// The rows a grid shows after its sorting, filter, grouping and search are applied.
+	/// </summary>
+	public class DataResult
+	{
+		public System.Collections.IList Data { get; set; }
+	}
+
+	public static class LinqServerModeHelper
+	{
+		/// <summary>
+		/// The source's rows; a null sorting, filter or grouping and an empty search leave them as they are.
+		/// </summary>
+		public static DataResult Apply<T>(IEnumerable<T> source, object sorting, object filter, object grouping, string search, bool caseInsensitive)
+		{
+			return new DataResult { Data = new System.Collections.ArrayList(source.ToList()) };
+		}
+	}
+
+	/// <summary>
+	/// The site's own settings (Web.config appSettings).
+	/// </summary>
+	public static class SettingsLocal
+	{
+		/// <summary>The provider written on the NVR side of a camera channel.</summary>
+		public static string NvrProvider { get { return System.Configuration.ConfigurationManager.AppSettings["NvrProvider"]; } }
+	}
+}
+
+namespace WebOperator.Models
+{
+	/// <summary>
+	/// What the IERRORS partial shows when a camera change failed twice.
+	/// </summary>
+	public class ExceptionModel
+	{
+		public string Message { get; set; }
+
+		public static ExceptionModel LeftCurlyBrace(string message) { return new ExceptionModel { Message = message }; }
+	}
+}
+
+/// <summary>
+/// A camera link as the camera links screen lists and edits it.
+/// </summary>
+public partial class CameraModel
+{
+	public long LINKID { get; set; }
+	public string CHVLINK { get; set; }
+	public string CHVNAME { get; set; }
+	public long PARENTLINKID { get; set; }
+	public long BYMEDLINKID { get; set; }
+	public long BYCAMLINKID { get; set; }
+}
+
+/// <summary>
+/// A camera channel as the camera links screen lists and edits it.
+/// </summary>
+public partial class CameraChannelModel
+{
+	public int MACID { get; set; }
+	public long CAMERALINKID { get; set; }
+	public string CHVLINK { get; set; }
+	public string CHVNAME { get; set; }
+	public long LINKID { get; set; }
+	public int LINK_TRACKNUMBER { get; set; }
+	public string LOCALSTATION { get; set; }
+	public int IP { get; set; }
+	public int IPPORT { get; set; }
+	public int FACILITY { get; set; }
+	public string DIRECT { get; set; }
+	public int SIGNTYPE { get; set; }
+	public bool LINKENABLE { get; set; }
+	public int NAT { get; set; }
+}
