@@ -175,40 +175,40 @@ namespace WebOperator.Controllers {
 						// even if several exist.
 						MAC el = new XPCollection<MAC>(unitOfWork).FirstOrDefault(o => o.MACID == c.MACID);
 						if(el != null) {
-							el.CHVLINK = c.CHVLINK;
-							el.CHVNAME = c.CHVNAME;
+							el.CHVLINK = chan.CHVLINK;
+							el.CHVNAME = chan.CHVNAME;
 							el.MACID = c.MACID;
-							el.LINKID = c.LINKID;
+							el.LINKID = chan.LINKID;
 							el.CHVPROVIDER = c.CHVPROVIDER;
 							el.LINKMACID = c.LINKMACID;
-							el.LINK_TRACKNUMBER = c.LINK_TRACKNUMBER;
-							el.LOCALSTATION = c.LOCALSTATION;
-							el.IP = c.IP;
-							el.IPPORT = c.IPPORT;
-							el.FACILITY = c.FACILITY;
-							el.DIRECT = c.DIRECT;
-							el.SIGNTYPE = c.SIGNTYPE;
-							el.LINKENABLE = c.LINKENABLE;
-							el.NAT = c.NAT;
+							el.LINK_TRACKNUMBER = chan.LINK_TRACKNUMBER;
+							el.LOCALSTATION = chan.LOCALSTATION;
+							el.IP = (short)chan.IP;
+							el.IPPORT = (short)chan.IPPORT;
+							el.FACILITY = (short)chan.FACILITY;
+							el.DIRECT = chan.DIRECT;
+							el.SIGNTYPE = chan.SIGNTYPE;
+							el.LINKENABLE = chan.LINKENABLE;
+							el.NAT = (short)chan.NAT;
 							el.Save();
 							// The paired record is located by LINKMACID pointing back at this
 							// MACID; MACID, LINKMACID and DIRECT of the pair are left unchanged.
 							MAC el2 = new XPCollection<MAC>(unitOfWork).FirstOrDefault(o => o.LINKMACID == el.MACID);
 							if(el2 != null) {
-								el2.CHVLINK = c.CHVLINK;
-								el2.CHVNAME = c.CHVNAME;
-								el2.LINKID = c.LINKID;
+								el2.CHVLINK = chan.CHVLINK;
+								el2.CHVNAME = chan.CHVNAME;
+								el2.LINKID = chan.LINKID;
 
 								el2.CHVPROVIDER = c.CHVPROVIDER;
 
-								el2.LINK_TRACKNUMBER = c.LINK_TRACKNUMBER;
-								el2.LOCALSTATION = c.LOCALSTATION;
-								el2.IP = c.IP;
-								el2.IPPORT = c.IPPORT;
-								el2.FACILITY = c.FACILITY;
-								el2.SIGNTYPE = c.SIGNTYPE;
-								el2.LINKENABLE = c.LINKENABLE;
-								el2.NAT = c.NAT;
+								el2.LINK_TRACKNUMBER = chan.LINK_TRACKNUMBER;
+								el2.LOCALSTATION = chan.LOCALSTATION;
+								el2.IP = (short)chan.IP;
+								el2.IPPORT = (short)chan.IPPORT;
+								el2.FACILITY = (short)chan.FACILITY;
+								el2.SIGNTYPE = chan.SIGNTYPE;
+								el2.LINKENABLE = chan.LINKENABLE;
+								el2.NAT = (short)chan.NAT;
 								el2.Save();
 							}
 						}
