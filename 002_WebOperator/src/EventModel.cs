@@ -49,6 +49,9 @@ public partial class EventModel : _BaseModel<xpoEvent>
     public override void GetData(xpoEvent model)
     {
         base.GetData(model);
+        this.Id = model.eventid;
+        this.accountname = model.accountname;
+        this.partitionname = model.partitionname;
         this.receptiontime = model.receptiontime;
         this.availabletime = model.availabletime.GetValueOrDefault();
         this.processedtime = model.processedtime.GetValueOrDefault();
@@ -63,8 +66,7 @@ public partial class EventModel : _BaseModel<xpoEvent>
         this.data = model.data;
         // Keeps the XPO collection itself, so it stays tied to the session that loaded the event.
         this.EventComment = model.xpoEventComments;
-        // Assumes data is never null; a null payload throws here rather than giving false.
-        this.hasdata = model.data.Length > 0;
+        this.hasdata = model.data != null && model.data.Length > 0;
         // Same rule for the comments: a null collection throws instead of giving false.
         this.hascomment = model.xpoEventComments.Count > 0;
     }

@@ -1,7 +1,7 @@
 using System.Web;
 using System.Drawing.Printing;
 
-public class ExportTrafficModel
+public partial class ExportTrafficModel
 {
     /// <summary>
     /// Number of events to include in the traffic export.

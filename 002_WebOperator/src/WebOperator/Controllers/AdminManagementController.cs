@@ -12,6 +12,7 @@ using WebOperator.Logic.Records;
 using DevExpress.Data.Filtering;
 using WebOperator.Helpers;
 using WebOperator.Session;
+using QuariNex.XpoData.Elnenix;
 
 
 namespace WebOperator.Controllers
@@ -42,13 +43,13 @@ namespace WebOperator.Controllers
 
             using (UnitOfWork uow = EAAppContext.GetUnitOfWork())
             {
-                IEnumerable<IWebOpPrincipal> list = WebOperatorApplication.GetCurrent().Sessions.GetCachedSessions();
+                IEnumerable<IWebOpPrincipal> list = OperatorSessions;
 
                 ViewData["AdminManagementId"] = WebUtil.GetQueryStringAsString(Request, "Id");
 
                 string currentSession = RuntimeConfig.SessionVariablePrefix + EAAppContext.SecuredObject.FINAME;
 
-                return PartialView("_AdminManagementSession", list.Except(list.Where(item => item.Name == ((IWebOpPrincipal) Session[currentSession]).Name)));
+                return PartialView("_AdminManagementSession", list.Except(list.Where(item => item.Identity.Name == ((IWebOpPrincipal) Session[currentSession]).Identity.Name)));
             }
         }
 
@@ -59,13 +60,13 @@ namespace WebOperator.Controllers
         {
             using (UnitOfWork uow = EAAppContext.GetUnitOfWork())
             {
-                string operatorName = uow.Query<Operator>().FirstOrDefault(x => (x.OperatorId == (long)Int64.Parse(selectedRowByKey))).Name;
+                string operatorName = uow.Query<xpoOperator>().FirstOrDefault(x => (x.operatornumber == (long)Int64.Parse(selectedRowByKey))).operatornumber.ToString();
 
-                IWebOpPrincipal principal = WebOperatorApplication.GetCurrent().Sessions.GetCachedSessions().FirstOrDefault(x => x.Name == operatorName);
+                IWebOpPrincipal principal = OperatorSessions.FirstOrDefault(x => x.Identity.Name == operatorName);
 
                 if (principal != null)
                 {
-                    principal.SessionTokenId = "";
+                    principal.SessionId = "";
                 }
             }
         }
@@ -75,8 +76,8 @@ namespace WebOperator.Controllers
         {
             using (UnitOfWork uow = EAAppContext.GetUnitOfWork())
             {
-                Operator op = uow.Query<Operator>().FirstOrDefault(o => (o.OperatorId == Int64.Parse(selectedRowByKey)));
-                op.Active = !op.Active;
+                xpoOperator op = uow.Query<xpoOperator>().FirstOrDefault(o => (o.operatornumber == Int64.Parse(selectedRowByKey)));
+                op.active = !op.active;
                 uow.CommitChanges();
             }
         }
@@ -90,8 +91,8 @@ namespace WebOperator.Controllers
         {
             using (UnitOfWork uow = EAAppContext.GetUnitOfWork())
             {
-                Operator op = uow.Query<Operator>().FirstOrDefault(o => (o.OperatorId == selectedOperatorId));
-                op.PWD_Ticket = password;
+                xpoOperator op = uow.Query<xpoOperator>().FirstOrDefault(o => (o.operatornumber == selectedOperatorId));
+                op.password = password;
                 uow.CommitChanges();
             }
         }

@@ -29,7 +29,7 @@ namespace WebOperator.Controllers
 {
     /// <summary>
     /// Every action here requires an authenticated user, because the event queries are keyed by the
-    /// signed-in principal's email.
+    /// signed-in principal's operator number.
     /// </summary>
     [Authorize]
     public class TrafficController : OperatorController
@@ -75,7 +75,7 @@ namespace WebOperator.Controllers
             DateTime from = DateTime.Now.Date;
             DateTime to = DateTime.Now.Date.AddDays(1);
             // The query is limited to the current operator's events through their email.
-            var models = TrafficModel.GetEvents(from, to, null, GetPrincipal().Email, null, true);
+            var models = TrafficModel.GetEvents(from, to, null, GetPrincipal().OperatorId, null, true);
             ViewData["EventList"] = models;
             return PartialView("ExportTrafficPartial");
         }
@@ -89,15 +89,15 @@ namespace WebOperator.Controllers
             var settings = new GridViewSettings();
             settings.Name = "exportGrid";
 
-            settings.Columns.Add("SourceLocation", "Site name");
-            settings.Columns.Add("EventDT_Str", "Time");
-            settings.Columns.Add("Type", "Type");
+            settings.Columns.Add("partitionname", "Site name");
+            settings.Columns.Add("receptiontime", "Time");
+            settings.Columns.Add("type", "Type");
             settings.Columns.Add("SourcePlateNumber", "Plate number");
             settings.Columns.Add("Sign", "Sign");
             settings.Columns.Add("SourceGeoRegion", "Region");
-            settings.Columns.Add("HostName", "Device");
-            settings.Columns.Add("Description", "Description");
-            settings.Columns.Add("SourceCarLocation", "Location");
+            settings.Columns.Add("source", "Device");
+            settings.Columns.Add("description", "Description");
+            settings.Columns.Add("zone", "Location");
             settings.Columns.Add("GPSPosDT_Str", "GPS Time");
             settings.Columns.Add("GPSLongLat", "Position");
             settings.Columns.Add("SpeedAvgKmPh", "Speed");
@@ -125,7 +125,7 @@ namespace WebOperator.Controllers
                     e.DisplayText = "-";
                     return;
                 }
-                if (e.Column.FieldName == "EventDT_Str")
+                if (e.Column.FieldName == "receptiontime")
                 {
                     DateTime v = Convert.ToDateTime(e.Value);
                     e.DisplayText = v.ToString("dd.MM.yyyy HH:mm");
@@ -182,7 +182,7 @@ namespace WebOperator.Controllers
                 from = DateTime.Now.Date.AddDays(-5);
                 to = DateTime.Now.Date;
             }
-            var events = TrafficModel.GetEvents(from, to, null, GetPrincipal().Email, null, true);
+            var events = TrafficModel.GetEvents(from, to, null, GetPrincipal().OperatorId, null, true);
             var gridSettings = GetExportedGridSettings(events);
             // An empty array stands in when no signature file was posted, so the exporters never
             // receive null.
@@ -190,9 +190,9 @@ namespace WebOperator.Controllers
             if (model.SignatureFileBytes != null)
                 pic = model.SignatureFileBytes;
             // Only PDF produces a file. Any other document type returns null.
-            switch (model.DocumentType)
+            switch (model.exportto)
             {
-                case DocumentType.PDF:
+                case ExportTrafficModel.tExportTo.PDF:
                     return GetExportedToPdfActionResult(gridSettings, events, pic);
             }
             return null;
@@ -242,7 +242,7 @@ namespace WebOperator.Controllers
                 DateTime dt;
                 switch (e.Column.FieldName)
                 {
-                    case "EventDT_Str":
+                    case "receptiontime":
                         dt = (DateTime)e.Value;
                         e.TextValue = dt.ToString("MM/dd/yyyy HH:mm");
                         break;
@@ -294,7 +294,7 @@ namespace WebOperator.Controllers
         private void CreateReportHeaderArea(object sender, CreateAreaEventArgs e)
         {
             string text = "੏೑󳊫󿟧嘩礫";
-            string text2 = "控敥数Ϳ⍫恥恽ड息上░ੱ" + UserModel.GetShortUserNameById(GetPrincipal().UserId.Value);
+            string text2 = "控敥数Ϳ⍫恥恽ड息上░ੱ" + UserModel.GetShortUserNameById(GetPrincipal().OperatorId);
             float pageWidth = e.Graph.ClientPageSize.Width;
             float top = 0f;
 
@@ -320,8 +320,38 @@ namespace WebOperator.Controllers
         {
         }
 
+        /// <summary>
+        /// Sends the events of the same range as ExportTrafficToPdf, as a PDF attachment, to the
+        /// model's address through the site's SMTP server (system.net/mailSettings).
+        /// </summary>
         public JsonResult ExportTrafficToEmail(ExportTrafficModel model)
         {
+            DateTime from = model.ExportType != ExportType.All ? DateTime.Now.Date : DateTime.Now.Date.AddDays(-5);
+            DateTime to = model.ExportType != ExportType.All ? DateTime.Now.Date.AddDays(1) : DateTime.Now.Date;
+            var events = TrafficModel.GetEvents(from, to, null, GetPrincipal().OperatorId, null, true);
+            var gridSettings = GetExportedGridSettings(events);
+            byte[] pic = model.SignatureFileBytes ?? new byte[0];
+            try
+            {
+                using (var ms = new MemoryStream())
+                using (var message = new MailMessage())
+                using (var client = new SmtpClient())
+                {
+                    ExportToPdf(gridSettings, events, pic, ms);
+                    ms.Position = 0;
+                    message.To.Add(model.emailto);
+                    message.Subject = "Traffic " + from.ToString("dd.MM.yyyy");
+                    message.Attachments.Add(new Attachment(ms, "traffic.pdf", "application/pdf"));
+                    client.Send(message);
+                }
+            }
+            catch (Exception e) when (e is SmtpException || e is FormatException || e is ArgumentException)
+            {
+                return Json(new
+                {
+                    error = true
+                });
+            }
             return Json(new
             {
                 error = false

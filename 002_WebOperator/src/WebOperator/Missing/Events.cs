@@ -247,3 +247,174 @@ namespace WebOperator.DAL
 		}
 	}
 }
+
+/// <summary>
+/// The range an export covers (All: the five days before today) and the signature picture posted
+/// with it.
+/// </summary>
+public partial class ExportTrafficModel
+{
+	public ExportType ExportType { get; set; }
+	public byte[] SignatureFileBytes { get; set; }
+}
+
+public enum ExportType : byte
+{
+	Today = 0,
+	All = 1,
+}
+
+public partial class UserModel
+{
+	/// <summary>
+	/// The operator's first and last name, empty for an unknown number.
+	/// </summary>
+	public static string GetShortUserNameById(long operatornumber)
+	{
+		var op = new UnitOfWork(XpoDefault.DataLayer).GetObjectByKey<xpoOperator>(operatornumber);
+		return op == null ? string.Empty : (op.firstname + " " + op.lastname).Trim();
+	}
+}
+
+namespace WebOperator.Models
+{
+	/// <summary>
+	/// The traffic screen's data: the operator's events of a time range, an event's details and its
+	/// comments, read through the event repositories.
+	/// </summary>
+	public static class TrafficModel
+	{
+		/// <summary>
+		/// The events of the signed-in operator's group received from 'from' up to 'to' (excluded),
+		/// newest first; an account or partition given narrows them to its events.
+		/// </summary>
+		public static List<EventModel> GetEvents(DateTime from, DateTime to, string account, long operatornumber, string partition, bool newestFirst)
+		{
+			var events = new WebOperator.DAL.EventRepository().GetViewModels(operatornumber)
+				.Where(e => e.receptiontime >= from && e.receptiontime < to
+					&& (account == null || e.accountname == account) && (partition == null || e.partitionname == partition));
+			return (newestFirst ? events.OrderByDescending(e => e.receptiontime) : events.OrderBy(e => e.receptiontime)).ToList();
+		}
+
+		/// <summary>
+		/// The event's details: the event itself, or nothing for no or an unknown event.
+		/// </summary>
+		public static List<EventModel> GetAdditionalEntities(long? eventid)
+		{
+			var model = eventid == null ? null : new WebOperator.DAL.EventRepository().GetViewModelByKey(eventid.Value);
+			return model == null ? new List<EventModel>() : new List<EventModel> { model };
+		}
+
+		/// <summary>
+		/// The event's comments, oldest first.
+		/// </summary>
+		public static IEnumerable<EventCommentModel> GetComments(long? eventid)
+		{
+			return new WebOperator.DAL.EventCommentRepository(new UnitOfWork(XpoDefault.DataLayer)).GetViewModels(eventid ?? 0L);
+		}
+	}
+}
+
+namespace WebOperator.Controllers
+{
+	public abstract partial class BaseXpoController : System.Web.Mvc.Controller
+	{
+		/// <summary>
+		/// The signed-in operator of this request.
+		/// </summary>
+		protected IWebOpPrincipal GetPrincipal()
+		{
+			return HttpContext.User as IWebOpPrincipal;
+		}
+	}
+}
+
+namespace WebOperator.Session
+{
+	/// <summary>
+	/// The application context the controllers act in: the request's secured operator and units of
+	/// work on the site's data layer.
+	/// </summary>
+	public static partial class EAAppContext
+	{
+		/// <summary>
+		/// The rights the operations need, by the names of the rights table.
+		/// </summary>
+		public enum Operation
+		{
+			UsersAdmin,
+		}
+
+		public static SecuredObject SecuredObject
+		{
+			get { return new SecuredObject(HttpContext.Current == null ? null : HttpContext.Current.User as IWebOpPrincipal); }
+		}
+
+		public static UnitOfWork GetUnitOfWork()
+		{
+			return new UnitOfWork(XpoDefault.DataLayer);
+		}
+	}
+
+	/// <summary>
+	/// The signed-in operator as the grant checks see it.
+	/// </summary>
+	public class SecuredObject
+	{
+		readonly IWebOpPrincipal principal;
+
+		public SecuredObject(IWebOpPrincipal principal) { this.principal = principal; }
+
+		/// <summary>
+		/// The name of the operator's entry in the web session (after RuntimeConfig.SessionVariablePrefix).
+		/// </summary>
+		public string FINAME { get { return "Session"; } }
+
+		/// <summary>
+		/// Whether the rights of the operator's session group hold the right named after the operation.
+		/// </summary>
+		public bool IsOperatorGranted(EAAppContext.Operation operation)
+		{
+			if (principal == null) return false;
+			var rights = principal.Rights ?? new OperatorRights(principal.SessionId);
+			using (var uow = EAAppContext.GetUnitOfWork())
+				return rights.GetOperatorRights().Exists(r => r.Active && uow.GetObjectByKey<xpoRight>(r.RightId) != null
+					&& uow.GetObjectByKey<xpoRight>(r.RightId).name == operation.ToString());
+		}
+	}
+
+	/// <summary>
+	/// The site's run-time settings.
+	/// </summary>
+	public static partial class RuntimeConfig
+	{
+		/// <summary>
+		/// The start of the web session's key under which the signed-in operator is kept.
+		/// </summary>
+		public const string SessionVariablePrefix = "wwwtcsdsdsdatchedadsdasasdasasssssds";
+	}
+
+	/// <summary>
+	/// The messages the site's errors carry.
+	/// </summary>
+	public static partial class Messages
+	{
+		public const string GRANTS_FAILURE = "The operator is not granted this operation.";
+	}
+
+	/// <summary>
+	/// An operation the site refuses.
+	/// </summary>
+	public class WebOperatorException : Exception
+	{
+		public WebOperatorException(string message) : base(message) { }
+	}
+
+	public static class WebUtil
+	{
+		public static string GetQueryStringAsString(HttpRequestBase request, string name)
+		{
+			return request.QueryString[name];
+		}
+	}
+}

@@ -39,6 +39,7 @@ namespace WebOperator.Models
         {
             base.GetData(model);
 
+            this.Id = model.commentid;
             this.operatornumber = model.operatornumber;
             this.comment = model.comment;
             this.imagepath = model.imagepath;

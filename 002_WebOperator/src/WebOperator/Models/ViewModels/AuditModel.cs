@@ -4,8 +4,7 @@ using QuariNex.XpoData.Elnenix;
 namespace WebOperator.Models.ViewModels
 {
     /// <summary>
-    /// Audit rows are shown read-only; GetData leaves every field untouched, so these properties
-    /// keep their defaults unless set elsewhere.
+    /// Audit rows are shown read-only.
     /// </summary>
     public class AuditModel : _BaseModel<xpoAuditTrace>
     {
@@ -20,6 +19,13 @@ namespace WebOperator.Models.ViewModels
         public AuditModel()  {
         }
         public override void GetData(xpoAuditTrace model) {
+            Id = model.auditid;
+            operatorNumber = model.operatornumber;
+            information = model.information;
+            operatorName = model.operatorname;
+            auditTime = model.audittime;
+            application = model.application;
+            ip = model.ip;
         }
     }
 }
