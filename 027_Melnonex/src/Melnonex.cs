@@ -208,6 +208,12 @@ namespace Melnonex
         private int pPlayBackHandle;
 
         ///<summary>
+        ///The play SDK port of the open recording file (-1: none) and whether it is paused
+        ///</summary>
+        private int filePort = -1;
+        private bool filePaused;
+
+        ///<summary>
         ///Progress callback
         ///</summary>
         private DHNetSDK.CS.fDownLoadPosCallBack downLoadFun;
@@ -262,9 +268,17 @@ namespace Melnonex
         }
 
         /// <summary>
+        /// The device login handle (0 when not logged in).
+        /// </summary>
+        public int LoginHandle
+        {
+            get { return pLoginID; }
+        }
+
+        /// <summary>
         /// Sends one PTZ command for the selected frame's channel; the step is the speed.
         /// </summary>
-        private void PTZControl(DHNetSDK.CS.PTZControlType command, UInt16 stepValue, LoadedHandleInfo info, bool stop)
+        internal void PTZControl(DHNetSDK.CS.PTZControlType command, UInt16 stepValue, LoadedHandleInfo info, bool stop)
         {
             client.PTZControl(info.loadedChannel[info.selectedFrame], command, (char)0, (char)stepValue, (char)0, stop);
         }
@@ -505,7 +519,8 @@ namespace Melnonex
         ///<param name="_stream"></param>
         public override int PlayFeed(int loadedHandle, IntPtr _handle, int _channel, int _stream)
         {
-            return client.RealPlay(_channel, _handle);
+            // The stream (0 main, 1 to 3 the extra streams) is the SDK's play type from RealPlay_0 on.
+            return client.RealPlayEx(_channel, _handle, NetSDK.REALPLAY_TYPE.NET_RType_RealPlay_0 + _stream);
         }
 
         ///<summary>
@@ -533,12 +548,18 @@ namespace Melnonex
         {
             if (pPlayBackHandle != 0)
                 client.PausePlayBack(pPlayBackHandle, false);
+            else if (filePort >= 0 && filePaused)
+                PlayerResumePlay(filePort);
         }
 
         public override void PlayerPlBckStopPlay()
         {
             if (pPlayBackHandle == 0)
+            {
+                if (filePort >= 0)
+                    PlayerStopPlay(filePort);
                 return;
+            }
             client.PlayBackControl(pPlayBackHandle, DHNetSDK.CS.PlayCon.StopPlayBack);
             pPlayBackHandle = 0;
         }
@@ -547,6 +568,8 @@ namespace Melnonex
         {
             if (pPlayBackHandle != 0)
                 client.PausePlayBack(pPlayBackHandle, true);
+            else if (filePort >= 0)
+                PlayerPausePlay(filePort);
         }
 
         #endregion
@@ -554,35 +577,43 @@ namespace Melnonex
         #region Util libs
 
         /// <summary>
-        /// Reports success without opening the port.
+        /// Plays the file opened on the port into the window (play SDK).
         /// </summary>
         public override bool PlayerStartPlay(int port, IntPtr handle)
         {
-            return true;
+            filePaused = false;
+            return PlaySDK.Player.Play(port, handle);
         }
 
         public override void PlayerStopPlay(int port)
         {
+            PlaySDK.Player.Stop(port);
         }
 
         public override void PlayerPausePlay(int port)
         {
+            filePaused = PlaySDK.Player.Pause(port, true);
         }
 
         public override void PlayerResumePlay(int port)
         {
+            filePaused = !PlaySDK.Player.Pause(port, false);
         }
 
         public override void PlayerClose(int port)
         {
+            PlaySDK.Player.Stop(port);
+            PlaySDK.Player.CloseFile(port);
+            if (port == filePort)
+                filePort = -1;
         }
 
         /// <summary>
-        /// Returns 0 whether or not the feed is a file.
+        /// The position of the file played on the port, in percent of the file.
         /// </summary>
         public override UInt32 PlayerGetPlayedTime(int port, bool isFileFeed)
         {
-            return 0;
+            return (UInt32)(PlaySDK.Player.GetPlayPos(port) * 100);
         }
 
         /// <summary>
@@ -594,15 +625,23 @@ namespace Melnonex
         }
 
         /// <summary>
-        /// Reports success for any port and file name.
+        /// Opens the recording file on the port of the play SDK.
         /// </summary>
         public override bool OpenFile(int port, string fileName)
         {
+            if (!PlaySDK.Player.OpenFile(port, fileName))
+                return false;
+            filePort = port;
+            filePaused = false;
             return true;
         }
 
+        /// <summary>
+        /// Moves the file played on the port to the position, in percent of the file.
+        /// </summary>
         public override void PlayerSetPlayedTime(int port, UInt32 time)
         {
+            PlaySDK.Player.SetPlayPos(port, time / 100f);
         }
 
         /// <summary>

@@ -149,6 +149,11 @@ namespace Melnonex
 
         private void frmStoredFeed_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // What plays into the panel stops (a file is closed) before the window goes.
+            progressTimer.Stop();
+            _cmrControl.PlaybackControl((int)DH_PLAYMODE.STOP);
+            if (isFileFeed)
+                _cmrControl.protocol.PlayerClose(port);
         }
 
         private void trkProgress_MouseDown(object sender, MouseEventArgs e)
@@ -219,6 +224,8 @@ namespace Melnonex
                 // a resume.
                 if (isStopped && !isPaused)
                 {
+                    // The file opened on the port plays into the panel.
+                    _cmrControl.protocol.PlayerStartPlay(port, panelCtl.Handle);
                     _cmrControl.PlaybackControl((int)DH_PLAYMODE.PLAY);
                     progressTimer.Interval = 1000;
                     progressTimer.Start();

@@ -58,7 +58,11 @@ namespace Melnonex
 
         #region ========== Constructores ==========
         public frmMelnonexVideo(xpoAlarmCode _code, xpoEvent _alarmevent, CameraProtocol _protocol)
+            : this(_code.Channel.Camera.location, Convert.ToUInt16(_code.Channel.Camera.port), _code.Channel.Camera.login, _code.Channel.Camera.password, _protocol, _code.Channel)
         {
+            // The alarm's camera channel, with the alarm's code and event.
+            code = _code;
+            alarmEvent = _alarmevent;
         }
 
         public async void ViewerTask()
@@ -67,7 +71,17 @@ namespace Melnonex
 
         private void InitControls()
         {
-
+            // The four layouts share the viewer panel; the four-tile one is shown first.
+            viewer1 = new usrCtlOne(_cmrControl);
+            viewer2 = new usrCtlTwo(_cmrControl);
+            viewer4 = new usrCtlFour(_cmrControl);
+            viewer8 = new usrCtlEight(_cmrControl);
+            foreach (Control viewer in new Control[] { viewer1, viewer2, viewer8, viewer4 })
+            {
+                viewer.Dock = DockStyle.Fill;
+                viewer.Visible = viewer == viewer4;
+                pcViewer.Controls.Add(viewer);
+            }
         }
 
         private async Task InitViewer()
@@ -88,6 +102,10 @@ namespace Melnonex
             // cmrControl receives _login by ref; the value it writes back is not kept, so the
             // login handle used later is read from _cmrControl.g_lLoginHandle instead.
             _cmrControl = new cmrControl(_location, _PORT, login, password, ref _login, protocol);
+
+            // The camera channels of the database are listed; a click loads one into the selected tile.
+            gcChannels.DataSource = new DevExpress.Xpo.XPCollection<xpoCameraChannel>(objCameraChannel.Session);
+            InitControls();
         }
 
         private void frmMelnonexVideo_Shown(object sender, EventArgs e)
@@ -245,6 +263,11 @@ namespace Melnonex
 
         private void btnViewer1_Click(object sender, EventArgs e)
         {
+            viewer8.Visible = false;
+            viewer4.Visible = false;
+            viewer2.Visible = false;
+            viewer1.Dock = DockStyle.Fill;
+            viewer1.Visible = true;
         }
 
         private void btnViewer2_Click(object sender, EventArgs e)
@@ -305,6 +328,11 @@ namespace Melnonex
 
         private void btnViewer8_Click(object sender, EventArgs e)
         {
+            viewer4.Visible = false;
+            viewer2.Visible = false;
+            viewer1.Visible = false;
+            viewer8.Dock = DockStyle.Fill;
+            viewer8.Visible = true;
         }
 
         private void gvChannels_MouseDown(object sender, MouseEventArgs e)
@@ -348,52 +376,52 @@ namespace Melnonex
 
                     if (ctl1 != null && objCameraChannel != null)
                     {
-                        ctl1.Tag = objCameraChannel.oid;
-                        ctl1.Location = objCameraChannel.location;
-                        ctl1.Port = objCameraChannel.port;
+                        ctl1.Tag = objCameraChannel.camerachannelid;
+                        ctl1.Location = objCameraChannel.Camera.location;
+                        ctl1.Port = objCameraChannel.Camera.port;
                         // UserID starts at 0 so that DoInit works from the location, port and
                         // credentials just set.
                         ctl1.UserID = 0;
-                        ctl1.Channel = (int)objCameraChannel.channel;
-                        ctl1.Login = objCameraChannel.login;
-                        ctl1.Password = objCameraChannel.password;
+                        ctl1.Channel = objCameraChannel.channelid;
+                        ctl1.Login = objCameraChannel.Camera.login;
+                        ctl1.Password = objCameraChannel.Camera.password;
                         ctl1.DoInit();
                         this.downHitInfo = null;
                     }
                     else if (ctl2 != null && objCameraChannel != null)
                     {
-                        ctl2.Tag = objCameraChannel.oid;
-                        ctl2.Location = objCameraChannel.location;
-                        ctl2.Port = objCameraChannel.port;
+                        ctl2.Tag = objCameraChannel.camerachannelid;
+                        ctl2.Location = objCameraChannel.Camera.location;
+                        ctl2.Port = objCameraChannel.Camera.port;
                         ctl2.UserID = 0;
-                        ctl2.Channel = (int)objCameraChannel.channel;
-                        ctl2.Login = objCameraChannel.login;
-                        ctl2.Password = objCameraChannel.password;
+                        ctl2.Channel = objCameraChannel.channelid;
+                        ctl2.Login = objCameraChannel.Camera.login;
+                        ctl2.Password = objCameraChannel.Camera.password;
                         ctl2.DoInit();
                         this.downHitInfo = null;
                     }
                     else if (ctl4 != null && objCameraChannel != null)
                     {
-                        ctl4.Tag = objCameraChannel.oid;
-                        ctl4.Location = objCameraChannel.location;
-                        ctl4.Port = objCameraChannel.port;
+                        ctl4.Tag = objCameraChannel.camerachannelid;
+                        ctl4.Location = objCameraChannel.Camera.location;
+                        ctl4.Port = objCameraChannel.Camera.port;
                         ctl4.UserID = 0;
-                        ctl4.Channel = (int)objCameraChannel.channel;
-                        ctl4.Login = objCameraChannel.login;
-                        ctl4.Password = objCameraChannel.password;
+                        ctl4.Channel = objCameraChannel.channelid;
+                        ctl4.Login = objCameraChannel.Camera.login;
+                        ctl4.Password = objCameraChannel.Camera.password;
                         ctl4.DoInit();
                         this.downHitInfo = null;
 
                     }
                     else if (ctl8 != null && objCameraChannel != null)
                     {
-                        ctl8.Tag = objCameraChannel.oid;
-                        ctl8.Location = objCameraChannel.location;
-                        ctl8.Port = objCameraChannel.port;
+                        ctl8.Tag = objCameraChannel.camerachannelid;
+                        ctl8.Location = objCameraChannel.Camera.location;
+                        ctl8.Port = objCameraChannel.Camera.port;
                         ctl8.UserID = 0;
-                        ctl8.Channel = (int)objCameraChannel.channel;
-                        ctl8.Login = objCameraChannel.login;
-                        ctl8.Password = objCameraChannel.password;
+                        ctl8.Channel = objCameraChannel.channelid;
+                        ctl8.Login = objCameraChannel.Camera.login;
+                        ctl8.Password = objCameraChannel.Camera.password;
                         ctl8.DoInit();
                         this.downHitInfo = null;
                     }
@@ -692,7 +720,7 @@ namespace Melnonex
                                     }
                                     catch (Exception ex43)
                                     {
-                                        string s = DHClient.GetLastError();
+                                        string s = DHClient.GetLastError().ToString();
                                         MessageBox.Show("chkSound_CheckedChanged ERROR11: " + s);
                                     }
                                     return;

@@ -69,14 +69,14 @@ namespace Melnonex
             this.splitContainerControl5 = new SplitContainerControl();
             this.splitContainerControl6 = new SplitContainerControl();
             this.splitContainerControl7 = new SplitContainerControl();
-            this.panelCtl1 = new PanelControl();
-            this.panelCtl2 = new PanelControl();
-            this.panelCtl3 = new PanelControl();
-            this.panelCtl4 = new PanelControl();
-            this.panelCtl5 = new PanelControl();
-            this.panelCtl6 = new PanelControl();
-            this.panelCtl7 = new PanelControl();
-            this.panelCtl8 = new PanelControl();
+            this.panelCtl1 = new usrCtlEightFrame();
+            this.panelCtl2 = new usrCtlEightFrame();
+            this.panelCtl3 = new usrCtlEightFrame();
+            this.panelCtl4 = new usrCtlEightFrame();
+            this.panelCtl5 = new usrCtlEightFrame();
+            this.panelCtl6 = new usrCtlEightFrame();
+            this.panelCtl7 = new usrCtlEightFrame();
+            this.panelCtl8 = new usrCtlEightFrame();
             this.SuspendLayout();
             SplitContainerControl[] splits = { splitContainerControl1, splitContainerControl2, splitContainerControl3,
                 splitContainerControl4, splitContainerControl5, splitContainerControl6, splitContainerControl7 };

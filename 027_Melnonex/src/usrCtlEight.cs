@@ -30,6 +30,7 @@ namespace Melnonex
                 panels[i].DoubleClick += doubles[i];
             }
             this.VisibleChanged += new EventHandler(usrCtlEight_VisibleChanged);
+            ControlDevice.Attach(this, _cmrControl);
         }
 
         private frmCmrShow Host

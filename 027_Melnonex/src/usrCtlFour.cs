@@ -80,6 +80,8 @@ namespace Melnonex
             this.VisibleChanged += new EventHandler(usrCtlFour_VisibleChanged);
 
             this.DragDrop += new DragEventHandler(panelClt2_DragDrop);
+            // The tiles play the channels the camera window gives them through the viewers of _cmrControl.
+            ControlDevice.Attach(this, _cmrControl);
         }
 
         #region 双击
@@ -399,10 +401,10 @@ namespace Melnonex
             this.splitContainerControl1 = new DevExpress.XtraEditors.SplitContainerControl();
             this.splitContainerControl3 = new DevExpress.XtraEditors.SplitContainerControl();
             this.splitContainerControl2 = new DevExpress.XtraEditors.SplitContainerControl();
-            this.panelCtl1 = new DevExpress.XtraEditors.PanelControl();
-            this.panelCtl3 = new DevExpress.XtraEditors.PanelControl();
-            this.panelCtl2 = new DevExpress.XtraEditors.PanelControl();
-            this.panelCtl4 = new DevExpress.XtraEditors.PanelControl();
+            this.panelCtl1 = new usrCtlFourFrame();
+            this.panelCtl3 = new usrCtlFourFrame();
+            this.panelCtl2 = new usrCtlFourFrame();
+            this.panelCtl4 = new usrCtlFourFrame();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).BeginInit();
             this.splitContainerControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl3)).BeginInit();

@@ -6,80 +6,11 @@
  * test pattern (colour bars) into the window it is given until it is stopped; Xlib is loaded at run
  * time, and without a display nothing is painted.
  */
-#include <dlfcn.h>
-#include <pthread.h>
-#include <stdarg.h>
-#include <stdio.h>
-#include <stdlib.h>
-#include <unistd.h>
+#include "testpattern.h"
 
 #define MAX_PLAYS 64
 
-struct play
-{
-	int handle;
-	unsigned long window;
-	volatile int running;
-	volatile int painting;
-	pthread_t thread;
-};
-
 static struct play plays[MAX_PLAYS];
-
-/* Paints colour bars into the play's X window five times a second while the play runs. */
-static void *paint_test_pattern(void *arg)
-{
-	static const unsigned long colours[] = { 0xffffff, 0xffff00, 0x00ffff, 0x00ff00, 0xff00ff, 0xff0000, 0x0000ff };
-	struct play *p = arg;
-	void *x11 = dlopen("libX11.so.6", RTLD_NOW);
-	void *(*open_display)(const char *);
-	void *(*create_gc)(void *, unsigned long, unsigned long, void *);
-	int (*set_foreground)(void *, void *, unsigned long);
-	int (*fill_rectangle)(void *, unsigned long, void *, int, int, unsigned, unsigned);
-	int (*get_geometry)(void *, unsigned long, unsigned long *, int *, int *, unsigned *, unsigned *, unsigned *, unsigned *);
-	int (*flush)(void *);
-	int (*free_gc)(void *, void *);
-	int (*close_display)(void *);
-	void *display, *gc;
-	if (x11 == NULL)
-	{
-		p->painting = 0;
-		return NULL;
-	}
-	open_display = dlsym(x11, "XOpenDisplay");
-	create_gc = dlsym(x11, "XCreateGC");
-	set_foreground = dlsym(x11, "XSetForeground");
-	fill_rectangle = dlsym(x11, "XFillRectangle");
-	get_geometry = dlsym(x11, "XGetGeometry");
-	flush = dlsym(x11, "XFlush");
-	free_gc = dlsym(x11, "XFreeGC");
-	close_display = dlsym(x11, "XCloseDisplay");
-	if ((display = open_display(NULL)) == NULL)
-	{
-		p->painting = 0;
-		return NULL;
-	}
-	gc = create_gc(display, p->window, 0, NULL);
-	while (p->running)
-	{
-		unsigned long root;
-		int x, y, i;
-		unsigned width, height, border, depth;
-		if (!get_geometry(display, p->window, &root, &x, &y, &width, &height, &border, &depth))
-			break;
-		for (i = 0; i < 7; i++)
-		{
-			set_foreground(display, gc, colours[i]);
-			fill_rectangle(display, p->window, gc, i * (int)width / 7, 0, width / 7 + 1, height);
-		}
-		flush(display);
-		usleep(200000);
-	}
-	free_gc(display, gc);
-	close_display(display);
-	p->painting = 0;
-	return NULL;
-}
 
 static int next_handle = 100;
 
@@ -107,16 +38,10 @@ static int start_play(void *hwnd)
 {
 	int handle = next_handle++;
 	struct play *p = &plays[handle % MAX_PLAYS];
-	if (hwnd != NULL && !p->running && getenv("DISPLAY") != NULL)
+	if (!p->running)
 	{
 		p->handle = handle;
-		p->window = (unsigned long)hwnd;
-		p->running = 1;
-		p->painting = 1;
-		if (pthread_create(&p->thread, NULL, paint_test_pattern, p) == 0)
-			pthread_detach(p->thread);
-		else
-			p->running = p->painting = 0;
+		start_painting(p, hwnd);
 	}
 	return handle;
 }
@@ -125,16 +50,20 @@ static int start_play(void *hwnd)
 static void stop_play(int play)
 {
 	struct play *p = &plays[play % MAX_PLAYS];
-	if (p->handle != play)
-		return;
-	p->running = 0;
-	while (p->painting)
-		usleep(10000);
+	if (p->handle == play)
+		stop_painting(p);
 }
 
 int CLIENT_RealPlay(int login, int channel, void *hwnd)
 {
 	log_call("CLIENT_RealPlay %d %d", login, channel);
+	return start_play(hwnd);
+}
+
+/* A live play of one of the channel's streams (its play type). */
+int CLIENT_RealPlayEx(int login, int channel, void *hwnd, int type)
+{
+	log_call("CLIENT_RealPlayEx %d %d %d", login, channel, type);
 	return start_play(hwnd);
 }
 
@@ -242,7 +171,62 @@ int CLIENT_DHPTZControl(int login, int channel, int command, unsigned char p1, u
 
 int CLIENT_OpenSound(int play) { log_call("CLIENT_OpenSound %d", play); return 1; }
 int CLIENT_CloseSound(void) { log_call("CLIENT_CloseSound"); return 1; }
-int CLIENT_SetVolume(int play, int volume) { log_call("CLIENT_SetVolume %d %d", play, volume); return 1; }
+int CLIENT_SetVolume(int play, int volume)
+{
+	log_call("CLIENT_SetVolume %d %d", play, volume);
+	plays[play % MAX_PLAYS].volume = volume;
+	return 1;
+}
+
+/* The volume last set for the play. */
+int CLIENT_GetVolume(int play) { log_call("CLIENT_GetVolume %d", play); return plays[play % MAX_PLAYS].volume; }
+
+typedef void (*talk_data)(int talk, const void *buffer, unsigned size, unsigned char flag, void *user);
+
+struct talk
+{
+	int handle;
+	talk_data callback;
+	void *user;
+};
+
+/* The device's side of a talk: three packets of 20 ms of 16-bit 8 kHz silence, 100 ms apart. */
+static void *send_talk_audio(void *arg)
+{
+	struct talk *t = arg;
+	static const unsigned char silence[320];
+	int i;
+	for (i = 0; i < 3; i++)
+	{
+		usleep(100000);
+		t->callback(t->handle, silence, sizeof silence, 1, t->user);
+	}
+	free(t);
+	return NULL;
+}
+
+/* A talk with the device; its audio goes to the callback when one is given. */
+int CLIENT_StartTalkEx(int login, talk_data callback, void *user, int encode, int bits, int rate)
+{
+	struct talk *t;
+	pthread_t thread;
+	int handle = next_handle++;
+	log_call("CLIENT_StartTalkEx %d %d %d %d", login, encode, bits, rate);
+	if (callback != NULL && (t = malloc(sizeof *t)) != NULL)
+	{
+		t->handle = handle;
+		t->callback = callback;
+		t->user = user;
+		if (pthread_create(&thread, NULL, send_talk_audio, t) == 0)
+			pthread_detach(thread);
+		else
+			free(t);
+	}
+	return handle;
+}
+
+int CLIENT_SetTalkMode(int mode) { log_call("CLIENT_SetTalkMode %d", mode); return 1; }
+int CLIENT_TalkSendData(int talk, const void *buffer, unsigned size) { log_call("CLIENT_TalkSendData %d %u", talk, size); return (int)size; }
 int CLIENT_StopPlayBack(int play) { log_call("CLIENT_StopPlayBack %d", play); stop_play(play); return 1; }
 int CLIENT_FastPlayBack(int play) { log_call("CLIENT_FastPlayBack %d", play); return 1; }
 int CLIENT_SlowPlayBack(int play) { log_call("CLIENT_SlowPlayBack %d", play); return 1; }

@@ -47,7 +47,7 @@ namespace Melnonex.Tests
             // login 1, channel 3, command, param1, speed, param3, stop
             Assert.Equal(new[]
             {
-                "CLIENT_RealPlay 1 3",
+                "CLIENT_RealPlayEx 1 3 2",
                 "CLIENT_DHPTZControl 1 3 3 0 5 0 0",
                 "CLIENT_DHPTZControl 1 3 3 0 5 0 1",
                 "CLIENT_DHPTZControl 1 3 4 0 7 0 0",
@@ -77,7 +77,7 @@ namespace Melnonex.Tests
             Assert.True(handle > 0);
             Assert.Equal(new[]
             {
-                "CLIENT_RealPlay 1 2",
+                "CLIENT_RealPlayEx 1 2 2",
                 "CLIENT_OpenSound " + handle,
                 "CLIENT_SetVolume " + handle + " 80",
                 "CLIENT_CloseSound",

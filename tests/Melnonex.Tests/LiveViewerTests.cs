@@ -78,7 +78,7 @@ namespace Melnonex.Tests
             Assert.Equal(2, played4);
             Assert.Equal(6, view8);
             Assert.Equal(2, played8);
-            Assert.Equal(new[] { "CLIENT_RealPlay 1 2", "CLIENT_RealPlay 1 2" }, File.ReadAllLines(log).Where(l => l.StartsWith("CLIENT_RealPlay")));
+            Assert.Equal(new[] { "CLIENT_RealPlayEx 1 2 2", "CLIENT_RealPlayEx 1 2 2" }, File.ReadAllLines(log).Where(l => l.StartsWith("CLIENT_RealPlay")));
         }
 
         /// <summary>The drop as Windows Forms raises it on a tile of a layout.</summary>

@@ -47,6 +47,48 @@ namespace DHNetSDK.CS
 
         /// <summary>Pauses (true) or resumes (false) a playback handle.</summary>
         public bool PausePlayBack(int playBackHandle, bool pause) { return NET_CLIENT_PausePlayBack(playBackHandle, pause ? 1 : 0); }
+
+        [DllImport("dhnetsdk.dll", EntryPoint = "CLIENT_RealPlayEx")]
+        private static extern int NET_CLIENT_RealPlayEx(int lLoginID, int nChannelID, System.IntPtr hWnd, int rType);
+
+        /// <summary>Live play of a channel's stream (a NetSDK.REALPLAY_TYPE) into the window; the play handle.</summary>
+        public int RealPlayEx(int intChannelID, IntPtr hWnd, NetSDK.REALPLAY_TYPE rType) { return NET_CLIENT_RealPlayEx(CurrentClientInfo.ID, intChannelID, hWnd, (int)rType); }
+
+        [DllImport("dhnetsdk.dll", EntryPoint = "CLIENT_GetVolume")]
+        private static extern int NET_CLIENT_GetVolume(int lPlayHandle);
+
+        /// <summary>The volume of a live play handle.</summary>
+        public uint GetVolume(int realPlayHandle) { return (uint)NET_CLIENT_GetVolume(realPlayHandle); }
+
+        /// <summary>The SDK's code of the last failed call.</summary>
+        public uint GetLastError() { return (uint)NET_CLIENT_GetLastError(); }
+
+        /// <summary>The text of an SDK error code.</summary>
+        internal static string ErrorMessage(uint errorCode) { return GetErrorMessage(errorCode); }
+
+        /// <summary>Talk audio captured by the device: a buffer of dwBufSize bytes.</summary>
+        public delegate void fTalkDataCallBack(int lTalkHandle, IntPtr pDataBuf, uint dwBufSize, byte byAudioFlag, IntPtr dwUser);
+
+        [DllImport("dhnetsdk.dll", EntryPoint = "CLIENT_StartTalkEx")]
+        private static extern int NET_CLIENT_StartTalkEx(int lLoginID, fTalkDataCallBack pfcb, IntPtr dwUser, int encodeType, int sampleBit, int sampleRate);
+
+        /// <summary>Starts a talk with the device in the given audio encoding; the talk handle, 0 when it failed.</summary>
+        public int StartTalkEx(int loginID, fTalkDataCallBack callback, int encodeType, int sampleBit, int sampleRate)
+        {
+            return NET_CLIENT_StartTalkEx(loginID, callback, IntPtr.Zero, encodeType, sampleBit, sampleRate);
+        }
+
+        [DllImport("dhnetsdk.dll", EntryPoint = "CLIENT_SetTalkMode")]
+        private static extern int NET_CLIENT_SetTalkMode(int mode);
+
+        /// <summary>Where the talk audio is encoded.</summary>
+        public bool SetTalkMode(int mode) { return NET_CLIENT_SetTalkMode(mode) != 0; }
+
+        [DllImport("dhnetsdk.dll", EntryPoint = "CLIENT_TalkSendData")]
+        private static extern int NET_CLIENT_TalkSendData(int lTalkHandle, byte[] pSendBuf, uint dwBufSize);
+
+        /// <summary>Sends talk audio to the device; the bytes sent, -1 when it failed.</summary>
+        public int TalkSendData(int talkHandle, byte[] data, uint size) { return NET_CLIENT_TalkSendData(talkHandle, data, size); }
     }
 
     /// <summary>Download or playback progress (total and done, in KB).</summary>
@@ -174,6 +216,11 @@ namespace Melnonex.Data
 }
 
 namespace Melnonex.StreamParser
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace ONVIF.PTZ
 {
     internal static class NamespaceMarker { }
 }

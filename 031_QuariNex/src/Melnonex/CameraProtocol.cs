@@ -17,6 +17,12 @@ namespace Melnonex
         /// <summary>The protocol of no known device: every member does nothing.</summary>
         public static readonly CameraProtocol UNKNOWN = new CameraProtocol();
 
+        /// <summary>The protocol of the Melnonex devices: a new session of the Melnonex driver.</summary>
+        public static CameraProtocol MELNONEX
+        {
+            get { return new Melnonex(); }
+        }
+
         public virtual string GetSaveVideoPath()
         {
             return null;

@@ -13,7 +13,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace Melnonex
 {
-    public class cmrControl
+    public partial class cmrControl
     {
         public GridView gvChannels;
         public CheckButton chkBtnRec;

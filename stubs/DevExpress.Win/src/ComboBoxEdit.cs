@@ -8,6 +8,8 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Controls
 {
+    public enum TextEditStyles { Standard, HideTextEditor, DisableTextEditor }
+
     public class ComboBoxItemCollection : Collection<object>
     {
         internal event EventHandler Changed;
@@ -42,6 +44,8 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public ComboBoxItemCollection Items { get { return items; } }
+        /// <summary>Held: the list is always chosen from, not typed in.</summary>
+        public DevExpress.XtraEditors.Controls.TextEditStyles TextEditStyle { get; set; }
     }
 }
 

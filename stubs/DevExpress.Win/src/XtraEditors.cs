@@ -44,6 +44,8 @@ namespace DevExpress.XtraEditors
 
         public SimpleButtonImageOptions ImageOptions { get; private set; }
         public object StyleController { get; set; }
+        /// <summary>Held, not drawn: the button shows its own BackColor and ForeColor.</summary>
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     /// <summary>The image a SimpleButton shows left of its text.</summary>
@@ -489,6 +491,8 @@ namespace DevExpress.XtraEditors
 
     public enum SplitFixedPanel { None, Panel1, Panel2 }
 
+    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
+
     /// <summary>A split container: SplitterPosition is the splitter distance, FixedPanel the panel
     /// that keeps its size.</summary>
     public class SplitContainerControl : SplitContainer
@@ -514,6 +518,17 @@ namespace DevExpress.XtraEditors
         {
             get { return (SplitFixedPanel)(int)base.FixedPanel; }
             set { base.FixedPanel = (System.Windows.Forms.FixedPanel)(int)value; }
+        }
+
+        /// <summary>Which panels are shown: both, or only the one named (the other is collapsed).</summary>
+        public SplitPanelVisibility PanelVisibility
+        {
+            get { return Panel1Collapsed ? SplitPanelVisibility.Panel2 : Panel2Collapsed ? SplitPanelVisibility.Panel1 : SplitPanelVisibility.Both; }
+            set
+            {
+                Panel1Collapsed = value == SplitPanelVisibility.Panel2;
+                Panel2Collapsed = value == SplitPanelVisibility.Panel1;
+            }
         }
     }
 

@@ -556,7 +556,54 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void EndUpdate() { }
         public void MoveFirst() { FocusedRowHandle = 0; }
         public void MoveNext() { if (FocusedRowHandle < RowCount - 1) FocusedRowHandle++; }
+
+        private GridControl mouseFrom;
+        public event MouseEventHandler MouseDown;
+        public event MouseEventHandler MouseMove;
+        // Rows are clicked through MouseDown here: RowClick is never raised.
+        public event RowClickEventHandler RowClick;
+
+        /// <summary>The row and column at a point of the grid.</summary>
+        public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(int x, int y)
+        {
+            DataGridView.HitTestInfo hit = GridControl.Table.HitTest(x, y);
+            return new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo
+            {
+                RowHandle = hit.RowIndex,
+                InRow = hit.RowIndex >= 0,
+                InRowCell = hit.Type == DataGridViewHitTestType.Cell,
+                Column = hit.ColumnIndex >= 0 ? GridControl.Table.Columns[hit.ColumnIndex].Tag as GridColumn : null,
+                HitPoint = new System.Drawing.Point(x, y),
+            };
+        }
+
+        /// <summary>The grid has no edit form: nothing to close.</summary>
+        public void CloseEditForm() { }
+
+        /// <summary>Fills the table; presses and moves on it are the view's (a press focuses the row under it first).</summary>
+        public override void RefreshData()
+        {
+            base.RefreshData();
+            if (GridControl == null || mouseFrom == GridControl) return;
+            mouseFrom = GridControl;
+            GridControl.Table.MouseDown += (sender, e) =>
+            {
+                int row = GridControl.Table.HitTest(e.X, e.Y).RowIndex;
+                if (row >= 0) FocusedRowHandle = row;
+                MouseEventHandler handler = MouseDown;
+                if (handler != null) handler(this, e);
+            };
+            GridControl.Table.MouseMove += (sender, e) => { MouseEventHandler handler = MouseMove; if (handler != null) handler(this, e); };
+        }
     }
+
+    public class RowClickEventArgs : MouseEventArgs
+    {
+        public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
+        public int RowHandle { get; private set; }
+    }
+
+    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
 }
 
 namespace DevExpress.Data
@@ -649,7 +696,15 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     {
         public int RowHandle { get; set; }
         public bool InRow { get; set; }
+        public bool InRowCell { get; set; }
+        public DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
+        public System.Drawing.Point HitPoint { get; set; }
     }
+}
+
+namespace DevExpress.XtraGrid.Views.Base.ViewInfo
+{
+    internal static class NamespaceMarker { }
 }
 
 

@@ -138,6 +138,18 @@ namespace QuariNex.XpoData.Elnenix {
         }
         
         /// <summary>
+        /// The sound file the camera window plays for this code (not stored).
+        /// </summary>
+        [NonPersistent]
+        public string audio_file { get; set; }
+
+        /// <summary>
+        /// True when the code is in shared mode: the camera window plays no sound for it (not stored).
+        /// </summary>
+        [NonPersistent]
+        public bool sharedMode { get; set; }
+
+        /// <summary>
         /// Links the alarm code to a single camera channel. Pairs with
         /// xpoCameraChannel.xpoAlarmCodes.
         /// </summary>

@@ -70,6 +70,18 @@ namespace QuariNex.XpoData.Elnenix {
         }
         
         /// <summary>
+        /// The alarm code whose sound the camera window plays for this channel (not stored).
+        /// </summary>
+        [NonPersistent]
+        public xpoAlarmCode event_code { get; set; }
+
+        /// <summary>
+        /// The folder where the camera window saves this channel's videos and snapshots (not stored).
+        /// </summary>
+        [NonPersistent]
+        public string save_folder { get; set; }
+
+        /// <summary>
         /// Not aggregated, so alarm codes pointing at this channel are not deleted along with it.
         /// </summary>
         [AssociationAttribute("xpoAlarmCodeReferencesxpoCameraChannel")]

@@ -1,0 +1,99 @@
+/*
+ * Part of the stand-ins for the camera SDKs (dhnetsdk.c, ../dhplay/dhplay.c), written for this
+ * project: a play's test pattern (colour bars) painted into the X window it is given, five times a
+ * second, until it is stopped. Xlib is loaded at run time; without a display nothing is painted.
+ */
+#include <dlfcn.h>
+#include <pthread.h>
+#include <stdarg.h>
+#include <stdio.h>
+#include <stdlib.h>
+#include <unistd.h>
+
+struct play
+{
+	int handle;
+	unsigned long window;
+	volatile int running;
+	volatile int painting;
+	int volume;
+	pthread_t thread;
+};
+
+/* Paints colour bars into the play's X window five times a second while the play runs. */
+static void *paint_test_pattern(void *arg)
+{
+	static const unsigned long colours[] = { 0xffffff, 0xffff00, 0x00ffff, 0x00ff00, 0xff00ff, 0xff0000, 0x0000ff };
+	struct play *p = arg;
+	void *x11 = dlopen("libX11.so.6", RTLD_NOW);
+	void *(*open_display)(const char *);
+	void *(*create_gc)(void *, unsigned long, unsigned long, void *);
+	int (*set_foreground)(void *, void *, unsigned long);
+	int (*fill_rectangle)(void *, unsigned long, void *, int, int, unsigned, unsigned);
+	int (*get_geometry)(void *, unsigned long, unsigned long *, int *, int *, unsigned *, unsigned *, unsigned *, unsigned *);
+	int (*flush)(void *);
+	int (*free_gc)(void *, void *);
+	int (*close_display)(void *);
+	void *display, *gc;
+	if (x11 == NULL)
+	{
+		p->painting = 0;
+		return NULL;
+	}
+	open_display = dlsym(x11, "XOpenDisplay");
+	create_gc = dlsym(x11, "XCreateGC");
+	set_foreground = dlsym(x11, "XSetForeground");
+	fill_rectangle = dlsym(x11, "XFillRectangle");
+	get_geometry = dlsym(x11, "XGetGeometry");
+	flush = dlsym(x11, "XFlush");
+	free_gc = dlsym(x11, "XFreeGC");
+	close_display = dlsym(x11, "XCloseDisplay");
+	if ((display = open_display(NULL)) == NULL)
+	{
+		p->painting = 0;
+		return NULL;
+	}
+	gc = create_gc(display, p->window, 0, NULL);
+	while (p->running)
+	{
+		unsigned long root;
+		int x, y, i;
+		unsigned width, height, border, depth;
+		if (!get_geometry(display, p->window, &root, &x, &y, &width, &height, &border, &depth))
+			break;
+		for (i = 0; i < 7; i++)
+		{
+			set_foreground(display, gc, colours[i]);
+			fill_rectangle(display, p->window, gc, i * (int)width / 7, 0, width / 7 + 1, height);
+		}
+		flush(display);
+		usleep(200000);
+	}
+	free_gc(display, gc);
+	close_display(display);
+	p->painting = 0;
+	return NULL;
+}
+
+/* Starts painting the play's window (when there is a display). */
+static void start_painting(struct play *p, void *hwnd)
+{
+	if (hwnd != NULL && !p->running && getenv("DISPLAY") != NULL)
+	{
+		p->window = (unsigned long)hwnd;
+		p->running = 1;
+		p->painting = 1;
+		if (pthread_create(&p->thread, NULL, paint_test_pattern, p) == 0)
+			pthread_detach(p->thread);
+		else
+			p->running = p->painting = 0;
+	}
+}
+
+/* Stops the play's painting and waits until it is done, so that its window can be destroyed. */
+static void stop_painting(struct play *p)
+{
+	p->running = 0;
+	while (p->painting)
+		usleep(10000);
+}
