@@ -602,7 +602,6 @@ namespace Melnonex
 
         public override void PlayerClose(int port)
         {
-            PlaySDK.Player.Stop(port);
             PlaySDK.Player.CloseFile(port);
             if (port == filePort)
                 filePort = -1;

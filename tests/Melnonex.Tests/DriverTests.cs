@@ -156,6 +156,49 @@ namespace Melnonex.Tests
             }
         }
 
+        /// <summary>The playback window of a local file (opened on the play SDK's port 0, as the camera
+        /// window's File button does): Play plays it into the panel, its position moves while it plays,
+        /// a press on the bar seeks, Pause and Stop act on the port, closing closes the file.</summary>
+        [Fact]
+        public void FilePlaybackWindowPlaysSeeksPausesAndStopsTheFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "melnonex-" + Guid.NewGuid().ToString("N") + ".dav");
+            File.WriteAllBytes(file, new byte[160000]);
+            var camera = new cmrControl(new global::Melnonex.Melnonex(), 0);
+            frmFeed feed = null;
+            int position = 0;
+            try
+            {
+                Assert.True(camera.protocol.OpenFile(0, file));
+                Ui.Run(() =>
+                {
+                    feed = new frmFeed(file, camera, Path.GetTempPath());
+                    feed.Show();
+                    Field<DevExpress.XtraEditors.SimpleButton>(feed, "btnPlay").PerformClick();
+                });
+                System.Threading.Thread.Sleep(2000);
+                Ui.Run(() =>
+                {
+                    position = camera.PlaybackGetPos(0);
+                    var bar = Field<DevExpress.XtraEditors.TrackBarControl>(feed, "trkProgress");
+                    bar.Value = 50;
+                    foreach (string press in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(System.Windows.Forms.Control).GetMethod(press, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(bar, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 5, 5, 0) });
+                    Field<DevExpress.XtraEditors.SimpleButton>(feed, "btnPause").PerformClick();
+                    Field<DevExpress.XtraEditors.SimpleButton>(feed, "btnStop").PerformClick();
+                    feed.Close();
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+
+            Assert.InRange(position, 10, 40);
+            Assert.Equal(new[] { "PLAY_OpenFile 0 " + file, "PLAY_Play 0", "PLAY_SetPlayPos 0 0.50", "PLAY_Pause 0 1", "PLAY_Stop 0", "PLAY_Stop 0", "PLAY_CloseFile 0" }, Calls());
+        }
+
         private static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);

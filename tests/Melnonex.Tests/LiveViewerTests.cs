@@ -25,10 +25,11 @@ namespace Melnonex.Tests
             using (var conn = new NpgsqlConnection("Host=127.0.0.1;Port=5432;Username=postgres;Password=postgres;Database=postgres"))
             {
                 conn.Open();
-                foreach (var sql in new[] { "DROP DATABASE IF EXISTS " + Name, "CREATE DATABASE " + Name })
+                foreach (var sql in new[] { "DROP DATABASE IF EXISTS " + Name + " WITH (FORCE)", "CREATE DATABASE " + Name })
                     using (var cmd = new NpgsqlCommand(sql, conn))
                         cmd.ExecuteNonQuery();
             }
+            NpgsqlConnection.ClearAllPools();
             ConnectionHelper.Connect(AutoCreateOption.DatabaseAndSchema, ConnectionHelper.ConnectionString
                 .Replace("localhost", "127.0.0.1").Replace("dbport", "5432").Replace("dbuser", "postgres")
                 .Replace("dbname", Name).Replace("dbpassword", "postgres"));
@@ -79,6 +80,83 @@ namespace Melnonex.Tests
             Assert.Equal(6, view8);
             Assert.Equal(2, played8);
             Assert.Equal(new[] { "CLIENT_RealPlayEx 1 2 2", "CLIENT_RealPlayEx 1 2 2" }, File.ReadAllLines(log).Where(l => l.StartsWith("CLIENT_RealPlay")));
+        }
+
+        /// <summary>The camera window: with Extra 1 chosen as stream, a click on a channel plays it into the
+        /// selected tile of the two-tile layout; the PTZ arrow sends start and stop with the typed speed
+        /// for that channel; Capture writes a BMP of the play.</summary>
+        [Fact]
+        public void CameraWindowPlaysTheClickedChannelInTheSelectedTileAndActsOnIt()
+        {
+            string snapshot = null;
+            Ui.Run(() =>
+            {
+                var form = OpenCameraWindow();
+                Field<ComboBoxEdit>(form, "cmbStream").SelectedIndex = 1;
+                Field<SimpleButton>(form, "btnViewer2").PerformClick();
+                Press(All(form).OfType<usrCtlTwoFrame>().Single(t => t.Name == "panelCtl2"), "OnMouseDown");
+                var table = All(Field<Control>(form, "gcChannels")).OfType<DataGridView>().Single();
+                var cell = table.GetCellDisplayRectangle(0, 0, false);
+                Press(table, "OnMouseDown", cell.X + 2, cell.Y + 2);
+                Press(Field<SimpleButton>(form, "btnRight"), "OnMouseDown");
+                Press(Field<SimpleButton>(form, "btnRight"), "OnMouseUp");
+                Field<SimpleButton>(form, "btnCapturePic").PerformClick();
+                form.Close();
+            });
+
+            string[] calls = File.ReadAllLines(log);
+            Assert.Equal(new[] { "CLIENT_RealPlayEx 1 2 3", "CLIENT_DHPTZControl 1 2 3 0 5 0 0", "CLIENT_DHPTZControl 1 2 3 0 5 0 1" }, calls.Take(3));
+            Assert.StartsWith("CLIENT_CapturePicture ", calls[3]);
+            snapshot = calls[3].Split(new[] { ' ' }, 3)[2];
+            Assert.EndsWith("_1.bmp", snapshot);
+            Assert.Equal((byte)'B', File.ReadAllBytes(snapshot)[0]);
+            File.Delete(snapshot);
+        }
+
+        /// <summary>Talk in the camera window starts a talk with the camera in 16-bit 8 kHz PCM, encoded
+        /// by the device; the device's audio comes back through the window and is sent to the talk.</summary>
+        [Fact]
+        public void CameraWindowTalkSendsTheAudioOfTheTalk()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenCameraWindow();
+                Field<SimpleButton>(form, "btnTalk").PerformClick();
+                form.Close();
+            });
+            System.Threading.Thread.Sleep(600);
+
+            string[] calls = File.ReadAllLines(log);
+            Assert.Equal(new[] { "CLIENT_StartTalkEx 1 0 16 8000", "CLIENT_SetTalkMode 1" }, calls.Take(2));
+            Assert.Equal(3, calls.Count(l => System.Text.RegularExpressions.Regex.IsMatch(l, "^CLIENT_TalkSendData [0-9]+ 320$")));
+        }
+
+        /// <summary>The camera window on the camera of a channel of the database.</summary>
+        private static frmMelnonexVideo OpenCameraWindow()
+        {
+            using (var conn = new NpgsqlConnection("Host=127.0.0.1;Port=5432;Username=postgres;Password=postgres;Database=" + Name))
+            {
+                conn.Open();
+                foreach (var sql in new[] {
+                    "INSERT INTO cameras (cameraid, name, location, port, login, password) VALUES (1, 'Gate', '127.0.0.1', '37777', 'admin', 'admin')",
+                    "INSERT INTO camera_channels (camerachannelid, cameraid, name, channelid) VALUES (1, 1, 'Gate 2', 2)" })
+                    using (var cmd = new NpgsqlCommand(sql, conn))
+                        cmd.ExecuteNonQuery();
+            }
+            var form = new frmMelnonexVideo("127.0.0.1", 37777, "admin", "admin", CameraProtocol.MELNONEX, new Session().GetObjectByKey<xpoCameraChannel>(1L));
+            form.Show();
+            return form;
+        }
+
+        private static void Press(Control control, string method, int x = 5, int y = 5)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         /// <summary>The drop as Windows Forms raises it on a tile of a layout.</summary>
