@@ -2,7 +2,7 @@ using System.Web;
 using DevExpress.Xpo;
 using QuariNex.XpoData.Elnenix;
 
-public class OptionsModel
+public partial class OptionsModel
 {
     public string language { get; set; }
     /// <summary>

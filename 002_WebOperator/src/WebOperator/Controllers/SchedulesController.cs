@@ -46,6 +46,9 @@ namespace WebOperator.Controllers
 
         public ActionResult SchedulerPartial(long? scheduleid)
         {
+            // The scheduler posts the time slots it changed; the timeslot update and the save read them.
+            if (Request.Form["ModifiedTimeslots"] != null)
+                TempData["ModifiedTimeslots"] = Request.Form["ModifiedTimeslots"];
             ScheduleViewMode model = new ScheduleViewMode();
             Schedule.Schedule sch = new Schedule.Schedule();
             if (scheduleid != null)
@@ -67,15 +70,15 @@ namespace WebOperator.Controllers
         {
                 using (UnitOfWork uow = new UnitOfWork())
                 {
-                    var sch = Schedule.ScheduleStore.RetrieveByScheduleId(schedule.ScheduleId, partitionkey);
+                    var sch = Schedule.ScheduleStore.RetrieveByScheduleId(schedule.Id, partitionkey);
                     var user = uow.Query<WebOperatorUser>().Where(usr => usr.Ws_login == userSession.AccountDAO.Ws_AccessName).SingleOrDefault();
                     if (sch == null)
                     {
                         if (user.Type == WebOperatorUser.WO_USR_SYSTEM)
                         {
                             Schedule.Schedule schObj = new Schedule.Schedule();
-                            schObj.ScheduleName = schedule.ScheduleName;
-                            schObj.ScheduleDescription = schedule.ScheduleDescription;
+                            schObj.ScheduleName = schedule.name;
+                            schObj.ScheduleDescription = schedule.notes;
                             schObj.PartitionKey = partitionkey;
                             ScheduleStore.InsertSchedule(schObj);
                             return Json(new { Message = "success" }, JsonRequestBehavior.AllowGet);
@@ -95,10 +98,10 @@ namespace WebOperator.Controllers
                         if ((user.Type == WebOperatorUser.WO_USR_SYSTEM))
                         {
                             Schedule.Schedule schObj = new Schedule.Schedule();
-                            schObj.ScheduleName = schedule.ScheduleName;
-                            schObj.ScheduleDescription = schedule.ScheduleDescription;
+                            schObj.ScheduleName = schedule.name;
+                            schObj.ScheduleDescription = schedule.notes;
                             schObj.PartitionKey = partitionkey;
-                            schObj.ScheduleId = schedule.ScheduleId;
+                            schObj.ScheduleId = schedule.Id;
                             ScheduleStore.UpdateSchedule(schObj);
                             return Json(new { Message = "success" }, JsonRequestBehavior.AllowGet);
                         }
@@ -126,8 +129,8 @@ namespace WebOperator.Controllers
             {
                 bool DialPlanExists;
                 uow.ExecuteQuery("SELECT EXISTS(SELECT id FROM `workgroups` WHERE `time_sched` IN"
-                + " (SELECT id FROM `schedule_header` WHERE `scheduleid` = '"+schedule.ScheduleId+"') OR `max_time_sched` IN"
-                + " (SELECT id FROM `schedule_header` WHERE `scheduleid` = '"+schedule.ScheduleId+"'))", out DialPlanExists);
+                + " (SELECT id FROM `schedule_header` WHERE `scheduleid` = '"+schedule.Id+"') OR `max_time_sched` IN"
+                + " (SELECT id FROM `schedule_header` WHERE `scheduleid` = '"+schedule.Id+"'))", out DialPlanExists);
                 if (DialPlanExists)
                 {
                     Response.StatusCode = (int)System.Net.HttpStatusCode.InternalServerError;
@@ -138,7 +141,7 @@ namespace WebOperator.Controllers
                 }
                 else
                 {
-                    Settings.Partitions.Find(p => p.IdPartition == partitionkey).DeleteSchedule(schedule.ScheduleId);
+                    Settings.Partitions.Find(p => p.IdPartition == partitionkey).DeleteSchedule(schedule.Id);
                     SchedulerPartial(0);
                     return PartialView("SchedulePartial");
                 }
@@ -158,7 +161,7 @@ namespace WebOperator.Controllers
                  {
                      var user = uow.Query<WebOperatorUser>().Where(usr => usr.Ws_login == userSession.AccountDAO.Ws_AccessName).SingleOrDefault();
 
-                     if ((user.Type == WebOperatorUser.WO_USR_SYSTEM)||((user.Type == WebOperatorUser.WO_USR_ADMIN)&&(user.Partition.Id==partitionkey)))
+                     if ((user.Type == WebOperatorUser.WO_USR_SYSTEM)||((user.Type == WebOperatorUser.WO_USR_ADMIN)&&(user.Partition.partitionid.ToString()==partitionkey)))
                      {
                          var success = Settings.Partitions.Find(p => p.IdPartition ==partitionkey).UpdateScheduleTimeslots(scheduleid, TempData["ModifiedTimeslots"]);
                          if (!success)
