@@ -13,10 +13,12 @@ public class GroupModel : _BaseModel<xpoGroup>
 	/// </summary>
 	public bool np_select { get; set; } = true;
 	
-	/// <summary>
-	/// GetData copies nothing from the xpoGroup, so every field keeps its default.
-	/// </summary>
 	public override void GetData(xpoGroup model)
     {
+        Id = model.groupid;
+        name = model.name;
+        notes = model.notes;
+        email = model.email;
+        np_select = model.np_select;
     }
 }

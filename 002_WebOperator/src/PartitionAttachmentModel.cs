@@ -2,7 +2,7 @@ using System.Web;
 using DevExpress.Xpo;
 using QuariNex.XpoData.Elnenix;
 
-public class PartitionAttachmentModel : _BaseModel<xpoPartitionAttachment>
+public partial class PartitionAttachmentModel : _BaseModel<xpoPartitionAttachment>
 {
     public string description { get; set; }
     /// <summary>
@@ -14,5 +14,10 @@ public class PartitionAttachmentModel : _BaseModel<xpoPartitionAttachment>
 
     public override void GetData(xpoPartitionAttachment model)
     {
+        Id = model.attachmentid;
+        description = model.description;
+        data = model.data;
+        filename = model.filename;
+        Partition = model.Partition;
     }
 }

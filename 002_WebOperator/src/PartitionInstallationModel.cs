@@ -3,7 +3,7 @@ using System.Web;
 using DevExpress.Xpo;
 using QuariNex.XpoData.Elnenix;
 
-public class PartitionInstallationModel : _BaseModel<xpoPartitionInstallation>
+public partial class PartitionInstallationModel : _BaseModel<xpoPartitionInstallation>
 {
     public string name { get; set; }
 	/// <summary>
@@ -21,10 +21,15 @@ public class PartitionInstallationModel : _BaseModel<xpoPartitionInstallation>
     public xpoPartition Partition { get; set; }
     public xpoInstaller Installer { get; set; }
 	
-	/// <summary>
-	/// GetData copies nothing, so all fields keep their defaults.
-	/// </summary>
 	public override void GetData(xpoPartitionInstallation model)
     {
+        Id = model.partitioninstallationid;
+        name = model.name;
+        comments = model.comments;
+        receiverinfo = model.receiverinfo;
+        transmitterinfo = model.transmitterinfo;
+        Partition = model.Partition;
+        Installer = model.Installer;
+        installerid = model.Installer == null ? (long?)null : model.Installer.installerid;
     }
 }

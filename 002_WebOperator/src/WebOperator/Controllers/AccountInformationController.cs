@@ -13,6 +13,7 @@ using QuariNex.HelperLibrary.Enums;
 using QuariNex.HelperLibrary.Settings;
 using QuariNex.XpoData.Elnenix;
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
@@ -93,12 +94,12 @@ namespace WebOperator.Controllers
                 {
                     uint calendarId = unitOfWork.FindObject<xpoScheduleCalendar>(CriteriaOperator.Parse("SchedulerGroup = ?", SettingsOperatorGroup.Renvenor)).OID;
 
-                    Scheduler.ForceTestWorkingStart(uint.Parse(partition.PartitionName), calendarId, model.TestStartDate);
-                    Scheduler.ForceTestWorkingFinish(uint.Parse(partition.PartitionName), calendarId, model.TestStartDate.Add(new TimeSpan(0, (int)model.TestDuration, 0)));
+                    Scheduler.ForceTestWorkingStart(uint.Parse(partition.partitionname), calendarId, model.TestStartDate);
+                    Scheduler.ForceTestWorkingFinish(uint.Parse(partition.partitionname), calendarId, model.TestStartDate.Add(new TimeSpan(0, (int)model.TestDuration, 0)));
                 });
 
                 XpoReporter.Write<PartitionModel>(model);
-                xpoOperatorLogData.AccessLog(unitOfWork, xpoOperatorLogData.AccessType.Edit, typeof(PartitionModel).Name, model.Oid.ToString(), model.PartitionName, HttpContext.Request.UserHostAddress);
+                xpoOperatorLogData.AccessLog(unitOfWork, xpoOperatorLogData.AccessType.Edit, typeof(PartitionModel).Name, model.Id.ToString(), model.partitionname, HttpContext.Request.UserHostAddress);
 
                 return Json(new { endTime = model.TestStartDate.Add(new TimeSpan(0, (int)model.TestDuration, 0)) });
             }
@@ -125,7 +126,7 @@ namespace WebOperator.Controllers
             using (IXpoDataUnitOfWork uow = new IXpoDataUnitOfWork(new UnitOfWork(XpoDefault.DataLayer)))
             {
                 xpoPartition partition = GetPartitionDC(uow, partitionkey);
-                var affectedEntity = uow.FindObject<xpoGroup>(CriteriaOperator.Parse("Acct = ?", Int32.Parse(group.AccountID))).OID;
+                var affectedEntity = group.Id;
 
                 uint partitionDBKey = GetPartitionDBKey(uow, partition);
 
@@ -135,17 +136,14 @@ namespace WebOperator.Controllers
 
                 if (ModelState.IsValid)
                 {
-                    xpoGroup groupEntity = uow.FindObject<xpoGroup>(CriteriaOperator.Parse("Acct = ? AND Partition = ?", Int32.Parse(group.AccountID), partitionDBKey));
-                    groupEntity.GroupName = group.Name;
-
-                    xpoCity city = uow.GetObjectByKey<xpoCity>(group.City);
-                    groupEntity.City = city;
+                    xpoGroup groupEntity = GetPartitionGroups(partition).First(g => g.groupid == group.Id);
+                    groupEntity.name = group.name;
 
                     uow.CommitChanges();
                 }
 
                 XpoReporter.Write<PartitionModel>(GetAccountData(uow, partitionDBKey));
-                xpoOperatorLogData.AccessLog(uow, xpoOperatorLogData.AccessType.Edit, "TblGrp", affectedEntity.ToString(), group.Name, HttpContext.Request.UserHostAddress);
+                xpoOperatorLogData.AccessLog(uow, xpoOperatorLogData.AccessType.Edit, "TblGrp", affectedEntity.ToString(), group.name, HttpContext.Request.UserHostAddress);
 
                 return this.PartialView("grid", this.GetDataSourceGroup(uow, partitionDBKey));
             }

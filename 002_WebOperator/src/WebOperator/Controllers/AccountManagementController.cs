@@ -28,7 +28,7 @@ using WebOperator.XpoComparers;
 namespace WebOperator.Controllers
 {
     [Authorize]
-    public class AccountManagementController : OperatorController
+    public partial class AccountManagementController : OperatorController
     {
         private const int TabName = 0;
         private const int TabGeneral = 1;
@@ -46,7 +46,7 @@ namespace WebOperator.Controllers
                 if (!IsUserPartitionSuperviser(principal)) return Json("error");
                 if (principal.SelectedPartition == null) return new EmptyResult();
 
-                xpoPartition partition = GetPartitionDC(uow, principal.SelectedPartition.Oid);
+                xpoPartition partition = GetPartitionDC(uow, principal.SelectedPartition.Id);
                 if (partition == null) return new EmptyResult();
 
                 return PartialView("AccountManagementPartial", GetAccountData(uow, GetPartitionDBKey(uow, partition)));
@@ -62,7 +62,7 @@ namespace WebOperator.Controllers
                 if (!IsUserPartitionSuperviser(principal)) return Json("error");
                 if (principal.SelectedPartition == null) return new EmptyResult();
 
-                xpoPartition partition = GetPartitionDC(uow, principal.SelectedPartition.Oid);
+                xpoPartition partition = GetPartitionDC(uow, principal.SelectedPartition.Id);
                 if (partition == null) return new EmptyResult();
 
                 return PartialView("AccountGridPartial", GetDataSourceGridAccount(uow, GetPartitionDBKey(uow, partition)));
@@ -83,11 +83,11 @@ namespace WebOperator.Controllers
                 AccessOperator.SetPartition(partition);
                 PartitionModel partitionModel = GetAccountData(uow, GetPartitionDBKey(uow, partition));
 
-                string value = data;
+                string value = Convert.ToString(data.value);
 
                 switch (tabIndex)
                 {
-                    case TabName: partitionModel.PartitionName = value; break;
+                    case TabName: partitionModel.partitionname = value; break;
                     case TabPassword: partitionModel.PermissionPassword = value; break;
                     case TabWirelessWitness: partitionModel.WirelessWitness.PhoneNumber = value; break;
                     case TabContact:
@@ -103,7 +103,7 @@ namespace WebOperator.Controllers
                     default: break;
                 }
                 XpoReporter.Write<PartitionModel>(partitionModel);
-                xpoOperatorLogData.AccessLog(uow, xpoOperatorLogData.AccessType.Edit, typeof(PartitionModel).Name, partitionModel.Oid.ToString(), partitionModel.PartitionName, HttpContext.Request.UserHostAddress);
+                xpoOperatorLogData.AccessLog(uow, xpoOperatorLogData.AccessType.Edit, typeof(PartitionModel).Name, partitionModel.Id.ToString(), partitionModel.partitionname, HttpContext.Request.UserHostAddress);
 
                 return Json(new { errorMsg = "ok", tabIndex });
             }
@@ -124,7 +124,7 @@ namespace WebOperator.Controllers
 
                 uint calendarId = unitOfWork.FindObject<xpoScheduleCalendar>(CriteriaOperator.Parse("SchedulerGroup = ?", SettingsOperatorGroup.Renvenor)).OID;
 
-                string value = data;
+                string value = Convert.ToString(data.value);
 
                 string[] dates = value.Split(';');
                 string startday = dates[1];
@@ -143,17 +143,18 @@ namespace WebOperator.Controllers
                 else
                     end = end.ThisMomentTime();
 
-                RemoveDisableAlarm(model, start, end, type);
-                AddDisableAlarm(model, start, end, type);
+                RemoveDisableAlarm(partition, start, end, type);
+                AddDisableAlarm(partition, start, end, type);
+                model.GetData(partition);
                 XpoReporter.Write<PartitionModel>(model);
-                xpoOperatorLogData.AccessLog(uow, xpoOperatorLogData.AccessType.Edit, typeof(PartitionModel).Name, model.Oid.ToString(), model.PartitionName, HttpContext.Request.UserHostAddress);
+                xpoOperatorLogData.AccessLog(uow, xpoOperatorLogData.AccessType.Edit, typeof(PartitionModel).Name, model.Id.ToString(), model.partitionname, HttpContext.Request.UserHostAddress);
 
                 DateTime disableStart = start;
                 DateTime disableEnd = end;
                 Task.Factory.StartNew(() =>
                 {
-                    Scheduler.ForceDisabledOff(model.PartitionName, calendarId, model.DTDisabledStart, model.DTDisabledEnd, type);
-                    Scheduler.ForceDisabled(model.PartitionName, calendarId, disableStart, disableEnd, type);
+                    Scheduler.ForceDisabledOff(model.partitionname, calendarId, model.DTDisabledStart, model.DTDisabledEnd, type);
+                    Scheduler.ForceDisabled(model.partitionname, calendarId, disableStart, disableEnd, type);
                 });
             }
             return Json(tabIndex);
@@ -169,8 +170,8 @@ namespace WebOperator.Controllers
             switch (type)
             {
                 case 1:
-                    part.DTDisabledStart = start;
-                    part.DTDisabledEnd = end;
+                    part.disablestart = start;
+                    part.disableend = end;
                     builder[0] = '0';
                     builder[1] = '0';
                     break;
@@ -197,22 +198,22 @@ namespace WebOperator.Controllers
             switch (type)
             {
                 case 1:
-                    part.DTDisabledStart = start;
-                    part.DTDisabledEnd = end;
+                    part.disablestart = start;
+                    part.disableend = end;
                     break;
 
                 case 2:
                 case 3:
                 case 4:
-                    if (part.DTDisabledStart == PartitionModel._emptyDateTime || part.DTDisabledEnd == PartitionModel._emptyDateTime)
+                    if (part.disablestart == PartitionModel._emptyDateTime || part.disableend == PartitionModel._emptyDateTime)
                     {
                         builder[(2 * (type - 1))] = '1';
                         builder[(2 * (type - 1)) + 1] = '1';
                     }
                     else
                     {
-                        DateTime absoluteStart = part.DTDisabledStart.AdjustDownSeconds();
-                        DateTime absoluteEnd = part.DTDisabledEnd.AdjustUpSeconds();
+                        DateTime absoluteStart = part.disablestart.AdjustDownSeconds();
+                        DateTime absoluteEnd = part.disableend.AdjustUpSeconds();
 
                         if (start >= absoluteEnd || absoluteStart >= end)
                         {
@@ -261,7 +262,7 @@ namespace WebOperator.Controllers
 
                 if (principal.SelectedPartition == null) return new EmptyResult();
 
-                xpoPartition partition = GetPartitionDC(uow, principal.SelectedPartition.Oid);
+                xpoPartition partition = GetPartitionDC(uow, principal.SelectedPartition.Id);
                 if (partition == null) return new EmptyResult();
 
                 PartitionModel total = GetAccountData(uow, GetPartitionDBKey(uow, partition));
@@ -272,13 +273,13 @@ namespace WebOperator.Controllers
                     saved_AT_LOGIN_TIME.TestEmailSmsEnable != total.TestEmailSmsEnable ||
                     saved_AT_LOGIN_TIME.TestDuration != total.TestDuration)
                 {
-                    (this as AccountInformationController)?.TestModeEdit(total.TestStartDate.ToString(), total.TestDuration, (PartitionModel.tTestEmailSmsEnable) total.TestEmailSmsEnable, partition.PartitionName);
+                    (this as AccountInformationController)?.TestModeEdit(total.TestStartDate.ToString(), total.TestDuration, (PartitionModel.tTestEmailSmsEnable) total.TestEmailSmsEnable, partition.partitionid.ToString());
                 }
 
                 uow.CommitChanges();
 
                 XpoReporter.Write<PartitionModel>(total);
-                xpoOperatorLogData.AccessLog(uow, xpoOperatorLogData.AccessType.Edit, typeof(PartitionModel).Name, partition.OID.ToString(), partition.PartitionName, HttpContext.Request.UserHostAddress);
+                xpoOperatorLogData.AccessLog(uow, xpoOperatorLogData.AccessType.Edit, typeof(PartitionModel).Name, partition.partitionid.ToString(), partition.partitionname, HttpContext.Request.UserHostAddress);
 
                 return PartialView("AccountInfoPartial", total);
             }
@@ -298,7 +299,7 @@ namespace WebOperator.Controllers
 
                 if (principal.SelectedPartition == null) return new EmptyResult();
 
-                xpoPartition partition = GetPartitionDC(uow, principal.SelectedPartition.Oid);
+                xpoPartition partition = GetPartitionDC(uow, principal.SelectedPartition.Id);
                 if (partition == null) return new EmptyResult();
 
                 PartitionModel model = GetAccountData(uow, GetPartitionDBKey(uow, partition));
@@ -309,7 +310,7 @@ namespace WebOperator.Controllers
 
         private bool IsUserPartitionSuperviser(IWebOpPrincipal principal)
         {
-            return (principal.OperatorGroup == (uint)SettingsOperatorGroup.Renvenor || principal.OperatorGroup == (uint)SettingsOperatorGroup.PartitionSupervisor);
+            return (principal.GroupId == (uint)SettingsOperatorGroup.Renvenor || principal.GroupId == (uint)SettingsOperatorGroup.PartitionSupervisor);
         }
     }
 }

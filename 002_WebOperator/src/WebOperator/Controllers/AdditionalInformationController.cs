@@ -10,6 +10,8 @@ using WebOperator.Logic.Records;
 using DevExpress.Web;
 using WebOperator.Controllers.Filters;
 using DevExpress.Xpo;
+using System.Linq;
+using QuariNex.XpoData.Elnenix;
 
 
 namespace WebOperator.Controllers
@@ -21,9 +23,9 @@ namespace WebOperator.Controllers
         {
             using (UnitOfWork uow = EAAppContext.GetUnitOfWork())
             {
-                Partition partition = DataFactory.FindPartition(uow, partitionkey);
+                xpoPartition partition = GetPartitionDC(uow, partitionkey);
 
-                string userLogin = partition.Premise.Account.UserLogin;
+                string userLogin = partition.Account.wamemailaddress;
 
                 return PartialView("_AdditionalInfoPartial", userLogin);
             }
@@ -37,9 +39,9 @@ namespace WebOperator.Controllers
 
             using (UnitOfWork uow = EAAppContext.GetUnitOfWork())
             {
-                Partition partition = DataFactory.FindPartition(uow, partitionkey);
+                xpoPartition partition = GetPartitionDC(uow, partitionkey);
 
-                List<PartitionAttachment> listPartitionAttachment = partition.Attachments;
+                List<xpoPartitionAttachment> listPartitionAttachment = partition.PartitionAttachementCollection.ToList();
 
                 List<PartitionAttachmentModel> listDigitalFilModel = model.MakePartitionAttachmentsModelList(listPartitionAttachment);
 
@@ -55,9 +57,9 @@ namespace WebOperator.Controllers
 
             using (UnitOfWork uow = EAAppContext.GetUnitOfWork())
             {
-                Partition partition = DataFactory.FindPartition(uow, partitionkey);
+                xpoPartition partition = GetPartitionDC(uow, partitionkey);
 
-                List<PartitionAttachment> listPartitionAttachment = partition.Attachments;
+                List<xpoPartitionAttachment> listPartitionAttachment = partition.PartitionAttachementCollection.ToList();
 
                 List<PartitionAttachmentModel> listDigitalFilModel = model.MakePartitionAttachmentsModelList(listPartitionAttachment);
 
@@ -90,7 +92,7 @@ namespace WebOperator.Controllers
             {
                 using (UnitOfWork uow = EAAppContext.GetUnitOfWork())
                 {
-                    return FileStreamActivator.SetContentResult(uow, keyId, DataFactory.FindPartition(uow, partitionkey));
+                    return FileStreamActivator.SetContentResult(uow, keyId, GetPartitionDC(uow, partitionkey));
                 }
             }
             else { return null; }
@@ -102,21 +104,21 @@ namespace WebOperator.Controllers
         {
             using (UnitOfWork uow = EAAppContext.GetUnitOfWork())
             {
-                Partition partition = DataFactory.FindPartition(uow, partitionkey);
+                xpoPartition partition = GetPartitionDC(uow, partitionkey);
 
                 PartitionAttachmentModel item = new PartitionAttachmentModel(
                     UploadControlExtension.GetUploadedFile("uplAttachments"),
                     RuntimeConfig.FilesDownloadPath,
-                    partition.PartitionKey,
+                    partition.partitionid.ToString(),
                     null,
                     EAAppContext.SecuredObject);
 
                 item.BuildFile();
                 item.BuildThumbnail(RuntimeConfig.ResMinWidth, RuntimeConfig.ResMinHeight, RuntimeConfig.ResMaxWidth, RuntimeConfig.ResMaxHeight);
 
-                PartitionAttachment modifiedFile = item.MakePartitionAttachment(uow);
+                xpoPartitionAttachment modifiedFile = item.MakePartitionAttachment(uow);
 
-                modifiedFile.Owner = partition;
+                modifiedFile.Partition = partition;
 
                 uow.CommitChanges();
             }
@@ -134,11 +136,11 @@ namespace WebOperator.Controllers
             long longKey = string.IsNullOrEmpty(key) ? 0 : long.Parse(key);
             using (UnitOfWork uow = EAAppContext.GetUnitOfWork())
             {
-                Partition partition = DataFactory.FindPartition(uow, partitionkey);
+                xpoPartition partition = GetPartitionDC(uow, partitionkey);
 
                 PartitionAttachmentModel item = new PartitionAttachmentModel();
 
-                List<PartitionAttachmentModel> listPartitionAttachmentModes = item.MakePartitionAttachmentsModelList(partition.Attachments);
+                List<PartitionAttachmentModel> listPartitionAttachmentModes = item.MakePartitionAttachmentsModelList(partition.PartitionAttachementCollection.ToList());
 
                 PartitionAttachmentModel itemToDelete = listPartitionAttachmentModes.Find((x => x.Id == longKey));
 
@@ -148,9 +150,9 @@ namespace WebOperator.Controllers
                 if (string.IsNullOrEmpty(key) || itemToDelete == null)
                     UploadControlExtension.GetUploadedFile("uplAttachments").DeleteTemporaryData();
 
-                PartitionAttachment attachmentToDelete = uow.GetObjectByKey<PartitionAttachment>(longKey);
+                xpoPartitionAttachment attachmentToDelete = uow.GetObjectByKey<xpoPartitionAttachment>(longKey);
                 if (attachmentToDelete != null)
-                    uow.Delete<PartitionAttachment>(attachmentToDelete);
+                    uow.Delete(attachmentToDelete);
 
                 uow.CommitChanges();
             }
@@ -166,9 +168,9 @@ namespace WebOperator.Controllers
         {
             using (UnitOfWork uow = EAAppContext.GetUnitOfWork())
             {
-                Partition partition = DataFactory.FindPartition(uow, partitionkey);
+                xpoPartition partition = GetPartitionDC(uow, partitionkey);
 
-                List<PartitionInstallation> listPartitionInstallation = partition.Installations;
+                List<xpoPartitionInstallation> listPartitionInstallation = partition.PartitionInstallations.ToList();
 
                 List<PartitionInstallationModel> listPartitionInstallationModel = new List<PartitionInstallationModel>();
 
@@ -199,34 +201,34 @@ namespace WebOperator.Controllers
                 }
                 #endregion
 
-                Partition partition = DataFactory.FindPartition(uow, partitionkey);
+                xpoPartition partition = GetPartitionDC(uow, partitionkey);
 
-                List<PartitionInstallation> listPartitionInstallation = partition.Installations;
+                List<xpoPartitionInstallation> listPartitionInstallation = partition.PartitionInstallations.ToList();
 
                 if (insert)
                 {
-                    PartitionInstallation newItem = uow.CreateInstance<PartitionInstallation>();
+                    xpoPartitionInstallation newItem = uow.CreateInstance<xpoPartitionInstallation>();
 
                     newItem.SetValuesFrom(installation);
 
                     if (listPartitionInstallation == null)
-                        partition.Installations = new List<PartitionInstallation>();
+                        listPartitionInstallation = new List<xpoPartitionInstallation>();
 
-                    partition.Installations.Add(newItem);
+                    partition.PartitionInstallations.Add(newItem);
                 }
                 else
                 {
                     listPartitionInstallation.ForEach(
                         item =>
                         {
-                            if (item.InstallationId == installation.InstallationId)
+                            if (item.partitioninstallationid == installation.InstallationId)
                                 item.SetValuesFrom(installation);
                         });
                 }
 
                 uow.CommitChanges();
 
-                List<PartitionInstallation> updatedlistPartitionInstallation = partition.Installations;
+                List<xpoPartitionInstallation> updatedlistPartitionInstallation = partition.PartitionInstallations.ToList();
 
                 List<PartitionInstallationModel> listPartitionInstallationModel = new List<PartitionInstallationModel>();
 
@@ -246,15 +248,15 @@ namespace WebOperator.Controllers
             {
                 if (installation.InstallationId != null)
                 {
-                    Partition partition = DataFactory.FindPartition(uow, partitionkey);
+                    xpoPartition partition = GetPartitionDC(uow, partitionkey);
 
-                    List<PartitionInstallation> listPartitionInstallation = partition.Installations;
+                    List<xpoPartitionInstallation> listPartitionInstallation = partition.PartitionInstallations.ToList();
 
-                    listPartitionInstallation.RemoveAll(item => (item.InstallationId == installation.InstallationId) && ((DateTime.Compare(item.DateFrom, installation.DateFrom) == 0)));
+                    listPartitionInstallation.FindAll(item => (item.partitioninstallationid == installation.InstallationId) && ((DateTime.Compare(item.DateFrom, installation.DateFrom) == 0))).ForEach(item => item.Delete());
 
                     uow.CommitChanges();
 
-                    List<PartitionInstallation> updatedlistPartitionInstallation = partition.Installations;
+                    List<xpoPartitionInstallation> updatedlistPartitionInstallation = partition.PartitionInstallations.ToList();
                     List<PartitionInstallationModel> listPartitionInstallationModel = new List<PartitionInstallationModel>();
                     updatedlistPartitionInstallation.ForEach(
                             item => listPartitionInstallationModel.Add(item.MakePartitionInstallationModel()));

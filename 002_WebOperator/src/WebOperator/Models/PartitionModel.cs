@@ -61,11 +61,27 @@ namespace WebOperator.Models
 		public QuariNex.XpoData.Elnenix.xpoAccount Account { get; set; }
 		
 		/// <summary>
-		/// Adds no mapping of its own; all copying from the record is left to the base class.
+		/// Copies every value the record holds under the model's name and type, the key, the test
+		/// e-mail/SMS setting and the account's name and number.
 		/// </summary>
 		public override void GetData(QuariNex.XpoData.Elnenix.xpoPartition model)
 		{
 			base.GetData(model);
+			Record = model;
+			Id = model.partitionid;
+			partitionkey = model.partitionid.ToString();
+			foreach (var p in GetType().GetProperties())
+			{
+				var source = typeof(QuariNex.XpoData.Elnenix.xpoPartition).GetProperty(p.Name);
+				if (p.CanWrite && source != null && source.PropertyType == p.PropertyType && p.GetIndexParameters().Length == 0)
+					p.SetValue(this, source.GetValue(model, null), null);
+			}
+			testemailsmsenable = (tTestEmailSmsEnable)model.testemailsmsenable;
+			if (model.Account != null)
+			{
+				accountname = model.Account.accountname;
+				accountnumberid = model.Account.accountnumber;
+			}
 		}
 	}
 }

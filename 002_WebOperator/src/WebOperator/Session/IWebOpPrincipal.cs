@@ -3,7 +3,7 @@ namespace WebOperator.Session
     using System.Security.Principal;
     using System;
 
-    public interface IWebOpPrincipal : IPrincipal
+    public partial interface IWebOpPrincipal : IPrincipal
     {
         #region Properties
         string SessionId { get; set; }

@@ -9,7 +9,7 @@ using System.Web.Script.Serialization;
 
 namespace WebOperator.Session
 {
-    public class WebOpPrincipal : IWebOpPrincipal, IPrincipal
+    public partial class WebOpPrincipal : IWebOpPrincipal, IPrincipal
     {
         public IIdentity Identity { get; private set; }
         public string SessionId { get; set; }

@@ -35,3 +35,42 @@ namespace QuariNex.XpoData.Elnenix
         public int? MaxAccounts { get; set; }
     }
 }
+
+namespace QuariNex.XpoData.Elnenix
+{
+    using System;
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// The partition's daily-check flags that the web operator's disabling dates switch (two
+    /// characters per check type, '1' on), kept in the partition's row and read as its support data.
+    /// </summary>
+    public partial class xpoPartition
+    {
+        [Size(16)]
+        public string dailycheckstime { get; set; }
+
+        [NonPersistent]
+        public IEnumerable<xpoPartitionSupportData> SupportData { get { return new[] { new xpoPartitionSupportData(this) }; } }
+    }
+
+    public class xpoPartitionSupportData
+    {
+        readonly xpoPartition partition;
+        public xpoPartitionSupportData(xpoPartition partition) { this.partition = partition; }
+
+        public string DailyCheckStime
+        {
+            get { return (partition.dailycheckstime ?? string.Empty).PadRight(8, '0'); }
+            set { partition.dailycheckstime = value; }
+        }
+    }
+
+    /// <summary>The period and place of an installation, as the web operator's installations grid edits them.</summary>
+    public partial class xpoPartitionInstallation
+    {
+        public DateTime DateFrom { get; set; }
+        public DateTime DateTo { get; set; }
+        public string Location { get; set; }
+    }
+}
