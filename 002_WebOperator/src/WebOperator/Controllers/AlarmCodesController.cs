@@ -13,6 +13,7 @@ using Securithor.ScheduleClasses;
 using System.Web.Script.Serialization;
 using Securithor;
 using QuariNex.XpoData.Elnenix;
+using WebOperator.DAL;
 
 namespace WebOperator.Controllers
 {
@@ -101,49 +102,34 @@ namespace WebOperator.Controllers
 
         public ActionResult ServiceOrderPartial(long? alarmcodeid, string partitionkey)
         {
-            var credentials = SecurithorDbUser.GetCurrentUser();
             PartitionServiceOrderModel modelView = new PartitionServiceOrderModel();
-
-            if (alarmcodeid != null)
+            using (var uow = new DevExpress.Xpo.UnitOfWork())
             {
-                var account = SecurithorDb.GetAlarmCodeAccountCode((long)alarmcodeid);
-                if (account != null)
+                if (alarmcodeid != null)
                 {
-                    modelView.Account = account.code;
-                    modelView.accountPartitionKey = account.partitionkey;
+                    var alarmcode = uow.GetObjectByKey<xpoAlarmCode>(alarmcodeid.Value);
+                    if (alarmcode != null && alarmcode.Partition != null && alarmcode.Partition.Account != null)
+                    {
+                        modelView.Account = alarmcode.Partition.Account.accountnumber.ToString();
+                        modelView.accountPartitionKey = alarmcode.Partition.partitionid.ToString();
+                        modelView.codedescription = alarmcode.description;
+                    }
+                    modelView.partitionKey = partitionkey;
                 }
-                modelView.partitionKey = partitionkey;
-            }
 
-            var partition = SecurithorPartition.GetPartitionWithPartitionKey(null, partitionkey);
-            modelView.PartitionName = partition.name;
+                var partition = AlarmCodeModel.GetPartition(uow, partitionkey);
+                modelView.PartitionName = partition.partitionname;
 
-            //credentials with their partitions
-            var credentialsPartitions = credentials.Partitions;
+                //choices between all partitions of the partition's account
+                foreach (var p in partition.Account.Partitions)
+                    modelView.PartitionsIDs.Add(new PartitionServiceOrderModel.PartitionsIDJsonModel()
+                    {
+                        ID = p.partitionid.ToString(),
+                        Name = p.partitionname
+                    });
 
-            // and the parent must exist in dbcredentials too
-            if (partition.parentPartition != null && credentials.Partitions.Contains(partition.parentPartition))
-            {
-                modelView.IsSubPartition = true;
-                credentialsPartitions.Add(partition.parentPartition);
-            }
-
-            //choices between all partitions of the current credentials
-            foreach (var p in credentialsPartitions)
-                modelView.PartitionsIDs.Add(new PartitionServiceOrderModel.PartitionsIDJsonModel()
-                {
-                    ID = p.partitionkey,
-                    Name = p.name
-                });
-
-            //default values for choice list
-            if (partition.isGroup)
-            {
-                modelView.PartitionAccountsNames = SecurithorDb.Partition.GetPartitionAccountCodesAsDataTable(partitionkey).ToDataSource();
-            }
-            else
-            {
-                modelView.PartitionAccountsNames = SecurithorDb.GetAlarmCodeAccountCodesAsDataTable((long)alarmcodeid).ToDataSource();
+                //default values for choice list: the e-mail addresses of the account
+                modelView.PartitionAccountsNames = partition.Account.xpoAccountEmails.Select(e => e.email).ToList();
             }
             return PartialView("ServiceOrder", modelView);
         }
@@ -154,7 +140,8 @@ namespace WebOperator.Controllers
             string jsonMessage = "";
             try
             {
-                EmailCalendarLogic.SendServiceOrder(pso, accountemail);
+                pso.partitionKey = partitionkey;
+                ServiceOrderEmailLogic.SendServiceOrder(pso, accountemail);
                 if (pso.RepairID > -1)
                 {
                     ServiceOrderEmailLogic.SendServiceOrderEmail(alarmcodeid.Value, null, pso);
@@ -174,7 +161,7 @@ namespace WebOperator.Controllers
                     text = "Service Order created",
                     status = "success"
                 };
-                jsonMessage = Json(statusModel).Serialize();
+                jsonMessage = new JavaScriptSerializer().Serialize(statusModel);
             }
 
 
@@ -231,7 +218,7 @@ namespace WebOperator.Controllers
 
         public ActionResult FilterActions(byte? type, string partitionkey)
         {
-            var actions = SecurithorDb.Action.GetActionsByType(type, partitionkey);
+            var actions = FilterModel.GetActionsByType(type, partitionkey);
             return PartialView("AddActionGridsPartial", new FilterModel() { Actions = actions });
         }
 
@@ -261,6 +248,7 @@ namespace WebOperator.Controllers
         public void SaveActions(string partitionkey, long? alarmcodeid)
         {
             AlarmCodeModel.SetPartitionKeyToUse(partitionkey);
+            new FilterModel().SaveActions();
             ViewData["Edit"] = false;
 
             Session["ChangedActions"] = false;
@@ -269,7 +257,7 @@ namespace WebOperator.Controllers
         [HttpPost]
         public void CancelAddRemoveActions()
         {
-            SecurithorDb.syncDb();
+            new FilterModel().CancelActions();
         }
 
         #region Emails
@@ -339,9 +327,9 @@ namespace WebOperator.Controllers
                 dynamic dyn = jss.Deserialize<dynamic>(o.ToString());
                 AlarmCodeEmailModel newSms = new AlarmCodeEmailModel();
                 newSms.ID = dyn["Id"];
-                newSms.name = dyn["email"];
-                newSms.sendEvent = dyn["sendevent"];
-                newSms.sendServiceOrder = dyn["sendserviceorder"];
+                newSms.email = dyn["email"];
+                newSms.sendevent = (byte)dyn["sendevent"];
+                newSms.sendserviceorder = dyn["sendserviceorder"];
                 return newSms;
             }).ToList();
             AlarmCodeModel.AddEmail(alarmcodeid, newEmails);
@@ -359,8 +347,7 @@ namespace WebOperator.Controllers
                 dynamic dyn = jss.Deserialize<dynamic>(o.ToString());
                 AlarmCodeEmailModel newSms = new AlarmCodeEmailModel();
                 newSms.ID = dyn["ID"] != null ? dyn["ID"] : -1;
-                newSms.name = dyn["name"];
-                newSms.sendEvent = dyn["sendEvent"];
+                newSms.email = dyn["email"];
                 return newSms;
             }).ToList();
             AlarmCodeModel.RemoveEmail(alarmcodeid, removeEmails);
@@ -521,10 +508,10 @@ namespace WebOperator.Controllers
             {
                 dynamic dyn = jss.Deserialize<dynamic>(o.ToString());
                 AlarmCodeSmsModel sms_ = new AlarmCodeSmsModel();
-                sms_.id = dyn["id"];
-                sms_.name = dyn["name"];
-                sms_.smsGateway = dyn["smsGateway"];
-                sms_.sendEvent = dyn["sendEvent"];
+                sms_.Id = -1;
+                sms_.destinations = dyn["destinations"];
+                sms_.notes = dyn["notes"];
+                sms_.smsgatewayid = dyn["smsgatewayid"];
                 return sms_;
             }).ToList();
             AlarmCodeModel aModelView = new AlarmCodeModel();
@@ -545,10 +532,8 @@ namespace WebOperator.Controllers
             {
                 dynamic dyn = jss.Deserialize<dynamic>(o.ToString());
                 AlarmCodeSmsModel sms_ = new AlarmCodeSmsModel();
-                sms_.id = dyn["id"] != null ? dyn["id"] : -1;
-                sms_.name = dyn["name"];
-                sms_.smsGateway = dyn["smsGateway"];
-                sms_.sendEvent = dyn["sendEvent"];
+                sms_.Id = dyn["id"] != null ? dyn["id"] : -1;
+                sms_.destinations = dyn["destinations"];
                 return sms_;
             }).ToList();
 
@@ -596,8 +581,8 @@ namespace WebOperator.Controllers
             {
                 dynamic dyn = jss.Deserialize<dynamic>(o.ToString());
                 AlarmCodePushModel user = new AlarmCodePushModel();
-                user.token = dyn["token"].ToString();
-                user.name = dyn["name"].ToString();
+                user.userId = Convert.ToInt64(dyn["userId"]);
+                user.firstname = dyn["firstname"];
                 return user;
             }).ToList();
             AlarmCodeModel.AddPush(alarmcodeid, users);
@@ -614,8 +599,8 @@ namespace WebOperator.Controllers
             {
                 dynamic dyn = jss.Deserialize<dynamic>(o.ToString());
                 AlarmCodePushModel user = new AlarmCodePushModel();
-                user.token = dyn["token"].ToString();
-                user.ID = dyn["ID"];
+                user.userId = Convert.ToInt64(dyn["userId"]);
+                user.ID = dyn["ID"] != null ? dyn["ID"] : -1;
                 return user;
             }).ToList();
             AlarmCodeModel.RemovePush(users);
@@ -652,13 +637,12 @@ namespace WebOperator.Controllers
 
         public ActionResult ImportAlarmCodesGridPartial([ModelBinder(typeof(DevExpressEditorsBinder))]JsonValue key)
         {
-            SecurithorDb securithordb = new SecurithorDb(true);
-            string _key = key.Value.ToString();
+            string _key = key.value.ToString();
             int? totalrow = 0;
             List<AlarmCodeModelView> alarmcodemodelview = new List<AlarmCodeModelView>();
             if (_key.All(char.IsDigit))
             {
-                alarmcodemodelview = AlarmCodeModelView.getAlarmCodes((long)key.Value, out totalrow);
+                alarmcodemodelview = AlarmCodeModelView.getAlarmCodes(long.Parse(_key), out totalrow);
             }
             else
             {
@@ -669,74 +653,42 @@ namespace WebOperator.Controllers
 
         public ActionResult GetCodesByTemplate(long? templatenameid)
         {
-            SecurithorDb securithordb = new SecurithorDb(true);
             if (templatenameid != null)
             {
-                var alarmtemplate = securithordb.GetAlarmCodeTemplateByID((long)templatenameid);
+                int? rows;
+                var alarmtemplate = AlarmCodeModelView.getAlarmCodes((long)templatenameid, out rows);
                 var defaultReturn = new DefaultReturn();
                 defaultReturn.returned = "true";
-                defaultReturn.rows = alarmtemplate.AlarmCodes.Count;
-                defaultReturn.customReturn = alarmtemplate.AlarmCodes.ToList();
-                return new JsonResult { Data = defaultReturn };
+                defaultReturn.rows = alarmtemplate.Count;
+                defaultReturn.customReturn = alarmtemplate.ToList();
+                return new JsonResult { Data = defaultReturn, JsonRequestBehavior = JsonRequestBehavior.AllowGet };
             }
             return null;
         }
 
         public ActionResult GetCodesByPartition(string partitionkey)
         {
-            SecurithorDb securithordb = new SecurithorDb(true);
-            var alarmtemplate = securithordb.xpoAlarmCodes.Where(x => x.partitionkey == partitionkey).ToList();
+            int? rows;
+            var alarmtemplate = AlarmCodeModelView.SelectAlarmCodesByPartitionkey(partitionkey, out rows);
             var defaultReturn = new DefaultReturn();
             defaultReturn.returned = "true";
             defaultReturn.rows = alarmtemplate.Count;
             defaultReturn.customReturn = alarmtemplate;
-            return new JsonResult { Data = defaultReturn };
+            return new JsonResult { Data = defaultReturn, JsonRequestBehavior = JsonRequestBehavior.AllowGet };
         }
 
+        /// <summary>
+        /// Imports the given codes (JSON objects with code, description, type and prioritynumber) into
+        /// the partition; a code already there is overwritten only when overwrite is set.
+        /// </summary>
         [HttpPost]
         public void ImportAlarmCodes(object[] alarmcodes, bool overwrite, string partitionkey)
         {
-            AlarmCode alarmcode;
-
-            foreach (xpoAlarmCode acm in alarmcodes.ImportArray<xpoAlarmCode>())
+            using (var uow = new OperatorUnitOfWork(DevExpress.Xpo.XpoDefault.DataLayer))
             {
-                if (overwrite)
-                {
-                    alarmcode = SecurithorDb.AlarmCode.GetAlarmCodeByCode(acm.code);
-                    acm.modifiedbyid = SecurithorDbUser.currentUser.id;
-                    acm.modified = DateTime.Now;
-                    if (acm.ID > 0)
-                    {
-                        SecurithorDb.alarmCodeAlarmCategory.removeAlarmCategoryFromAlarmCode(acm.id, alarmcode.categories);
-                        SecurithorDb.actionxpoalarmCode.removeActionFromAlarmCode(acm.id, alarmcode.actions);
-
-                        if (acm.categories.Count > 0)
-                        {
-                            alarmcode.categories.AddRange(acm.categories);
-                            SecurithorDb.alarmCodeAlarmCategory.addAlarmCategoryToAlarmCode(acm.id, acm.categories);
-                        }
-                        if (acm.actions.Count > 0)
-                        {
-                            alarmcode.actions.AddRange(acm.actions);
-                            SecurithorDb.actionxpoalarmCode.addActionToAlarmCode(acm.id, acm.actions);
-                        }
-                        acm.Save();
-
-                        continue;
-                    }                    
-                }
-                else
-                {
-                    if (!SecurithorDb.AlarmCode.CheckDuplicateCode(acm.code, 0, partitionkey))
-                    {
-                        acm.createdbyid = SecurithorDbUser.currentUser.id;
-                        acm.created = DateTime.Now;
-                        acm.modifiedbyid = 0;
-                        acm.modified = null;
-                        SecurithorDb.SaveAlarmCode(partitionkey, acm);
-                    }
-                }
-            }            
+                var partition = AlarmCodeModel.GetPartition(uow, partitionkey);
+                uow.AlarmCodeRepository.ImportCodes(alarmcodes.ImportArray<AlarmCodeModel>(), partition, overwrite).ToList();
+            }
         }
     }
 }
