@@ -63,11 +63,10 @@ namespace DevExpress.Web.Mvc
 
 	public static class GridViewExtension
 	{
-		/// <summary>Writes the grid's visible columns and rows as a plain text table (no PDF renderer here).</summary>
+		/// <summary>Writes the grid's visible columns and rows as a plain PDF table: one text line a row, tab-separated.</summary>
 		public static void WritePdf(GridViewSettings settings, object data, Stream stream)
 		{
-			var sb = new StringBuilder();
-			sb.AppendLine(string.Join("\t", settings.Columns.ConvertAll(c => c.Caption)));
+			var lines = new List<string> { string.Join("\t", settings.Columns.ConvertAll(c => c.Caption)) };
 			foreach (var row in (IEnumerable)data ?? new object[0])
 			{
 				var cells = new List<string>();
@@ -79,10 +78,47 @@ namespace DevExpress.Web.Mvc
 					if (settings.CustomColumnDisplayText != null) settings.CustomColumnDisplayText(settings, e);
 					if (c.Visible) cells.Add(e.DisplayText);
 				}
-				sb.AppendLine(string.Join("\t", cells));
+				lines.Add(string.Join("\t", cells));
 			}
-			var bytes = Encoding.UTF8.GetBytes(sb.ToString());
-			stream.Write(bytes, 0, bytes.Length);
+			PlainPdf.Write(lines, stream);
+		}
+	}
+
+	/// <summary>A PDF of text lines (Courier, 60 lines a page, Latin-1 text).</summary>
+	static class PlainPdf
+	{
+		public static void Write(List<string> lines, Stream stream)
+		{
+			var pages = new List<List<string>>();
+			for (int i = 0; i < lines.Count; i += 60) pages.Add(lines.GetRange(i, Math.Min(60, lines.Count - i)));
+			var objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Courier /Encoding /WinAnsiEncoding >>" };
+			var kids = new List<string>();
+			foreach (var page in pages)
+			{
+				var content = new StringBuilder("BT /F1 7 Tf 9 TL 20 570 Td\n");
+				foreach (var line in page)
+					content.Append("(").Append(line.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)").Replace("\t", "  ")).Append(") Tj T*\n");
+				content.Append("ET");
+				objects.Add("<< /Length " + Encoding.GetEncoding(28591).GetByteCount(content.ToString()) + " >>\nstream\n" + content + "\nendstream");
+				objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 842 595] /Resources << /Font << /F1 3 0 R >> >> /Contents " + objects.Count + " 0 R >>");
+				kids.Add(objects.Count + " 0 R");
+			}
+			objects[1] = "<< /Type /Pages /Kids [" + string.Join(" ", kids) + "] /Count " + kids.Count + " >>";
+			var latin1 = Encoding.GetEncoding(28591);
+			var pdf = new MemoryStream();
+			Action<string> put = text => { var b = latin1.GetBytes(text); pdf.Write(b, 0, b.Length); };
+			put("%PDF-1.4\n");
+			var offsets = new List<long>();
+			for (int i = 0; i < objects.Count; i++)
+			{
+				offsets.Add(pdf.Length);
+				put((i + 1) + " 0 obj\n" + objects[i] + "\nendobj\n");
+			}
+			long xref = pdf.Length;
+			put("xref\n0 " + (objects.Count + 1) + "\n0000000000 65535 f \n");
+			foreach (var o in offsets) put(o.ToString("D10") + " 00000 n \n");
+			put("trailer\n<< /Size " + (objects.Count + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
+			pdf.WriteTo(stream);
 		}
 	}
 }
