@@ -34,18 +34,18 @@ namespace WebOperator.DAL
         public override IEnumerable<UserModel> GetViewModels(object partition)
         {
             // Get users for partition
-            var users = GetAll(partition);
+            var users = GetAll(new DevExpress.Data.Filtering.BinaryOperator("Partition.partitionid", partition), null, null);
 
             // Return User view model with added username
             //
             return users.Select(u => new UserModel
             {
-                useid = u.userid,
-                accountnumber = u.customerurenext.account.CustomerID,
-                partitionnumber = u.customerurenext.partitionnumber,
-                usertype = u.type.typevalue,
-                username = u.username,
-                category = u.category.categoryvalue,
+                Id = u.userid,
+                accountnumber = u.Partition.Account.accountnumber,
+                partitionnumber = u.Partition.partitionid,
+                usertype = u.usertype,
+                UserName = u.UserName,
+                category = u.category,
                 displayname = u.displayname,
                 description = u.description,
                 codelength = u.codelength,
@@ -67,18 +67,18 @@ namespace WebOperator.DAL
                 // Find if its allowd to return this object 
                 // if yes, return, else throw exception
                 //
-                var xpo = FindByKey(useridkey);
+                var xpo = GetXpo(useridkey);
 
                 // Each navigation step (customerurenext.account, type, category) must be non-null,
                 // or this throws NullReferenceException, which the handler below does not catch.
                 return new UserModel
                 {
-                    useid = xpo.userid,
-                    accountnumber = xpo.customerurenext.account.CustomerID,
-                    partitionnumber = xpo.customerurenext.partitionnumber,
-                    usertype = xpo.type.typevalue,
-                    username = xpo.username,
-                    category = xpo.category.categoryvalue,
+                    Id = xpo.userid,
+                    accountnumber = xpo.Partition.Account.accountnumber,
+                    partitionnumber = xpo.Partition.partitionid,
+                    usertype = xpo.usertype,
+                    UserName = xpo.UserName,
+                    category = xpo.category,
                     displayname = xpo.displayname,
                     description = xpo.description,
                     codelength = xpo.codelength,

@@ -100,6 +100,14 @@ public partial class PartitionPhoneNumberModel
 /// </summary>
 public partial class UserModel
 {
+	public long accountnumber { get; set; }
+	public long partitionnumber { get; set; }
+	public byte usertype { get; set; }
+	public byte category { get; set; }
+	public string displayname { get; set; }
+	public string description { get; set; }
+	public int codelength { get; set; }
+	public bool isenabled { get; set; }
 	public string UserID { get; set; }
 	public string UserName { get; set; }
 	public long RoleID { get; set; }

@@ -54,6 +54,14 @@ namespace QuariNex.XpoData.Elnenix
         public DateTime Created { get; set; }
         public DateTime LastModified { get; set; }
         public long ModifiedByUserID { get; set; }
+
+        // The web operator's user repository lists these too.
+        public byte usertype { get; set; }
+        public byte category { get; set; }
+        public string displayname { get; set; }
+        public string description { get; set; }
+        public int codelength { get; set; }
+        public bool isenabled { get; set; }
     }
 
     /// <summary>
