@@ -91,11 +91,18 @@ public class AccountModel:_BaseModel<QuariNex.XpoData.Elnenix.xpoAccount>
         set { _City = value; }
     }
 
-    /// <summary>
-    /// Only the base class copy runs here; the fields above are not filled from the record.
-    /// </summary>
     public override void GetData(xpoAccount model)
     {
         base.GetData(model);
+        if (model == null) return;
+        Id = model.accountnumber;
+        accountname = model.accountname;
+        firstname = model.firstname;
+        lastname = model.lastname;
+        City = model.City;
+        cityid = model.City == null ? 0 : model.City.cityid;
+        disablestart = model.disablestart;
+        disableend = model.disableend;
+        disablenotes = model.disablenotes;
     }
 }

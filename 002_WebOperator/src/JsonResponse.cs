@@ -1,4 +1,4 @@
-public class JsonValue
+public partial class JsonValue
 {
     string _name = null;
     object _value = null;

@@ -83,7 +83,7 @@ namespace WebOperator.Controllers
                 AccessOperator.SetPartition(partition);
                 PartitionModel partitionModel = GetAccountData(uow, GetPartitionDBKey(uow, partition));
 
-                string value = Convert.ToString(data.value);
+                string value = data;
 
                 switch (tabIndex)
                 {
@@ -124,7 +124,7 @@ namespace WebOperator.Controllers
 
                 uint calendarId = unitOfWork.FindObject<xpoScheduleCalendar>(CriteriaOperator.Parse("SchedulerGroup = ?", SettingsOperatorGroup.Renvenor)).OID;
 
-                string value = Convert.ToString(data.value);
+                string value = data;
 
                 string[] dates = value.Split(';');
                 string startday = dates[1];

@@ -464,3 +464,14 @@ namespace WebOperator.Models
         }
     }
 }
+
+public partial class JsonValue
+{
+    /// <summary>The posted value as text (the first one of a posted list).</summary>
+    public static implicit operator string(JsonValue data)
+    {
+        if (data == null) return null;
+        var values = data.value as string[];
+        return values != null ? values.FirstOrDefault() : Convert.ToString(data.value);
+    }
+}
