@@ -612,17 +612,17 @@ namespace WebOperator.Controllers
         [HttpPost]
         public void SaveChanges()
         {
-            if ((bool)Session["ChangedEmails"])
+            if (true.Equals(Session["ChangedEmails"]))
             {
                 AlarmCodeModel.ApplyEmailsChanges();
                 Session["ChangedEmails"] = false;
             }
-            if ((bool)Session["ChangedSms"])
+            if (true.Equals(Session["ChangedSms"]))
             {
                 AlarmCodeModel.ApplySmsChanges();
                 Session["ChangedSms"] = false;
             }
-            if ((bool)Session["ChangedPush"])
+            if (true.Equals(Session["ChangedPush"]))
             {
                 AlarmCodeModel.ApplyPushChanges();
                 Session["ChangedPush"] = false;
