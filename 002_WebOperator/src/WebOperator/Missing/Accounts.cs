@@ -156,8 +156,6 @@ namespace WebOperator
     public static partial class EAAppContext
     {
         public static UnitOfWork GetUnitOfWork() { return new UnitOfWork(XpoDefault.DataLayer); }
-
-        public static object SecuredObject { get { return HttpContext.Current == null ? null : HttpContext.Current.User; } }
     }
 
     /// <summary>
@@ -187,7 +185,7 @@ namespace WebOperator
         }
     }
 
-    public static class Messages
+    public static partial class Messages
     {
         public const string ASSETS_INSTALLATION_WRONG_INTERVAL = "The installation ends before it starts.";
         public const string ASSETS_INSTALLATION_EMPTY_LOCATION = "The installation has no location.";

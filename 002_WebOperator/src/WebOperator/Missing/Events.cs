@@ -329,11 +329,10 @@ namespace WebOperator.Controllers
 	}
 }
 
-namespace WebOperator.Session
+namespace WebOperator
 {
 	/// <summary>
-	/// The application context the controllers act in: the request's secured operator and units of
-	/// work on the site's data layer.
+	/// The application context the controllers act in: the request's secured operator.
 	/// </summary>
 	public static partial class EAAppContext
 	{
@@ -348,11 +347,6 @@ namespace WebOperator.Session
 		public static SecuredObject SecuredObject
 		{
 			get { return new SecuredObject(HttpContext.Current == null ? null : HttpContext.Current.User as IWebOpPrincipal); }
-		}
-
-		public static UnitOfWork GetUnitOfWork()
-		{
-			return new UnitOfWork(XpoDefault.DataLayer);
 		}
 	}
 
