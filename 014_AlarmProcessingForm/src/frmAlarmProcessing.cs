@@ -110,7 +110,7 @@ namespace AlarmProcessingForm
         private GridHitInfo downHitInfo;
         private System.Timers.Timer guardsTimer;
         private UnitOfWork uow = null;
-        private System.Windows.Forms.Form viewer; // Melnonex.frmMelnonexVideo: 027 does not build it yet
+        private Melnonex.frmMelnonexVideo viewer;
 
         #region Designer Fields
         private System.ComponentModel.IContainer components = null;

@@ -301,6 +301,8 @@ namespace Melnonex
         /// <param name="dwUser"></param>
         private void DownLoadPosFun(int lPlayHandle, uint dwTotalSize, uint dwDownLoadSize, IntPtr dwUser)
         {
+            totalSeconds = dwTotalSize;
+            elapsedSeconds = dwDownLoadSize;
         }
 
         /// <summary>
@@ -608,10 +610,13 @@ namespace Melnonex
         }
 
         /// <summary>
-        /// The position of the file played on the port, in percent of the file.
+        /// The position of the playback by time (as its progress callback reports it) or else of the
+        /// file played on the port, in percent.
         /// </summary>
         public override UInt32 PlayerGetPlayedTime(int port, bool isFileFeed)
         {
+            if (pPlayBackHandle != 0)
+                return totalSeconds > 0 ? elapsedSeconds * 100 / totalSeconds : 0;
             return (UInt32)(PlaySDK.Player.GetPlayPos(port) * 100);
         }
 
@@ -667,7 +672,10 @@ namespace Melnonex
             // A playback already running is resumed by PlayerPlBckStartPlay, not started again.
             if (pPlayBackHandle != 0)
                 return true;
-            if (!client.PlayBackByTime(pPlayBackChannelID, startTime, endTime, pn.Handle, null, IntPtr.Zero))
+            totalSeconds = 0;
+            elapsedSeconds = 0;
+            downLoadFun = DownLoadPosFun;
+            if (!client.PlayBackByTime(pPlayBackChannelID, startTime, endTime, pn.Handle, downLoadFun, IntPtr.Zero))
                 return false;
             pPlayBackHandle = client.PlayBackHandle;
             return true;

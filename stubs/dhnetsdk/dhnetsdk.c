@@ -6,6 +6,8 @@
  * test pattern (colour bars) into the window it is given until it is stopped; Xlib is loaded at run
  * time, and without a display nothing is painted.
  */
+#define _GNU_SOURCE
+#include <time.h>
 #include "testpattern.h"
 
 #define MAX_PLAYS 64
@@ -41,6 +43,7 @@ static int start_play(void *hwnd)
 	if (!p->running)
 	{
 		p->handle = handle;
+		p->tick = NULL;
 		start_painting(p, hwnd);
 	}
 	return handle;
@@ -67,12 +70,46 @@ int CLIENT_RealPlayEx(int login, int channel, void *hwnd, int type)
 	return start_play(hwnd);
 }
 
-/* A playback of a time range plays like a live channel: a handle, and the test pattern in its window. */
-int CLIENT_PlayBackByTime(int login, int channel, int *start, int *end, void *hwnd, void *pos, void *user)
+typedef void (*playback_progress)(int handle, unsigned total, unsigned done, void *user);
+
+/* A playback's progress: the range's seconds, and a second played for every five pictures. */
+static struct
 {
+	playback_progress progress;
+	void *user;
+	unsigned total, done, pictures;
+} playbacks[MAX_PLAYS];
+
+static void report_playback(struct play *p)
+{
+	int i = p->handle % MAX_PLAYS;
+	if (playbacks[i].progress != NULL && ++playbacks[i].pictures % 5 == 0 && playbacks[i].done < playbacks[i].total)
+		playbacks[i].progress(p->handle, playbacks[i].total, ++playbacks[i].done, playbacks[i].user);
+}
+
+static long seconds_of(const int *t)
+{
+	struct tm tm = { 0 };
+	tm.tm_year = t[0] - 1900; tm.tm_mon = t[1] - 1; tm.tm_mday = t[2];
+	tm.tm_hour = t[3]; tm.tm_min = t[4]; tm.tm_sec = t[5];
+	return (long)timegm(&tm);
+}
+
+/* A playback of a time range plays like a live channel: a handle, and the test pattern in its window;
+   its progress goes to the callback as it plays. */
+int CLIENT_PlayBackByTime(int login, int channel, int *start, int *end, void *hwnd, playback_progress pos, void *user)
+{
+	int handle = next_handle, i = handle % MAX_PLAYS;
 	log_call("CLIENT_PlayBackByTime %d %d %04d-%02d-%02d %02d:%02d:%02d %04d-%02d-%02d %02d:%02d:%02d", login, channel,
 		start[0], start[1], start[2], start[3], start[4], start[5], end[0], end[1], end[2], end[3], end[4], end[5]);
-	return start_play(hwnd);
+	playbacks[i].progress = pos;
+	playbacks[i].user = user;
+	playbacks[i].total = seconds_of(end) > seconds_of(start) ? (unsigned)(seconds_of(end) - seconds_of(start)) : 1;
+	playbacks[i].done = playbacks[i].pictures = 0;
+	handle = start_play(hwnd);
+	if (pos != NULL && plays[i].handle == handle)
+		plays[i].tick = report_playback;
+	return handle;
 }
 
 /* The record file description handed to a download's progress callback. */

@@ -17,6 +17,7 @@ struct play
 	volatile int running;
 	volatile int painting;
 	int volume;
+	void (*tick)(struct play *); /* called after each picture (when set) */
 	pthread_t thread;
 };
 
@@ -67,6 +68,8 @@ static void *paint_test_pattern(void *arg)
 			fill_rectangle(display, p->window, gc, i * (int)width / 7, 0, width / 7 + 1, height);
 		}
 		flush(display);
+		if (p->tick != NULL)
+			p->tick(p);
 		usleep(200000);
 	}
 	free_gc(display, gc);

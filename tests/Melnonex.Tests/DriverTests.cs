@@ -124,6 +124,31 @@ namespace Melnonex.Tests
             Assert.Equal((byte)'M', bmp[1]);
         }
 
+        /// <summary>A stored playback's position (in percent of its range) follows the SDK's progress.</summary>
+        [Fact]
+        public void PlaybackPositionFollowsTheSdkProgress()
+        {
+            var camera = new cmrControl(new global::Melnonex.Melnonex(), 0);
+            camera.protocol.Connect("127.0.0.1", 37777, "admin", "admin", null);
+            frmFeed feed = null;
+            int position = 0;
+            Ui.Run(() =>
+            {
+                feed = new frmFeed(4, camera.pLoginID, camera, Path.GetTempPath());
+                feed.Show();
+                Field<DevExpress.XtraEditors.DateEdit>(feed, "dtEditStart").EditValue = new DateTime(2026, 12, 18, 10, 0, 0);
+                Field<DevExpress.XtraEditors.DateEdit>(feed, "dtEditEnd").EditValue = new DateTime(2026, 12, 18, 10, 0, 10);
+                Field<DevExpress.XtraEditors.SimpleButton>(feed, "btnPlay").PerformClick();
+            });
+            System.Threading.Thread.Sleep(2600);
+            Ui.Run(() =>
+            {
+                position = camera.PlaybackGetPos(4);
+                feed.Close();
+            });
+            Assert.InRange(position, 10, 30);
+        }
+
         /// <summary>The download window downloads the channel's range into the file through the
         /// driver and closes once the SDK reports it done.</summary>
         [Fact]
