@@ -183,7 +183,7 @@ namespace Melnonex.Tests
 
         /// <summary>The playback window of a local file (opened on the play SDK's port 0, as the camera
         /// window's File button does): Play plays it into the panel, its position moves while it plays,
-        /// a press on the bar seeks, Pause and Stop act on the port, closing closes the file.</summary>
+        /// Pause pauses the port, a press on the bar seeks, Stop stops, closing closes the file.</summary>
         [Fact]
         public void FilePlaybackWindowPlaysSeeksPausesAndStopsTheFile()
         {
@@ -205,12 +205,12 @@ namespace Melnonex.Tests
                 Ui.Run(() =>
                 {
                     position = camera.PlaybackGetPos(0);
+                    Field<DevExpress.XtraEditors.SimpleButton>(feed, "btnPause").PerformClick();
                     var bar = Field<DevExpress.XtraEditors.TrackBarControl>(feed, "trkProgress");
                     bar.Value = 50;
                     foreach (string press in new[] { "OnMouseDown", "OnMouseUp" })
                         typeof(System.Windows.Forms.Control).GetMethod(press, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                             .Invoke(bar, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 5, 5, 0) });
-                    Field<DevExpress.XtraEditors.SimpleButton>(feed, "btnPause").PerformClick();
                     Field<DevExpress.XtraEditors.SimpleButton>(feed, "btnStop").PerformClick();
                     feed.Close();
                 });
@@ -221,7 +221,7 @@ namespace Melnonex.Tests
             }
 
             Assert.InRange(position, 10, 40);
-            Assert.Equal(new[] { "PLAY_OpenFile 0 " + file, "PLAY_Play 0", "PLAY_SetPlayPos 0 0.50", "PLAY_Pause 0 1", "PLAY_Stop 0", "PLAY_Stop 0", "PLAY_CloseFile 0" }, Calls());
+            Assert.Equal(new[] { "PLAY_OpenFile 0 " + file, "PLAY_Play 0", "PLAY_Pause 0 1", "PLAY_SetPlayPos 0 0.50", "PLAY_Stop 0", "PLAY_Stop 0", "PLAY_CloseFile 0" }, Calls());
         }
 
         private static T Field<T>(object form, string name)
