@@ -5,6 +5,8 @@ using WebOperator;
 using WebOperator.Controllers.Filters;
 using WebOperator.Helpers;
 using WebOperator.Session;
+using WebOperator.Models;
+using WebOperator.Models.ViewModels;
 using QuariNex;
 using System.Text.RegularExpressions;
 using System.Text;
@@ -21,7 +23,7 @@ using Schedule;
 namespace WebOperator.Controllers
 {
     [Authorize]
-    public class OperatorController : BaseXpoController
+    public partial class OperatorController : BaseXpoController
     {
         protected override void OnActionExecuting(ActionExecutingContext filterContext)
         {
@@ -36,8 +38,7 @@ namespace WebOperator.Controllers
                 {
                     var redirect_url = System.Web.HttpContext.Current
                        .Request.RawUrl;
-                    var loginurl = ((BasePage)Page).BaseUrl +
-                                   FormsAuthentication.LoginUrl;
+                    var loginurl = FormsAuthentication.LoginUrl;
                     var url = loginurl + "?ReturnUrl=" + HttpUtility.UrlEncode
                         (redirect_url);
 
@@ -58,7 +59,7 @@ namespace WebOperator.Controllers
             ViewData["disPartitions"] = from Partition p in Globals.Partitions where p.State == "disabled" select p;
             return View(new OperatorModel
             {
-                Group = Globals.Settings.GroupName, Host = Globals.Settings.Host, HideBusinessHourslb = Globals.Settings.HideBusinessHoursLb,
+                Group = Globals.Settings.Group, Host = Globals.Settings.Host, HideBusinessHourslb = Globals.Settings.HideBusinessHoursLb,
                 Lang = (int)Globals.Settings.WebOptions.Language,
                 AdminURL = Globals.Settings.MyPBXSettings.EnableMyPBX ? Globals.Settings.MyPBXSettings.AdminURL : Globals.Settings.AdminURL,
                 PortalURL = Globals.Settings.MyPBXSettings.EnableMyPBX ? Globals.Settings.MyPBXSettings.PortalURL : Globals.Settings.PortalURL,
@@ -105,7 +106,7 @@ namespace WebOperator.Controllers
                 List<PartitionModel> list = new List<PartitionModel>();
                 foreach (var item in model)
                 {
-                    list.Add(new PartitionModel { Id = item.Id, Description = item.Name });
+                    list.Add(new PartitionModel { Id = long.Parse(item.Id), Description = item.Name });
                 }
                 return list;
             }
@@ -144,7 +145,7 @@ namespace WebOperator.Controllers
 
                 userSession.WebOpPrincipal = null;
             }
-            Response.Redirect("/Login/Index?RelogInfo=1");
+            Response.Redirect(FormsAuthentication.LoginUrl + "?RelogInfo=1");
             return ;
         }
 

@@ -1,3 +1,4 @@
+using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using Schedule;
 using QuariNex.XpoData.Elnenix;
@@ -21,13 +22,13 @@ namespace WebOperator.DAL {
         }
 
         public override PartitionModel GetViewModelByKey(object partition) {
-            PartitionModel result = base.GetViewModelByKey(partition);
+            PartitionModel result = new PartitionModel(_logger, GetXpo(partition));
             return result;
         }
 
         public XPCollection<xpoPartition> GetPartitionsByAccount(long accountnumberid) { 
-            // Only top-level partitions of the account: rows with a parent operator are left out.
-            return new XPCollection<xpoPartition>(_uow,DevExpress.Data.Filtering.CriteriaOperator.Parse("parentOperator is null and parentAccount = ? ", accountnumberid));
+            // The partitions of the account (the shared partition has no parent operator).
+            return new XPCollection<xpoPartition>(XpoSession, CriteriaOperator.Parse("Account = ?", accountnumberid));
         }
 
         public override xpoPartition GetXpo(object partitionKey)
@@ -37,15 +38,7 @@ namespace WebOperator.DAL {
             {
                 // The member is read only for its side effect of loading alarm codes; the empty
                 // body is deliberate.
-                if (result.alarmCodes == null) { } //design issue, must access the field to get it's alarm codes from Xpo
-                // Isolated storage is switched on just around getOccupants and switched off again,
-                // so later reads use normal storage.
-                if (result.Count != 0) //if the count is not 0 then the isolated storage has been accessed - otherwise it's unsaved and has no storage
-                {
-                    ((IXPObjectWithIsolatedStorage)result).SetHasIsolatedStorage(true);
-                    result.getOccupants();
-                    ((IXPObjectWithIsolatedStorage)result).SetHasIsolatedStorage(false);
-                }
+                if (result.AlarmCodes == null) { } //design issue, must access the field to get it's alarm codes from Xpo
             }
             return result;
         }
@@ -57,55 +50,27 @@ namespace WebOperator.DAL {
 
         public override xpoPartition Edit(PartitionModel viewModel, string propertyName, object value)
         {
+            // The shared partition has no subpartitions to cascade the change to.
             xpoPartition result = base.Edit(viewModel, propertyName, value);
-            // Only these four properties cascade; the subpartition list is expanded first, and -1
-            // stands in when operatorNumber is null.
-            if (propertyName == "operatorNumber" || propertyName == "partitionRank" || propertyName == "partitionWienerRank" || propertyName == "partitionDetails")
-            {
-                viewModel.expandToSubpartitions(viewModel.operatorNumber ?? -1, viewModel.accountNumber);
-                foreach (xpoPartition p in result.subPartitions)
-                {
-                    Edit(p.asViewModel(), propertyName, value);
-                }
-            }
             return result;
         }
 
         public override xpoPartition Edit(PartitionModel viewModel)
         {
             xpoPartition result = base.Edit(viewModel);
-            // Recursion follows subPartitions, so a saved change reaches every level of the tree
-            // below this partition.
-            foreach (xpoPartition p in result.subPartitions)
-            {
-                PartitionModel pm = p.asViewModel();
-                Edit(pm);
-            }
             return result;
         }
 
         public override xpoPartition Insert(PartitionModel viewModel)
         {
-            if (viewModel.subPartitionNumbers != null)
-            {
-                return InsertWithSubpartitions(viewModel);
-            }
-
             xpoPartition result = base.Insert(viewModel);
-            // After a plain insert the model lists only its own new number, matching the
-            // single-entry list Delete builds.
-            viewModel.subPartitionNumbers = new List<long> { result.Number };
             return result;
         }
 
         public override void Delete(PartitionModel viewModel)
         {
-            // Without a subpartition list, only this partition is deleted.
-            if (viewModel.subPartitionNumbers == null) { viewModel.subPartitionNumbers = new List<long> { viewModel.Number }; }
-            // Models are built into an array before any deletion so removing rows does not disturb
-            // the loop.
-            PartitionModel[] subPartitionModels = (from subPartition in viewModel.subPartitionNumbers select new PartitionModel(_logger, GetXpo(subPartition))).ToArray();
-            foreach (PartitionModel subPartition in subPartitionModels) { _DeleteWithDetails(subPartition); }
+            // Only this partition is deleted: the shared partition has no subpartitions.
+            base.Delete(viewModel);
         }
     }
 }

@@ -27,19 +27,18 @@ namespace WebOperator.DAL.Repository
 
         public override WebOperatorPreferenceModel GetViewModelByKey(object key)
         {
-            xpoWebOperatorPreferences item = UnitOfWork.FindObject<xpoWebOperatorPreferences>(CriteriaOperator.Parse("Oid = ?", key.AdaptToType<long>()));
+            xpoWebOperatorPreferences item = XpoSession.FindObject<xpoWebOperatorPreferences>(CriteriaOperator.Parse("webopprefsid = ?", System.Convert.ToInt64(key)));
             if (item == null) return null;
 
             xpoOperator currentOperator = ((IWebOpPrincipal)HttpContext.Current.User).UserSecurithorOperator;
 
-            if ((item.OID <= 0 && item.OperatorInGroup == currentOperator // Same user or...
+            if ((item.webopprefsid <= 0 && item.Operator == currentOperator // Same user or...
                     && !item.IsDeleted) // ... not deleted
-                || ((currentOperator.Group.Oid == (uint)SettingsOperatorGroup.Renvenor // If operator belongs to the main group or...
-                    || UnitOfWork.Query<xpoWebOperatorPreferences>() // ... query preferences for
-                        .Any(x => x.OperatorInGroup == currentOperator && x.Id == item.Id && x.OID >= 0)))) // same who requested
+                || ((currentOperator.Group.groupid == (uint)SettingsOperatorGroup.Renvenor // If operator belongs to the main group or...
+                    || XpoSession.Query<xpoWebOperatorPreferences>() // ... query preferences for
+                        .Any(x => x.Operator == currentOperator && x.webopprefsid == item.webopprefsid && x.webopprefsid >= 0)))) // same who requested
             {
-                Localizer loc = new Localizer(LocalizerSection.Controller);
-                return new WebOperatorPreferenceModel(item, loc);
+                return new WebOperatorPreferenceModel(item);
             }
             else
                 return null;

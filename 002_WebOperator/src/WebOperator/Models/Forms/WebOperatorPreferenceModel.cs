@@ -18,6 +18,7 @@ namespace WebOperator.Models.Forms
         /// default.
         /// </summary>
         public WebOperatorPreferenceModel(WebOpPrincipal sessionPrincipal) { }
+        public WebOperatorPreferenceModel(xpoWebOperatorPreferences item) { GetData(item); }
 
         xpoOperator _Operator;
         public xpoOperator Operator { get { return _Operator; } set { _Operator = value; } }
@@ -36,7 +37,10 @@ namespace WebOperator.Models.Forms
 
         public override void GetData(xpoWebOperatorPreferences model)
         {
-            
+            Operator = model.Operator;
+            EventViewerPref = model.eventviewer;
+            LanguagePref = model.language;
+            WebOpPrefId = model.webopprefsid;
         }
     }
 }

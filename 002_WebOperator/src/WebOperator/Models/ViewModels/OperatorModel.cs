@@ -2,7 +2,7 @@ using QuariNex.XpoData.Elnenix;
 using System.Web;
 
 namespace WebOperator.Models.ViewModels {
-	public class OperatorModel : _BaseModel<xpoOperator> {
+	public partial class OperatorModel : _BaseModel<xpoOperator> {
 		#region Fields
 		string _WebOpLanguage;
 		bool _ToolTips;
