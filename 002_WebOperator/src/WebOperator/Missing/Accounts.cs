@@ -258,7 +258,7 @@ namespace QuariNex.XpoData.Elnenix
     public class xpoScheduleCalendar : XPLiteObject
     {
         public xpoScheduleCalendar(DevExpress.Xpo.Session session) : base(session) { }
-        [Key(true)]
+        [Key]
         public uint OID { get; set; }
         public uint SchedulerGroup { get; set; }
     }
@@ -271,20 +271,16 @@ namespace QuariNex.XpoData.Elnenix
         public static void AccessLog(DevExpress.Xpo.Session session, AccessType type, string entity, string key, string name, string ip)
         {
             var principal = HttpContext.Current == null ? null : HttpContext.Current.User as IWebOpPrincipal;
-            using (var uow = new UnitOfWork(session.DataLayer))
+            var trace = new xpoAuditTrace();
+            trace.audittime = DateTime.Now;
+            trace.ip = ip;
+            if (principal != null)
             {
-                var trace = new xpoAuditTrace();
-                trace.audittime = DateTime.Now;
-                trace.ip = ip;
-                if (principal != null)
-                {
-                    trace.operatornumber = principal.OperatorId;
-                    trace.operatorname = principal.Identity.Name;
-                }
-                trace.information = type + " " + entity + " " + key + " " + name;
-                uow.Save(trace);
-                uow.CommitChanges();
+                trace.operatornumber = principal.OperatorId;
+                trace.operatorname = principal.Identity.Name;
             }
+            trace.information = type + " " + entity + " " + key + " " + name;
+            trace.Save();
         }
     }
 }
