@@ -767,14 +767,29 @@ namespace AlarmProcessingForm
         #endregion
 
         #region Event Handling Code
+        /// <summary>
+        /// Opens the camera window on the channel of the processed alarm's code (a Melnonex camera).
+        /// </summary>
         private void OpenCameraFeed()
         {
-           
+            cameraFeed = GetCameraFeed();
+            if (cameraFeed == null || cameraFeed.type != (byte)tCamera.MELNONEX)
+                return;
+            CloseCameraFeed();
+            xpoEvent ev = unitOfWork.GetObjectByKey<xpoEvent>(originalEventId);
+            viewer = new Melnonex.frmMelnonexVideo(unitOfWork.GetObjectByKey<xpoAlarmCode>(ev.alarmcodeid.Value), ev, Melnonex.CameraProtocol.MELNONEX);
+            viewer.MdiParent = MdiParent;
+            viewer.Show();
         }
 
+        /// <summary>
+        /// The camera of the processed alarm's code (through its channel); null when it has none.
+        /// </summary>
         public xpoCamera GetCameraFeed()
         {
-            return null;
+            xpoEvent ev = processing ? unitOfWork.GetObjectByKey<xpoEvent>(originalEventId) : null;
+            xpoAlarmCode code = ev != null && ev.alarmcodeid.HasValue ? unitOfWork.GetObjectByKey<xpoAlarmCode>(ev.alarmcodeid.Value) : null;
+            return code == null || code.Channel == null ? null : code.Channel.Camera;
         }
 
         private void CloseDataViewers()
@@ -788,12 +803,14 @@ namespace AlarmProcessingForm
 
         private void btnCameraFeed_Click(object sender, EventArgs e)
         {
-            
+            OpenCameraFeed();
         }
 
         private void CloseCameraFeed()
         {
-          
+            if (viewer != null && !viewer.IsDisposed)
+                viewer.Close();
+            viewer = null;
         }
 
         private void CloseAttachment()
@@ -1156,12 +1173,14 @@ namespace AlarmProcessingForm
             this.btnFinalize = new DevExpress.XtraEditors.SimpleButton { Text = "Finalize" };
             this.btnPendingFollowup = new DevExpress.XtraEditors.SimpleButton { Text = "Pending / Follow-up list" };
             this.btnAlarmData = new DevExpress.XtraEditors.SimpleButton { Text = "Alarm media" };
+            this.btnCameraFeed = new DevExpress.XtraEditors.SimpleButton { Text = "Camera" };
+            this.btnCameraFeed.Click += new System.EventHandler(this.btnCameraFeed_Click);
             this.btnFollowup.Click += new System.EventHandler(this.btnFollowup_Click);
             this.btnPending.Click += new System.EventHandler(this.btnPending_Click);
             this.btnFinalize.Click += new System.EventHandler(this.btnFinalize_Click);
             this.btnPendingFollowup.Click += new System.EventHandler(this.btnPendingFollowup_Click);
             this.btnAlarmData.Click += new System.EventHandler(this.btnAlarmData_Click);
-            foreach (var button in new[] { btnFollowup, btnPending, btnFinalize, btnPendingFollowup, btnAlarmData })
+            foreach (var button in new[] { btnFollowup, btnPending, btnFinalize, btnPendingFollowup, btnAlarmData, btnCameraFeed })
                 items.Add(new DevExpress.XtraLayout.LayoutControlItem { Control = button, TextVisible = false });
             this.layoutControlGroup1.Items.AddRange(items);
             this.layoutControl1.Root = this.layoutControlGroup1;

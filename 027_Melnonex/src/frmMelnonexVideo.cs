@@ -49,6 +49,9 @@ namespace Melnonex
         // inicializa el código de alarma
         private xpoAlarmCode code = null;
 
+        // el canal de la cámara que la ventana muestra al abrirse
+        private xpoCameraChannel cameraChannel;
+
         private readonly string datafolder = @"C:\Data";
 
         frmMelnonexTalk talk = null;
@@ -67,6 +70,7 @@ namespace Melnonex
 
         public async void ViewerTask()
         {
+            await InitViewer();
         }
 
         private void InitControls()
@@ -86,7 +90,15 @@ namespace Melnonex
 
         private async Task InitViewer()
         {
-            
+            // The window's channel plays in the first tile of the four-tile layout.
+            ControlDevice tile = ControlDevice.Tiles(viewer4).First(t => t.Name == "panelCtl1");
+            tile.Tag = cameraChannel.camerachannelid;
+            tile.Location = _location;
+            tile.Port = _PORT.ToString();
+            tile.UserID = _cmrControl.g_lLoginHandle;
+            tile.Channel = cameraChannel.channelid;
+            tile.DoInit();
+            await Task.Yield();
         }
 
         public frmMelnonexVideo(string location, ushort port, string login, string password, CameraProtocol _protocol, xpoCameraChannel objCameraChannel)
@@ -94,6 +106,7 @@ namespace Melnonex
             InitializeComponent();
             protocol = _protocol;
             code = objCameraChannel.event_code;
+            cameraChannel = objCameraChannel;
 
             saveVideoPath = objCameraChannel.save_folder;
             int _login = 0;
@@ -110,6 +123,7 @@ namespace Melnonex
 
         private void frmMelnonexVideo_Shown(object sender, EventArgs e)
         {
+            ViewerTask();
         }
 
         private void txtSpeed_EditValueChanged(object sender, EventArgs e)

@@ -46,15 +46,7 @@ namespace Melnonex.Tests
         [Fact]
         public void DroppedChannelPlaysIntoTheTile()
         {
-            using (var conn = new NpgsqlConnection("Host=127.0.0.1;Port=5432;Username=postgres;Password=postgres;Database=" + Name))
-            {
-                conn.Open();
-                foreach (var sql in new[] {
-                    "INSERT INTO cameras (cameraid, name, location, port, login, password) VALUES (1, 'Gate', '127.0.0.1', '37777', 'admin', 'admin')",
-                    "INSERT INTO camera_channels (camerachannelid, cameraid, name, channelid) VALUES (1, 1, 'Gate 2', 2)" })
-                    using (var cmd = new NpgsqlCommand(sql, conn))
-                        cmd.ExecuteNonQuery();
-            }
+            AddCamera();
 
             int listed = 0, played4 = -1, played8 = -1, view8 = -1;
             Ui.Run(() =>
@@ -82,8 +74,8 @@ namespace Melnonex.Tests
             Assert.Equal(new[] { "CLIENT_RealPlayEx 1 2 2", "CLIENT_RealPlayEx 1 2 2" }, File.ReadAllLines(log).Where(l => l.StartsWith("CLIENT_RealPlay")));
         }
 
-        /// <summary>The camera window: with Extra 1 chosen as stream, a click on a channel plays it into the
-        /// selected tile of the two-tile layout; the PTZ arrow sends start and stop with the typed speed
+        /// <summary>The camera window: its channel plays in the first tile when it opens; with Extra 1
+        /// chosen as stream, a click on a channel plays it into the selected tile of the two-tile layout; the PTZ arrow sends start and stop with the typed speed
         /// for that channel; Capture writes a BMP of the play.</summary>
         [Fact]
         public void CameraWindowPlaysTheClickedChannelInTheSelectedTileAndActsOnIt()
@@ -105,9 +97,9 @@ namespace Melnonex.Tests
             });
 
             string[] calls = File.ReadAllLines(log);
-            Assert.Equal(new[] { "CLIENT_RealPlayEx 1 2 3", "CLIENT_DHPTZControl 1 2 3 0 5 0 0", "CLIENT_DHPTZControl 1 2 3 0 5 0 1" }, calls.Take(3));
-            Assert.StartsWith("CLIENT_CapturePicture ", calls[3]);
-            snapshot = calls[3].Split(new[] { ' ' }, 3)[2];
+            Assert.Equal(new[] { "CLIENT_RealPlayEx 1 2 2", "CLIENT_RealPlayEx 1 2 3", "CLIENT_DHPTZControl 1 2 3 0 5 0 0", "CLIENT_DHPTZControl 1 2 3 0 5 0 1" }, calls.Take(4));
+            Assert.StartsWith("CLIENT_CapturePicture ", calls[4]);
+            snapshot = calls[4].Split(new[] { ' ' }, 3)[2];
             Assert.EndsWith("_1.bmp", snapshot);
             Assert.Equal((byte)'B', File.ReadAllBytes(snapshot)[0]);
             File.Delete(snapshot);
@@ -127,12 +119,22 @@ namespace Melnonex.Tests
             System.Threading.Thread.Sleep(600);
 
             string[] calls = File.ReadAllLines(log);
-            Assert.Equal(new[] { "CLIENT_StartTalkEx 1 0 16 8000", "CLIENT_SetTalkMode 1" }, calls.Take(2));
+            Assert.Equal(new[] { "CLIENT_StartTalkEx 1 0 16 8000", "CLIENT_SetTalkMode 1" }, calls.Skip(1).Take(2));
             Assert.Equal(3, calls.Count(l => System.Text.RegularExpressions.Regex.IsMatch(l, "^CLIENT_TalkSendData [0-9]+ 320$")));
         }
 
         /// <summary>The camera window on the camera of a channel of the database.</summary>
         private static frmMelnonexVideo OpenCameraWindow()
+        {
+            AddCamera();
+            var form = new frmMelnonexVideo("127.0.0.1", 37777, "admin", "admin", CameraProtocol.MELNONEX, new Session().GetObjectByKey<xpoCameraChannel>(1L));
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>A camera with its channel 2.</summary>
+        private static void AddCamera()
         {
             using (var conn = new NpgsqlConnection("Host=127.0.0.1;Port=5432;Username=postgres;Password=postgres;Database=" + Name))
             {
@@ -143,9 +145,40 @@ namespace Melnonex.Tests
                     using (var cmd = new NpgsqlCommand(sql, conn))
                         cmd.ExecuteNonQuery();
             }
-            var form = new frmMelnonexVideo("127.0.0.1", 37777, "admin", "admin", CameraProtocol.MELNONEX, new Session().GetObjectByKey<xpoCameraChannel>(1L));
-            form.Show();
-            return form;
+        }
+
+        /// <summary>The alarm window's Camera button opens the camera window on the camera of the alarm
+        /// code's channel, which plays in its first tile.</summary>
+        [Fact]
+        public void AlarmWindowCameraButtonOpensTheCameraWindowOnTheCodesChannel()
+        {
+            long eventId;
+            AddCamera();
+            using (var uow = new UnitOfWork())
+            {
+                var channel = uow.GetObjectByKey<xpoCameraChannel>(1L);
+                channel.Camera.type = 4;
+                var code = new xpoAlarmCode(uow) { Channel = channel, code = "E130", description = "Burglary" };
+                uow.CommitChanges();
+                var ev = new xpoEvent(uow) { receptiontime = DateTime.Now, originalcode = "E130", prioritynumber = -1, alarmcodeid = code.alarmcodeid };
+                uow.CommitChanges();
+                eventId = ev.eventid;
+            }
+            int opened = 0;
+            Ui.Run(() =>
+            {
+                var alarm = new AlarmProcessingForm.frmAlarmProcessing(false, 0, XpoDefault.DataLayer);
+                alarm.Show();
+                alarm.GetNextAlarm(eventId);
+                Field<SimpleButton>(alarm, "btnCameraFeed").PerformClick();
+                Application.DoEvents();
+                var windows = Application.OpenForms.OfType<frmMelnonexVideo>().ToList();
+                opened = windows.Count;
+                windows.ForEach(w => w.Close());
+                alarm.Close();
+            });
+            Assert.Equal(1, opened);
+            Assert.Equal(new[] { "CLIENT_RealPlayEx 1 2 2" }, File.ReadAllLines(log).Where(l => l.StartsWith("CLIENT_RealPlay")));
         }
 
         private static void Press(Control control, string method, int x = 5, int y = 5)
