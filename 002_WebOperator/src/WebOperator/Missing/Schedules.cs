@@ -971,3 +971,46 @@ public partial class OptionsModel
 	public WebOperatorDatalib.OptionsSettingsToneModel OptionsSettingsToneModel { get; set; }
 	public WebOperatorDatalib.OptionsSettingsGeneralModel OptionsSettingsGeneralModel { get; set; }
 }
+
+namespace WebOperator
+{
+	public partial class SiteSettings
+	{
+		/// <summary>
+		/// The site's folder (its images are written under it).
+		/// </summary>
+		public string AppPath { get { return System.Web.HttpRuntime.AppDomainAppPath.TrimEnd('/', '\\'); } }
+	}
+}
+
+namespace WebOperator.Session
+{
+	public partial class Login
+	{
+		/// <summary>
+		/// Whether the operator is told of new calls during this login (the options panel's setting).
+		/// </summary>
+		public bool NotifyNewCallState { get; set; }
+	}
+
+	public partial class UserSession
+	{
+		/// <summary>
+		/// The web account of the session: the logged-in operator's.
+		/// </summary>
+		public AccountDAO AccountDAO { get { return new AccountDAO(WebOpPrincipal); } }
+	}
+
+	public class AccountDAO
+	{
+		public AccountDAO(WebOpPrincipal principal)
+		{
+			Ws_AccessName = principal == null || principal.OperatorId == 0 ? null : principal.OperatorId.ToString();
+		}
+
+		/// <summary>
+		/// The login of the account: the operator's number.
+		/// </summary>
+		public string Ws_AccessName { get; private set; }
+	}
+}

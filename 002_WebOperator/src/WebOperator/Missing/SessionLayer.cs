@@ -75,7 +75,7 @@ namespace WebOperator.Session
 		public void UpdateTables()
 		{
 			using (var uow = new UnitOfWork())
-				uow.UpdateSchema(typeof(Log), typeof(AccountUser));
+				uow.UpdateSchema(typeof(Log), typeof(AccountUser), typeof(WebOperatorDatalib.WorkGroup), typeof(WebOperatorDatalib.ScheduleHeader));
 		}
 
 		public void FullingTables(UnitOfWork uow)
