@@ -92,7 +92,7 @@ namespace WebOperator.Controllers {
 
 		protected OperatorUnitOfWork XpoSession { get { return ObjectsLoader.GetOperatorUnitOfWork(null); } }
 
-		void AddSession(IWebOpPrincipal principal) {
+		protected void AddSession(IWebOpPrincipal principal) {
 			principal.SessionId = Session.SessionID;
 			OperatorSessions.Add(principal);
 		}

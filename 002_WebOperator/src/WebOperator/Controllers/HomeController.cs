@@ -21,14 +21,16 @@ namespace WebOperator.Controllers {
         // GET: Home
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ActionResult Error(String message) {
-            return null;
+            ViewBag.Message = message;
+            return View();
         }
 
         // GET: Home
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ActionResult Index(string message) {
             // ViewBag for dinamic message use in Index (Login Page) to display informations to no authenticated user
-            return null;
+            ViewBag.Message = message;
+            return View();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -36,7 +38,7 @@ namespace WebOperator.Controllers {
         public ActionResult Index(LoginModel op) {
             Session.IWebOpPrincipal currentWebOperator = (WebOperator.Session.IWebOpPrincipal)this.ControllerContext.HttpContext.User;
             if (currentWebOperator.IsWebOperatorLogged)
-                return null;
+                return RedirectToAction("Index", "Operator");
 
             // get main operator, there is no operator filter during login
             long operatornumber = op.operatornumber.GetValueOrDefault();
@@ -46,15 +48,22 @@ namespace WebOperator.Controllers {
             xpoOperator currentOperator = getCurrentXpoOperator(operatornumber);
 
             // if current operator is null return error
-            if (currentOperator == null)
-                return null; // error
+            if (currentOperator == null || currentOperator.password != password)
+                return Index("Wrong operator number or password."); // error
 
             if (op.RememberMe == null)
                 return null;
 
             // set authentication cookie
             FormsAuthentication.SetAuthCookie(operatornumber.ToString(), (bool)op.RememberMe);
-            return null;
+            // the operator's principal for the session, and the login's row
+            RemoveOldSessions();
+            session = new WebOpPrincipal(operatornumber.ToString(), System.Web.HttpContext.Current);
+            AddSession(session);
+            Login login = new Login(XpoSession) { Operator = XpoSession.GetObjectByKey<xpoOperator>(operatornumber), SessionId = Session.SessionID, LoginTime = DateTime.Now };
+            login.Insert();
+            userSession.Login = login;
+            return RedirectToAction("Index", "Operator");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -65,7 +74,7 @@ namespace WebOperator.Controllers {
             Thread.CurrentPrincipal = null;
             // this signout form authentication Logout Method as these cleanup the authentication cookie
             FormsAuthentication.SignOut();
-            return null;
+            return RedirectToAction("Index");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -77,9 +86,11 @@ namespace WebOperator.Controllers {
 
             String lc = language.Substring(0, 2);
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(lc);
+            // kept for the next requests of the session
+            ((Session.IWebOpPrincipal)this.HttpContext.User).Locale = lc;
 
             // no Error
-            return null;
+            return View("Index");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

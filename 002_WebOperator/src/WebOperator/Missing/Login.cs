@@ -253,3 +253,33 @@ namespace WebOperator.Controllers
 		protected bool AuthorizeRequest { get { return true; } }
 	}
 }
+
+namespace WebOperator
+{
+	public partial class Global
+	{
+		/// <summary>
+		/// The principal of each request, kept in the web session (BaseXpoController's slot): the operator's
+		/// once he has logged in and while his forms cookie names him, else one for a visitor, who keeps the
+		/// language he chose. The page is served in the principal's language.
+		/// </summary>
+		protected void Application_PostAcquireRequestState(object sender, EventArgs e)
+		{
+			var context = HttpContext.Current;
+			if (context == null || context.Session == null)
+				return;
+			var forms = context.User == null ? null : context.User.Identity;
+			var principal = context.Session[UserSession.PrincipalKey] as WebOpPrincipal;
+			if (principal == null || (principal.IsWebOperatorLogged && (forms == null || !forms.IsAuthenticated || forms.Name != principal.OperatorId.ToString())))
+			{
+				var visitor = new WebOpPrincipal(forms, context) { SessionId = context.Session.SessionID, Locale = principal == null ? null : principal.Locale };
+				context.Session[UserSession.PrincipalKey] = principal = visitor;
+			}
+			principal.LastActivity = DateTime.Now;
+			if (!string.IsNullOrEmpty(principal.Locale))
+				System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(principal.Locale);
+			context.User = principal;
+			System.Threading.Thread.CurrentPrincipal = principal;
+		}
+	}
+}

@@ -40,6 +40,17 @@ namespace WebOperator.Session
         /// <param name="context"></param>
         public WebOpPrincipal(string operatorId, HttpContext context)
         {
+            var op = new DevExpress.Xpo.Session().GetObjectByKey<QuariNex.XpoData.Elnenix.xpoOperator>(long.Parse(operatorId));
+            Identity = new GenericIdentity(operatorId, "Forms");
+            OperatorId = op.operatornumber;
+            FirstName = op.firstname;
+            LastName = op.lastname;
+            GroupId = op.Group == null ? (long?)null : op.Group.groupid;
+            Locale = op.weboperatorlanguage;
+            HasAccess = op.active;
+            SessionId = context.Session.SessionID;
+            SessionTimeOut = context.Session.Timeout;
+            LoggedOnAt = LastActivity = DateTime.Now;
         }
 
         /// <summary>
