@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using DevExpress.XtraEditors;
 using QuariNex.XpoData.Elnenix;
+using Melnonex.DevSDK.Dhnetsdk;
 
 namespace Melnonex
 {
@@ -855,6 +856,7 @@ namespace Melnonex
         /// </summary>
         public frmMelnonexTalk()
         {
+            InitializeComponent();
         }
 
         /// <summary>
@@ -864,6 +866,7 @@ namespace Melnonex
         /// <param name="_channel">detection channel</param>
         public void SetupForm(int _loginHandle, byte _channel)
         {
+            loginHandle = _loginHandle;
         }
 
         ///<summary>
@@ -878,6 +881,20 @@ namespace Melnonex
         ///</summary>
         private void StopTalk()
         {
+            // This form's talk, or else the one the camera window started.
+            Global global = Global.GetGlobalInstance();
+            int handle = lTalkHandle != -1 ? lTalkHandle : global.GetCurTalkingHandle();
+            if (handle == 0 || handle == -1)
+                return;
+            DHClient.StopTalkEx(handle);
+            lTalkHandle = -1;
+            global.SetCurTalkingHandle(0);
+            for (int index = 0; index < 4; index++)
+                if (global.PickUpInstanceTalker(index).thTalk == handle)
+                {
+                    global.SetTalking(index, false);
+                    global.SetTalkerInUsed(index, false);
+                }
         }
 
         ///<summary>
@@ -887,6 +904,16 @@ namespace Melnonex
         ///<param name="e">event args</param>
         private void btnTalk_Click(object sender, EventArgs e)
         {
+            // One talk at a time: 16-bit 8 kHz PCM with the login of SetupForm.
+            if (lTalkHandle != -1 || Global.GetGlobalInstance().GetCurTalkingHandle() != 0)
+                return;
+            EncodeFormat format = new EncodeFormat { encodeType = AudioEncodeType.AUDIO_FORMAT_PCM, sampleBit = 16, sampleRate = 8000 };
+            int handle = 0;
+            if (DHClient.StartTalkEx(loginHandle, null, IntPtr.Zero, ref format, ref handle))
+            {
+                lTalkHandle = handle;
+                Global.GetGlobalInstance().SetCurTalkingHandle(handle);
+            }
         }
 
         ///<summary>
@@ -917,6 +944,7 @@ namespace Melnonex
         ///<param name="e">event args</param>
         private void btnStopTalk_Click(object sender, EventArgs e)
         {
+            StopTalk();
         }
 
         ///<summary>
@@ -926,6 +954,7 @@ namespace Melnonex
         ///<param name="e">event args</param>
         private void frmMelnonexTalk_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
+            StopTalk();
         }
 
         ///<summary>
@@ -937,15 +966,59 @@ namespace Melnonex
         {
         }
 
-        /// <summary>
-        /// Does not call base.Dispose, so the form's own disposal never runs through this override.
-        /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.groupControl1 = new DevExpress.XtraEditors.GroupControl { Text = "Talk", Location = new System.Drawing.Point(8, 8), Size = new System.Drawing.Size(440, 110) };
+            this.lblCodeType = new DevExpress.XtraEditors.LabelControl { Text = "Code type", Location = new System.Drawing.Point(10, 28) };
+            this.lblTransmitType = new DevExpress.XtraEditors.LabelControl { Text = "Transmit type", Location = new System.Drawing.Point(10, 54) };
+            this.lblSpeakerID = new DevExpress.XtraEditors.LabelControl { Text = "Speaker", Location = new System.Drawing.Point(10, 80) };
+            this.cmbCodeType = new DevExpress.XtraEditors.LookUpEdit { Location = new System.Drawing.Point(110, 25), Size = new System.Drawing.Size(200, 20) };
+            this.cmbTransmitType = new DevExpress.XtraEditors.LookUpEdit { Location = new System.Drawing.Point(110, 51), Size = new System.Drawing.Size(200, 20) };
+            this.cmbSpeakerID = new DevExpress.XtraEditors.LookUpEdit { Location = new System.Drawing.Point(110, 77), Size = new System.Drawing.Size(200, 20) };
+            this.btnTalk = new DevExpress.XtraEditors.SimpleButton { Text = "Talk", Location = new System.Drawing.Point(330, 25), Size = new System.Drawing.Size(100, 23) };
+            this.btnStopTalk = new DevExpress.XtraEditors.SimpleButton { Text = "Stop Talk", Location = new System.Drawing.Point(330, 55), Size = new System.Drawing.Size(100, 23) };
+            this.btnTalk.Click += new EventHandler(this.btnTalk_Click);
+            this.btnStopTalk.Click += new EventHandler(this.btnStopTalk_Click);
+            this.cmbTransmitType.EditValueChanged += new EventHandler(this.cmbTransmitType_EditValueChanged);
+            this.groupControl1.Controls.AddRange(new System.Windows.Forms.Control[] { lblCodeType, lblTransmitType, lblSpeakerID, cmbCodeType, cmbTransmitType, cmbSpeakerID, btnTalk, btnStopTalk });
+
+            // Alarm inputs and outputs 1 to 16, one column each.
+            this.groupControl2 = new DevExpress.XtraEditors.GroupControl { Text = "Alarm I/O", Location = new System.Drawing.Point(8, 125), Size = new System.Drawing.Size(440, 150) };
+            this.lblIn = new DevExpress.XtraEditors.LabelControl { Text = "In", Location = new System.Drawing.Point(10, 50) };
+            this.lblOut = new DevExpress.XtraEditors.LabelControl { Text = "Out", Location = new System.Drawing.Point(10, 75) };
+            DevExpress.XtraEditors.LabelControl[] numbers = { labelControl1 = new DevExpress.XtraEditors.LabelControl(), labelControl2 = new DevExpress.XtraEditors.LabelControl(), labelControl3 = new DevExpress.XtraEditors.LabelControl(), labelControl4 = new DevExpress.XtraEditors.LabelControl(), labelControl5 = new DevExpress.XtraEditors.LabelControl(), labelControl6 = new DevExpress.XtraEditors.LabelControl(), labelControl7 = new DevExpress.XtraEditors.LabelControl(), labelControl8 = new DevExpress.XtraEditors.LabelControl(),
+                labelControl9 = new DevExpress.XtraEditors.LabelControl(), labelControl10 = new DevExpress.XtraEditors.LabelControl(), labelControl11 = new DevExpress.XtraEditors.LabelControl(), labelControl12 = new DevExpress.XtraEditors.LabelControl(), labelControl13 = new DevExpress.XtraEditors.LabelControl(), labelControl14 = new DevExpress.XtraEditors.LabelControl(), labelControl15 = new DevExpress.XtraEditors.LabelControl(), labelControl16 = new DevExpress.XtraEditors.LabelControl() };
+            this.chkInArray = new[] { chkIn1 = new DevExpress.XtraEditors.CheckEdit(), chkIn2 = new DevExpress.XtraEditors.CheckEdit(), chkIn3 = new DevExpress.XtraEditors.CheckEdit(), chkIn4 = new DevExpress.XtraEditors.CheckEdit(), chkIn5 = new DevExpress.XtraEditors.CheckEdit(), chkIn6 = new DevExpress.XtraEditors.CheckEdit(), chkIn7 = new DevExpress.XtraEditors.CheckEdit(), chkIn8 = new DevExpress.XtraEditors.CheckEdit(),
+                chkIn9 = new DevExpress.XtraEditors.CheckEdit(), chkIn10 = new DevExpress.XtraEditors.CheckEdit(), chkIn11 = new DevExpress.XtraEditors.CheckEdit(), chkIn12 = new DevExpress.XtraEditors.CheckEdit(), chkIn13 = new DevExpress.XtraEditors.CheckEdit(), chkIn14 = new DevExpress.XtraEditors.CheckEdit(), chkIn15 = new DevExpress.XtraEditors.CheckEdit(), chkIn16 = new DevExpress.XtraEditors.CheckEdit() };
+            this.chkOutArray = new[] { chkOut1 = new DevExpress.XtraEditors.CheckEdit(), chkOut2 = new DevExpress.XtraEditors.CheckEdit(), chkOut3 = new DevExpress.XtraEditors.CheckEdit(), chkOut4 = new DevExpress.XtraEditors.CheckEdit(), chkOut5 = new DevExpress.XtraEditors.CheckEdit(), chkOut6 = new DevExpress.XtraEditors.CheckEdit(), chkOut7 = new DevExpress.XtraEditors.CheckEdit(), chkOut8 = new DevExpress.XtraEditors.CheckEdit(),
+                chkOut9 = new DevExpress.XtraEditors.CheckEdit(), chkOut10 = new DevExpress.XtraEditors.CheckEdit(), chkOut11 = new DevExpress.XtraEditors.CheckEdit(), chkOut12 = new DevExpress.XtraEditors.CheckEdit(), chkOut13 = new DevExpress.XtraEditors.CheckEdit(), chkOut14 = new DevExpress.XtraEditors.CheckEdit(), chkOut15 = new DevExpress.XtraEditors.CheckEdit(), chkOut16 = new DevExpress.XtraEditors.CheckEdit() };
+            for (int i = 0; i < 16; i++)
+            {
+                numbers[i].Text = (i + 1).ToString();
+                numbers[i].Location = new System.Drawing.Point(40 + i * 24, 28);
+                chkInArray[i].Location = new System.Drawing.Point(40 + i * 24, 48);
+                chkInArray[i].Size = new System.Drawing.Size(20, 20);
+                chkOutArray[i].Location = new System.Drawing.Point(40 + i * 24, 72);
+                chkOutArray[i].Size = new System.Drawing.Size(20, 20);
+                this.groupControl2.Controls.AddRange(new System.Windows.Forms.Control[] { numbers[i], chkInArray[i], chkOutArray[i] });
+            }
+            this.btnSave = new DevExpress.XtraEditors.SimpleButton { Text = "Save", Location = new System.Drawing.Point(330, 110), Size = new System.Drawing.Size(100, 23) };
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
+            this.groupControl2.Controls.AddRange(new System.Windows.Forms.Control[] { lblIn, lblOut, btnSave });
+
+            this.ClientSize = new System.Drawing.Size(456, 283);
+            this.Controls.Add(this.groupControl1);
+            this.Controls.Add(this.groupControl2);
+            this.Text = "Talk";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMelnonexTalk_FormClosing);
         }
 
         /// <summary>

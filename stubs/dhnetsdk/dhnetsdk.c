@@ -262,6 +262,7 @@ int CLIENT_StartTalkEx(int login, talk_data callback, void *user, int encode, in
 	return handle;
 }
 
+int CLIENT_StopTalkEx(int talk) { log_call("CLIENT_StopTalkEx %d", talk); return 1; }
 int CLIENT_SetTalkMode(int mode) { log_call("CLIENT_SetTalkMode %d", mode); return 1; }
 int CLIENT_TalkSendData(int talk, const void *buffer, unsigned size) { log_call("CLIENT_TalkSendData %d %u", talk, size); return (int)size; }
 int CLIENT_StopPlayBack(int play) { log_call("CLIENT_StopPlayBack %d", play); stop_play(play); return 1; }

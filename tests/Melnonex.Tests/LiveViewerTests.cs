@@ -106,7 +106,8 @@ namespace Melnonex.Tests
         }
 
         /// <summary>Talk in the camera window starts a talk with the camera in 16-bit 8 kHz PCM, encoded
-        /// by the device; the device's audio comes back through the window and is sent to the talk.</summary>
+        /// by the device; the device's audio comes back through the window and is sent to the talk; the
+        /// talk form's Stop Talk ends it.</summary>
         [Fact]
         public void CameraWindowTalkSendsTheAudioOfTheTalk()
         {
@@ -117,10 +118,13 @@ namespace Melnonex.Tests
                 form.Close();
             });
             System.Threading.Thread.Sleep(600);
+            Ui.Run(() => Field<SimpleButton>(Application.OpenForms.OfType<frmMelnonexTalk>().Single(), "btnStopTalk").PerformClick());
 
             string[] calls = File.ReadAllLines(log);
             Assert.Equal(new[] { "CLIENT_StartTalkEx 1 0 16 8000", "CLIENT_SetTalkMode 1" }, calls.Skip(1).Take(2));
-            Assert.Equal(3, calls.Count(l => System.Text.RegularExpressions.Regex.IsMatch(l, "^CLIENT_TalkSendData [0-9]+ 320$")));
+            string talk = calls.Last().Split(' ')[1];
+            Assert.Equal(3, calls.Count(l => l == "CLIENT_TalkSendData " + talk + " 320"));
+            Assert.Equal("CLIENT_StopTalkEx " + talk, calls.Last());
         }
 
         /// <summary>The camera window on the camera of a channel of the database.</summary>

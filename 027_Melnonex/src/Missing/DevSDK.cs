@@ -125,6 +125,9 @@ namespace Melnonex.DevSDK.Dhnetsdk
 
         public static bool SetTalkMode(TalkMode mode) { return client.SetTalkMode((int)mode); }
 
+        /// <summary>Ends the talk.</summary>
+        public static bool StopTalkEx(int talkHandle) { return client.StopTalkEx(talkHandle); }
+
         /// <summary>Sends talk audio to the device; the bytes sent.</summary>
         public static int ASMSendAudioData(int talkHandle, ASMMethod method, byte[] data, uint size)
         {

@@ -87,6 +87,12 @@ namespace DHNetSDK.CS
         [DllImport("dhnetsdk.dll", EntryPoint = "CLIENT_TalkSendData")]
         private static extern int NET_CLIENT_TalkSendData(int lTalkHandle, byte[] pSendBuf, uint dwBufSize);
 
+        [DllImport("dhnetsdk.dll", EntryPoint = "CLIENT_StopTalkEx")]
+        private static extern int NET_CLIENT_StopTalkEx(int lTalkHandle);
+
+        /// <summary>Ends a talk.</summary>
+        public bool StopTalkEx(int talkHandle) { return NET_CLIENT_StopTalkEx(talkHandle) != 0; }
+
         /// <summary>Sends talk audio to the device; the bytes sent, -1 when it failed.</summary>
         public int TalkSendData(int talkHandle, byte[] data, uint size) { return NET_CLIENT_TalkSendData(talkHandle, data, size); }
     }
