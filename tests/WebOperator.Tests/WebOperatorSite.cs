@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Security.Principal;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -51,7 +52,7 @@ namespace WebOperator.Tests
 	/// </summary>
 	public static class Site
 	{
-		public static readonly string AppPath = Path.GetFullPath("../../../../../002_WebOperator/");
+		public static readonly string AppPath = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_WebOperator/"));
 
 		public static HttpContext Request(string path, string query = "", HttpSessionStateContainer session = null)
 		{
@@ -59,6 +60,23 @@ namespace WebOperator.Tests
 			SessionStateUtility.AddHttpSessionStateToContext(context, session ?? NewSession());
 			HttpContext.Current = context;
 			return context;
+		}
+
+		/// <summary>
+		/// A request of the browser session as the site's Global prepares it: the forms cookie's user
+		/// (an operator number, or nobody), then the session's principal set on the request.
+		/// </summary>
+		public static HttpContext Request(string path, HttpSessionStateContainer session, string formsUser, string query = "")
+		{
+			var context = Request(path, query, session);
+			context.User = new GenericPrincipal(new GenericIdentity(formsUser ?? ""), new string[0]);
+			new Application().PostAcquireRequestState();
+			return context;
+		}
+
+		class Application : Global
+		{
+			public void PostAcquireRequestState() { Application_PostAcquireRequestState(this, EventArgs.Empty); }
 		}
 
 		public static HttpSessionStateContainer NewSession()
