@@ -124,9 +124,10 @@ namespace Examples
                     return 0;
 
                 case "CameraVideo":
-                    // channel id: Melnonex's camera window on the channel's camera (the camera SDK), its channels from the database of the settings file
+                    // channel id [save folder]: Melnonex's camera window on the channel's camera (the camera SDK), its channels from the database of the settings file
                     ConnectElnenix();
                     var videoChannel = new DevExpress.Xpo.Session().GetObjectByKey<QuariNex.XpoData.Elnenix.xpoCameraChannel>(long.Parse(args[1]));
+                    videoChannel.save_folder = args.Length > 2 ? args[2] : null;
                     Application.Run(new Melnonex.frmMelnonexVideo(videoChannel.Camera.location, ushort.Parse(videoChannel.Camera.port), videoChannel.Camera.login,
                         videoChannel.Camera.password, Melnonex.CameraProtocol.MELNONEX, videoChannel));
                     return 0;
@@ -142,7 +143,7 @@ namespace Examples
                     return 0;
 
                 default:
-                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports|ManualAlarm|AlarmProcessing [operator]|PendingFollowup|PictureViewer file account partition code|VideoViewer url account partition code|ScheduledDetections|ImageQuery|Playback channel [folder]|CameraVideo channel|ElmoControl alarmcode [event]");
+                    Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports|ManualAlarm|AlarmProcessing [operator]|PendingFollowup|PictureViewer file account partition code|VideoViewer url account partition code|ScheduledDetections|ImageQuery|Playback channel [folder]|CameraVideo channel [folder]|ElmoControl alarmcode [event]");
                     return 1;
             }
         }

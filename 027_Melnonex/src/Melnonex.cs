@@ -502,6 +502,8 @@ namespace Melnonex
         {
             if (pPlayBackHandle != 0)
                 client.CapturePicture(pPlayBackHandle, System.IO.Path.Combine(savePath, dt.ToString("yyyyMMdd_HHmmss") + ".bmp"));
+            else if (filePort >= 0)
+                PlaySDK.Player.CatchPic(filePort, System.IO.Path.Combine(savePath, dt.ToString("yyyyMMdd_HHmmss") + ".bmp"));
         }
 
         /// <summary>

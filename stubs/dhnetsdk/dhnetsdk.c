@@ -152,43 +152,11 @@ int CLIENT_DownloadByTime(int login, int channel, int type, int *start, int *end
 
 int CLIENT_StopDownload(int download) { log_call("CLIENT_StopDownload %d", download); return 1; }
 
-static void put32(unsigned char *at, unsigned value)
-{
-	at[0] = value; at[1] = value >> 8; at[2] = value >> 16; at[3] = value >> 24;
-}
-
 /* A snapshot of a play: a 320 x 240 BMP file of the test pattern. */
 int CLIENT_CapturePicture(int play, const char *path)
 {
-	static const unsigned long colours[] = { 0xffffff, 0xffff00, 0x00ffff, 0x00ff00, 0xff00ff, 0xff0000, 0x0000ff };
-	enum { WIDTH = 320, HEIGHT = 240, ROW = WIDTH * 3 };
-	unsigned char header[54] = { 'B', 'M' };
-	unsigned char row[ROW];
-	FILE *out;
-	int x, y;
 	log_call("CLIENT_CapturePicture %d %s", play, path);
-	if ((out = fopen(path, "wb")) == NULL)
-		return 0;
-	put32(header + 2, sizeof header + ROW * HEIGHT);
-	put32(header + 10, sizeof header);
-	put32(header + 14, 40);
-	put32(header + 18, WIDTH);
-	put32(header + 22, HEIGHT);
-	header[26] = 1;
-	header[28] = 24;
-	put32(header + 34, ROW * HEIGHT);
-	fwrite(header, 1, sizeof header, out);
-	for (x = 0; x < WIDTH; x++)
-	{
-		unsigned long colour = colours[x * 7 / WIDTH];
-		row[x * 3] = colour & 0xff;
-		row[x * 3 + 1] = (colour >> 8) & 0xff;
-		row[x * 3 + 2] = (colour >> 16) & 0xff;
-	}
-	for (y = 0; y < HEIGHT; y++)
-		fwrite(row, 1, ROW, out);
-	fclose(out);
-	return 1;
+	return write_test_pattern_bmp(path);
 }
 
 int CLIENT_PausePlayBack(int play, int pause) { log_call("CLIENT_PausePlayBack %d %d", play, pause); return 1; }

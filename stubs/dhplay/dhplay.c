@@ -121,6 +121,14 @@ int PLAY_CloseFile(int port)
 	return 1;
 }
 
+/* A picture of what the port plays: a BMP file of the test pattern. */
+int PLAY_CatchPic(int port, const char *path)
+{
+	struct port *p = port_of(port);
+	log_call("PLAY_CatchPic %d %s", port, path);
+	return p != NULL && p->size != 0 && write_test_pattern_bmp(path);
+}
+
 /* The position as a part of the file (0 to 1). */
 float PLAY_GetPlayPos(int port)
 {

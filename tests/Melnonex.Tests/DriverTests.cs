@@ -183,7 +183,8 @@ namespace Melnonex.Tests
 
         /// <summary>The playback window of a local file (opened on the play SDK's port 0, as the camera
         /// window's File button does): Play plays it into the panel, its position moves while it plays,
-        /// Pause pauses the port, a press on the bar seeks, Stop stops, closing closes the file.</summary>
+        /// a snapshot saves its picture, Pause pauses the port, a press on the bar seeks, Stop stops,
+        /// closing closes the file.</summary>
         [Fact]
         public void FilePlaybackWindowPlaysSeeksPausesAndStopsTheFile()
         {
@@ -205,6 +206,7 @@ namespace Melnonex.Tests
                 Ui.Run(() =>
                 {
                     position = camera.PlaybackGetPos(0);
+                    camera.protocol.TakePicture(0, new DateTime(2026, 12, 18, 11, 2, 3), Path.GetTempPath());
                     Field<DevExpress.XtraEditors.SimpleButton>(feed, "btnPause").PerformClick();
                     var bar = Field<DevExpress.XtraEditors.TrackBarControl>(feed, "trkProgress");
                     bar.Value = 50;
@@ -220,8 +222,11 @@ namespace Melnonex.Tests
                 File.Delete(file);
             }
 
+            string snapshot = Path.Combine(Path.GetTempPath(), "20261218_110203.bmp");
+            Assert.Equal((byte)'B', File.ReadAllBytes(snapshot)[0]);
+            File.Delete(snapshot);
             Assert.InRange(position, 10, 40);
-            Assert.Equal(new[] { "PLAY_OpenFile 0 " + file, "PLAY_Play 0", "PLAY_Pause 0 1", "PLAY_SetPlayPos 0 0.50", "PLAY_Stop 0", "PLAY_Stop 0", "PLAY_CloseFile 0" }, Calls());
+            Assert.Equal(new[] { "PLAY_OpenFile 0 " + file, "PLAY_Play 0", "PLAY_CatchPic 0 " + snapshot, "PLAY_Pause 0 1", "PLAY_SetPlayPos 0 0.50", "PLAY_Stop 0", "PLAY_Stop 0", "PLAY_CloseFile 0" }, Calls());
         }
 
         private static T Field<T>(object form, string name)

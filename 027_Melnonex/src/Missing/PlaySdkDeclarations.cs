@@ -1,8 +1,8 @@
 /*
  * Declarations of the play SDK (dhplay.dll) that the camera driver's local-file playback calls and
  * that the play SDK's files of the first commit (PlaySDK, enumerations only) do not hold: a player
- * port opens a recording file, plays it into a window, pauses, stops and closes it, and reports and
- * moves its position. Written from the driver's calls.
+ * port opens a recording file, plays it into a window, pauses, stops and closes it, reports and
+ * moves its position, and saves its picture. Written from the driver's calls.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -31,6 +31,12 @@ namespace PlaySDK
 
         [DllImport("dhplay.dll", EntryPoint = "PLAY_SetPlayPos")]
         private static extern int PLAY_SetPlayPos(int port, float part);
+
+        [DllImport("dhplay.dll", EntryPoint = "PLAY_CatchPic")]
+        private static extern int PLAY_CatchPic(int port, string fileName);
+
+        /// <summary>Saves the picture the port shows as a BMP file.</summary>
+        public static bool CatchPic(int port, string fileName) { return PLAY_CatchPic(port, fileName) != 0; }
 
         public static bool OpenFile(int port, string fileName) { return PLAY_OpenFile(port, fileName) != 0; }
 
