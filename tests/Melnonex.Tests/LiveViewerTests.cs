@@ -48,7 +48,7 @@ namespace Melnonex.Tests
         {
             AddCamera();
 
-            int listed = 0, played4 = -1, played8 = -1, view8 = -1;
+            int listed = 0, played4 = -1, played8 = -1, view8 = -1, view1 = -1;
             Ui.Run(() =>
             {
                 var form = new frmCmrShow(new global::Melnonex.Melnonex(), new Session());
@@ -64,6 +64,10 @@ namespace Melnonex.Tests
                 Drop(eight, "panelCtl7", channel);
                 view8 = form.CameraControl.selectedView;
                 played8 = form.CameraControl.GetCurrentViewer().GetCurrentChannel();
+
+                All(form).OfType<SimpleButton>().Single(b => b.Text == "1").PerformClick();
+                Drop(All(form).OfType<usrCtlOne>().Single(), "panelCtl1", channel);
+                view1 = form.CameraControl.selectedView;
                 form.Close();
             });
 
@@ -71,7 +75,8 @@ namespace Melnonex.Tests
             Assert.Equal(2, played4);
             Assert.Equal(6, view8);
             Assert.Equal(2, played8);
-            Assert.Equal(new[] { "CLIENT_RealPlayEx 1 2 2", "CLIENT_RealPlayEx 1 2 2" }, File.ReadAllLines(log).Where(l => l.StartsWith("CLIENT_RealPlay")));
+            Assert.Equal(0, view1);
+            Assert.Equal(new[] { "CLIENT_RealPlayEx 1 2 2", "CLIENT_RealPlayEx 1 2 2", "CLIENT_RealPlayEx 1 2 2" }, File.ReadAllLines(log).Where(l => l.StartsWith("CLIENT_RealPlay")));
         }
 
         /// <summary>The camera window: its channel plays in the first tile when it opens; with Extra 1

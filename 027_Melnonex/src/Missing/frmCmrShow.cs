@@ -1,10 +1,11 @@
 /*
  * The live camera viewer that usrCtlFour reports to (DoubleClick, MouseDown, DragOver with the tile),
  * found nowhere in the first commit; written from those calls and from cmrControl: the camera
- * channels of the database are listed on the left, a channel dragged onto a tile of the four- or
- * eight-tile layout (buttons 4 and 8) connects to its camera and plays into that tile through the
+ * channels of the database are listed on the left, a channel dragged onto a tile of the one-, two-,
+ * four- or eight-tile layout (buttons 1, 2, 4 and 8) connects to its camera and plays into that tile through the
  * tile's viewer.
  */
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
@@ -15,6 +16,8 @@ namespace Melnonex
     public class frmCmrShow : XtraForm
     {
         private readonly ListBoxControl lstChannels;
+        private readonly usrCtlOne viewer1;
+        private readonly usrCtlTwo viewer2;
         private readonly usrCtlFour viewer4;
         private readonly usrCtlEight viewer8;
         private readonly cmrControl _cmrControl;
@@ -34,10 +37,16 @@ namespace Melnonex
                 lstChannels.Items.Add(channel);
             lstChannels.MouseDown += lstChannels_MouseDown;
 
+            viewer1 = new usrCtlOne(_cmrControl);
+            viewer2 = new usrCtlTwo(_cmrControl);
             viewer4 = new usrCtlFour(_cmrControl);
-            viewer4.Dock = DockStyle.Fill;
-            foreach (PanelControl panel in Tiles(viewer4))
-                panel.AllowDrop = true;
+            foreach (Control layout in new Control[] { viewer1, viewer2, viewer4 })
+            {
+                layout.Dock = DockStyle.Fill;
+                layout.Visible = layout == viewer4;
+                foreach (PanelControl panel in Tiles(layout))
+                    panel.AllowDrop = true;
+            }
             viewer8 = new usrCtlEight(_cmrControl);
             viewer8.Dock = DockStyle.Fill;
             viewer8.Visible = false;
@@ -45,17 +54,19 @@ namespace Melnonex
             PanelControl layouts = new PanelControl();
             layouts.Dock = DockStyle.Top;
             layouts.Height = 30;
-            SimpleButton btnViewer4 = new SimpleButton();
-            btnViewer4.Text = "4";
-            btnViewer4.SetBounds(4, 3, 40, 23);
-            btnViewer4.Click += (sender, e) => ShowLayout(viewer4);
-            SimpleButton btnViewer8 = new SimpleButton();
-            btnViewer8.Text = "8";
-            btnViewer8.SetBounds(48, 3, 40, 23);
-            btnViewer8.Click += (sender, e) => ShowLayout(viewer8);
-            layouts.Controls.Add(btnViewer4);
-            layouts.Controls.Add(btnViewer8);
+            Control[] views = { viewer1, viewer2, viewer4, viewer8 };
+            for (int i = 0; i < views.Length; i++)
+            {
+                Control layout = views[i];
+                SimpleButton button = new SimpleButton();
+                button.Text = new[] { "1", "2", "4", "8" }[i];
+                button.SetBounds(4 + 44 * i, 3, 40, 23);
+                button.Click += (sender, e) => ShowLayout(layout);
+                layouts.Controls.Add(button);
+            }
 
+            Controls.Add(viewer1);
+            Controls.Add(viewer2);
             Controls.Add(viewer4);
             Controls.Add(viewer8);
             Controls.Add(layouts);
@@ -67,8 +78,8 @@ namespace Melnonex
         /// </summary>
         private void ShowLayout(Control layout)
         {
-            viewer4.Visible = layout == viewer4;
-            viewer8.Visible = layout == viewer8;
+            foreach (Control view in new Control[] { viewer1, viewer2, viewer4, viewer8 })
+                view.Visible = view == layout;
         }
 
         /// <summary>
@@ -130,7 +141,7 @@ namespace Melnonex
         /// </summary>
         public new void MouseDown(PanelControl panel)
         {
-            foreach (PanelControl tile in Tiles(viewer8.Contains(panel) ? (Control)viewer8 : viewer4))
+            foreach (PanelControl tile in Tiles(new Control[] { viewer1, viewer2, viewer4, viewer8 }.First(layout => layout.Contains(panel))))
                 tile.BackColor = System.Drawing.Color.Gray;
             panel.BackColor = _cmrControl.backColor;
             _cmrControl.selectedView = Viewer(panel).numFram;

@@ -6,6 +6,7 @@
  * through the tile's viewer of the cmrControl. A press on a tile selects it in its layout; a layout's
  * GetSelected is its selected tile while the layout is shown, GetVideoPlayer that tile's player.
  */
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -131,6 +132,21 @@ namespace Melnonex
             return layout.Visible ? Tiles(layout).OfType<T>().FirstOrDefault(tile => tile.Selected) : null;
         }
 
+        /// <summary>The tiles of a one- or two-tile layout report drops, drags over them, presses and
+        /// double-clicks to the live viewer that shows the layout, as usrCtlFour's do.</summary>
+        internal static void ReportToHost(ContainerControl layout)
+        {
+            foreach (ControlDevice tile in Tiles(layout))
+            {
+                ControlDevice panel = tile;
+                Func<frmCmrShow> host = () => layout.ParentForm != null && layout.ParentForm.GetType() == typeof(frmCmrShow) ? (frmCmrShow)layout.ParentForm : null;
+                panel.DragOver += (sender, e) => { if (host() != null) host().DragOver(panel, panel, e); };
+                panel.DragDrop += (sender, e) => { if (host() != null) host().DragOver(layout, panel, e); };
+                panel.MouseDown += (sender, e) => { if (host() != null) host().MouseDown(panel); };
+                panel.DoubleClick += (sender, e) => { if (host() != null) host().DoubleClick(panel); };
+            }
+        }
+
         /// <summary>Hands the tiles of a layout their viewers (panelCtl1: viewer 0) and the cmrControl.</summary>
         internal static void Attach(Control layout, cmrControl camera)
         {
@@ -169,6 +185,7 @@ namespace Melnonex
             Controls.Add(panelCtl1);
             Size = new Size(873, 238);
             ControlDevice.Attach(this, __cmrControl);
+            ControlDevice.ReportToHost(this);
         }
 
         public usrCtlOneFrame GetSelected() { return ControlDevice.Selection<usrCtlOneFrame>(this); }
@@ -189,7 +206,8 @@ namespace Melnonex
         {
             splitContainerControl1 = new SplitContainerControl();
             splitContainerControl1.Dock = DockStyle.Fill;
-            splitContainerControl1.SplitterPosition = 436;
+            // The two tiles share the width evenly.
+            splitContainerControl1.SizeChanged += (sender, e) => splitContainerControl1.SplitterPosition = splitContainerControl1.Width / 2;
             panelCtl1 = new usrCtlTwoFrame();
             panelCtl1.Name = "panelCtl1";
             panelCtl1.Dock = DockStyle.Fill;
@@ -201,6 +219,7 @@ namespace Melnonex
             Controls.Add(splitContainerControl1);
             Size = new Size(873, 238);
             ControlDevice.Attach(this, __cmrControl);
+            ControlDevice.ReportToHost(this);
         }
 
         public usrCtlTwoFrame GetSelected() { return ControlDevice.Selection<usrCtlTwoFrame>(this); }
