@@ -29,11 +29,10 @@ namespace WebOperator.Controllers {
 		}
 
 		/// <summary>
-		/// Returns only the cached field, so it stays null until the session getter or setter has
-		/// run in this request.
+		/// The session's principal (read through the session getter, which caches it).
 		/// </summary>
 		protected virtual WebOpPrincipal User {
-			get { return currentPrincipal; }
+			get { return session; }
 		}
 
 		/// <summary>

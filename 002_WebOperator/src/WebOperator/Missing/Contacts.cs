@@ -254,7 +254,15 @@ namespace WebOperator.Controllers.Authorization
 		public bool IsAuthenticated { get { return true; } }
 		public long UniqueID { get; private set; }
 		public UnitOfWork UnitOfWork { get; private set; }
-		public string PartitionKey { get; set; }
+		/// <summary>The partition the operator opened last on the account screen (its id).</summary>
+		public string PartitionKey
+		{
+			get
+			{
+				var principal = HttpContext.Current == null ? null : HttpContext.Current.User as IWebOpPrincipal;
+				return principal == null || principal.SelectedPartition == null ? null : principal.SelectedPartition.Id.ToString();
+			}
+		}
 
 		/// <summary>
 		/// Drops what the unit of work holds, so the next reads see the stored rows.

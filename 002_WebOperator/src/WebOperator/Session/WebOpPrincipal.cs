@@ -41,7 +41,7 @@ namespace WebOperator.Session
         public WebOpPrincipal(string operatorId, HttpContext context)
         {
             var op = new DevExpress.Xpo.Session().GetObjectByKey<QuariNex.XpoData.Elnenix.xpoOperator>(long.Parse(operatorId));
-            Identity = new GenericIdentity(operatorId, "Forms");
+            Identity = new WebOperator.Controllers.Authorization.WebAuthIdentity(operatorId, op.operatornumber, new DevExpress.Xpo.UnitOfWork());
             OperatorId = op.operatornumber;
             FirstName = op.firstname;
             LastName = op.lastname;
