@@ -10,8 +10,29 @@ using System.Web.UI.WebControls;
 
 namespace DevExpress.Web.Mvc
 {
-	/// <summary>Binds posted editor values to the model as MVC's default binder does.</summary>
-	public class DevExpressEditorsBinder : System.Web.Mvc.DefaultModelBinder { }
+	/// <summary>
+	/// Binds posted editor values to the model's properties by name. Each property is set from its own
+	/// value (models may hold names that differ only in case, such as Id and ID, which MVC's own property
+	/// lookup refuses); a value that does not convert is a model error of that property.
+	/// </summary>
+	public class DevExpressEditorsBinder : System.Web.Mvc.DefaultModelBinder
+	{
+		protected override void BindProperty(System.Web.Mvc.ControllerContext controllerContext, System.Web.Mvc.ModelBindingContext bindingContext, System.ComponentModel.PropertyDescriptor propertyDescriptor)
+		{
+			if (propertyDescriptor.IsReadOnly) return;
+			var name = string.IsNullOrEmpty(bindingContext.ModelName) ? propertyDescriptor.Name : bindingContext.ModelName + "." + propertyDescriptor.Name;
+			var value = bindingContext.ValueProvider.GetValue(name);
+			if (value == null) return;
+			try
+			{
+				propertyDescriptor.SetValue(bindingContext.Model, value.ConvertTo(propertyDescriptor.PropertyType));
+			}
+			catch (Exception e)
+			{
+				bindingContext.ModelState.AddModelError(name, e.InnerException != null ? e.InnerException.Message : e.Message);
+			}
+		}
+	}
 
 	public static class UploadControlExtension
 	{
