@@ -1014,3 +1014,35 @@ namespace WebOperator.Session
 		public string Ws_AccessName { get; private set; }
 	}
 }
+
+namespace WebOperator.Models
+{
+	using System.ComponentModel;
+
+	/// <summary>
+	/// Describes a form model without its key's second name (ID beside Id): MVC's model binding keys
+	/// the properties by name regardless of case, and a model with both cannot be bound.
+	/// </summary>
+	public class BaseModelDescriptionProvider : TypeDescriptionProvider
+	{
+		public BaseModelDescriptionProvider() : base(TypeDescriptor.GetProvider(typeof(object))) { }
+
+		public override ICustomTypeDescriptor GetTypeDescriptor(Type objectType, object instance)
+		{
+			return new Descriptor(base.GetTypeDescriptor(objectType, instance));
+		}
+
+		class Descriptor : CustomTypeDescriptor
+		{
+			public Descriptor(ICustomTypeDescriptor parent) : base(parent) { }
+
+			static PropertyDescriptorCollection WithoutSecondKey(PropertyDescriptorCollection properties)
+			{
+				return new PropertyDescriptorCollection(properties.Cast<PropertyDescriptor>().Where(p => p.Name != "ID").ToArray(), true);
+			}
+
+			public override PropertyDescriptorCollection GetProperties() { return WithoutSecondKey(base.GetProperties()); }
+			public override PropertyDescriptorCollection GetProperties(Attribute[] attributes) { return WithoutSecondKey(base.GetProperties(attributes)); }
+		}
+	}
+}

@@ -5,8 +5,9 @@ namespace WebOperator.Models
 {
     /// <summary>
     /// Base for form models filled from a persisted record of type T; every subclass supplies
-    /// GetData for its own record type.
+    /// GetData for its own record type. Model binding sees the key once (Id; ID is its other name).
     /// </summary>
+    [System.ComponentModel.TypeDescriptionProvider(typeof(BaseModelDescriptionProvider))]
     public abstract class _BaseModel<T> : IViewableLog
     {
         protected _BaseModel() { }
