@@ -11,8 +11,8 @@ using System.Web.UI.WebControls;
 namespace DevExpress.Web.Mvc
 {
 	/// <summary>
-	/// Binds posted editor values to the model's properties by name. Each property is set from its own
-	/// value (models may hold names that differ only in case, such as Id and ID, which MVC's own property
+	/// Binds posted editor values to the model's properties by name. Each simple property is set from
+	/// its own value, a nested model's through MVC's binding (models may hold names that differ only in case, such as Id and ID, which MVC's own property
 	/// lookup refuses); a value that does not convert is a model error of that property.
 	/// </summary>
 	public class DevExpressEditorsBinder : System.Web.Mvc.DefaultModelBinder
@@ -20,6 +20,12 @@ namespace DevExpress.Web.Mvc
 		protected override void BindProperty(System.Web.Mvc.ControllerContext controllerContext, System.Web.Mvc.ModelBindingContext bindingContext, System.ComponentModel.PropertyDescriptor propertyDescriptor)
 		{
 			if (propertyDescriptor.IsReadOnly) return;
+			// a nested form model (e.g. "Options.General.Language") is bound property by property, as MVC binds it
+			if (!System.ComponentModel.TypeDescriptor.GetConverter(propertyDescriptor.PropertyType).CanConvertFrom(typeof(string)))
+			{
+				base.BindProperty(controllerContext, bindingContext, propertyDescriptor);
+				return;
+			}
 			var name = string.IsNullOrEmpty(bindingContext.ModelName) ? propertyDescriptor.Name : bindingContext.ModelName + "." + propertyDescriptor.Name;
 			var value = bindingContext.ValueProvider.GetValue(name);
 			if (value == null) return;

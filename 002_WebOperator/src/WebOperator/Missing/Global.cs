@@ -17,6 +17,8 @@ namespace WebOperator
 		{
 			RegisterRoutes(RouteTable.Routes);
 			XpoDefault.DataLayer = XpoConnectionProvider.CreateDataLayer(AutoCreateOption.DatabaseAndSchema);
+			// the site's own tables (the given SQL of the schedules' delete reads the dial plan's)
+			new WebOperator.Session.MigrationCore().UpdateTables();
 		}
 
 		public static void RegisterRoutes(RouteCollection routes)
