@@ -35,6 +35,13 @@ namespace WebOperator.Controllers
     /// </summary>
     public partial class AccountManagementController
     {
+        /// <summary>The screens read the operator as User, which holds the session's principal once it has been read.</summary>
+        protected override void OnActionExecuting(System.Web.Mvc.ActionExecutingContext filterContext)
+        {
+            var principal = session;
+            base.OnActionExecuting(filterContext);
+        }
+
         protected CultureInfo _loc { get { return CultureInfo.CurrentUICulture; } }
 
         protected EditedModel _edittedModel

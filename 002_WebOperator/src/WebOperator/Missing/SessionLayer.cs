@@ -80,6 +80,13 @@ namespace WebOperator.Session
 
 		public void FullingTables(UnitOfWork uow)
 		{
+			// the scheduler calendar of the main operator group, which the account screens' forced windows name
+			var mainGroup = (uint)QuariNex.HelperLibrary.Settings.SettingsOperatorGroup.Renvenor;
+			if (uow.FindObject<QuariNex.XpoData.Elnenix.xpoScheduleCalendar>(new BinaryOperator("SchedulerGroup", mainGroup)) == null)
+			{
+				new QuariNex.XpoData.Elnenix.xpoScheduleCalendar(uow) { OID = mainGroup, SchedulerGroup = mainGroup }.Save();
+				uow.CommitChanges();
+			}
 			if (uow.FindObject<AccountUser>(new BinaryOperator("Login", "Admin")) != null)
 				return;
 			new AccountUser(uow) { Login = "Admin" }.Save();
