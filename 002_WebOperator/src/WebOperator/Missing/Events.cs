@@ -365,15 +365,14 @@ namespace WebOperator
 		public string FINAME { get { return "Session"; } }
 
 		/// <summary>
-		/// Whether the rights of the operator's session group hold the right named after the operation.
+		/// Whether the rights of the operator's group (operatorgroupright) hold the right named after the operation.
 		/// </summary>
 		public bool IsOperatorGranted(EAAppContext.Operation operation)
 		{
-			if (principal == null) return false;
-			var rights = principal.Rights ?? new OperatorRights(principal.SessionId);
-			using (var uow = EAAppContext.GetUnitOfWork())
-				return rights.GetOperatorRights().Exists(r => r.Active && uow.GetObjectByKey<xpoRight>(r.RightId) != null
-					&& uow.GetObjectByKey<xpoRight>(r.RightId).name == operation.ToString());
+			if (principal == null || principal.GroupId == null) return false;
+			using (var uow = new UnitOfWork(XpoDefault.DataLayer))
+				return new XPQuery<xpoOperatorGroupRight>(uow).Where(r => r.xpoGroup.groupid == principal.GroupId.Value).ToList()
+					.Any(r => uow.GetObjectByKey<xpoRight>(r.rightid) != null && uow.GetObjectByKey<xpoRight>(r.rightid).name == operation.ToString());
 		}
 	}
 

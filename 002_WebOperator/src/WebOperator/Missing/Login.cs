@@ -260,7 +260,7 @@ namespace WebOperator
 	{
 		/// <summary>
 		/// The principal of each request, kept in the web session (BaseXpoController's slot): the operator's
-		/// once he has logged in and while his forms cookie names him, else one for a visitor, who keeps the
+		/// once he has logged in and while his forms cookie names him and he is not kicked, else one for a visitor, who keeps the
 		/// language he chose. The page is served in the principal's language.
 		/// </summary>
 		protected void Application_PostAcquireRequestState(object sender, EventArgs e)
@@ -270,7 +270,9 @@ namespace WebOperator
 				return;
 			var forms = context.User == null ? null : context.User.Identity;
 			var principal = context.Session[UserSession.PrincipalKey] as WebOpPrincipal;
-			if (principal == null || (principal.IsWebOperatorLogged && (forms == null || !forms.IsAuthenticated || forms.Name != principal.OperatorId.ToString())))
+			// A kicked operator's principal has lost its session id: the session is a visitor's again.
+			if (principal == null || (principal.IsWebOperatorLogged && (forms == null || !forms.IsAuthenticated || forms.Name != principal.OperatorId.ToString()
+				|| principal.SessionId != context.Session.SessionID)))
 			{
 				var visitor = new WebOpPrincipal(forms, context) { SessionId = context.Session.SessionID, Locale = principal == null ? null : principal.Locale };
 				context.Session[UserSession.PrincipalKey] = principal = visitor;
