@@ -341,6 +341,7 @@ namespace WebOperator.Controllers
                     ms.Position = 0;
                     message.To.Add(model.emailto);
                     message.Subject = "Traffic " + from.ToString("dd.MM.yyyy");
+                    message.Body = message.Subject;
                     message.Attachments.Add(new Attachment(ms, "traffic.pdf", "application/pdf"));
                     client.Send(message);
                 }
