@@ -73,12 +73,12 @@ namespace WebOperator.Helpers
                 }
                 else
                 {
-                    // Acts as the signed-in operator, reloaded by key inside the new unit. Objects
+                    // Acts as the signed-in operator (none when the operator unit has no impersonator), reloaded by key inside the new unit. Objects
                     // from another unit must not be mixed with this one.
                     AccountUser oper = (AccountUser)((OperatorUnitOfWork)HttpContext.Current.Session["OperatorSession"]).Impersonator;
                     OperatorUnitOfWork operatorUow = (OperatorUnitOfWork)HttpContext.Current.Session["OperatorSession"];
 
-                    uow.Impersonator = uow.GetObjectByKey<AccountUser>(oper.Oid);
+                    uow.Impersonator = oper == null ? null : uow.GetObjectByKey<AccountUser>(oper.Oid);
 
                     //copy global defined options
                     uow.LockReasons = operatorUow.LockReasons;
