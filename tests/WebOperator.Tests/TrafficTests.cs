@@ -18,14 +18,14 @@ using Xunit;
 namespace WebOperator.Tests
 {
 	/// <summary>
-	/// Traffic and administration, through their controllers as the site runs them: operator 21 of
-	/// group "Traffic desk" (granted UsersAdmin), operator 22 of group "Night" (no grant); events of
+	/// Traffic and administration, through their controllers as the site runs them: operator 2101 of
+	/// group "Traffic desk" (granted UsersAdmin), operator 2102 of group "Night" (no grant); events of
 	/// both groups today and one two days old.
 	/// </summary>
 	[Collection("weboperator")]
 	public class TrafficTests
 	{
-		const long Granted = 21, Other = 22, Kept = 24;
+		const long Granted = 2101, Other = 2102, Kept = 2104;
 
 		public TrafficTests()
 		{
@@ -146,7 +146,7 @@ namespace WebOperator.Tests
 		public void ToggleActiveAndPasswordChangeWriteTheOperator()
 		{
 			var admin = LogIn(Granted, "desk");
-			long op = 23;
+			long op = 2103;
 			using (var uow = new UnitOfWork()) { new xpoOperator(uow) { operatornumber = op, password = "old", active = true }; uow.CommitChanges(); }
 			As(new AdminManagementController(), admin, Granted, "AdminManagement/ToggleActiveUser").ToggleActiveUser(op.ToString());
 			As(new AdminManagementController(), admin, Granted, "AdminManagement/ChangeOperatorPassword").ChangeOperatorPassword(op, "new");
