@@ -637,7 +637,8 @@ namespace WebOperator.Controllers
 
         public ActionResult ImportAlarmCodesGridPartial([ModelBinder(typeof(DevExpressEditorsBinder))]JsonValue key)
         {
-            string _key = key.value.ToString();
+            // A posted value comes bound as the posted strings.
+            string _key = key.value is string[] ? ((string[])key.value)[0] : key.value.ToString();
             int? totalrow = 0;
             List<AlarmCodeModelView> alarmcodemodelview = new List<AlarmCodeModelView>();
             if (_key.All(char.IsDigit))
