@@ -60,6 +60,7 @@ namespace Reports.Tests
                 catch (Exception ex) { failure = ex; }
                 finally { timer.Stop(); timer.Dispose(); }
             });
+            thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "the program did not return");

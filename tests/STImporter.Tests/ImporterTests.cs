@@ -125,6 +125,7 @@ namespace STImporter.Tests
 				catch (Exception ex) { failure = ex; }
 				finally { timer.Dispose(); }
 			});
+			thread.IsBackground = true;
 			thread.SetApartmentState(ApartmentState.STA);
 			thread.Start();
 			Assert.True(thread.Join(TimeSpan.FromSeconds(120)), "the importer did not return");

@@ -23,6 +23,9 @@ namespace Tools.Tests
             try
             {
                 var old = Process.Start(new ProcessStartInfo(Path.Combine(dir, name + ".exe"), "old") { WorkingDirectory = dir, UseShellExecute = false });
+                // the running copy must have started before SeldeZa looks for it
+                for (int i = 0; i < 100 && !File.Exists(Path.Combine(dir, "started.txt")); i++)
+                    System.Threading.Thread.Sleep(100);
                 string seldeZa = typeof(SeldeZa.SeldeZa).Assembly.Location;
                 var run = Process.Start(new ProcessStartInfo("mono", "\"" + seldeZa + "\" " + name + " \"" + dir + "\" admin de") { WorkingDirectory = dir, UseShellExecute = false });
                 Assert.True(run.WaitForExit(30000));
