@@ -16,20 +16,6 @@ static struct play plays[MAX_PLAYS];
 
 static int next_handle = 100;
 
-static void log_call(const char *format, ...)
-{
-	const char *path = getenv("DHNETSDK_LOG");
-	FILE *file;
-	va_list ap;
-	if (path == NULL || (file = fopen(path, "a")) == NULL)
-		return;
-	va_start(ap, format);
-	vfprintf(file, format, ap);
-	va_end(ap);
-	fputc('\n', file);
-	fclose(file);
-}
-
 int CLIENT_Init(void *disconnect, void *user) { log_call("CLIENT_Init"); return 1; }
 void CLIENT_Cleanup(void) { log_call("CLIENT_Cleanup"); }
 int CLIENT_GetLastError(void) { return 0; }

@@ -2,7 +2,8 @@
  * Part of the stand-ins for the camera SDKs (dhnetsdk.c, ../dhplay/dhplay.c), written for this
  * project: a play's test pattern (colour bars) painted into the X window it is given, five times a
  * second, until it is stopped (Xlib is loaded at run time; without a display nothing is painted), and
- * a snapshot of it as a BMP file.
+ * a snapshot of it as a BMP file; and the call log both write (one line a call, to the file named by
+ * DHNETSDK_LOG when set).
  */
 #include <dlfcn.h>
 #include <pthread.h>
@@ -10,6 +11,20 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <unistd.h>
+
+static void log_call(const char *format, ...)
+{
+	const char *path = getenv("DHNETSDK_LOG");
+	FILE *file;
+	va_list ap;
+	if (path == NULL || (file = fopen(path, "a")) == NULL)
+		return;
+	va_start(ap, format);
+	vfprintf(file, format, ap);
+	va_end(ap);
+	fputc('\n', file);
+	fclose(file);
+}
 
 struct play
 {

@@ -21,20 +21,6 @@ struct port
 
 static struct port ports[MAX_PORTS];
 
-static void log_call(const char *format, ...)
-{
-	const char *path = getenv("DHNETSDK_LOG");
-	FILE *file;
-	va_list ap;
-	if (path == NULL || (file = fopen(path, "a")) == NULL)
-		return;
-	va_start(ap, format);
-	vfprintf(file, format, ap);
-	va_end(ap);
-	fputc('\n', file);
-	fclose(file);
-}
-
 static double now(void)
 {
 	struct timeval tv;
