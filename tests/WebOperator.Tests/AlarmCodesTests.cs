@@ -23,10 +23,6 @@ namespace WebOperator.Tests
 
 		public AlarmCodesTests()
 		{
-			// The repositories' data layer (XpoHelper's, the settings file's database in the site) is
-			// the test database here.
-			typeof(WebOperator.Helpers.XpoHelper).GetField("_Dl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
-				.SetValue(null, XpoDefault.DataLayer);
 			using (var uow = new UnitOfWork())
 			{
 				var account = new xpoAccount(uow) { accountnumber = nextAccount++, accountname = "Alarm codes" };

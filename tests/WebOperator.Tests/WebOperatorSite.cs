@@ -35,6 +35,10 @@ namespace WebOperator.Tests
 			XpoDefault.DataLayer = ConnectionHelper.GetDataLayer(AutoCreateOption.DatabaseAndSchema, ConnectionHelper.ConnectionString
 				.Replace("localhost", "127.0.0.1").Replace("dbport", "5432").Replace("dbuser", "postgres")
 				.Replace("dbname", Name).Replace("dbpassword", "postgres"));
+			// The repositories' data layer (XpoHelper's, the settings file's database in the site) is
+			// the test database here.
+			typeof(WebOperator.Helpers.XpoHelper).GetField("_Dl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+				.SetValue(null, XpoDefault.DataLayer);
 			// The site's path as the host sets it, so that requests made in the test know their application.
 			AppDomain.CurrentDomain.SetData(".appVPath", "/");
 			AppDomain.CurrentDomain.SetData(".appPath", Site.AppPath);
