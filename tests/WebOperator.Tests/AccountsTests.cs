@@ -36,7 +36,6 @@ namespace WebOperator.Tests
 					new xpoOperator(uow) { operatornumber = Operator, password = "pass", active = true, Group = supervisors };
 					new xpoOperator(uow) { operatornumber = Stranger, password = "pass", active = true, Group = new xpoGroup(uow) { name = "Strangers" } };
 				}
-				if (uow.Query<xpoScheduleCalendar>().Count() == 0) new xpoScheduleCalendar(uow) { OID = 1, SchedulerGroup = 1 };
 				var acc = new xpoAccount(uow) { accountnumber = 9300 + uow.Query<xpoAccount>().Count(), accountname = "Accounts", wamemailaddress = "login@acme.test" };
 				var partition = new xpoPartition(uow) { partitionname = "Accounts shop" };
 				acc.Partitions.Add(partition);

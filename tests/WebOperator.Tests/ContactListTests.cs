@@ -1,4 +1,6 @@
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Mvc;
 using DevExpress.Xpo;
@@ -169,7 +171,7 @@ namespace WebOperator.Tests
 		[Fact]
 		public void ACameraChannelIsWrittenWithItsTwinRowEditedAndDeletedWithIt()
 		{
-			var saved = (PartialViewResult)Controller(new CamerasLinksController()).CameraChannelsEdit(new CameraChannelModel { MACID = 71, CAMERALINKID = 72, CHVLINK = "ch/71", CHVNAME = "Hall", LINKID = 601, DIRECT = "UDP", LINKENABLE = true }, true);
+			var saved = (PartialViewResult)Controller(new CamerasLinksController()).CameraChannelsEdit(new CameraChannelModel { MACID = 71, CAMERALINKID = 72, CHVLINK = "ch/71", CHVNAME = "Hall", LINKID = 601, DIRECT = "UDP", LINKENABLE = true, IP = 1234, IPPORT = 8000, FACILITY = 3, NAT = 1 }, true);
 			Assert.Null(saved.Model);
 			using (var uow = Db())
 			{
@@ -177,12 +179,20 @@ namespace WebOperator.Tests
 				Assert.Contains(rows, m => m.MACID == 71 && m.LINKMACID == 72 && m.DIRECT == "UDP");
 				Assert.Contains(rows, m => m.MACID == 72 && m.LINKMACID == 71 && m.DIRECT == "TCP");
 			}
-			Controller(new CamerasLinksController()).CameraChannelsEdit(new CameraChannelModel { MACID = 71, CAMERALINKID = 72, CHVLINK = "ch/71", CHVNAME = "Lobby", LINKID = 601 }, false);
+			// the name edited on the channels page: its row's form posted with the values the page shows
+			var shown = ((System.Collections.Generic.IEnumerable<CameraChannelModel>)((PartialViewResult)Controller(new CamerasLinksController()).CameraChannelsPartial(null)).Model).First(c => c.MACID == 71);
+			var page = File.ReadAllText(Path.Combine(Site.AppPath, "Views/CamerasLinks/CameraChannelsPartial.cshtml"));
+			var form = Regex.Matches(page.Substring(0, page.IndexOf("</form>")), "name=\"(\\w+)\" value=\"(@c\\.)?(\\w+)").Cast<Match>()
+				.Select(m => m.Groups[1].Value + "=" + HttpUtility.UrlEncode(m.Groups[1].Value == "CHVNAME" ? "Lobby" : m.Groups[2].Success ? typeof(CameraChannelModel).GetProperty(m.Groups[3].Value).GetValue(shown, null) + "" : m.Groups[3].Value));
+			var edit = Site.Controller(new CamerasLinksController(), Site.Request("CamerasLinks/CameraChannelsEdit", browser, Operator.ToString(), string.Join("&", form)));
+			typeof(HttpRequest).GetField("http_method", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(HttpContext.Current.Request, "POST");
+			Assert.True(edit.ActionInvoker.InvokeAction(edit.ControllerContext, "CameraChannelsEdit"));
 			using (var uow = Db())
 			{
 				var rows = new XPCollection<MAC>(uow).Where(m => m.LINKID == 601).ToList();
-				Assert.Contains(rows, m => m.MACID == 71 && m.CHVNAME == "Lobby");
-				Assert.Equal("Lobby", rows.Single(m => m.MACID == 72).CHVNAME);
+				System.Func<MAC, bool> kept = m => m.CHVNAME == "Lobby" && m.IP == 1234 && m.IPPORT == 8000 && m.FACILITY == 3 && m.NAT == 1 && m.LINKENABLE;
+				Assert.Contains(rows, m => m.MACID == 71 && kept(m));
+				Assert.True(kept(rows.Single(m => m.MACID == 72)));
 			}
 			Controller(new CamerasLinksController()).CameraChannelsDelete(new CameraChannelModel { MACID = 71, CHVLINK = "ch/71" });
 			using (var uow = Db())

@@ -44,6 +44,8 @@ namespace WebOperator.Tests
 			AppDomain.CurrentDomain.SetData(".appPath", Site.AppPath);
 			if (RouteTable.Routes.Count == 0)
 				Global.RegisterRoutes(RouteTable.Routes);
+			// the site's tables and first-run rows, as Global makes them at start
+			Global.UpdateTables();
 		}
 	}
 

@@ -17,8 +17,18 @@ namespace WebOperator
 		{
 			RegisterRoutes(RouteTable.Routes);
 			XpoDefault.DataLayer = XpoConnectionProvider.CreateDataLayer(AutoCreateOption.DatabaseAndSchema);
-			// the site's own tables (the given SQL of the schedules' delete reads the dial plan's)
+			UpdateTables();
+		}
+
+		/// <summary>
+		/// The site's own tables (the given SQL of the schedules' delete reads the dial plan's) and the
+		/// system data for the first run, as the data layer provider makes them.
+		/// </summary>
+		public static void UpdateTables()
+		{
 			new WebOperator.Session.MigrationCore().UpdateTables();
+			using (var uow = new UnitOfWork())
+				new WebOperator.Session.MigrationCore().FullingTables(uow);
 		}
 
 		public static void RegisterRoutes(RouteCollection routes)
