@@ -39,6 +39,7 @@ namespace STImporter.Tests
 				var priority = new xpoPriority(uow) { prioritynumber = 3, color = 255 };
 				var city = new xpoCity(uow) { name = "Lyon", country = "France" };
 				new xpoCityPhoneNumber(uow) { phonenumber = "0472000000", City = city };
+				var deleted = new xpoCity(uow) { name = "Deleted" };
 				var account = new xpoAccount(uow) { accountnumber = 5001, accountname = "Harbour Depot", City = city };
 				var group = new xpoGroup(uow) { name = "Night shift" };
 				new xpoOperator(uow) { operatornumber = 7, firstname = "Olga", Group = group };
@@ -60,6 +61,7 @@ namespace STImporter.Tests
 				phone.phonenumber = "0600000000";
 				phone.User = user;
 				uow.CommitChanges();
+				deleted.Delete();
 				foreach (var time in new[] { 1, 2 })
 					new xpoEvent(uow) { receptiontime = new DateTime(2026, 1, time), originalaccount = "5001", description = "Burglary", alarmcodeid = burglary.alarmcodeid };
 				uow.CommitChanges();
@@ -176,6 +178,7 @@ namespace STImporter.Tests
 			{
 				var account = uow.GetObjectByKey<xpoAccount>(5001L);
 				Assert.Equal("Lyon", account.City.name);
+				Assert.Equal(new[] { "Lyon" }, new XPCollection<xpoCity>(uow).Select(c => c.name));
 				Assert.Equal("0472000000", account.City.CityPhoneNumbers.Single().phonenumber);
 				Assert.Equal("depot@example.org", account.xpoAccountEmails.Single().email);
 				Assert.Equal("Night shift", account.xpoAccountGroups.Single().Group.name);

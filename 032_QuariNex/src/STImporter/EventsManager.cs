@@ -139,13 +139,22 @@ namespace STImporter
 
         /// <summary>
         /// Reads a query on the source into table and returns its row count; a table the source
-        /// does not hold reads as empty, any other failure is logged and returns -1.
+        /// does not hold reads as empty, any other failure is logged and returns -1. Where the table
+        /// has XPO's GCRecord column, a WITH of the table's name gives the query only the rows
+        /// not deleted (GCRecord null).
         /// </summary>
         private static Int32 Fill(string sql, out DataTable table, params NpgsqlParameter[] parameters)
         {
             table = new DataTable();
             try
             {
+                string name = sql.Split(' ')[3];
+                using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT count(*) FROM information_schema.columns WHERE table_name = @name AND column_name = 'GCRecord'", conn))
+                {
+                    cmd.Parameters.AddWithValue("name", name);
+                    if (Convert.ToInt64(cmd.ExecuteScalar()) > 0)
+                        sql = "WITH " + name + " AS (SELECT * FROM " + name + " WHERE \"GCRecord\" IS NULL) " + sql;
+                }
                 using (NpgsqlCommand cmd = new NpgsqlCommand(sql, conn))
                 {
                     cmd.Parameters.AddRange(parameters);
