@@ -56,11 +56,15 @@ namespace PatrolManagement.Tests
 			number.SetValue(model, "5145551234");
 			Assert.Equal(string.Empty, errors.Error);
 
-			((ICommand)model.GetType().GetProperty("SaveCommand").GetValue(model)).Execute(null);
+			var save = (ICommand)model.GetType().GetProperty("SaveCommand").GetValue(model);
+			save.Execute(null);
+			// corrected and saved again in the same dialog: the row made by the first save changes
+			number.SetValue(model, "5145559876");
+			save.Execute(null);
 
 			using (var uow = new UnitOfWork() { ConnectionString = DatabaseConnectionHelper.GetConnectionString() })
-				Assert.Equal("5145551234", new XPCollection<xpoGuardSetting>(uow).Single().panicphonenumber);
-			Assert.Equal("5145551234", number.GetValue(NewSettingsViewModel()));
+				Assert.Equal("5145559876", new XPCollection<xpoGuardSetting>(uow).Single().panicphonenumber);
+			Assert.Equal("5145559876", number.GetValue(NewSettingsViewModel()));
 		}
 	}
 }

@@ -23,7 +23,7 @@ namespace PatrolManagement.Properties
             set { this["firstTime"] = value; }
         }
 
-        [UserScopedSetting, DefaultSettingValue("False")]
+        [UserScopedSetting, DefaultSettingValue("True")]
         public bool SessionExists
         {
             get { return (bool)this["SessionExists"]; }

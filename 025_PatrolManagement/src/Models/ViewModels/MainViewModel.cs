@@ -219,6 +219,7 @@ namespace PatrolManagement.Models.ViewModels
             set
             {
                 this.guardsCount = value;
+                RaisePropertyChanged("GuardsCount");
             }
         }
 
@@ -239,6 +240,7 @@ namespace PatrolManagement.Models.ViewModels
             set
             {
                 this.missionsCount = value;
+                RaisePropertyChanged("MissionsCount");
             }
         }
 

@@ -97,6 +97,7 @@ namespace PatrolManagement.Models.ViewModels
         {
             // The guards' settings are one row; it is created on the first save.
             xpoGuardSetting setting = _SettingsCollection.FirstOrDefault() ?? new xpoGuardSetting(uow);
+            _SettingsCollection.Add(setting);
             setting.panicphonenumber = PanicPhoneNumber;
             setting.Save();
             uow.CommitChanges();
