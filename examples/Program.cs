@@ -53,6 +53,7 @@ namespace Examples
                 case "Reports":
                     // The database named in the settings file; its password from PGPASSWORD.
                     QuariNex.ElnenixSettings.RetrieveSettingsFromFile();
+                    MailSettings();
                     Reports.DataLayer.Connect(Environment.GetEnvironmentVariable("PGPASSWORD"));
                     Application.Run(new Reports.Views.frmReports());
                     return 0;
@@ -146,6 +147,15 @@ namespace Examples
                     Console.Error.WriteLine("Usage: Examples.exe PortTester|ImagePanelToolbar|PhoneDialog [number]|PhoneButtonEdit [number]|SIPSettings|SIPConferenceCall ext number record folder|Reports|ManualAlarm|AlarmProcessing [operator]|PendingFollowup|PictureViewer file account partition code|VideoViewer url account partition code|ScheduledDetections|ImageQuery|Playback channel [folder]|CameraVideo channel [folder]|ElmoControl alarmcode [event]");
                     return 1;
             }
+        }
+
+        /// <summary>The host program's part (it loads them from its database): the e-mail settings from App.config.</summary>
+        private static void MailSettings()
+        {
+            var mail = System.Configuration.ConfigurationManager.AppSettings;
+            QuariNex.ElnenixSettings.EmailSMTP = mail["EmailSMTP"];
+            QuariNex.ElnenixSettings.EmailPort = mail["EmailPort"];
+            QuariNex.ElnenixSettings.EmailReplyAddress = mail["EmailReplyAddress"];
         }
 
         /// <summary>The database named in the settings file, its tables made when missing; its password from PGPASSWORD.</summary>

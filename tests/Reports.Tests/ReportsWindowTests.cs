@@ -84,6 +84,11 @@ namespace Reports.Tests
                 IList rows = ((rptPartitionStatus)filter.Report).GetRows();
                 Assert.Equal(new[] { "Hall", "Shop" }, rows.Cast<xpoPartition>().Select(p => p.partitionname).OrderBy(n => n));
 
+                // An account number that is not a number selects none
+                Ui.Field<TextEdit>(filter.AccountFilter, "txtAccountNumber").Text = "x1001";
+                filter.BtnView.PerformClick();
+                Assert.Empty(filter.Report.GetRows());
+
                 // All accounts
                 Ui.Field<CheckEdit>(filter.AccountFilter, "chkAllAccounts").Checked = true;
                 filter.BtnView.PerformClick();

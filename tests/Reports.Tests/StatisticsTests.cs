@@ -1,17 +1,20 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Xpo;
+using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using QuariNex;
+using Reports.DevXUserDesigner;
 using Reports.Views;
 using Xunit;
 
@@ -104,14 +107,13 @@ namespace Reports.Tests
         [Fact]
         public void EMailingAStatisticSendsTheChartToTheSmtpServer()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
+            // The example's setting of the e-mail members from its App.config (this project's config).
+            Assembly.Load("Examples").GetType("Examples.Program").GetMethod("MailSettings", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            var listener = new TcpListener(IPAddress.Loopback, int.Parse(ConfigurationManager.AppSettings["EmailPort"]));
             listener.Start();
             string received = null;
             var server = new Thread(() => received = SmtpSession(listener) + SmtpSession(listener));
             server.Start();
-            ElnenixSettings.EmailSMTP = "127.0.0.1";
-            ElnenixSettings.EmailPort = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
-            ElnenixSettings.EmailReplyAddress = "reports@example.org";
 
             Ui.Run(() =>
             {
@@ -119,10 +121,17 @@ namespace Reports.Tests
                 Ui.Field<TextEdit>(form, "txtEmail").Text = "boss@example.org";
                 Ui.Call(form, "btnEmail_Click", null, EventArgs.Empty);
 
-                var series = new Series("Count", ViewType.Bar);
-                var stats = new frmStatChartTable(series, 2, Table(3, 4), 7, 3.5f, tStats.opPROCESSED, ViewType.Bar);
-                Ui.Field<TextEdit>(stats, "txtEmail").Text = "chief@example.org";
-                Ui.Call(stats, "btnEmail_Click", null, EventArgs.Empty);
+                // The operator statistic's chart, from the reports window.
+                var reports = new frmReports();
+                reports.Show();
+                Ui.Field<BarButtonItem>(reports, "bbtnOperatorStats").PerformClick();
+                var stats = Ui.All(DevXPrintDesigner.frptDesigner.ActiveDesignPanel).OfType<XtraOperatorStats>().Single();
+                Ui.Field<SimpleButton>(stats, "btnGenerate").PerformClick();
+                frmStatChartTable shown = Application.OpenForms.OfType<frmStatChartTable>().Last();
+                Ui.Field<TextEdit>(shown, "txtEmail").Text = "chief@example.org";
+                Ui.Field<SimpleButton>(shown, "btnEmail").PerformClick();
+                shown.Hide();
+                reports.Hide();
             });
             Assert.True(server.Join(20000));
             listener.Stop();

@@ -6,14 +6,18 @@ namespace Reports
     /// <summary>The criteria a filter panel's settings stand for.</summary>
     public static class ReportCriteria
     {
-        /// <summary>Partitions (xpoPartition) of the given account and partition numbers (unless "all").</summary>
+        /// <summary>
+        /// Partitions (xpoPartition) of the given account and partition numbers (unless "all"); a
+        /// typed number that is not a number matches no partition.
+        /// </summary>
         public static CriteriaOperator ForAccounts(ReportSettings s)
         {
             List<CriteriaOperator> parts = new List<CriteriaOperator>();
+            long number;
             if (!s.AllAccounts && !string.IsNullOrEmpty(s.AccountNumber))
-                parts.Add(CriteriaOperator.Parse("Account.accountnumber = ?", long.Parse(s.AccountNumber)));
+                parts.Add(long.TryParse(s.AccountNumber, out number) ? CriteriaOperator.Parse("Account.accountnumber = ?", number) : new OperandValue(false));
             if (!s.AllPartitions && !string.IsNullOrEmpty(s.PartitionNumber))
-                parts.Add(CriteriaOperator.Parse("partitionid = ?", long.Parse(s.PartitionNumber)));
+                parts.Add(long.TryParse(s.PartitionNumber, out number) ? CriteriaOperator.Parse("partitionid = ?", number) : new OperandValue(false));
             if (!string.IsNullOrEmpty(s.Street))
                 parts.Add(CriteriaOperator.Parse("Contains(address, ?)", s.Street));
             if (!string.IsNullOrEmpty(s.StartsWith))

@@ -83,6 +83,7 @@ namespace Reports.Views
         {
             InitializeComponent();   
 
+            DevXPrintDesigner.rptFilterDc.Dock = DockStyle.Fill;
             this.MainPanel.Controls.Add(DevXPrintDesigner.rptFilterDc);
             DevXPrintDesigner.rptFilterDc.ViewClicked += new EventHandler(XPrintRefresh);
         }
