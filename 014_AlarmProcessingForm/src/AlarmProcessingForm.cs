@@ -505,7 +505,7 @@ namespace AlarmProcessingForm
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            return true;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         /// <summary>Stores the comment on the event (an event_comments row of the dialog's type) and closes.</summary>

@@ -593,7 +593,7 @@ namespace AlarmProcessingForm
                 return;
             if (_event.datatype == (byte)tCaptureType.JPEG)
             {
-                picViewer = new frmPictureViewer();
+                picViewer = new frmPictureViewer(null, _event.matchedaccount, _event.matchedpartition, _event.originalcode);
                 picViewer.SetPicture(Image.FromStream(new System.IO.MemoryStream(media)));
                 picViewer.Show();
             }

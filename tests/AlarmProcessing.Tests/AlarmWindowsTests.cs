@@ -138,8 +138,24 @@ namespace AlarmProcessing.Tests
             long id = Convert.ToInt64(AlarmDatabase.Scalar("INSERT INTO events (receptiontime, originalaccount, originalcode, status, type, taken, hascomment) VALUES (now(), '1001', 'E133', 0, 0, false, false) RETURNING eventid"));
             using (var form = new AlarmProcessingForm.frmComments(id, 7, (byte)Types.tEventComment.FOLLOWUP))
             {
-                Field<DevExpress.XtraEditors.MemoEdit>(form, "txtComments").Text = "Owner called, on his way";
-                Call(form, "btnSaveComment_Click");
+                // The text is typed: X key events (xdotool) to the dialog, which its modal loop hands on to the box.
+                int ticks = 0;
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (sender, e) =>
+                {
+                    if (++ticks == 1)
+                    {
+                        Field<DevExpress.XtraEditors.MemoEdit>(form, "txtComments").Controls[0].Focus();
+                        System.Diagnostics.Process.Start("xdotool", "windowfocus --sync " + form.Handle + " type \"Owner called, on his way\"").WaitForExit();
+                    }
+                    else if (ticks == 5)
+                    {
+                        timer.Stop();
+                        Call(form, "btnSaveComment_Click");
+                    }
+                };
+                timer.Start();
+                form.ShowDialog();
                 Assert.Equal("Owner called, on his way", form.ReturnComment);
             }
             Assert.Equal("7|Owner called, on his way|6|true", AlarmDatabase.Scalar("SELECT c.operatornumber || '|' || c.comment || '|' || c.type || '|' || e.hascomment FROM event_comments c JOIN events e ON e.eventid = c.eventid WHERE c.eventid = " + id));
@@ -276,6 +292,7 @@ namespace AlarmProcessing.Tests
                 Call(form, "btnAlarmData_Click");
                 var viewer = Field<AlarmProcessingForm.frmPictureViewer>(form, "picViewer");
                 Assert.Equal(new Size(32, 24), Field<DevExpress.XtraEditors.PictureEdit>(viewer, "pictureEdit").Image.Size);
+                Assert.Equal("1001|0001|E144", string.Join("|", new[] { "txtAccount", "txtPartition", "txtCode" }.Select(n => Field<DevExpress.XtraEditors.TextEdit>(viewer, n).Text)));
                 viewer.Close();
             }
         }

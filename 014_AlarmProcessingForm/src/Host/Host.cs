@@ -19,7 +19,7 @@ namespace QuariNex
     public static class Globals
     {
         public static bool isCreator;
-        public static string currentIp = "127.0.0.1";
+        public static string currentIp = (Array.Find(System.Net.Dns.GetHostAddresses(System.Net.Dns.GetHostName()), a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork && !System.Net.IPAddress.IsLoopback(a)) ?? System.Net.IPAddress.Loopback).ToString();
         public static long operatorNumber;
     }
 
