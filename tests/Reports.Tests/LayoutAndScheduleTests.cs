@@ -72,17 +72,24 @@ namespace Reports.Tests
         }
 
         [Fact]
-        public void AScheduleIsEditedSavedListedAndDeleted()
+        public void AScheduleIsStoredUnderItsTypedNameListedAndDeletedByKey()
         {
             Ui.Run(() =>
             {
-                var panel = new XtraPanelSchedule();
-                Ui.Field<ComboBoxEdit>(panel, "cboSchedule").Text = "Weekly summary";
-                Ui.Call(panel, "ProcessNewRowCreateRequest");
+                var form = new frmReports();
+                form.Show();
+                Ui.Field<DevExpress.XtraBars.BarButtonItem>(form, "bbtnSchedules").PerformClick();
+                XtraPanelSchedule panel = Ui.All(form).OfType<XtraPanelSchedule>().Single();
+                ComboBoxEdit name = Ui.Field<ComboBoxEdit>(panel, "cboSchedule");
+                // The name box is the control shown where it lies, not hidden behind the layout.
+                Assert.Same(name, name.Parent.GetChildAtPoint(new System.Drawing.Point(name.Left + name.Width / 2, name.Top + name.Height / 2)));
+                name.Text = "Weekly summary";
+                Ui.Field<SimpleButton>(panel, "btnNew").PerformClick();
 
+                ReportSchedule stored;
                 using (var session = new Session())
                 {
-                    ReportSchedule stored = new XPCollection<ReportSchedule>(session).Single();
+                    stored = new XPCollection<ReportSchedule>(session).Single();
                     Assert.Equal("Weekly summary", stored.Template.Name);
                     Assert.Equal("ops@example.org", stored.CustomEmail);
                     Assert.True(stored.SendSummary);
@@ -93,9 +100,14 @@ namespace Reports.Tests
                 GridView grid = Ui.Field<GridView>(panel, "gvSchedules");
                 Assert.Equal(1, grid.RowCount);
 
+                // Delete pressed in the grid's table switches the schedule off.
                 grid.FocusedRowHandle = 0;
-                Ui.Field<RepositoryItemButtonEdit>(panel, "gvBtnDelete").PerformClick(new EditorButton { Caption = "Delete" });
+                var table = Ui.Field<DataGridView>(Ui.Field<DevExpress.XtraGrid.GridControl>(panel, "gcSchedules"), "table");
+                Ui.Call(table, "OnKeyDown", new KeyEventArgs(Keys.Delete));
                 Assert.Equal(0, grid.RowCount);
+                using (var session = new Session())
+                    Assert.False(session.GetObjectByKey<ReportSchedule>(stored.Oid).Active);
+                form.Hide();
             }, form =>
             {
                 if (!(form is frmSchedules)) return false;

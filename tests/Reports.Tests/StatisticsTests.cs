@@ -36,20 +36,29 @@ namespace Reports.Tests
         public void TheOperatorStatisticCountsTheSelectedOperatorsTransactions()
         {
             DateTime hour = DateTime.Today.AddHours(9);
-            using (var uow = new UnitOfWork())
-            {
-                foreach (var t in new[] { hour.AddMinutes(5), hour.AddMinutes(10), hour.AddHours(1).AddMinutes(1) })
-                    new Transactions(uow) { UserName = "anna", CreationTime = t };
-                new Transactions(uow) { UserName = "bert", CreationTime = hour.AddMinutes(7) };
-                uow.CommitChanges();
-            }
             Ui.Run(() =>
             {
-                var stats = new XtraOperatorStats();
-                Ui.Field<ListBoxControl>(stats, "lstOperatorsSelection").DataSource = new[] { "anna" };
+                var form = new frmReports();
+                form.Show();
+                Ui.Field<DevExpress.XtraBars.BarButtonItem>(form, "bbtnOperatorStats").PerformClick();
+                XtraOperatorStats stats = Ui.All(form).OfType<XtraOperatorStats>().Single();
+                Ui.Field<SimpleButton>(stats, "btnOpSearch").PerformClick();
+                // Rows written while the panel is open are found by the next search.
+                using (var uow = new UnitOfWork())
+                {
+                    foreach (var t in new[] { hour.AddMinutes(5), hour.AddMinutes(10), hour.AddHours(1).AddMinutes(1) })
+                        new Transactions(uow) { UserName = "anna", CreationTime = t };
+                    new Transactions(uow) { UserName = "bert", CreationTime = hour.AddMinutes(7) };
+                    uow.CommitChanges();
+                }
+                Ui.Field<SimpleButton>(stats, "btnOpSearch").PerformClick();
+                ListBoxControl found = Ui.Field<ListBoxControl>(stats, "lstOperators");
+                Assert.Equal(new[] { "anna", "bert" }, found.Items.Cast<object>().Select(found.GetItemText));
+                found.SetSelected(0, true);
+                Ui.Field<SimpleButton>(stats, "btnSelect").PerformClick();
                 Ui.Field<DateEdit>(stats, "dtFrom").DateTime = hour;
                 Ui.Field<DateEdit>(stats, "dtTo").DateTime = hour.AddHours(3);
-                Ui.Call(stats, "GenerateGraph");
+                Ui.Field<SimpleButton>(stats, "btnGenerate").PerformClick();
 
                 frmStatChartTable shown = Application.OpenForms.OfType<frmStatChartTable>().Last();
                 DataTable table = (DataTable)Ui.Field<GridControl>(shown, "gcStats").DataSource;
@@ -57,6 +66,7 @@ namespace Reports.Tests
                 Assert.Equal(2, Ui.Field<ChartControl>(shown, "chartControl1").Series.Count);
                 Assert.Equal("3", Ui.Field<TextEdit>(shown, "txtTotal").Text);
                 shown.Hide();
+                form.Hide();
             });
         }
 

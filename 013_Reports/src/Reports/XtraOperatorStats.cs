@@ -105,14 +105,15 @@ namespace Reports
 
         /// <summary>
         /// The typed text becomes a Like prefix, e.g. "ab" matches every UserName starting with
-        /// "ab", and an empty box gives "%", which lists all operators. The list receives plain
-        /// UserName values, not view records.
+        /// "ab", and an empty box gives "%", which lists all operators. The view is read again on
+        /// each search, so operators added since show. The list receives plain UserName values,
+        /// not view records.
         /// </summary>
         void btnOpSearch_Click(object sender, EventArgs e)
         {
             this.xpvOperators.Filter = new DevExpress.Data.Filtering.BinaryOperator("UserName",
                 txtOperatorName.Text + "%", DevExpress.Data.Filtering.BinaryOperatorType.Like);
-            this.xpvOperators.Load();
+            this.xpvOperators.Reload();
             this.lstOperators.DataSource = (from DevExpress.Xpo.ViewRecord p in xpvOperators
                                             select p["UserName"]).ToList();
         }

@@ -21,7 +21,7 @@ namespace Reports
                 new ViewProperty("owner", SortDirection.None, "[OwnerId]", false, true),
             });
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl { Dock = DockStyle.Fill };
-            this.cboSchedule = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cboSchedule = new DevExpress.XtraEditors.ComboBoxEdit { Dock = DockStyle.Top };
             this.btnNew = new DevExpress.XtraEditors.SimpleButton { Text = "New" };
             this.gcSchedules = new DevExpress.XtraGrid.GridControl();
             this.gvSchedules = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -35,7 +35,6 @@ namespace Reports
             this.gvSchedules.OptionsBehavior.AutoPopulateColumns = false;
             this.gvSchedules.Columns.AddRange(new[] { this.coledit, this.colreporttemplateid, this.colname, this.coldescription, this.colowner });
             this.gcSchedules.MainView = this.gvSchedules;
-            this.layoutControlItem1 = this.layoutControl1.AddItem("Schedule", this.cboSchedule);
             this.layoutControlItem2 = this.layoutControl1.AddItem("", this.btnNew);
             this.layoutControlItem3 = this.layoutControl1.AddItem("", this.gcSchedules);
             this.gcSchedules.KeyDown += delegate (object s, KeyEventArgs e)

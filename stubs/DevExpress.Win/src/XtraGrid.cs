@@ -2,7 +2,7 @@
 // this project: the grid shows the rows of its data source (a list, IListSource or IBindingList) in
 // a plain DataGridView; the view reads and writes cell values by field name (dotted paths follow
 // references), raises ShowingEditor before a user edit and CellValueChanged after it, and deletes
-// rows from the data source.
+// rows from the data source; keys pressed in the table are the grid control's key presses.
 using DevExpress.Utils;
 using DevExpress.Data;
 using System;
@@ -34,6 +34,7 @@ namespace DevExpress.XtraGrid
             table.RowHeadersVisible = false;
             table.SelectionMode = DataGridViewSelectionMode.CellSelect;
             Controls.Add(table);
+            table.KeyDown += (sender, e) => OnKeyDown(e);
         }
 
         /// <summary>The table that shows the rows (used by the views).</summary>
