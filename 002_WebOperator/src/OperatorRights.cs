@@ -24,7 +24,8 @@ public class OperatorRights
                 operatorRights = new List<Right>();
                 // Each load opens its own UnitOfWork from the program connection string. The
                 // loaded rights are plain Right objects, so nothing stays tied to it.
-                UnitOfWork uow = new UnitOfWork() { ConnectionString = Program.ConnectionString };
+                using (UnitOfWork uow = new UnitOfWork() { ConnectionString = Program.ConnectionString })
+                {
                 xpoOperatorSession thisOperatorSession = uow.GetObjectByKey<xpoOperatorSession>(SessionID, true);
 
                 // If no session matches SessionID, the list stays empty but is still cached, so no
@@ -42,6 +43,7 @@ public class OperatorRights
                         if (!operatorRights.Exists(x => x.RightId == operatorGroupRight.rightid))
                             operatorRights.Add(new Right(SessionID, operatorGroupRight.rightid, true));
                     }
+                }
                 }
             }
 
