@@ -58,7 +58,16 @@ public class TimeslotModel : _BaseModel<xpoTimeslot>
 
     public override bool Equals(object obj)
     {
-        return true;
+        var other = obj as TimeslotModel;
+        if (other == null)
+            return false;
+        return start == other.start && end == other.end && duration == other.duration &&
+               status == other.status && resourceid == other.resourceid && Equals(Schedule, other.Schedule);
+    }
+
+    public override int GetHashCode()
+    {
+        return start.GetHashCode() ^ end.GetHashCode() ^ resourceid.GetHashCode();
     }
 
     #endregion
