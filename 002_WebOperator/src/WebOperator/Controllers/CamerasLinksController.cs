@@ -155,12 +155,13 @@ namespace WebOperator.Controllers {
 							.WithIPPORT((short)chan.IPPORT).WithFACILITY((short)chan.FACILITY).WithDIRECT(chan.DIRECT).WithSIGNTYPE(chan.SIGNTYPE)
 							.WithLINKENABLE(chan.LINKENABLE).WithNAT((short)chan.NAT);
 						xpc.Add(el);
-					} else
+					} else {
 						++xpc[0].LINK_TRACKNUMBER;
-					dat.Data.Add(ReadyInstance.Create<MAC>(unitOfWork).WithCHVLINK(chan.CHVLINK).WithCHVNAME(chan.CHVNAME).WithMACID(chan.MACID)
-						.WithLINKID(chan.LINKID).WithLINKMACID(chan.CAMERALINKID).WithLINK_TRACKNUMBER(chan.LINK_TRACKNUMBER).WithLOCALSTATION(chan.LOCALSTATION).WithIP((short)chan.IP)
-						.WithIPPORT((short)chan.IPPORT).WithFACILITY((short)chan.FACILITY).WithDIRECT(chan.DIRECT).WithSIGNTYPE(chan.SIGNTYPE)
-						.WithLINKENABLE(chan.LINKENABLE).WithNAT((short)chan.NAT));
+						dat.Data.Add(ReadyInstance.Create<MAC>(unitOfWork).WithCHVLINK(chan.CHVLINK).WithCHVNAME(chan.CHVNAME).WithMACID(chan.MACID)
+							.WithLINKID(chan.LINKID).WithLINKMACID(chan.CAMERALINKID).WithLINK_TRACKNUMBER(chan.LINK_TRACKNUMBER).WithLOCALSTATION(chan.LOCALSTATION).WithIP((short)chan.IP)
+							.WithIPPORT((short)chan.IPPORT).WithFACILITY((short)chan.FACILITY).WithDIRECT(chan.DIRECT).WithSIGNTYPE(chan.SIGNTYPE)
+							.WithLINKENABLE(chan.LINKENABLE).WithNAT((short)chan.NAT));
+					}
 					// The reverse entry gets the NVR provider and direction "TCP", unlike the
 					// forward entry which keeps the submitted DIRECT.
 					dat.Data.Add(ReadyInstance.Create<MAC>(unitOfWork).WithCHVLINK(chan.CHVLINK).WithCHVNAME(chan.CHVNAME).WithMACID((int)chan.CAMERALINKID)
@@ -171,8 +172,7 @@ namespace WebOperator.Controllers {
 					unitOfWork.CommitChanges();
 				} else {
 					foreach(MAC c in dat.Data) {
-						// Reloads by MACID alone, so the first record with that MACID is updated
-						// even if several exist.
+						// Reloads the record by MACID alone.
 						MAC el = new XPCollection<MAC>(unitOfWork).FirstOrDefault(o => o.MACID == c.MACID);
 						if(el != null) {
 							el.CHVLINK = chan.CHVLINK;
