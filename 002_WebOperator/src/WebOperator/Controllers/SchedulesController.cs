@@ -127,6 +127,12 @@ namespace WebOperator.Controllers
         {
             using (UnitOfWork uow = new UnitOfWork())
             {
+                var user = uow.Query<WebOperatorUser>().Where(usr => usr.Ws_login == userSession.AccountDAO.Ws_AccessName).SingleOrDefault();
+                if (!((user.Type == WebOperatorUser.WO_USR_SYSTEM) || ((user.Type == WebOperatorUser.WO_USR_ADMIN) && (user.Partition.partitionid.ToString() == partitionkey))))
+                {
+                    Response.StatusCode = (int)System.Net.HttpStatusCode.InternalServerError;
+                    return Content(ProfilesStrings.Profiles_Modify_Error_2, MediaTypeNames.Text.Plain);
+                }
                 bool DialPlanExists;
                 uow.ExecuteQuery("SELECT EXISTS(SELECT id FROM `workgroups` WHERE `time_sched` IN"
                 + " (SELECT id FROM `schedule_header` WHERE `scheduleid` = '"+schedule.Id+"') OR `max_time_sched` IN"
@@ -192,6 +198,15 @@ namespace WebOperator.Controllers
         public JsonResult SaveSchedule(string base64String, long? scheduleid)
         {
             var partitionkey = HttpUtility.ParseQueryString(Request.QueryString.ToString()).Get("p");
+            using (UnitOfWork uow = new UnitOfWork())
+            {
+                var user = uow.Query<WebOperatorUser>().Where(usr => usr.Ws_login == userSession.AccountDAO.Ws_AccessName).SingleOrDefault();
+                if (!((user.Type == WebOperatorUser.WO_USR_SYSTEM) || ((user.Type == WebOperatorUser.WO_USR_ADMIN) && (user.Partition.partitionid.ToString() == partitionkey))))
+                {
+                    Response.StatusCode = (int)System.Net.HttpStatusCode.InternalServerError;
+                    return Json(new { Data = ProfilesStrings.Profiles_Modify_Error_2 }, JsonRequestBehavior.AllowGet);
+                }
+            }
             string json = (string)TempData["ModifiedTimeslots"];
             var fileName = DateTime.UtcNow.ToString("yyMMdd-HHmmss") +"_" + scheduleid.ToString()+ ".png";
             var folderPath = DateTime.UtcNow.ToString("yyyyMMdd");
@@ -246,6 +261,10 @@ namespace WebOperator.Controllers
                     {
                         Response.StatusCode = (int)System.Net.HttpStatusCode.InternalServerError;
                         return Json(new { data = "The service is not working please contact your adiminstrator" }, JsonRequestBehavior.AllowGet);
+                    }
+                    else
+                    {
+                        return Json(new { Data = ProfilesStrings.Profiles_Modify_Succ_2 }, JsonRequestBehavior.AllowGet);
                     }
                 }
             }
