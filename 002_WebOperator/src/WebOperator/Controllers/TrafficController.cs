@@ -136,7 +136,7 @@ namespace WebOperator.Controllers
                     // The values 0, 1 and 3 each have a branch. Any other value prints as "partly
                     // visible".
                     if (v == 3)
-                        e.Column.Visible = false;
+                        e.DisplayText = string.Empty;
                     else if (v == 0)
                         e.DisplayText = "visible";
                     else if (v == 1)
@@ -148,7 +148,7 @@ namespace WebOperator.Controllers
                 {
                     // The stored value is scaled by one million. For example, 12500000 is shown as
                     // 12.5.
-                    float v = Convert.ToInt32(e.Value);
+                    double v = Convert.ToInt32(e.Value);
                     e.DisplayText = (v / 1000000).ToString();
                 }
                 else if (e.Column.FieldName == "LaneSpeedLimitKmPh")
@@ -276,8 +276,9 @@ namespace WebOperator.Controllers
             // The data source is assigned at binding time, so the exporter reads the events passed
             // to this call.
             exporter.DataBinding += (sender, e) => exporter.DataSource = events;
-            exporter.WriteXls(stream);
-            if (picFile != null)
+            if (picFile == null)
+                exporter.WriteXls(stream);
+            else
             {
                 MemoryStream tst = new MemoryStream();
                 exporter.WriteXls(tst);
