@@ -54,6 +54,8 @@ namespace WebOperator.DAL
 			// Reloads the stored row by id; the other values in viewModel are not copied, only
 			// propertyName is changed.
 			xpoAlarmCodeEmail alarmcodeemail = new XPCollection<xpoAlarmCodeEmail>(uow, CriteriaOperator.Parse("alarmcodeemailid == ?", viewModel.Id)).FirstOrDefault();
+			if (alarmcodeemail == null)
+				return;
 			alarmcodeemail.SetMemberValue(propertyName, value);
 			uow.CommitChanges();
 		}
