@@ -25,6 +25,7 @@ namespace WebOperator.Helpers
         /// </summary>
         public static readonly object lockObject = new object();
         private static IDataLayer _Dl;
+        private static readonly object _DlLock = new object();
         private static DataLayerProvider _ConnectionString;
         private static IDataLayer CreateDataLayer()
         {
@@ -52,10 +53,10 @@ namespace WebOperator.Helpers
         public static UnitOfWork GetNewUnitOfWork(bool reset)
         {
             // Dropping the stored unit forces the code below to build a fresh one.
-            if (reset == true)
+            if (reset == true && HttpContext.Current.Session != null)
                 HttpContext.Current.Session["XpoSession"] = null;
 
-            OperatorUnitOfWork uow = HttpContext.Current.Session["XpoSession"] as OperatorUnitOfWork;
+            OperatorUnitOfWork uow = HttpContext.Current.Session == null ? null : HttpContext.Current.Session["XpoSession"] as OperatorUnitOfWork;
             if (uow == null)
             {
                 uow = new OperatorUnitOfWork(XpoHelper.XpoDataLayer);
@@ -92,6 +93,8 @@ namespace WebOperator.Helpers
                 }
                 // The unit is stored only after impersonation is set, so later calls get a unit
                 // that is ready to use.
+                if (HttpContext.Current.Session == null)
+                    return uow;
                 HttpContext.Current.Session["XpoSession"] = uow;
             }
 
@@ -141,9 +144,11 @@ namespace WebOperator.Helpers
         {
             get
             {
-                // Created lazily on first use with no locking, so two requests arriving at once
-                // could each build a layer.
-                return _Dl ?? (_Dl = CreateDataLayer());
+                // Created lazily on first use under a lock, so only one layer is built.
+                lock (_DlLock)
+                {
+                    return _Dl ?? (_Dl = CreateDataLayer());
+                }
             }
         }
     }
