@@ -144,7 +144,8 @@ namespace WebOperator.Models {
 
         public override bool Equals(object action)
         {
-            return true;
+            ActionModel other = action as ActionModel;
+            return other != null && other.Id == Id;
         }
         #endregion
     }
