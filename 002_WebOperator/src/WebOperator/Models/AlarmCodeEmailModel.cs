@@ -87,7 +87,7 @@ namespace WebOperator.Models
         }
         public override bool Equals(object obj)
         {
-            return true;
+            return ReferenceEquals(this, obj);
         }
     }
 }
