@@ -23,7 +23,8 @@ namespace WebOperator.Session
             var isTest = WebOperator.Controllers.JSonController.HandlingStatus == Admin_production.Controllers.HttpCommands.HandlingStatus.Test;
 
             var resKey = conParts[0];
-            Name = isTest ? $"{conParts[1]}_Test" : conParts[1];
+            var name = conParts.ElementAtOrDefault(1) ?? string.Empty;
+            Name = isTest ? $"{name}_Test" : name;
 
             DbPass = string.Join(":", conParts.Skip(2));
             DbPass = DbPass == "" ? "DEFAULT_DB_PASSWORD" : DbPass;
