@@ -40,7 +40,7 @@ namespace WebOperator.Session
             var con = new ConnectionStrings(key);
 
             WebOperator.Controllers.JSonController.SessionLimit = key;
-            WebOperator.Controllers.JSonController.CurrentDb = ConnectionStrings.ConnectionList[WebOperator.Session.DataLayerProvider.CurrentDb]; //При подконнекте к тестовой бд нужно учесть что код у базы все равно тот же: .Split(':')[0]]
+            WebOperator.Controllers.JSonController.CurrentDb = ConnectionStrings.ConnectionList[key.Split(':')[0]]; //При подконнекте к тестовой бд нужно учесть что код у базы все равно тот же: .Split(':')[0]]
 
             var conString = $"server={WebOperator.Controllers.JSonController.ServerForLocal};database={con.Name};user id=su;password={con.DbPass};{ConnectionStrings.ConnectionList[key.Split(':')[0]]}";
 
