@@ -74,7 +74,7 @@ namespace WebOperator.Session
         /// <returns></returns>
         public bool IsInRole(string role)
         {
-            return true;
+            return false;
         }
     }
 }
