@@ -38,8 +38,8 @@ namespace FileStorageDatabase.ORMDataModel1 {
             [Delayed(true)]
             public byte[] data
             {
-                get;
-                set;
+                get { return (byte[])GetDelayedPropertyValue("data"); }
+                set { SetDelayedPropertyValue("data", value); }
             }
 
             public string name
