@@ -38,10 +38,10 @@ namespace QuariNex.XpoData.Elnenix {
 		}
 		
 		/// <summary>
-		/// Aggregated, so deleting this e-mail record also deletes every camera that references it,
-		/// including their channels.
+		/// Not aggregated, so deleting this e-mail record leaves the cameras that reference it,
+		/// and their channels, in place.
 		/// </summary>
-		[Aggregated,Association("xpoCameraReferencesxpoCameraEmail")]
+		[Association("xpoCameraReferencesxpoCameraEmail")]
 		public XPCollection<xpoCamera> xpoCameras {
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { 
