@@ -56,10 +56,9 @@ namespace FileStorageDatabase
 
             try
             {
-                // OpenOrCreate does not truncate, so writing a shorter file over a longer existing
-                // one leaves the old trailing bytes in place. Path.GetFileName drops any directory
+                // Create truncates an existing file before writing. Path.GetFileName drops any directory
                 // part stored in the name, so output stays inside filefolder.
-                fs = new FileStream(filefolder + Path.GetFileName(ifile.name), FileMode.OpenOrCreate);
+                fs = new FileStream(Path.Combine(filefolder, Path.GetFileName(ifile.name)), FileMode.Create);
                 fs.Write(ifile.data, 0, ifile.data.Length);
                 fs.Close();
             }
@@ -317,7 +316,7 @@ namespace FileStorageDatabase
         public static bool deleteFile(long fileid)
         {
             xpoIFile ifile;
-            UnitOfWork uow;
+            UnitOfWork uow = null;
 
             if (!initialized)
                 throw new Exception("DLL is not initialized, call InitializeDatabaseConnection first");
@@ -340,6 +339,12 @@ namespace FileStorageDatabase
             }
             catch (Exception e)
             {
+                if (uow != null)
+                {
+                    uow.Connection.Close();
+                    uow.Disconnect();
+                    uow.Dispose();
+                }
                 throw e;
             }
             return true;
@@ -372,9 +377,9 @@ namespace FileStorageDatabase
                 foreach (xpoGuardReportAttachement file in collection)
                 {
                     Directory.CreateDirectory(string.Format("{0}/{1}", folder, file.reportid));
-                    // OpenOrCreate again leaves stale trailing bytes when an existing file is
-                    // longer than the new data.
-                    fs = new FileStream(Path.Combine(folder, file.reportid.ToString(), Path.GetFileName(file.name)), FileMode.OpenOrCreate);
+                    // Create truncates an existing file, so no stale trailing bytes remain when it
+                    // is longer than the new data.
+                    fs = new FileStream(Path.Combine(folder, file.reportid.ToString(), Path.GetFileName(file.name)), FileMode.Create);
                     fs.Write(file.data, 0, file.data.Length);
                     fs.Close();
                 }
