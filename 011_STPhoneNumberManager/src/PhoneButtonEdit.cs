@@ -26,8 +26,10 @@ namespace STPhoneNumberManager
 
         private void PhoneButtonEdit_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            frmPhoneInterface frmPhone = new frmPhoneInterface(Text);
-            frmPhone.ShowDialog();
+            using (frmPhoneInterface frmPhone = new frmPhoneInterface(Text))
+            {
+                frmPhone.ShowDialog();
+            }
         }
 
 
@@ -59,8 +61,10 @@ namespace STPhoneNumberManager
             BaseEdit editor = sender as BaseEdit;
             // For grid cells the sender is the active in-place editor; a sender that is not a
             // BaseEdit opens the dialog with no number.
-            frmPhoneInterface frmPhone = new frmPhoneInterface(editor != null ? editor.Text : null);
-            frmPhone.ShowDialog();
+            using (frmPhoneInterface frmPhone = new frmPhoneInterface(editor != null ? editor.Text : null))
+            {
+                frmPhone.ShowDialog();
+            }
         }
     }
 }
