@@ -2,7 +2,8 @@
  * Dials a number through a modem on the serial port the settings name, using AT commands, on a
  * BackgroundWorker so the caller does not block. MakeCall raises a status event and starts the worker. The worker
  * opens the port, resets the modem and sends the dial string, then checks the last text the port
- * delivered; it raises CallStarted unless that text is exactly NO DIALTONE. The port's
+ * delivered; it raises CallStarted unless that text, trimmed, is NO DIALTONE, or hangs up when
+ * a hang-up was asked for while dialing. The port's
  * DataReceived handler and the worker share modemResponse, and each receive overwrites it. HangUp
  * either sends an escape-and-hang-up string or requests cancellation, depending on online, and
  * Dispose hangs up and releases the port.
@@ -99,25 +100,33 @@ namespace STPhoneNumberManager
         void wrkDialer_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             String message = (string)e.UserState;
+            OnCallStatus(message);
         }
 
         /// <summary>
         /// Runs on a thread-pool thread, so CallStarted subscribers are called off the UI thread.
-        /// The switch compares the whole stored response: only text equal to NO DIALTONE shows the
-        /// error, and anything else, empty included, raises CallStarted.
+        /// The switch compares the stored response without its surrounding line ends: only NO
+        /// DIALTONE shows the error, and anything else, empty included, raises CallStarted.
         /// </summary>
         void wrkDialer_DoWork(object sender, DoWorkEventArgs e)
         {
             wrkDialer.ReportProgress(0, Dictionaries.PhoneInterface[SIPStrings.Dialing_Attempt]);
             if (StartModem())
             {
-                switch (modemResponse)
+                switch (modemResponse.Trim())
                 {
                     case "NO DIALTONE":
                         MessageBox.Show(Dictionaries.PhoneInterface[SIPStrings.Dialing_NoDialTone],
                                     Constants.appName_asssembly + " - Modem", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
                     default:
+                        // A hang-up asked for while dialing ends the call the dial started.
+                        if (wrkDialer.CancellationPending)
+                        {
+                            modemPort.WriteLine("+++ATH0\r\n");
+                            e.Cancel = true;
+                            break;
+                        }
                         wrkDialer.ReportProgress(0, Dictionaries.PhoneInterface[SIPStrings.Dialing_Calling]);
                         online = true;
                         {   OnCallStarted(); }
@@ -170,6 +179,12 @@ namespace STPhoneNumberManager
             try
             {
                 // Open connection to the selected COM port
+                if (modemPort != null)
+                {
+                    modemPort.DataReceived -= modemPort_DataReceived;
+                    modemPort.Dispose();
+                }
+                online = false;
                 modemPort = new SerialPort(_port, 19200, Parity.None, 8, StopBits.One);
                 // The handler is attached before Open so no reply is missed, and modemResponse is
                 // cleared after Open so the check sees only text received from here on.
