@@ -58,24 +58,28 @@ namespace STPhoneNumberManager
 
         private void testButton_Click(object sender, EventArgs e)
         {
-            // Runs only when every text field is filled; the registration timeout field is checked
-            // but its value is not passed on.
+            // Runs only when every text field is filled; the registration timeout field sets the
+            // registration expiry.
             if (sipExt.Text != string.Empty && sipPassword.Text != string.Empty && sipServerAddress.Text != string.Empty && sipServerPort.Text != string.Empty && sipWsExt.Text != string.Empty && sipRegTimeout.Text != string.Empty && sipLocalPort.Text != string.Empty)
             {
                 // Both reads go through the SDK object and throw if it has not been assigned yet.
                 int currentPort = VirtualSIPPhone.Instance.listenInPort;
                 int server = VirtualSIPPhone.Instance.serverPort;
 
+                // Non-numeric port text stops the test here, since only emptiness is checked above.
+                int localPortValue, serverPortValue;
+                if (!Int32.TryParse(sipLocalPort.Text, out localPortValue) || !Int32.TryParse(sipServerPort.Text, out serverPortValue))
+                    return;
+
                 VirtualSIPPhone.Instance.userExtention = sipWsExt.Text;
-                // Int32.Parse throws FormatException on non-numeric port text, since only
-                // emptiness is checked above.
-                VirtualSIPPhone.Instance.listenInPort = Int32.Parse(sipLocalPort.Text);
-                VirtualSIPPhone.Instance.serverPort = Int32.Parse(sipServerPort.Text);
+                VirtualSIPPhone.Instance.listenInPort = localPortValue;
+                VirtualSIPPhone.Instance.serverPort = serverPortValue;
                 VirtualSIPPhone.Instance.serverAddress = sipServerAddress.Text;
                 VirtualSIPPhone.Instance.user = sipExt.Text;
                 VirtualSIPPhone.Instance.password = sipPassword.Text;
-                // Registration expiry is fixed at 60 here, not taken from the timeout field.
-                VirtualSIPPhone.Instance.expiration = 60;
+                // Registration expiry is taken from the timeout field, or 60 if it is not numeric.
+                int regTimeoutValue;
+                VirtualSIPPhone.Instance.expiration = Int32.TryParse(sipRegTimeout.Text, out regTimeoutValue) ? regTimeoutValue : 60;
                 VirtualSIPPhone.Instance.bRecordCall = true;
                 VirtualSIPPhone.Instance.recordPath = recordFolder.Text;
                 VirtualSIPPhone.Instance.bTcp = bTCP.Checked;

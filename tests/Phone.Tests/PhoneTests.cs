@@ -185,7 +185,7 @@ namespace Phone.Tests
             Assert.Equal("127.0.0.1", phone.ServerAddress);
             Assert.Equal("301", phone.User);
             Assert.Equal("secret", phone.Password);
-            Assert.Equal(60u, phone.Expires);
+            Assert.Equal(90u, phone.Expires);
             Assert.Equal("201", phone.UserAlias);
             Assert.Equal(SIPVoipSDK.TransportType.eTransportTCP, phone.Transport);
             Assert.True(phone.IsRegistered);
