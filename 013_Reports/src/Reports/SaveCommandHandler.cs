@@ -130,7 +130,7 @@ namespace Reports
             // Only SaveFile and SaveFileAs stop the handler chain; every other command falls
             // through to the next handler.
             useNextHandler = !(command == ReportCommand.SaveFile || command == ReportCommand.SaveFileAs);
-            return true;
+            return !useNextHandler;
         }
         #endregion
 
