@@ -52,8 +52,8 @@ namespace Reports.Views
             xpcLayouts.Criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse(@"Type = ?", type);
 
             // A second view with the same filter supplies vrLayout, which is the first matching
-            // record or null when none exist.
-            XPView xpvLayout = new XPView(DataLayer.UnitOfWork, typeof(ReportLayout));
+            // record, or null when none exist, until a row is selected.
+            xpvLayout = new XPView(DataLayer.UnitOfWork, typeof(ReportLayout));
             xpvLayout.Properties.AddRange(new ViewProperty[]
             {
                 new ViewProperty("Oid", SortDirection.None, @"Oid", false, true),
@@ -90,10 +90,21 @@ namespace Reports.Views
         }
 
         /// <summary>
-        /// The row button in the grid accepts the dialog, which closes it with OK.
+        /// The row button in the grid takes the focused row's layout and accepts the dialog, which
+        /// closes it with OK.
         /// </summary>
         private void ribtnSelect_ButtonClick(object c, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
+            object key = gvLayout.GetFocusedRowCellValue(colID);
+            foreach (ViewRecord record in xpvLayout)
+            {
+                if (Equals(record["Oid"], key))
+                {
+                    vrLayout = record;
+                    break;
+                }
+            }
+
             option = DialogOption.OK;
             DialogResult = option == DialogOption.OK ? DialogResult.OK : DialogResult.Cancel;
         }
