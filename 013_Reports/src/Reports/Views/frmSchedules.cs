@@ -134,12 +134,12 @@ namespace Reports.Views
         }
         
         /// <summary>
-        /// Builds new settings from the e-mail options and accepts the dialog; the recipient
-        /// address is kept only when sending is checked.
+        /// Fills the settings from the checked alarm codes and the e-mail options and accepts the
+        /// dialog; the recipient address is kept only when sending is checked.
         /// </summary>
         private void Save(object c, EventArgs e)
         {
-            settings = new ReportSettings();
+            this.LoadEvents();
             
             settings.SendSummary = this.chkSendEmail.Checked;
             settings.SendToOwner = this.chkSendOwner.Checked;
@@ -178,6 +178,17 @@ namespace Reports.Views
             settings.SendEvents = this.treeLstAlarmCode.GetAllChecked_TreeNodes(this.treeLstAlarmCode.Nodes);
         }
 
+        private void BindSettings()
+        {
+            this.txtAlarms.DataBindings.Clear();
+            this.txtAlarms.DataBindings.Add("Text", settings, "SendEvents", true,
+            DataSourceUpdateMode.OnPropertyChanged);
+
+            this.txtAccount.DataBindings.Clear();
+            this.txtAccount.DataBindings.Add("Text", settings, "SendToAccount", true,
+            DataSourceUpdateMode.OnPropertyChanged);
+        }
+
         /// <summary>
         /// Fills the form from the schedule with the stored id; the argument is not used.
         /// </summary>
@@ -193,18 +204,23 @@ namespace Reports.Views
                     memDescription.Text = rscSchedule.Template == null ? String.Empty : rscSchedule.Template.Name;
                     txtEmail.Text = rscSchedule.Owner == null ? String.Empty : rscSchedule.Owner.Name + ", " + rscSchedule.Owner.Email;
                     settings = rscSchedule.ReportSettings;
+                    this.BindSettings();
 
                     XmlDocument xdcReportConfig = new XmlDocument();
                     // A null resolver stops external entities in the XML from being fetched.
                     xdcReportConfig.XmlResolver = null;
-                    // SendToEmail is parsed as XML that must have a Params root whose children
-                    // carry an Event attribute; anything else throws and ends up in the message
-                    // box.
-                    xdcReportConfig.LoadXml(rscSchedule.ReportSettings.SendToEmail);
-                    IEnumerable<XmlNode> inlParameters = xdcReportConfig["Params"].ChildNodes.Cast<XmlNode>();
+                    // SendEvents, when not empty, is parsed as XML that must have a Params root whose
+                    // children carry an Event attribute; anything else throws and ends up in the
+                    // message box.
+                    string events = Convert.ToString(rscSchedule.ReportSettings.SendEvents);
+                    if (!String.IsNullOrEmpty(events))
+                    {
+                        xdcReportConfig.LoadXml(events);
+                        IEnumerable<XmlNode> inlParameters = xdcReportConfig["Params"].ChildNodes.Cast<XmlNode>();
 
-                    foreach (XmlNode xndChild in inlParameters)
-                        this.treeLstAlarmCode.SetChecked_SelectedTreeNode(this.treeLstAlarmCode.Nodes, xndChild.Attributes["Event"].Value);
+                        foreach (XmlNode xndChild in inlParameters)
+                            this.treeLstAlarmCode.SetChecked_SelectedTreeNode(this.treeLstAlarmCode.Nodes, xndChild.Attributes["Event"].Value);
+                    }
 
                     this.chkSendEmail.Checked = rscSchedule.ReportSettings.SendSummary;
                     this.chkSendOwner.Checked = rscSchedule.ReportSettings.SendToOwner;
@@ -242,16 +258,12 @@ namespace Reports.Views
 
         #region Private Events
         /// <summary>
-        /// Bindings are added before LoadData, which can replace settings, so the text boxes stay
-        /// bound to the object created in the constructor.
+        /// Bindings are added before LoadData, which can replace settings and then binds the text
+        /// boxes again to the loaded object.
         /// </summary>
         private void frmSchedules_Load(object c, EventArgs e)
         {
-            this.txtAlarms.DataBindings.Add("Text", settings, "SendEvents", true,
-            DataSourceUpdateMode.OnPropertyChanged);
-
-            this.txtAccount.DataBindings.Add("Text", settings, "SendToAccount", true,
-            DataSourceUpdateMode.OnPropertyChanged);
+            this.BindSettings();
 
             // Index 1 is picked as the starting schedule type.
             this.cmbScheduleType.ItemIndex = 1;
