@@ -135,11 +135,11 @@ namespace Reports.Views
             gcCount.Summary.Add(DevExpress.Data.SummaryItemType.Average, null, @"{0:#,#0}");
 
 
-            // Integer division truncates: with counts 3, 4 and 4 the sum is 11, and 11 / 3 gives
-            // 3, not 3.67.
+            // Floating-point division keeps the fraction: with counts 3, 4 and 4 the sum is 11, and
+            // 11 / 3 gives 3.67.
             DataRow[] drCount = dc.Select("Count > 0");
             if (drCount.Count() > 0)
-                _averageCount = Convert.ToInt32(dc.Compute("Sum(Count)", "Count > 0")) / drCount.Count();
+                _averageCount = Convert.ToSingle(dc.Compute("Sum(Count)", "Count > 0")) / drCount.Count();
 
             gcCount.SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
             gcCount.SortMode = DevExpress.XtraGrid.ColumnSortMode.Value;
@@ -165,10 +165,10 @@ namespace Reports.Views
             {
                 fileName = sfdOpenFile.FileName;
                 StreamWriter stream = new StreamWriter(fileName);
-                bool alreadyAdded = false;
+                bool alreadyAdded = true;
                 string name;
                 stream.WriteLine("[");
-                stream.WriteLine(String.Format("{{ \"name\" : \"Num\" , \"label-name\" : \"{0} ({1})\" }},", _statType.ToString(), this._dgView.Rows.Count));
+                stream.WriteLine(String.Format("{{ \"name\" : \"Num\" , \"label-name\" : \"{0} ({1})\" }}", _statType.ToString(), this._dgView.Rows.Count));
                 // Takes the first ten rows before sorting, so these are the first ten rows in
                 // descending order of column 0, not the ten largest.
                 List<DataRow> rows = this._dgView.Select().Take(10).OrderByDescending(a => a[0]).ToList();
@@ -180,9 +180,8 @@ namespace Reports.Views
                     else
                         stream.Write(",");
 
-                    // Names are written without escaping, so a quote or backslash in a name yields
-                    // invalid JSON.
-                    stream.Write(String.Format("{{ \"label-name\" : \"{0}\" }}", name));
+                    // Quotes and backslashes in names are escaped so the output stays valid JSON.
+                    stream.Write(String.Format("{{ \"label-name\" : \"{0}\" }}", name.Replace("\\", "\\\\").Replace("\"", "\\\"")));
                 }
                 stream.Write("]");
                 stream.Close();
