@@ -187,8 +187,8 @@ namespace Reports
       timeTo.DateTime = now;
 
       dateFrom.Properties.Mask.UseMaskAsDisplayFormat = true;
-      // Both date editors start at today's midnight.
-      dateFrom.DateTime = now.Date;
+      // The From date starts at yesterday's midnight, one day before the To date.
+      dateFrom.DateTime = now.AddDays(-1.0).Date;
 
       timeFrom.Properties.Mask.UseMaskAsDisplayFormat = true;
       timeFrom.Properties.TimeEditStyle = DevExpress.XtraEditors.Repository.TimeEditStyle.TouchUI;
@@ -196,8 +196,8 @@ namespace Reports
       timeFrom.Properties.DisplayFormat.FormatString = "T";
       timeFrom.Properties.EditMask = "T";
       // Subtracting one day keeps the same time of day. With now at 14:30, timeFrom holds
-      // yesterday at 14:30 and shows 14:30:00, because the "T" format hides the date part, while
-      // dateFrom still shows today.
+      // yesterday at 14:30 and shows 14:30:00, because the "T" format hides the date part, and
+      // dateFrom shows yesterday too.
       timeFrom.DateTime = now.AddDays(-1.0);
     }
 
@@ -240,6 +240,14 @@ namespace Reports
 
     protected override void Dispose(bool disposing)
     {
+      if (disposing)
+      {
+        if (components != null)
+          components.Dispose();
+        if (session != null)
+          session.Dispose();
+      }
+      base.Dispose(disposing);
     }
 
     private void InitializeComponent()
