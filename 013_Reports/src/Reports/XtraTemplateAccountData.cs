@@ -209,8 +209,8 @@ namespace Reports
             var tag = "Account Info";
             var primary = cmbAccountInfo.Text;
 
-            // Any other sender with text takes this branch, so the per-box branches below run only
-            // when their box has no text.
+            // Any other sender with text takes this branch, and the per-box branches below still
+            // run to settle the tag for that box.
             if (!object.ReferenceEquals(c, cmbAccountInfo) && hasText)
             {
                 // clear out combo account info
@@ -220,7 +220,7 @@ namespace Reports
                     cmbAccountInfo.EditValue = "";
                 }
             }
-            else if (object.ReferenceEquals(c, cmbSchedules))
+            if (object.ReferenceEquals(c, cmbSchedules))
             {
                 if (hasText)
                 {
@@ -334,9 +334,9 @@ namespace Reports
                     else
                     {
                         // Example: cmbAccountInfo shows 'Basic' and 'Monthly' is chosen in
-                        // cmbSchedules, with a stored LayoutID of 'A2'. The first branch ran, so
-                        // tag stays "Account Info", the prompt names 'Basic' and 'Monthly', and
-                        // Yes calls SaveSettings("A2") and then LoadLayout("Account Info").
+                        // cmbSchedules, with a stored LayoutID of 'A2'. The Schedules branch ran,
+                        // so tag is "Schedules", the prompt names 'Monthly', and
+                        // Yes calls SaveSettings("A2") and then LoadLayout("Schedules").
                         var choice = MessageBox.Show($@"Events with layout '{primary}' is currently loaded.{Environment.NewLine}{Environment.NewLine}{Environment.NewLine}Do you want to reload with selected layout '{c.Text}'?",
                             "Events Layout",
                             MessageBoxButtons.YesNo);
