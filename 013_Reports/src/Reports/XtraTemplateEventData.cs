@@ -197,8 +197,8 @@ namespace Reports
             var primary = cmbIncoming.Text;
             var id = incomingLayoutid;
 
-            // Any non-Incoming sender with text takes this branch, so the Manual and Processed
-            // branches run only when their box has no text.
+            // Any non-Incoming sender with text takes this branch, and the Manual and Processed
+            // branches below still run to settle the tag for their box.
             if (!object.ReferenceEquals(c, cmbIncoming) && hasText)
             {
                 // they changed another layout, so reset incoming to empty
@@ -208,7 +208,7 @@ namespace Reports
                     cmbIncoming.EditValue = "";
                 }
             }
-            else if (object.ReferenceEquals(c, cmbManual))
+            if (object.ReferenceEquals(c, cmbManual))
             {
                 if (hasText)
                 {
@@ -300,22 +300,22 @@ namespace Reports
                     c.BackColor = Color.White;
                     if (object.ReferenceEquals(c, cmbIncoming))
                     {
-                        // Unlike the branch above, only cmbManual is cleared here; cmbProcess
-                        // keeps its value.
+                        // As in the branch above, cmbManual and cmbProcess are both cleared here.
                         if (this.treeAlarmCode.Nodes.Count == 0)
                         {
                             // reset
                             c.BackColor = Color.White;
                             cmbManual.EditValue = "";
+                            cmbProcess.EditValue = "";
                         }
                         LoadLayout(tag);
                     }
                     else
                     {
                         // Example: cmbIncoming shows 'Night' and 'Weekly' is picked in cmbManual,
-                        // with a stored LayoutID of 'L7'. The first branch ran, so the prompt
-                        // names 'Night' and 'Weekly', and Yes calls SaveSettings("L7") and then
-                        // LoadLayout("Incoming").
+                        // with a stored LayoutID of 'L7'. The Manual branch ran, so the prompt
+                        // names 'Weekly' twice, and Yes calls SaveSettings("L7") and then
+                        // LoadLayout("Manual").
                         var choice = MessageBox.Show($@"Events with layout '{primary}' is currently loaded.{Environment.NewLine}{Environment.NewLine}{Environment.NewLine}Do you want to reload with selected layout '{c.Text}'?",
                             "Events Layout",
                             MessageBoxButtons.YesNo);
