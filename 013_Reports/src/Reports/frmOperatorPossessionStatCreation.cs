@@ -2,7 +2,7 @@
  * Computes, for each material path handled by the chosen operators in a date range, how long the
  * path was held, and appends the results as StatRow entries to the StatCriterias passed in. All
  * the work runs in the constructor. It loads the action view and filters and groups its records
- * into distinct path and state pairs. Then, for each path, it runs two SQL queries through the
+ * into distinct paths. Then, for each path, it runs two SQL queries through the
  * form's session and sums time spans between the ordered event timestamps. The caller reads the
  * results from its own StatCriterias object, so they are there as soon as construction returns.
  */
@@ -68,15 +68,14 @@ namespace Reports
             System.TimeSpan interval;
             TimeSpan timeunit = TimeSpan.FromSeconds(0);
             // Keeps AppMaterialTransitEvent records created inside the range by a listed operator
-            // whose StateID is 3 or 4, or 6 with PossessionMode 8. Grouping on both path and state
-            // means a path appears once per qualifying state, so the same path can be processed
-            // more than once below.
+            // whose StateID is 3 or 4, or 6 with PossessionMode 8. Grouping on the path alone
+            // means each path appears once and is processed once below.
             var rows = this.xpvAction.Cast<DevExpress.Xpo.ViewRecord>().Where(e => ((dtFrom <= Convert.ToDateTime(e["CreateDateTime"]) &&
                                 Convert.ToDateTime(e["CreateDateTime"]) <= dtTo) ||
                                 (DT1 <= Convert.ToDateTime(e["CreateDateTime"]) && Convert.ToDateTime(e["CreateDateTime"]) <= DT)) &&
                                 operators.Contains(Convert.ToString(e["CreateUser"])) &&
                                 (Convert.ToString(e["StateID"]) == "3" || Convert.ToString(e["StateID"]) == "4" || (Convert.ToString(e["StateID"]) == "6" && Convert.ToInt32(e["PossessionMode"]) == 8)) && Convert.ToString(e["TypeID"]) == "AppMaterialTransitEvent"
-                                ).GroupBy(e => new { Path = Convert.ToString(e["ObjectPath"]), ActionState = Convert.ToString(e["StateID"]) }).Select(g => new { Paths = g.Key.Path, Operat = g.Key.ActionState }).ToList();
+                                ).GroupBy(e => Convert.ToString(e["ObjectPath"])).Select(g => new { Paths = g.Key, Operat = Convert.ToString(g.First()["StateID"]) }).ToList();
             // The cap is rows.Count times 2000, e.g. 3 rows give 6000. It is set after Load, so it
             // limits only later loads of the view.
             this.xpvAction.TopReturnedRecords = rows.Count * 2000;
@@ -111,21 +110,22 @@ namespace Reports
                 // The running total restarts at zero for each path.
                 timeunit = TimeSpan.FromSeconds(0);
                            
-                // Walks from the newest event back. The inner loop runs at most once: it adds
-                // dr[k-1] minus dr[k] and steps k down, then finish minus start adds the span from
-                // dr[k] to dr[k+1]. With times t0<t1<t2, the first pass adds (t1−t2)+(t2−t1)=0 and
-                // leaves k at 1. The next pass, from k=0, adds t1−t0, so the path totals t1−t0.
+                // Walks from the newest event back. The inner loop runs at most once and adds
+                // dr[k] minus dr[k-1], so every gap between consecutive events is summed. With
+                // times t0<t1<t2 the path totals (t2−t1)+(t1−t0)=t2−t0. A path with a single
+                // event instead adds the span from that event computed below.
                 for (int k = dr.Length - 1; k >= 0 ; --k)
                 {                    
                         DateTime start = Convert.ToDateTime(dr[k].Values[1]);
                         for (int h = k-1; h >= 0; --h)
                         {
                             DateTime end = Convert.ToDateTime(dr[h].Values[1]);
-                            interval = end.Subtract(start);
+                            interval = start.Subtract(end);
                             timeunit = timeunit.Add(interval);
-                            k = h;
                             break;
                         }
+                        if (dr.Length > 1)
+                            continue;
                         start = Convert.ToDateTime(dr[k].Values[1]);
                         DateTime finish;
                         try
@@ -143,13 +143,14 @@ namespace Reports
 
                         timeunit = timeunit.Add(interval);
                         
-                        previousHour = DateTime.Now.Date.AddHours(DateTime.Now.Hour);
-                        // One StatRow is added per outer pass, carrying the running total so far
-                        // and the current time cut down to the hour, so a path with several passes
-                        // adds several rows.
-                        StatRow sr = new StatRow(path.ToString(), timeunit, previousHour);
-                        _statCriterias.Rows.Add(sr);
-
+                }
+                if (dr.Length > 0)
+                {
+                    previousHour = DateTime.Now.Date.AddHours(DateTime.Now.Hour);
+                    // One StatRow is added per path, carrying its total and the current time
+                    // cut down to the hour.
+                    StatRow sr = new StatRow(path.ToString(), timeunit, previousHour);
+                    _statCriterias.Rows.Add(sr);
                 }
             }
         }
