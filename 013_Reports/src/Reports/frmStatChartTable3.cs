@@ -107,10 +107,9 @@ namespace Reports {
 					gcStats.DataSource = session.GetObjectsGraphAndStat(session.GetClassInfo(typeof(EventLog)),criteria,_dateTimeObject,distribution,false);
 					break;
 				case tStats.StatEvents:
-					// The constructor's "Events" property is dropped at once by
-					// Properties.Clear(), so only the four properties added below define the view.
+					// The constructor's grouped "Events" property and the four properties added
+					// below define the view.
 					xpvEvents = new XPView(session,typeof(EventLog),new ViewProperty("Events",SortDirection.Descending,"Alarm.Name",true,true));
-					xpvEvents.Properties.Clear();
      
 					xpvEvents.Filter = criteria;
 					
@@ -123,14 +122,17 @@ namespace Reports {
 					ViewProperty TestAlarm					= xpvEvents.Properties.Add();
 					TestAlarm.Name							= "TestAlarm";
 					TestAlarm.PropertyName					= "Alarm.Type";
+					TestAlarm.Group							= true;
 					
 					ViewProperty	line					= xpvEvents.Properties.Add();
 					line.Name								= "Line";
 					line.PropertyName						= "Receiver.Line";
+					line.Group								= true;
 					
 					ViewProperty	receiver				= xpvEvents.Properties.Add();
 					receiver.Name							= "Receiver";
 					receiver.PropertyName					= "Receiver.ID";																		
+					receiver.Group							= true;
 		
 					this.gcStats.MainView=this.gvStats;
 					// The source and options are swapped between BeginInit and EndInit so the grid
