@@ -26,6 +26,8 @@ namespace AlarmProcessingForm
 
         public PhoneDialer(string phonenumber, string extension)
         {
+            _phonenumber = phonenumber;
+            _extension = extension;
             wrkDialer = new BackgroundWorker();
             wrkDialer.WorkerReportsProgress = true;
             wrkDialer.WorkerSupportsCancellation = false;
@@ -142,6 +144,13 @@ namespace AlarmProcessingForm
 
         protected virtual void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                if (modemPort != null)
+                    modemPort.Dispose();
+                if (wrkDialer != null)
+                    wrkDialer.Dispose();
+            }
         }
         #endregion
     }
