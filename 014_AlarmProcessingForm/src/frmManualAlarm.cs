@@ -179,7 +179,7 @@ namespace AlarmProcessingForm
 
         private void txtAlarmCode_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode.Equals(Keys.Enter))
+            if (e.KeyCode.Equals(Keys.Enter) && btnCreate.Enabled)
                 btnCreate_Click(sender, e);
         }
 
@@ -225,7 +225,7 @@ namespace AlarmProcessingForm
 
         private void txtZone_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode.Equals(Keys.Enter))
+            if (e.KeyCode.Equals(Keys.Enter) && btnCreate.Enabled)
                 btnCreate_Click(sender, e);
         }
 
@@ -238,6 +238,7 @@ namespace AlarmProcessingForm
         {
             if (disposing)
             {
+                EventManager.OnNewEvent -= new EventsAdded(RefreshAccounts);
                 if (components != null)
                 {
                     components.Dispose();
