@@ -36,8 +36,11 @@ namespace AlarmProcessingForm
             if (File.Exists(imagePath))
             {
                 // Get uploaded or downloaded image into picture box
-                Bitmap picturebitmap = new Bitmap(Image.FromFile(imagePath));
-                pictureEdit.Image = (Bitmap)picturebitmap;
+                using (Image sourceImage = Image.FromFile(imagePath))
+                {
+                    Bitmap picturebitmap = new Bitmap(sourceImage);
+                    pictureEdit.Image = (Bitmap)picturebitmap;
+                }
             }
 
             txtAccount.Text = account;
