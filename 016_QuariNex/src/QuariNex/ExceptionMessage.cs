@@ -36,6 +36,7 @@ namespace QuariNex
             }
 
             t = new System.Timers.Timer(10000);
+            t.SynchronizingObject = this;
             t.Elapsed += t_Elapsed;
             t.Stop();
         }
@@ -90,6 +91,10 @@ namespace QuariNex
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && t != null)
+            {
+                t.Dispose();
             }
             base.Dispose(disposing);
         }
