@@ -18,7 +18,8 @@ namespace QuariNex
                 var value = StreamToByte(ms);
 
                 GridSetting gridSetting = new GridSetting();
-                Session session = XpoDefault.GetNewSession();
+                using (Session session = XpoDefault.GetNewSession())
+                {
                 XPQuery<GridSetting> rsGridSettings = new XPQuery<GridSetting>(session);
                 gridSetting = rsGridSettings
                     .Where(r => r.GridName == grid.GridControl.Name && r.ColumnViewName == grid.Name && r.OperatorNumber == OperatorRights.OperatorNumber)
@@ -46,6 +47,7 @@ namespace QuariNex
                     gridSetting.Session.CommitTransaction();
 
                 }
+                }
             }
         }
 
@@ -54,7 +56,9 @@ namespace QuariNex
             try
             {
                 GridSetting gridSetting = null;
-                XPQuery<GridSetting> rsGridSettings = new XPQuery<GridSetting>(XpoDefault.GetNewSession());
+                using (Session session = XpoDefault.GetNewSession())
+                {
+                XPQuery<GridSetting> rsGridSettings = new XPQuery<GridSetting>(session);
                 gridSetting = rsGridSettings
                     .Where(r => r.GridName == grid.GridControl.Name && r.ColumnViewName == grid.Name && r.OperatorNumber == OperatorRights.OperatorNumber)
                     .FirstOrDefault();
@@ -73,6 +77,7 @@ namespace QuariNex
                             grid.RestoreLayoutFromStream(ms);
                         }
                     }
+                }
                 }
             }
             catch { }
