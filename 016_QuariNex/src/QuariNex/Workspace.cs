@@ -34,7 +34,9 @@ namespace QuariNex
             var value2 = File.ReadAllBytes(datafolder + xmlFileName);
 
             xpoWorkspace workspace = new xpoWorkspace();
-            XPQuery<xpoWorkspace> rsworkspace = new XPQuery<xpoWorkspace>(XpoDefault.GetNewSession());
+            using (Session session = XpoDefault.GetNewSession())
+            {
+            XPQuery<xpoWorkspace> rsworkspace = new XPQuery<xpoWorkspace>(session);
             workspace = rsworkspace.Where(r => r.OperatorNumber == OperatorRights.OperatorNumber).FirstOrDefault();
 
             if (workspace == null)
@@ -60,6 +62,7 @@ namespace QuariNex
                 workspace.Save();
                 workspace.Session.CommitTransaction();
             }
+            }
 
             if (File.Exists(datafolder + xmlFileName)) File.Delete(datafolder + xmlFileName);
             
@@ -75,7 +78,9 @@ namespace QuariNex
             }
 
             xpoWorkspace workspace = null;
-            XPQuery<xpoWorkspace> rsworkspace = new XPQuery<xpoWorkspace>(XpoDefault.GetNewSession());
+            using (Session session = XpoDefault.GetNewSession())
+            {
+            XPQuery<xpoWorkspace> rsworkspace = new XPQuery<xpoWorkspace>(session);
             workspace = rsworkspace.Where(r => r.OperatorNumber == OperatorRights.OperatorNumber).FirstOrDefault();
 
             if (workspace == null)
@@ -114,6 +119,7 @@ namespace QuariNex
                 {
                     return;
                 }
+            }
             }
         }
 
