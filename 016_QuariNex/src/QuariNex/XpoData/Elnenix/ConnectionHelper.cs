@@ -34,7 +34,7 @@ namespace QuariNex.XpoData.Elnenix {
         public static IDataStore GetConnectionProvider(AutoCreateOption autoCreateOption, string connString) {
             IDataStore result = null;
             if (autoCreateOption != AutoCreateOption.DatabaseAndSchema) {
-                result = XpoDefault.GetConnectionProvider(ConnectionString, autoCreateOption);
+                result = XpoDefault.GetConnectionProvider(String.IsNullOrEmpty(connString) ? ConnectionString : connString, autoCreateOption);
             }
             else {
                 string connectionString = ConnectionString;
@@ -53,7 +53,7 @@ namespace QuariNex.XpoData.Elnenix {
         public static IDataStore GetConnectionProvider(AutoCreateOption autoCreateOption, out System.IDisposable[] objectsToDisposeOnDisconnect, string connString) {
             IDataStore result;
             if (autoCreateOption != AutoCreateOption.DatabaseAndSchema) {
-                result = XpoDefault.GetConnectionProvider(ConnectionString, autoCreateOption, out objectsToDisposeOnDisconnect);
+                result = XpoDefault.GetConnectionProvider(String.IsNullOrEmpty(connString) ? ConnectionString : connString, autoCreateOption, out objectsToDisposeOnDisconnect);
             }
             else {
                 string connectionString = ConnectionString;
