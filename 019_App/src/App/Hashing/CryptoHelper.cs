@@ -282,7 +282,10 @@ namespace App.Hashing
         {
             if (!IsFipsEnforced())
             {
-                return new MD5CryptoServiceProvider().ComputeHash(data);
+                using (MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider())
+                {
+                    return md5.ComputeHash(data);
+                }
             }
             return ComputeHashBytes(data);
         }
