@@ -37,7 +37,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<xpoOperator>("Operator");
+                return _operatornumber;
             }
             set
             {
@@ -55,7 +55,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<DateTime>("lastactivetime");
+                return _lastactivetime;
             }
             set
             {
@@ -71,7 +71,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<xpoEvent>("Event");
+                return _eventid;
             }
             set
             {
@@ -84,7 +84,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<DateTime>("lastprocessingtime");
+                return _lastprocessingtime;
             }
             set
             {
@@ -96,7 +96,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<bool>("islogin");
+                return _islogin;
             }
             set
             {
@@ -108,7 +108,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("hid");
+                return _hid;
             }
             set
             {
@@ -121,7 +121,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<DateTime>("lastwaitingtime");
+                return _lastwaitingtime;
             }
             set
             {
