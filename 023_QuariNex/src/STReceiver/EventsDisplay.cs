@@ -115,7 +115,7 @@ namespace STReceiver
             {
                 CultureInfo ci = new CultureInfo("en-US");
                 ((LabelControl)EventListBox.Controls[0]).Text =
-                        String.Format(@"<size=12>" + (DateTime.Now.ToString("dddd, dd MMMM yyyy",ci)) + @"</size>" + Environment.NewLine +
+                        String.Concat(@"<size=12>" + (DateTime.Now.ToString("dddd, dd MMMM yyyy",ci)) + @"</size>" + Environment.NewLine +
                         @"<size=12><b><color=" + (ColorTranslator.ToHtml(timeColor)) + ">" + time + "</color></b>" + "  <color=gray></color>" + "  <color=black>" + code + "</color>" + Environment.NewLine +
                         ((LabelControl)EventListBox.Controls[0]).Text);
             }
@@ -130,7 +130,7 @@ namespace STReceiver
             lock(eventlock)
             {
                 ((LabelControl)EventListBox.Controls[0]).Text =
-                        String.Format(@"<size=12><color=" + (ColorTranslator.ToHtml(timeColor)) + ">" + DateTime.Now.ToString("hh:mm:ss tt") + "</color>  <color=" + (ColorTranslator.ToHtml(receiverColor)) + ">" + receiver + @"</color>  <color=gray>" + code + "</color>" + Environment.NewLine +
+                        String.Concat(@"<size=12><color=" + (ColorTranslator.ToHtml(timeColor)) + ">" + DateTime.Now.ToString("hh:mm:ss tt") + "</color>  <color=" + (ColorTranslator.ToHtml(receiverColor)) + ">" + receiver + @"</color>  <color=gray>" + code + "</color>" + Environment.NewLine +
                         ((LabelControl)EventListBox.Controls[0]).Text);
             }
         }
@@ -142,7 +142,7 @@ namespace STReceiver
             lock(eventlock)
             {
                 ((LabelControl)EventListBox.Controls[0]).Text =
-                        String.Format(@"<size=12><b><color=gray>" + time + @"</b></color> - " +
+                        String.Concat(@"<size=12><b><color=gray>" + time + @"</b></color> - " +
                         "<color=black>" + code + "</color>&nbsp;&nbsp;&nbsp;&nbsp;" +Environment.NewLine +
                         Environment.NewLine +
                         "<color=gray>" + device + "</color>" + Environment.NewLine +
