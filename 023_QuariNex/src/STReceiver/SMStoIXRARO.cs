@@ -47,6 +47,7 @@ namespace STReceiver
         {
             string code = Convert.ToString(info.rcvdata);
             Console.WriteLine("rcvdata: " + code);
+            if(string.IsNullOrEmpty(code)) return;
 
             #region Check for TestReport in code
 
@@ -142,7 +143,7 @@ namespace STReceiver
         // \r - terminating carriage return
         private void writeTestReport(string account, string header, string suffix)
         {
-            var ab = dbc + "/DATA/" + account;
+            var ab = dbc + "/DATA/" + account.Substring(1,account.Length - 1);
 
             if(!Directory.Exists(ab))
                 Directory.CreateDirectory(ab);
