@@ -290,6 +290,7 @@ namespace STReceiver
                     catch(Exception e)
                     {
                         Console.WriteLine("exception: " + e.Message);
+                        throw;
                     }
                 }
 
@@ -305,6 +306,7 @@ namespace STReceiver
                     Console.WriteLine(e.Message);
 
                 Application.Exit();
+                throw;
             }
 
             Console.WriteLine("Xpo DataLayer:  OK");
@@ -349,7 +351,8 @@ namespace STReceiver
             txtSenderHostName.Text = Ini.ReadValue("Sender","hostname");
             GenSet.IXRAROHostName = txtSenderHostName.Text;
             txtSenderIPaddress.Text = Dns.GetHostEntry(txtSenderHostName.Text).AddressList[0].ToString();
-            GenSet.IXRAROHostPort= Convert.ToInt32(txtSenderHostPort.Text);
+            if(int.TryParse(txtSenderHostPort.Text,out int hostPort))
+                GenSet.IXRAROHostPort= hostPort;
 
             if(Ini.ReadValue("SearchHost","hostname") != "")
                 txtMCDIsearchHostName.Text = Ini.ReadValue("SearchHost","hostname");
@@ -489,16 +492,24 @@ namespace STReceiver
                 return false;   // no service control manager (Mono)
             }
 
-            foreach(ServiceController scTemp in scServices)
+            try
             {
-                if(scTemp.ServiceName == serviceName)
+                foreach(ServiceController scTemp in scServices)
                 {
-                    if(scTemp.Status == ServiceControllerStatus.Running)
+                    if(scTemp.ServiceName == serviceName)
                     {
-                        return true;
+                        if(scTemp.Status == ServiceControllerStatus.Running)
+                        {
+                            return true;
+                        }
+                        break;
                     }
-                    break;
                 }
+            }
+            finally
+            {
+                foreach(ServiceController sc in scServices)
+                    sc.Dispose();
             }
 
             return false;
@@ -666,7 +677,7 @@ namespace STReceiver
         {
             try
             {
-                ServiceController serviceController = new ServiceController(serviceName,hostname);
+                using(ServiceController serviceController = new ServiceController(serviceName,hostname))
 
                 switch(startMode)
                 {
