@@ -33,8 +33,8 @@ namespace PatrolManagement.Models.Authentication
         // Properties
         public string AuthenticationType { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
         public string Email { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } [MethodImpl(MethodImplOptions.NoInlining)] private set { } }
-        public bool IsAuthenticated { [MethodImpl(MethodImplOptions.NoInlining)] get { return true; } }
-        public string Name { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } [MethodImpl(MethodImplOptions.NoInlining)] private set { } }
+        public bool IsAuthenticated { [MethodImpl(MethodImplOptions.NoInlining)] get { return !string.IsNullOrEmpty(this._name); } }
+        public string Name { [MethodImpl(MethodImplOptions.NoInlining)] get { return this._name; } [MethodImpl(MethodImplOptions.NoInlining)] private set { this._name = value; } }
         public string operatorNumber { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } [MethodImpl(MethodImplOptions.NoInlining)] private set { } }
         public string[] Roles { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } [MethodImpl(MethodImplOptions.NoInlining)] private set { } }
     }
