@@ -274,6 +274,8 @@ namespace PatrolManagement.Models.ViewModels
             // startGuardRefresh or cancelCreateGuard runs.
             NewGuard.Save();
             uow.CommitChanges();
+            NewGuard = new xpoGuard( uow );
+            RaisePropertyChanged("NewGuard");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
