@@ -85,7 +85,7 @@ namespace PatrolManagement.Updater
                     Console.WriteLine("Could not perform update: App manifest file not found");
                     return false;
                 }
-                else if (!jsonResult.RemoteVersion.Equals(ALVENEXUpdateUtils.Version.ToString()))
+                else if (compareVersion(jsonResult))
                 {
                     url = jsonResult.RemoteUrl;
                     sha1 = jsonResult.SHA1;
@@ -100,6 +100,10 @@ namespace PatrolManagement.Updater
                     System.Diagnostics.Debug.WriteLine(ex.Message, "network error!");
                 // return false
                 return false;
+            }
+            finally
+            {
+                client.Dispose();
             }
             return false;
         }
