@@ -132,6 +132,7 @@ namespace PatrolManagement.Views
                 }
                 catch (Exception exp)
                 {
+                    Messages.errorMessage(exp.Message);
                 }
             }
         }
