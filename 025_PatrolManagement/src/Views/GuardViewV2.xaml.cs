@@ -113,8 +113,8 @@ namespace PatrolManagement.Views
 		{
 		}
 		/// <summary>
-		/// A null guard changes nothing. With no picture bytes, GuardPicture keeps its current
-		/// image, while with no vehicle txtVehicle is cleared. Focus always ends on the password
+		/// A null guard changes nothing. With no picture bytes, GuardPicture is cleared, as is
+		/// txtVehicle with no vehicle. Focus always ends on the password
 		/// button.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -131,6 +131,10 @@ namespace PatrolManagement.Views
 					// WPF can read, or the call throws.
 					Stream   s = new MemoryStream(guard.photo) ;
 					GuardPicture.Source = BitmapFrame.Create(s);
+				}
+				else
+				{
+					GuardPicture.Source = null;
 				}
 				// The numeric status is cast to guardLoginStatus, and that cast succeeds even for
 				// numbers with no named member.
