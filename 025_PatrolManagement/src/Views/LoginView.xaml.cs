@@ -27,6 +27,7 @@ namespace PatrolManagement.Views
 
 		private void LoginView_Loaded(object sender, RoutedEventArgs e)
 		{
+			passwordBox.KeyDown -= TextEdit_KeyDown;
 			passwordBox.KeyDown += TextEdit_KeyDown;
 		}
 
