@@ -47,7 +47,7 @@ namespace LanguageSelector
                         {
                             frm.ShowDialog();
 
-                            if (rgParent != null)
+                            if (rgParent != null && !string.IsNullOrEmpty(ScheduleThumbGenerator.frmGlobalization.language))
                             {
                                 rgParent.SetValue("language", ScheduleThumbGenerator.frmGlobalization.language);
                             }
@@ -67,10 +67,10 @@ namespace LanguageSelector
                 {
                     frm.ShowDialog();
 
-                    // The key is opened only after the dialog closes, so the stored value is
-                    // whatever the form left in language.
+                    // The key is opened only after the dialog closes; the language is stored only
+                    // when OK set one.
                     Microsoft.Win32.RegistryKey rgParent = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\IXRARO\\Securithor 2.0", true);
-                    if (rgParent != null)
+                    if (rgParent != null && !string.IsNullOrEmpty(ScheduleThumbGenerator.frmGlobalization.language))
                         rgParent.SetValue("language", ScheduleThumbGenerator.frmGlobalization.language);
                 }
             }
