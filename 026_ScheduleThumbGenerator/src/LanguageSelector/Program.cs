@@ -56,8 +56,8 @@ namespace LanguageSelector
                 }
                 catch (Exception e)
                 {
-                    // Any failure, including a missing shortcut folder or denied registry access,
-                    // is shown to the user instead of crashing.
+                    // Any failure, such as denied registry access, is shown to the user instead of
+                    // crashing.
                     MessageBox.Show(e.Message + " " + e.StackTrace);                    
                 }
             }

@@ -50,8 +50,10 @@ namespace ScheduleThumbGenerator
             IWshRuntimeLibrary.WshShell shell;
             IWshRuntimeLibrary.IWshShortcut link;
 
-            // Throws if the folder does not exist, for example when the start-menu group is
+            // Does nothing if the folder does not exist, for example when the start-menu group is
             // absent.
+            if (!System.IO.Directory.Exists(path))
+                return;
             string[] files = System.IO.Directory.GetFiles(path);
             foreach (string s in files)
             {
