@@ -73,7 +73,6 @@ namespace TORBENIAAdmin
                 cmbParity.Properties.Items.Add(Parity.None);
                 cmbParity.Properties.Items.Add(Parity.Odd);
                 cmbParity.Properties.Items.Add(Parity.Space);
-                cmbStopBits.Properties.Items.Add(StopBits.None);
                 cmbStopBits.Properties.Items.Add(StopBits.One);
                 cmbStopBits.Properties.Items.Add(StopBits.OnePointFive);
                 cmbStopBits.Properties.Items.Add(StopBits.Two);
@@ -309,9 +308,6 @@ namespace TORBENIAAdmin
                     () =>
                     {
                         string server = txtSMTPServer.Text;
-                        // The port is parsed as a 16-bit value, so a port above 32767 fails to
-                        // convert.
-                        short port = Convert.ToInt16(txtSMTPPort.Text.Trim());
                         // The test mail goes to the reply address, not to the recipient address
                         // kept in config.
                         string strTo = txtReplyAddress.Text;
@@ -321,6 +317,7 @@ namespace TORBENIAAdmin
                         try
                         {
                             lblSMTPTest.Text = TORBENIAAdmin.Properties.Resources.smtpteststart + Environment.NewLine;
+                            int port = Convert.ToInt32(txtSMTPPort.Text.Trim());
 
                             string[] emailTo = strTo.Trim(new char[] { ',', ';' }).Split(new char[] { ',', ';' });
                             var message = new MailMessage();
