@@ -99,9 +99,10 @@ namespace CyteTix
         /// <summary>
         /// Handles clean-up timer ticks. It reads the first line of the schedule file, turns each
         /// listed key into an event through NewEvent and NotificationData, then truncates the file
-        /// and stops this timer. Any exception inside the try, including a bad Guid, is only
-        /// logged. In that case the file is not emptied and the timer keeps running, so the next
-        /// tick reads the whole list again.
+        /// and stops this timer. An exception while handling one key, including a bad Guid, is
+        /// logged and that key is skipped. Any other exception inside the try is only logged. In
+        /// that case the file is not emptied and the timer keeps running, so the next tick reads
+        /// the whole list again.
         /// </summary>
         private void ExecuteAndClean(object sender, ElapsedEventArgs e)
         {
@@ -126,6 +127,8 @@ namespace CyteTix
                             foreach (string item in schedule.ScheduledDetections)
                             {
                                 App.Logger.Log($"Processing detection {item}");
+                                try
+                                {
                                 // Each key gets its own unit of work, so the event and
                                 // notification for one detection are handled apart from the
                                 // others.
@@ -181,6 +184,12 @@ namespace CyteTix
                                     {
                                         App.Logger.Log($"Detection {item} was not found from database");
                                     }
+                                }
+                                }
+                                catch (Exception ex)
+                                {
+                                    App.Logger.Log($"Failed to process detection {item}");
+                                    App.Logger.Log(ex);
                                 }
                             }
 
