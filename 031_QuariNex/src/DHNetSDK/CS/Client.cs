@@ -2,7 +2,8 @@
  * Wraps a native video recorder SDK in a Client class that keeps one session record (CLIENT_INFO)
  * and converts managed arguments for the native entry points. Login fills that record and Logout
  * or Cleanup resets it, and Logined reads its ID. The playback-control and PTZ methods pass their
- * arguments to the native functions, and their results are not used. Dates cross the boundary as
+ * arguments to the native functions, and the stop, fast, slow and three-parameter PTZ calls return
+ * the native results. Dates cross the boundary as
  * NET_TIME, built field by field by AddDateTime. The structs at the end are the shapes shared with
  * the native library.
  */
@@ -402,25 +403,25 @@ namespace DHNetSDK.CS
             // nChannelID is passed straight through as the native playback handle argument; any
             // PlayCon value other than stop, fast or slow reaches the default case and calls
             // nothing.
+            bool result = true;
             switch (playControl)
             {
                 case PlayCon.StopPlayBack:
-                    // The native bool result is discarded, so the method reports true whatever the
-                    // SDK returns.
-                    NET_CLIENT_StopPlayBack(nChannelID);
+                    // The native bool result is returned to the caller.
+                    result = NET_CLIENT_StopPlayBack(nChannelID);
                     break;               
                 case PlayCon.FastPlayBack:
                     // Each call asks the SDK for one step faster playback.
-                    NET_CLIENT_FastPlayBack(nChannelID);
+                    result = NET_CLIENT_FastPlayBack(nChannelID);
                     break;
                 case PlayCon.SlowPlayBack:
                     // Each call asks the SDK for one step slower playback.
-                    NET_CLIENT_SlowPlayBack(nChannelID);
+                    result = NET_CLIENT_SlowPlayBack(nChannelID);
                     break;                
                 default:
                     break;
             }
-            return true;
+            return result;
         }
 
         /// <summary>
@@ -437,10 +438,8 @@ namespace DHNetSDK.CS
         public bool PTZControl(int nChannelID, PTZControlType dwPTZCommand, char param1, char param2, char param3, bool dwStop)
         {
              // Uses the stored session ID as the first native argument and the enum's GetHashCode
-             // result as the command number; the native result is ignored and true is always
-             // returned.
-             NET_CLIENT_DHPTZControl(CurrentClientInfo.ID, nChannelID, dwPTZCommand.GetHashCode(), param1, param2, param3, dwStop);
-            return true;
+             // result as the command number; the native result is returned.
+             return NET_CLIENT_DHPTZControl(CurrentClientInfo.ID, nChannelID, dwPTZCommand.GetHashCode(), param1, param2, param3, dwStop);
         }
         public bool PTZControl(int nChannelID, PTZControlType dwPTZCommand, char param1, char param2, bool dwStop)
         {
