@@ -32,6 +32,17 @@ namespace DHNetSDK
         [MarshalAs(UnmanagedType.Bool)]
         private bool bSsl;               // HTTPS开关,true为打开
         private Int32 iHttpsPort;        // HTTPS端口
+
+        public CFG_RTSP_INFO_IN(Int32 port, bool anonymity, Int32 aliveTime, Int32 timeout, Int32 monitorport, bool ssl, Int32 httpsPort)
+        {
+            iPort = port;
+            bAnonymity = anonymity;
+            iAliveTime = aliveTime;
+            iTimeout = timeout;
+            iMonitorport = monitorport;
+            bSsl = ssl;
+            iHttpsPort = httpsPort;
+        }
     }
 
     /// <summary>
