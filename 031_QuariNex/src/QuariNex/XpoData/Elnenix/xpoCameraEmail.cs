@@ -41,10 +41,9 @@ namespace QuariNex.XpoData.Elnenix {
         }
 
         /// <summary>
-        /// Aggregated ties the listed cameras to this row, so XPO saves and deletes them together
-        /// with it.
+        /// The cameras that use this address; they are not deleted together with this row.
         /// </summary>
-        [Association("xpoCameraReferencesxpoCameraEmail"), Aggregated]
+        [Association("xpoCameraReferencesxpoCameraEmail")]
         public XPCollection<xpoCamera> xpoCameras {
             get {
                 return GetCollection<xpoCamera>("xpoCameras");
