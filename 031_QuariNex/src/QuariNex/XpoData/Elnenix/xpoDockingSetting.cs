@@ -50,10 +50,10 @@ namespace QuariNex.XpoData.Elnenix {
         [Size(SizeAttribute.Unlimited), Delayed(true)]
         public string xmldata {
             get {
-                return _xmldata;
+                return GetDelayedPropertyValue<string>("xmldata");
             }
             set {
-                SetPropertyValue<string>("xmldata", ref _xmldata, value);
+                SetDelayedPropertyValue<string>("xmldata", value);
             }
         }
         public string hash2 {
@@ -67,10 +67,10 @@ namespace QuariNex.XpoData.Elnenix {
         [Size(SizeAttribute.Unlimited), Delayed(true)]
         public string xmldata2 {
             get {
-                return _xmldata2;
+                return GetDelayedPropertyValue<string>("xmldata2");
             }
             set {
-                SetPropertyValue<string>("xmldata2", ref _xmldata2, value);
+                SetDelayedPropertyValue<string>("xmldata2", value);
             }
         }
     }
