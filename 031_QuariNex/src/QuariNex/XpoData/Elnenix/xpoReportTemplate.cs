@@ -38,7 +38,7 @@ namespace QuariNex.XpoData.Elnenix
 
 		[Association("xpoReportScheduleReferencesxpoReportTemplate")]
 		[Aggregated]
-		public XPCollection<xpoReportSchedule> xpoReportSchedules { get; }
+		public XPCollection<xpoReportSchedule> xpoReportSchedules { get { return GetCollection<xpoReportSchedule>("xpoReportSchedules"); } }
 
 		#endregion Fields
 	}
