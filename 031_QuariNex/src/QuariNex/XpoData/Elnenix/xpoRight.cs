@@ -31,7 +31,7 @@ namespace QuariNex.XpoData.Elnenix
 
 		[Association("OperatorRightReferencesRight")]
 		[Aggregated]
-		public XPCollection<xpoOperatorRight> OperatorRights { get; }
+		public XPCollection<xpoOperatorRight> OperatorRights { get { return GetCollection<xpoOperatorRight>("OperatorRights"); } }
 
 		#endregion Fields
 	}
