@@ -19,35 +19,35 @@ namespace QuariNex.XpoData.Elnenix
 
 		#region Fields
 
-		public long timeslotid_ { get; }
+		[Persistent] public long timeslotid_ { get; private set; }
 
-		public DateTime start_ { get; }
+		[Persistent] public DateTime start_ { get; private set; }
 
-		public uint duration_ { get; }
+		[Persistent] public uint duration_ { get; private set; }
 
-		public long scheduleid_ { get; }
+		[Persistent] public long scheduleid_ { get; private set; }
 
-		public string name_ { get; }
+		[Persistent] public string name_ { get; private set; }
 
-		public byte scheduletype_ { get; }
+		[Persistent] public byte scheduletype_ { get; private set; }
 
-		public string notes_ { get; }
+		[Persistent] public string notes_ { get; private set; }
 
-		public byte[] thumbnail_ { get; }
+		[Persistent] public byte[] thumbnail_ { get; private set; }
 
-		public bool shared_ { get; }
+		[Persistent] public bool shared_ { get; private set; }
 
-		public long origin_ { get; }
+		[Persistent] public long origin_ { get; private set; }
 
-		public bool allowopenclose_ { get; }
+		[Persistent] public bool allowopenclose_ { get; private set; }
 
-		public bool synchronized_ { get; }
+		[Persistent] public bool synchronized_ { get; private set; }
 
-		public long alarmcodeid_ { get; }
+		[Persistent] public long alarmcodeid_ { get; private set; }
 
-		public string code { get; }
+		[Persistent] public string code { get; private set; }
 
-		public byte codetype_ { get; }
+		[Persistent] public byte codetype_ { get; private set; }
 
 
 		/// <summary>
@@ -57,29 +57,29 @@ namespace QuariNex.XpoData.Elnenix
 		[Persistent("partitiona_")]
 		public xpoPartition Partitiona { get; set; }
 
-		public long armscheduleid_ { get; }
+		[Persistent] public long armscheduleid_ { get; private set; }
 
-		public long disarmscheduleid_ { get; }
+		[Persistent] public long disarmscheduleid_ { get; private set; }
 
-		public long enableddetectionscheduleid_ { get; }
+		[Persistent] public long enableddetectionscheduleid_ { get; private set; }
 
-		public xpoPartitionInstallation PartitionInstallation { get; }
+		[Persistent] public xpoPartitionInstallation PartitionInstallation { get; private set; }
 
-		public xpoAccountGroup AccountGroup { get; }
+		[Persistent] public xpoAccountGroup AccountGroup { get; private set; }
 
-		public string phonenumbernotes_ { get; }
+		[Persistent] public string phonenumbernotes_ { get; private set; }
 
-		public string phonenumber { get; }
+		[Persistent] public string phonenumber { get; private set; }
 
-		public string extension_ { get; }
+		[Persistent] public string extension_ { get; private set; }
 
 
 		[Persistent("partition_")]
 		public xpoPartition Partition { get; set; }
 
-		public double dayofweek_ { get; }
+		[Persistent] public double dayofweek_ { get; private set; }
 
-		public DateTime timeofday_ { get; }
+		[Persistent] public DateTime timeofday_ { get; private set; }
 
 		/// <summary>
 		/// Turns a database null into null and anything else into its string form; for example,
