@@ -53,14 +53,14 @@ namespace Reports
         {
             InitializeComponent();
 
-            // Unlike the other reports, an exception while creating the session or collection is
-            // swallowed with nothing written anywhere. The constructor then returns normally.
+            // An exception while creating the session or collection is passed on to the caller,
+            // so the constructor does not return a report without data.
             try
             {
                 this.session1 = new Session(dataLayer);
                 this.xpCollection1 = new DevExpress.Xpo.XPCollection(this.session1, typeof(Gateway));
             }
-            catch (Exception e) { }
+            catch (Exception e) { throw; }
         }
 
         /// <summary>
