@@ -169,6 +169,13 @@ namespace Reports {
         }
 
         protected override void Dispose(bool disposing) {
+            if (disposing) {
+                if (components != null)
+                    components.Dispose();
+                if (session != null)
+                    session.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent() {
