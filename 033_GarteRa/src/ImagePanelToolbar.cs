@@ -72,13 +72,18 @@ namespace GarteRa
         }
 
         /// <summary>
-        /// Setting a new stream subscribes to its availability events but never unsubscribes from
-        /// the previous one, so a replaced stream can still refresh these buttons.
+        /// Setting a new stream unsubscribes from the previous one's availability events and
+        /// subscribes to those of the new one.
         /// </summary>
         public IStream Stream
         {
             set
             {
+                if (m_stream != null)
+                {
+                    m_stream.AudioAvailable -= new VoidHandler(StreamAudioAvailable_);
+                    m_stream.AudioOutAvailable -= new VoidHandler(StreamAudioOutAvailable_);
+                }
                 m_stream = value;
                 if (m_stream != null)
                 {
