@@ -61,7 +61,15 @@ namespace TorreVio
             s_mutex.WaitOne();
             if (s_impl == null)
             {
-                s_impl = LoadImplementation_(@params);
+                try
+                {
+                    s_impl = LoadImplementation_(@params);
+                }
+                catch
+                {
+                    s_mutex.ReleaseMutex();
+                    throw;
+                }
             }
 
             // A failed load leaves s_impl null, so the next call tries to load again.
@@ -254,7 +262,7 @@ namespace TorreVio
             path = Path.Combine(path, "RalsaRexImpl.dll");
             System.Diagnostics.Debug.WriteLine(String.Format("Loading implementation dependency from: \"{0}\"", path));
             // No existence check on this path, so a missing file makes LoadFile throw out to
-            // CreateInstance's caller, outside its try block.
+            // CreateInstance's caller.
             return Assembly.LoadFile(path);
         }
 
