@@ -440,7 +440,7 @@ namespace TorreVio
 		/// </summary>
 		private void HandleMouseUp_(ref Message m, MouseButtons button)
 		{
-			LoHiWord loHiWord = new LoHiWord(((IntPtr)m.LParam).ToInt32());
+			LoHiWord loHiWord = new LoHiWord(unchecked((int)((IntPtr)m.LParam).ToInt64()));
 			int low = loHiWord.Low;
 			int high = loHiWord.High;
 			if (GetStyle(ControlStyles.StandardClick))
