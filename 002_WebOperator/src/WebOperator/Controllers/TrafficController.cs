@@ -251,7 +251,7 @@ namespace WebOperator.Controllers
                         // The grid settings convert the value instead.
                         int v = (int)e.Value;
                         if (v == 3)
-                            e.Column.Visible = false;
+                            e.TextValue = string.Empty;
                         else if (v == 0)
                             e.TextValue = "visible";
                         else if (v == 1)
@@ -260,7 +260,7 @@ namespace WebOperator.Controllers
                             e.TextValue = "partly visible";
                         break;
                     case "GPSLongLat":
-                        float val = (float)Convert.ToInt32(e.Value);
+                        double val = Convert.ToInt32(e.Value);
                         e.TextValue = (val / 1000000).ToString();
                         break;
                     case "GPSPosDT_Str":
