@@ -162,6 +162,22 @@ namespace WebOperator.Tests
 		}
 
 		[Fact]
+		public void NonSystemUserIsRefusedOnScheduleDeleteAndSave()
+		{
+			var id = NewSchedule("Not theirs");
+			var delete = As(new SchedulesController(), PlainOperator, "");
+			delete.ScheduleDelete(new ScheduleModel() { Id = id }, partitionkey);
+			Assert.Equal(500, delete.Response.StatusCode);
+			using (var uow = new UnitOfWork())
+				Assert.NotNull(Stored(uow, id));
+
+			var save = As(new SchedulesController(), PlainOperator, "", "p=" + partitionkey);
+			save.SaveSchedule("data:image/png;base64,iVBORw0KGgo=", id);
+			Assert.Equal(500, save.Response.StatusCode);
+			Assert.False(Directory.Exists(Path.Combine(Site.AppPath, "images")));
+		}
+
+		[Fact]
 		public void DeleteIsRefusedWhileADialPlanUsesTheSchedule()
 		{
 			var used = NewSchedule("In a dial plan");
