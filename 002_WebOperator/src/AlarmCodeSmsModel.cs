@@ -44,7 +44,7 @@ public partial class AlarmCodeSmsModel : _BaseModel<xpoAlarmCodeSms>
 
     public override bool Equals(object obj)
     {
-        return true;
+        return ReferenceEquals(this, obj);
     }
     #endregion
 }

@@ -46,7 +46,7 @@ public partial class CameraChannelModel : _BaseModel<xpoCameraChannel>
 
     public override bool Equals(object obj)
     {
-        return true;
+        return ReferenceEquals(this, obj);
     }
 
     #endregion
