@@ -32,10 +32,9 @@ namespace QuariNex.XpoData.Elnenix {
         }
         
         /// <summary>
-        /// Aggregated: deleting this e-mail row also deletes every camera that references it.
+        /// Not aggregated: deleting this e-mail row leaves the cameras that reference it.
         /// </summary>
         [AssociationAttribute("xpoCameraReferencesxpoCameraEmail")]
-        [AggregatedAttribute()]
         public XPCollection<xpoCamera> xpoCameras {
             get {
                 return GetCollection<xpoCamera>("xpoCameras");

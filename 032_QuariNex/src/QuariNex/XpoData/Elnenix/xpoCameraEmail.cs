@@ -29,11 +29,9 @@ namespace QuariNex.XpoData.Elnenix {
         }
         
         /// <summary>
-        /// Aggregated means that deleting this e-mail row also deletes every camera that references
-        /// it.
+        /// Not aggregated, so deleting this e-mail row leaves the cameras that reference it.
         /// </summary>
         [AssociationAttribute("xpoCameraReferencesxpoCameraEmail")]
-        [AggregatedAttribute()]
         public XPCollection<xpoCamera> xpoCameras {
             get {
                 return null;
