@@ -187,5 +187,34 @@ namespace QuariNex.Tests
 				Assert.NotNull(uow.GetObjectByKey<xpoAccount>(4002L));
 			}
 		}
+
+		[Fact]
+		public void DeletingACameraEmailKeepsTheCamerasThatUseIt()
+		{
+			long cameraId;
+			using (var uow = new UnitOfWork(db.DataLayer))
+			{
+				var email = (xpoCameraEmail)uow.GetClassInfo<xpoCameraEmail>().CreateNewObject(uow);
+				email.email = "gate@example.com";
+				var camera = (xpoCamera)uow.GetClassInfo<xpoCamera>().CreateNewObject(uow);
+				camera.name = "Gate";
+				camera.CameraEmail = email;
+				uow.CommitChanges();
+				cameraId = camera.cameraid;
+			}
+
+			using (var uow = new UnitOfWork(db.DataLayer))
+			{
+				uow.FindObject<xpoCameraEmail>(CriteriaOperator.Parse("email = ?", "gate@example.com")).Delete();
+				uow.CommitChanges();
+			}
+
+			using (var uow = new UnitOfWork(db.DataLayer))
+			{
+				var camera = uow.GetObjectByKey<xpoCamera>(cameraId);
+				Assert.NotNull(camera);
+				Assert.Null(camera.CameraEmail);
+			}
+		}
 	}
 }
