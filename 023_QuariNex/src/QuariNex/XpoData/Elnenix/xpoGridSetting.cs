@@ -27,7 +27,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<xpoOperator>("Operator");
+                return _operatornumber;
             }
             set
             {
@@ -39,7 +39,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("name");
+                return _name;
             }
             set
             {
@@ -68,7 +68,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("hash");
+                return _hash;
             }
             set
             {
@@ -84,7 +84,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<long>("gridsettingid");
+                return _gridsettingid;
             }
             set
             {

@@ -32,7 +32,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<long>("groupid");
+                return _groupid;
             }
             set
             {
@@ -44,7 +44,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("name");
+                return _name;
             }
             set
             {
@@ -57,7 +57,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("notes");
+                return _notes;
             }
             set
             {
@@ -70,7 +70,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("email");
+                return _email;
             }
             set
             {
@@ -94,7 +94,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<xpoSchedule>("DisarmSchedule");
+                return _disarmscheduleid;
             }
             set
             {
@@ -108,7 +108,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<xpoSchedule>("ArmSchedule");
+                return _armscheduleid;
             }
             set
             {
@@ -120,7 +120,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<DateTime>("startday");
+                return _startday;
             }
             set
             {
@@ -135,7 +135,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<byte>("durationdays");
+                return _durationdays;
             }
             set
             {

@@ -29,7 +29,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<long>("installerid");
+                return _installerid;
             }
             set
             {
@@ -41,7 +41,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("installername");
+                return _installername;
             }
             set
             {
@@ -53,7 +53,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("email");
+                return _email;
             }
             set
             {
@@ -65,7 +65,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("website");
+                return _website;
             }
             set
             {
@@ -78,7 +78,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("notes");
+                return _notes;
             }
             set
             {
@@ -96,7 +96,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("phonenumber");
+                return _phonenumber;
             }
             set
             {

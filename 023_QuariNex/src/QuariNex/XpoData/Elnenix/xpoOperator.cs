@@ -44,7 +44,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<long>("operatornumber");
+                return _operatornumber;
             }
             set
             {
@@ -62,7 +62,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("password");
+                return _password;
             }
             set
             {
@@ -74,7 +74,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<bool>("tooltips");
+                return _tooltips;
             }
             set
             {
@@ -86,7 +86,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("skinname");
+                return _skinname;
             }
             set
             {
@@ -98,7 +98,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<bool>("deadman");
+                return _deadman;
             }
             set
             {
@@ -110,7 +110,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<bool>("autologin");
+                return _autologin;
             }
             set
             {
@@ -126,7 +126,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<xpoGroup>("Group");
+                return _groupid;
             }
             set
             {
@@ -141,7 +141,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<byte>("forceautopickup");
+                return _forceautopickup;
             }
             set
             {
@@ -153,7 +153,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<bool>("active");
+                return _active;
             }
             set
             {
@@ -165,7 +165,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("firstname");
+                return _firstname;
             }
             set
             {
@@ -177,7 +177,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("lastname");
+                return _lastname;
             }
             set
             {
@@ -194,7 +194,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("email");
+                return _email;
             }
             set
             {
@@ -206,7 +206,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("phonenumber");
+                return _phonenumber;
             }
             set
             {
@@ -218,7 +218,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("extension");
+                return _extension;
             }
             set
             {
@@ -234,7 +234,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("weboperatorlanguage");
+                return _weboperatorlanguage;
             }
             set
             {
@@ -246,7 +246,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<string>("sipextension");
+                return _sipextension;
             }
             set
             {

@@ -26,7 +26,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<long>("operatorrightid");
+                return _operatorrightid;
             }
             set
             {
@@ -42,7 +42,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<xpoRight>("Rights");
+                return _rightid;
             }
             set
             {
@@ -59,7 +59,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<xpoOperator>("Operator");
+                return _operatornumber;
             }
             set
             {
@@ -71,7 +71,7 @@ namespace QuariNex.XpoData.Elnenix
         {
             get
             {
-                return GetPropertyValue<bool>("active");
+                return _active;
             }
             set
             {
