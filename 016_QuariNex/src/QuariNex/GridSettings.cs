@@ -85,7 +85,9 @@ namespace QuariNex
 
         public static string CalculateMD5Hash(byte[] inputBytes)
         {
-            var hash = new MD5CryptoServiceProvider().ComputeHash(inputBytes);
+            byte[] hash;
+            using (var md5 = new MD5CryptoServiceProvider())
+                hash = md5.ComputeHash(inputBytes);
             var sb = new System.Text.StringBuilder();
             for (var i = 0; i < hash.Length; i++)
             {

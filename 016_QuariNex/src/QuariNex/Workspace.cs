@@ -125,8 +125,9 @@ namespace QuariNex
 
         public static string CalculateMD5Hash(byte[] inputBytes)
         {
-            MD5 md5 = MD5CryptoServiceProvider.Create();
-            var hash = md5.ComputeHash(inputBytes);
+            byte[] hash;
+            using (MD5 md5 = MD5CryptoServiceProvider.Create())
+                hash = md5.ComputeHash(inputBytes);
             var sb = new StringBuilder();
             for (var i = 0; i < hash.Length; i++)
             {

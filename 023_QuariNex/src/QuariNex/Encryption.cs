@@ -144,7 +144,9 @@ namespace QuariNex
                     {
                         cryptoStream.Write(plainBytes, 0, plainBytes.Length);
                         cryptoStream.FlushFinalBlock();
-                        byte[] hashValue = MD5.Create().ComputeHash(plainBytes);
+                        byte[] hashValue;
+                        using (MD5 md5 = MD5.Create())
+                            hashValue = md5.ComputeHash(plainBytes);
 
                         plainBytes = hashValue.Concat(memoryStream.ToArray()).ToArray();
 
