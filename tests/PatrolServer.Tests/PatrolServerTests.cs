@@ -265,6 +265,22 @@ namespace PatrolServer.Tests
 		}
 
 		[Fact]
+		public void AStoredFileIsWrittenWholeIntoAFolderGivenWithoutASeparator()
+		{
+			string source = Path.Combine(fx.Folder, "note.txt");
+			File.WriteAllText(source, "short");
+			long id;
+			using (var stream = new FileStream(source, FileMode.Open))
+				id = FileStorage.saveFile("note.txt", "txt", stream);
+			string folder = Path.Combine(fx.Folder, "export");
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(Path.Combine(folder, "note.txt"), "a longer file from before");
+
+			Assert.True(FileStorage.saveFileFromDatabaseTo(id, folder));
+			Assert.Equal("short", File.ReadAllText(Path.Combine(folder, "note.txt")));
+		}
+
+		[Fact]
 		public void AReportWithoutAFileIsWrittenWithoutAttachment()
 		{
 			long guardId = NewGuard("Plain");
