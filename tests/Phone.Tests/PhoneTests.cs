@@ -91,6 +91,25 @@ namespace Phone.Tests
         }
 
         [Fact]
+        public void Modem_HangUpWhileDialing_EndsTheCall()
+        {
+            using (var modem = new VirtualModem())
+            {
+                Ui.Settings["PhoneComPort"] = modem.PortName;
+                var form = new frmPhoneInterface("5551234");
+                form.Show();
+                var call = Ui.Field<SimpleButton>(form, "modemCallBtn");
+
+                call.PerformClick();
+                ui.Until(() => Ui.Field<bool>(form, "onCall"));
+                call.PerformClick();
+                ui.Until(() => modem.Commands.Contains("+++ATH0"));
+                Assert.Equal("5551234;", modem.Dialed);
+                Assert.False(modem.Online);
+            }
+        }
+
+        [Fact]
         public void Sip_DialsWithTheConfiguredPrefix_ShowsTheCall_HangsUp()
         {
             DialerSetting(Constants.Prefix, "0");
