@@ -449,6 +449,9 @@ namespace AlarmProcessingForm
         /// <summary>Dials the contact's number and extension through the modem (011's PhoneDialer).</summary>
         private void ModemCall()
         {
+            // The last call's dialer still holds the port open: release it before the new one opens it.
+            if (dialer != null)
+                dialer.Dispose();
             dialer = new PhoneDialer(phone, ext);
             dialer.CallStatus += dialer_CallStatus;
             dialer.CallEnded += dialer_CallEnded;
