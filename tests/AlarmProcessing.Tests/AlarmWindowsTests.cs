@@ -94,6 +94,19 @@ namespace AlarmProcessing.Tests
         }
 
         [Fact]
+        public void ManualAlarmEnterKeyNeedsCreatorRight()
+        {
+            Globals.isCreator = false;
+            using (var form = new AlarmProcessingForm.frmManualAlarm())
+            {
+                Field<DevExpress.XtraEditors.TextEdit>(form, "txtAlarmCode").Text = "E131";
+                form.GetType().GetMethod("txtAlarmCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { form, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+            }
+            Assert.Equal(0L, AlarmDatabase.Scalar("SELECT count(*) FROM events WHERE originalcode = 'E131'"));
+        }
+
+        [Fact]
         public void ManualAlarmListRefreshesWhenNewEventArrives()
         {
             Globals.isCreator = true;
