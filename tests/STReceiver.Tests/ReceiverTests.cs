@@ -142,6 +142,13 @@ namespace STReceiver.Tests
         }
 
         [Fact]
+        public void LineWithBracesIsShown()
+        {
+            Assert.Equal(0x15, SendLine("HELLO {WORLD}\x14"));
+            Assert.Contains("refused: HELLO {WORLD}", rw.Display);
+        }
+
+        [Fact]
         public void LinkTestIsAnsweredAndOpenCloseLinesStored()
         {
             int before = Events("true").Length;
