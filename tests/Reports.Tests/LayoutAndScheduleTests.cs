@@ -72,6 +72,39 @@ namespace Reports.Tests
         }
 
         [Fact]
+        public void OtherDesignerCommandsStoreNoLayout()
+        {
+            Ui.Run(() =>
+            {
+                XRDesignPanel panel = DevXPrintDesigner.frptDesigner.NewReport("", tReports.XLayout);
+                panel.Report.Name = "Preview only";
+                panel.ExecCommand(ReportCommand.ShowPreviewTab);
+            });
+            using (var session = new Session())
+                Assert.DoesNotContain(new XPCollection<ReportLayout>(session), l => l.Layout != null && l.Layout.Contains("Preview only"));
+        }
+
+        [Fact]
+        public void TheLayoutDialogReturnsTheLayoutOfTheSelectedRow()
+        {
+            using (var uow = new UnitOfWork())
+            {
+                new ReportLayout(uow) { Name = "First", Type = ReportType.SCHEDULES };
+                new ReportLayout(uow) { Name = "Second", Type = ReportType.SCHEDULES };
+                uow.CommitChanges();
+            }
+            Ui.Run(() =>
+            {
+                var dialog = new frmLayout(ReportType.SCHEDULES);
+                GridView grid = Ui.Field<GridView>(dialog, "gvLayout");
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(i => (string)grid.GetRowCellValue(i, "Name") == "Second");
+                Ui.Field<RepositoryItemButtonEdit>(dialog, "ribtnSelect").PerformClick(new EditorButton());
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                Assert.Equal("Second", dialog.vrLayout["Name"]);
+            });
+        }
+
+        [Fact]
         public void AScheduleIsStoredUnderItsTypedNameListedAndDeletedByKey()
         {
             Ui.Run(() =>

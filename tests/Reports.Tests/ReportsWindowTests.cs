@@ -53,6 +53,17 @@ namespace Reports.Tests
         }
 
         [Fact]
+        public void TheEventFilterStartsOnTheLastDay()
+        {
+            Ui.Run(() =>
+            {
+                var settings = new ReportSettings();
+                new XtraReportEventFilterPanel().GetSettings(settings);
+                Assert.Equal(settings.DateTo.AddDays(-1), settings.DateFrom);
+            });
+        }
+
+        [Fact]
         public void TheReportsSelectTheAccountsAndEventsOfTheFilter()
         {
             DateTime now = DateTime.Now;
