@@ -51,6 +51,9 @@ namespace PatrolManagement.Tests
 			string current = typeof(UpdaterWorkingThread).Assembly.GetName().Version.ToString();
 			Assert.True(CheckAgainst("{\"RemoteVersion\":\"9.9.9.9\",\"RemoteUrl\":\"http://127.0.0.1/installer.exe\",\"SHA1\":\"00\"}"));
 			Assert.False(CheckAgainst("{\"RemoteVersion\":\"" + current + "\",\"RemoteUrl\":\"http://127.0.0.1/installer.exe\",\"SHA1\":\"00\"}"));
+			// the running version written shorter is not newer
+			string shorter = typeof(UpdaterWorkingThread).Assembly.GetName().Version.ToString(2);
+			Assert.False(CheckAgainst("{\"RemoteVersion\":\"" + shorter + "\",\"RemoteUrl\":\"http://127.0.0.1/installer.exe\",\"SHA1\":\"00\"}"));
 		}
 	}
 }

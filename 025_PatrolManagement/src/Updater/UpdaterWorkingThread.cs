@@ -85,7 +85,7 @@ namespace PatrolManagement.Updater
                     Console.WriteLine("Could not perform update: App manifest file not found");
                     return false;
                 }
-                else if (compareVersion(jsonResult))
+                else if (Version.TryParse(jsonResult.RemoteVersion, out Version remoteVersion) && remoteVersion > ALVENEXUpdateUtils.Version)
                 {
                     url = jsonResult.RemoteUrl;
                     sha1 = jsonResult.SHA1;
