@@ -205,3 +205,27 @@ namespace PatrolManagement.Tests
 		}
 	}
 }
+
+namespace PatrolManagement.Tests
+{
+	using PatrolManagement.Models.ViewModels;
+
+	[Collection("patrolmgmt database")]
+	public class GuardCreationTests
+	{
+		[Fact]
+		public void AGuardCreatedAfterAnotherIsAddedBesideIt()
+		{
+			var model = new GuardViewModel();
+			foreach (string name in new[] { "created first", "created second" })
+			{
+				model.initCreateGuard();
+				model.NewGuard.username = name;
+				model.CreateCommand.Execute();
+			}
+
+			using (var uow = new UnitOfWork() { ConnectionString = DatabaseConnectionHelper.GetConnectionString() })
+				Assert.Equal(2, new XPCollection<xpoGuard>(uow).Count(g => g.username.StartsWith("created ")));
+		}
+	}
+}
