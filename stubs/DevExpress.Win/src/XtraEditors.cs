@@ -149,6 +149,7 @@ namespace DevExpress.XtraEditors
             properties.PropertiesChanged += (sender, e) => OnPropertiesChanged();
             textBox.Dock = DockStyle.Fill;
             textBox.TextChanged += (sender, e) => { base.EditValue = textBox.Text; OnTextChanged(e); };
+            textBox.KeyDown += (sender, e) => OnKeyDown(e);
             Controls.Add(textBox);
             Size = new Size(100, 20);
         }
