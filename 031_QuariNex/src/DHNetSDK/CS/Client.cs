@@ -2,8 +2,8 @@
  * Wraps a native video recorder SDK in a Client class that keeps one session record (CLIENT_INFO)
  * and converts managed arguments for the native entry points. Login fills that record and Logout
  * or Cleanup resets it, and Logined reads its ID. The playback-control and PTZ methods pass their
- * arguments to the native functions, and the stop, fast, slow and three-parameter PTZ calls return
- * the native results. Dates cross the boundary as
+ * arguments to the native functions, and the stop, fast, slow and PTZ calls return the native
+ * results. Dates cross the boundary as
  * NET_TIME, built field by field by AddDateTime. The structs at the end are the shapes shared with
  * the native library.
  */
@@ -444,15 +444,13 @@ namespace DHNetSDK.CS
         public bool PTZControl(int nChannelID, PTZControlType dwPTZCommand, char param1, char param2, bool dwStop)
         {
             // Three-parameter form with the third command parameter filled with the character 'c'.
-            NET_CLIENT_DHPTZControl(CurrentClientInfo.ID, nChannelID, dwPTZCommand.GetHashCode(), param1, param2, 'c', dwStop);
-            return true;
+            return NET_CLIENT_DHPTZControl(CurrentClientInfo.ID, nChannelID, dwPTZCommand.GetHashCode(), param1, param2, 'c', dwStop);
         }
         public bool PTZControl(int nChannelID, PTZControlType dwPTZCommand, char param1,  bool dwStop)
         {
             // Single-parameter form; both unused command parameters are filled with 'c', matching
             // the two-parameter overload.
-            NET_CLIENT_DHPTZControl(CurrentClientInfo.ID, nChannelID, dwPTZCommand.GetHashCode(), param1, 'c', 'c', dwStop);
-            return true;
+            return NET_CLIENT_DHPTZControl(CurrentClientInfo.ID, nChannelID, dwPTZCommand.GetHashCode(), param1, 'c', 'c', dwStop);
         }
         /// <summary>
         /// Copies a DateTime into the SDK time struct one component at a time; sub-second precision
