@@ -722,9 +722,7 @@ namespace TORBENIA
             var subject = ((EmailData)param).subject;
             var body = ((EmailData)param).body;
             var smtpServer = this.configXML.smtpServer;
-            // Convert.ToInt16 throws for a port above 32767. The exception escapes this thread
-            // because it is thrown before the retry block.
-            short smtpPort = Convert.ToInt16(this.configXML.smtpPort);
+            int smtpPort = this.configXML.smtpPort;
             var recipientEmail = this.configXML.recipientEmail;
             var smtpUsername = this.configXML.smtpUser;
             var smtpPassword = this.configXML.smtpPassword;
