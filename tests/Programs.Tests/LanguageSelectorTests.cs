@@ -76,10 +76,7 @@ namespace Programs.Tests
             {
                 if (!(form is frmGlobalization)) { form.Close(); return true; }
                 UiThread.All(form).OfType<RadioButton>().Single(r => r.Text == "Español").PerformClick();
-                // The shortcut folders that OK rewrites don't exist under Mono; the choice is made.
-                try { UiThread.Button(form, "OK").PerformClick(); }
-                catch (ArgumentException) { }
-                catch (DirectoryNotFoundException) { }
+                UiThread.Button(form, "OK").PerformClick();
                 return true;
             });
 
@@ -104,6 +101,24 @@ namespace Programs.Tests
 
             Assert.False(dialogShown);
             Assert.Equal("pt-BR", frmGlobalization.language);
+        }
+
+        [Fact]
+        public void Auto_AsksAgainWhenTheDialogWasClosedWithoutOk()
+        {
+            bool[] asked = new bool[2];
+            for (int run = 0; run < 2; run++)
+            {
+                UiThread.Run(() => Main("-auto"), form =>
+                {
+                    asked[run] |= form is frmGlobalization;
+                    form.Close();
+                    return true;
+                });
+            }
+
+            Assert.Equal(new[] { true, true }, asked);
+            Assert.Null(Stored());
         }
 
         [Fact]
