@@ -159,6 +159,29 @@ namespace CyteTix.Tests
         }
 
         [Fact]
+        public void DetectionThatFailsDoesNotKeepTheOthersBeingRaisedAgain()
+        {
+            DateTime expected = DateTime.Now.AddMinutes(-5);
+            NewDetection(7003, expected, expected.AddDays(-1));
+            long failing = NewDetection(7004, expected, expected.AddDays(-1));
+            using (var uow = XpoContext.GetGlobalDataWorkspace())
+            {
+                uow.GetObjectByKey<xpoScheduledAlarm>(failing).AlarmCode = null;
+                uow.CommitChanges();
+            }
+            var detections = new ScheduledDetections();
+            detections.StartProcessing();
+
+            Tick(detections, "ExecuteSchedule");
+            Tick(detections, "ExecuteAndClean");
+            Tick(detections, "ExecuteAndClean");
+            detections.Dispose();
+
+            Assert.Equal(1, EventCount(7003));
+            Assert.Equal("", File.ReadAllText(ScheduleFile));
+        }
+
+        [Fact]
         public void PendingKeyOfADetectionNoLongerThereIsKeptByTheCheckThenDroppedWithTheFile()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(ScheduleFile));
