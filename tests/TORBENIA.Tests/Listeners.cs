@@ -66,8 +66,7 @@ namespace TORBENIA.Tests
     }
 
     /// <summary>
-    /// A local SMTP listener that accepts every message and keeps its data. It binds a port below
-    /// 32768, as the forwarder and the admin tool read the SMTP port as a 16-bit number.
+    /// A local SMTP listener that accepts every message and keeps its data, on a port above 32767.
     /// </summary>
     public sealed class SmtpListener : IDisposable
     {
@@ -81,7 +80,7 @@ namespace TORBENIA.Tests
             {
                 try
                 {
-                    listener = new TcpListener(IPAddress.Loopback, random.Next(20000, 32000));
+                    listener = new TcpListener(IPAddress.Loopback, random.Next(33000, 45000));
                     listener.Start();
                     break;
                 }
