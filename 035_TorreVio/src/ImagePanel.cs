@@ -212,17 +212,17 @@ namespace TorreVio
 			m_bDoubleClicking = false;
 			// If setup throws, the partly built control is disposed before the exception leaves
 			// the constructor.
-			bool flag = false;
+			bool setupDone = false;
 			try
 			{
 				SetStyle(ControlStyles.Selectable, value: true);
 				UpdateStyles();
 				LoadResources_();
-				flag = true;
+				setupDone = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!setupDone)
 				{
 					base.Dispose(true);
 				}
@@ -330,7 +330,7 @@ namespace TorreVio
 		/// </summary>
 		private void LoadResources_()
 		{
-			string text = null;
+			string baseName = null;
 			System.Reflection.Assembly executingAssembly = System.Reflection.Assembly.GetExecutingAssembly();
 			if (!(executingAssembly == null))
 			{
@@ -339,22 +339,22 @@ namespace TorreVio
 				// If several names match, the last match wins.
 				for (int i = 0; i < manifestResourceNames.Length; i++)
 				{
-					string text2 = manifestResourceNames[i];
-					if (regex.IsMatch(text2))
+					string resourceName = manifestResourceNames[i];
+					if (regex.IsMatch(resourceName))
 					{
-						text = text2;
-						int num = text2.LastIndexOf('.');
-						if (num >= 0)
+						baseName = resourceName;
+						int lastDot = resourceName.LastIndexOf('.');
+						if (lastDot >= 0)
 						{
-							text = text2.Remove(num);
+							baseName = resourceName.Remove(lastDot);
 						}
 					}
 				}
-				if (text != null)
+				if (baseName != null)
 				{
 					try
 					{
-						m_pResourceManager = new ResourceManager(text, executingAssembly);
+						m_pResourceManager = new ResourceManager(baseName, executingAssembly);
 						LoadCursor_("ImagePanCursor", ref m_openHandIcon, ref m_pOpenHandCursor);
 						LoadCursor_("ImagePanGrabCursor", ref m_closedHandIcon, ref m_pClosedHandCursor);
 						LoadCursor_("ImageZoomInCursor", ref m_zoomInIcon, ref m_pZoomInCursor);
@@ -552,13 +552,13 @@ namespace TorreVio
 			{
 				// The delta is last point minus current point, so the image moves opposite to the
 				// drag. For example, a 32 px drag left in a 320 px panel gives x = 0.1.
-				int num = m_lastMousePt.X - e.X;
-				int num2 = m_lastMousePt.Y - e.Y;
+				int deltaX = m_lastMousePt.X - e.X;
+				int deltaY = m_lastMousePt.Y - e.Y;
 				// The last point is updated even with no movement, so the deltas stay incremental.
-				if (num != 0 || num2 != 0)
+				if (deltaX != 0 || deltaY != 0)
 				{
-					float x = (float)num / (float)Width;
-					float y = (float)num2 / (float)Height;
+					float x = (float)deltaX / (float)Width;
+					float y = (float)deltaY / (float)Height;
 					PointF relativePoint = new PointF(x, y);
 					Move(relativePoint);
 				}
@@ -572,27 +572,27 @@ namespace TorreVio
 		{
 			if (m_bAutoMouse)
 			{
-				float num = (float)e.X / (float)Width;
-				float num2 = (float)e.Y / (float)Height;
+				float relativeX = (float)e.X / (float)Width;
+				float relativeY = (float)e.Y / (float)Height;
 				// One standard wheel notch (120) gives 0.04, so the step is 0.96. The value is
 				// clamped so the step never goes below 0.
-				float num3 = (float)e.Delta / 3000f;
-				if (num3 > 0f)
+				float zoomAmount = (float)e.Delta / 3000f;
+				if (zoomAmount > 0f)
 				{
-					if (num3 > 1f)
+					if (zoomAmount > 1f)
 					{
-						num3 = 1f;
+						zoomAmount = 1f;
 					}
-					StepZoomIn_(num, num2, 1f - num3);
+					StepZoomIn_(relativeX, relativeY, 1f - zoomAmount);
 				}
-				else if (num3 < 0f)
+				else if (zoomAmount < 0f)
 				{
-					num3 *= -1f;
-					if (num3 > 1f)
+					zoomAmount *= -1f;
+					if (zoomAmount > 1f)
 					{
-						num3 = 1f;
+						zoomAmount = 1f;
 					}
-					StepZoomOut_(num, num2, 1f - num3);
+					StepZoomOut_(relativeX, relativeY, 1f - zoomAmount);
 				}
 			}
 			base.OnMouseWheel(e);
