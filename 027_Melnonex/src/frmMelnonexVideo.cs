@@ -665,12 +665,12 @@ namespace Melnonex
         {
             try
             {
-                uint r = DHClient.GetVolume(this._cmrControl.g_lRealHandle);
+                uint volume = DHClient.GetVolume(this._cmrControl.g_lRealHandle);
                 // Volume is capped before the step: a reading above 250 becomes 250, so the result
                 // is never more than 255. For example, 252 gives 255.
-                if (r > 250) r = 250;
-                r += 5;
-                DHClient.SetVolume(this._cmrControl.g_lRealHandle, r);
+                if (volume > 250) volume = 250;
+                volume += 5;
+                DHClient.SetVolume(this._cmrControl.g_lRealHandle, volume);
             }
             catch (Exception ex)
             { }
@@ -680,12 +680,12 @@ namespace Melnonex
         {
             try
             {
-                uint r = DHClient.GetVolume(this._cmrControl.g_lRealHandle);
+                uint volume = DHClient.GetVolume(this._cmrControl.g_lRealHandle);
                 // Volume is floored before the step so the unsigned subtraction cannot wrap
                 // around. Readings of 0 to 5 all become 0.
-                if (r <= 5) r = 5;
-                r -= 5;
-                DHClient.SetVolume(this._cmrControl.g_lRealHandle, r);
+                if (volume <= 5) volume = 5;
+                volume -= 5;
+                DHClient.SetVolume(this._cmrControl.g_lRealHandle, volume);
             }
             catch (Exception ex)
             { }
@@ -732,7 +732,7 @@ namespace Melnonex
                                         if ((int)ctl8.Tag == this._cmrControl.g_lRealHandle)
                                             DHClient.OpenSound(this._cmrControl.g_lRealHandle);
                                     }
-                                    catch (Exception ex43)
+                                    catch (Exception ex)
                                     {
                                         string s = DHClient.GetLastError().ToString();
                                         MessageBox.Show("chkSound_CheckedChanged ERROR11: " + s);
@@ -779,13 +779,13 @@ namespace Melnonex
                         GC.KeepAlive(this);
                         // Copies the native buffer byte by byte into managed memory before
                         // sending; dwBufSize sets both the array length and the amount sent.
-                        byte[] array = new byte[dwBufSize];
+                        byte[] audioData = new byte[dwBufSize];
                         for (int i = 0; i < dwBufSize; i++)
                         {
-                            array[i] = Marshal.ReadByte(pDataBuf, i);
+                            audioData[i] = Marshal.ReadByte(pDataBuf, i);
                         }
 
-                        int num = DHClient.ASMSendAudioData(lTalkHandle, method, array, dwBufSize);                        
+                        int bytesSent = DHClient.ASMSendAudioData(lTalkHandle, method, audioData, dwBufSize);                        
                     }
                     else
                     {
@@ -828,13 +828,13 @@ namespace Melnonex
                 obj = null;
             }
             DHClient.talkCallbackInfo talkCallbackInfo = obj as DHClient.talkCallbackInfo;
-            bool flag = DHClient.StartTalkEx(this._cmrControl.g_lLoginHandle, talkCallbackInfo, IntPtr.Zero, ref encodeFormat, ref dHTalker.thTalk);
+            bool talkOpened = DHClient.StartTalkEx(this._cmrControl.g_lLoginHandle, talkCallbackInfo, IntPtr.Zero, ref encodeFormat, ref dHTalker.thTalk);
 
             // Talk counts as started only if both StartTalkEx and SetTalkMode succeed; if
             // SetTalkMode fails, the talk handle already in dHTalker.thTalk is left in place.
-            bool flag2 = flag && DHClient.SetTalkMode(TalkMode.TALK_ENCODE_SERVER);
+            bool talkStarted = talkOpened && DHClient.SetTalkMode(TalkMode.TALK_ENCODE_SERVER);
 
-            if (flag2)
+            if (talkStarted)
             {
                 this._lock = true;
                 Global.GetGlobalInstance().SetCurTalkingHandle(dHTalker.thTalk);
@@ -847,7 +847,7 @@ namespace Melnonex
                 }
                 this.talk.Show();
             }
-            return flag2;
+            return talkStarted;
         }
 
         /// <summary>
