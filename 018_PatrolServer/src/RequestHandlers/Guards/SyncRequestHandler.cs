@@ -28,7 +28,7 @@ namespace PatrolServer.RequestHandlers.Guards
                     return;
                 }
                 List<xpoGuard> others = new XPCollection<xpoGuard>(uow).Where(g => g.userid != guard.userid && g.status != (byte)Types.tGuardStatus.DELETED).ToList();
-                xpoGuardVehicle vehicle = GetVehicleId(guard);
+                xpoGuardVehicle vehicle = GetVehicle(guard);
                 HttpResourceLocator.Reply(context, HttpStatusCode.OK, new {
                     missions = GetMissions(guard),
                     contacts = GetContacts(others),
@@ -62,10 +62,7 @@ namespace PatrolServer.RequestHandlers.Guards
             return REQUEST_URL;
         }
 
-        /// <summary>
-        /// Despite the name, this returns the guard's xpoGuardVehicle object, not an id value.
-        /// </summary>
-        private xpoGuardVehicle GetVehicleId(xpoGuard guard) {
+        private xpoGuardVehicle GetVehicle(xpoGuard guard) {
             return guard.Vehicle;
         }
     }
