@@ -140,8 +140,8 @@ namespace PatrolManagement.Models.ViewModels
         /// </summary>
         bool isValidPhoneNumber(string phoneNumber)
         {
-            long num = 0L;
-            if (!long.TryParse(phoneNumber, out num))
+            long parsedNumber = 0L;
+            if (!long.TryParse(phoneNumber, out parsedNumber))
             {
                 return false;
             }
