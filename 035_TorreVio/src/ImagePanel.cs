@@ -311,16 +311,16 @@ namespace TorreVio
 			}
 		}
 
-		private void StepZoomIn_(float x, float y, float p)
+		private void StepZoomIn_(float x, float y, float delta)
 		{
 			PointF relativePoint = new PointF(x, y);
-			ZoomIn(relativePoint, p);
+			ZoomIn(relativePoint, delta);
 		}
 
-		private void StepZoomOut_(float x, float y, float p)
+		private void StepZoomOut_(float x, float y, float delta)
 		{
 			PointF relativePoint = new PointF(x, y);
-			ZoomOut(relativePoint, p);
+			ZoomOut(relativePoint, delta);
 		}
 
 		/// <summary>
