@@ -54,7 +54,7 @@ namespace LanveRo
 			// FindConnectionPoint looks up the event interface by this IID and reports failure as
 			// a COMException, not as a null result.
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out pConnectionPoint);
-			m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+			m_ConnectionPoint = pConnectionPoint;
 			m_aEventSinkHelpers = new global::System.Collections.ArrayList();
 		}
 

@@ -159,7 +159,7 @@ namespace SmartVideoPlayerDualLib
             // the byte order follows the Guid(byte[]) constructor.
             System.Guid tmpGuid = new System.Guid(new byte[] { 0xC6, 0x78, 0x33, 0xF8, 0xE2, 0x57, 0xC3, 0x4D, 0x85, 0x80, 0x22, 0xF0, 0x2D, 0x49, 0x5F, 0x33 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

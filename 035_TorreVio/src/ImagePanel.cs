@@ -683,7 +683,7 @@ namespace TorreVio
 			case 524:
 				if (m_streamWindow != null)
 				{
-					LoHiWord loHiWord = new LoHiWord(((IntPtr)m.WParam).ToInt32());
+					LoHiWord loHiWord = new LoHiWord(m.WParam.ToInt32());
 					if (loHiWord.High == 2)
 					{
 						HandleMouseUp_(ref m, MouseButtons.XButton2);

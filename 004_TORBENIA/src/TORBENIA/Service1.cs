@@ -294,7 +294,7 @@ namespace TORBENIA
                         // the resume point.
                         if (torbeniaCollection.Count > 0)
                         {
-                            maxeventid = (long)((xpoTORBENIA)torbeniaCollection[0]).eventid;
+                            maxeventid = ((xpoTORBENIA)torbeniaCollection[0]).eventid;
                         }
 
                         else
@@ -366,7 +366,7 @@ namespace TORBENIA
                                 // retry loop, so an event is never marked as forwarded before it
                                 // was written and either acknowledged or given up on. A crash
                                 // between send and commit repeats that event on the next pass.
-                                maxeventid = (long)e.eventid;
+                                maxeventid = e.eventid;
 
                                 ((xpoTORBENIA)torbeniaCollection[0]).eventid = (long)maxeventid;
                                 ((xpoTORBENIA)torbeniaCollection[0]).Save();

@@ -60,7 +60,7 @@ namespace WebOperator.Controllers
         {
             using (UnitOfWork uow = EAAppContext.GetUnitOfWork())
             {
-                string operatorName = uow.Query<xpoOperator>().FirstOrDefault(x => (x.operatornumber == (long)Int64.Parse(selectedRowByKey))).operatornumber.ToString();
+                string operatorName = uow.Query<xpoOperator>().FirstOrDefault(x => (x.operatornumber == Int64.Parse(selectedRowByKey))).operatornumber.ToString();
 
                 IWebOpPrincipal principal = OperatorSessions.FirstOrDefault(x => x.Identity.Name == operatorName);
 

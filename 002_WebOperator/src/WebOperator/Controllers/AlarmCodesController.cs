@@ -539,7 +539,7 @@ namespace WebOperator.Controllers
 
             AlarmCodeModel aModelView = new AlarmCodeModel();
             if (alarmcodeid != null)
-                aModelView.id = (long)alarmcodeid;
+                aModelView.id = alarmcodeid;
 
             aModelView.RemoveSms(newSms);
             Session["ChangedSms"] = true;
@@ -553,7 +553,7 @@ namespace WebOperator.Controllers
             AlarmCodeModel aModelView = new AlarmCodeModel();
             if (alarmcodeid != null)
             {
-                aModelView.id = (long)alarmcodeid;
+                aModelView.id = alarmcodeid;
             }
             return PartialView("ChangePushNotificationsPartial", aModelView);
         }
@@ -569,7 +569,7 @@ namespace WebOperator.Controllers
         {
             AlarmCodeModel aModelView = new AlarmCodeModel();
             if (alarmcodeid != null)
-                aModelView.id = (long)alarmcodeid;
+                aModelView.id = alarmcodeid;
             return PartialView("ChangeAlarmCodePushpartial", aModelView);
         }
 

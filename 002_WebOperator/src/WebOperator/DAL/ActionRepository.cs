@@ -38,7 +38,7 @@ namespace WebOperator.DAL
 		{
 			UnitOfWork uow = new UnitOfWork();
 			// Counts in a separate UnitOfWork, so the action still being inserted is not counted.
-			int number = (int)new XPCollection(uow, typeof(xpoAction), CriteriaOperator.Parse("AlarmCode == ?", alarmcode)).Count;
+			int number = new XPCollection(uow, typeof(xpoAction), CriteriaOperator.Parse("AlarmCode == ?", alarmcode)).Count;
 			return number;
 		}
 

@@ -89,7 +89,7 @@ namespace WebOperator.DAL
 		{
 			Global.CheckPartition();
 
-			var m = GetXpo((long)viewModel.Id);
+			var m = GetXpo(viewModel.Id);
 			viewModel.UpdateXpo(m);
 			return m;
 		}
@@ -104,7 +104,7 @@ namespace WebOperator.DAL
 		{
 			Global.CheckPartition();
 
-			var m = GetXpo((long)viewModel.Id);
+			var m = GetXpo(viewModel.Id);
 			// The model's values are copied only on the first edit of a given Id; later
 			// single-property edits of the same Id set just that property.
 			if (viewModel.Id != editId)

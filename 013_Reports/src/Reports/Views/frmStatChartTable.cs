@@ -88,7 +88,7 @@ namespace Reports.Views
         {
             // remove chart axis label
             XYDiagram diag = (XYDiagram)chartControl1.Diagram;
-            ((XYDiagram)diag).AxisX.Label.Visible = false;
+            diag.AxisX.Label.Visible = false;
             // remove chart legend
             chartControl1.Legend.Visible = false;
             // create axis ranges

@@ -23,7 +23,7 @@ namespace QuariNex.XpoData.Elnenix {
             get {
                 // The string passed to GetPropertyValue and SetPropertyValue must match the
                 // property name exactly, or change tracking and loading miss this value.
-                return ((long)(this.GetPropertyValue<long>("actionid")));
+                return this.GetPropertyValue<long>("actionid");
             }
             set {
                 SetPropertyValue<long>("actionid", value);
@@ -38,7 +38,7 @@ namespace QuariNex.XpoData.Elnenix {
         [AssociationAttribute("xpoActionReferencesxpoCityPhoneNumber")]
         public xpoCityPhoneNumber CityPhoneNumber {
             get {
-                return ((xpoCityPhoneNumber)(this.GetPropertyValue<xpoCityPhoneNumber>("CityPhoneNumber")));
+                return this.GetPropertyValue<xpoCityPhoneNumber>("CityPhoneNumber");
             }
             set {
                 SetPropertyValue<xpoCityPhoneNumber>("CityPhoneNumber", value);
@@ -49,7 +49,7 @@ namespace QuariNex.XpoData.Elnenix {
         [PersistentAttribute("pphonenumberid")]
         public xpoPartitionPhoneNumber PartitionPhoneNumber {
             get {
-                return ((xpoPartitionPhoneNumber)(this.GetPropertyValue<xpoPartitionPhoneNumber>("PartitionPhoneNumber")));
+                return this.GetPropertyValue<xpoPartitionPhoneNumber>("PartitionPhoneNumber");
             }
             set {
                 SetPropertyValue<xpoPartitionPhoneNumber>("PartitionPhoneNumber", value);
@@ -60,7 +60,7 @@ namespace QuariNex.XpoData.Elnenix {
         [PersistentAttribute("uphonenumberid")]
         public xpoUserPhoneNumber UserPhoneNumber {
             get {
-                return ((xpoUserPhoneNumber)(this.GetPropertyValue<xpoUserPhoneNumber>("UserPhoneNumber")));
+                return this.GetPropertyValue<xpoUserPhoneNumber>("UserPhoneNumber");
             }
             set {
                 SetPropertyValue<xpoUserPhoneNumber>("UserPhoneNumber", value);
@@ -72,7 +72,7 @@ namespace QuariNex.XpoData.Elnenix {
         /// </summary>
         public int listorder {
             get {
-                return ((int)(this.GetPropertyValue<int>("listorder")));
+                return this.GetPropertyValue<int>("listorder");
             }
             set {
                 SetPropertyValue<int>("listorder", value);
@@ -87,7 +87,7 @@ namespace QuariNex.XpoData.Elnenix {
         [PersistentAttribute("alarmcodeid")]
         public xpoAlarmCode AlarmCode {
             get {
-                return ((xpoAlarmCode)(this.GetPropertyValue<xpoAlarmCode>("AlarmCode")));
+                return this.GetPropertyValue<xpoAlarmCode>("AlarmCode");
             }
             set {
                 SetPropertyValue<xpoAlarmCode>("AlarmCode", value);

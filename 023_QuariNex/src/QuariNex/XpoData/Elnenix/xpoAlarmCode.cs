@@ -23,7 +23,7 @@ namespace QuariNex.XpoData.Elnenix {
         [AssociationAttribute("AlarmCodeReferencesSchedule")]
         public xpoSchedule Schedule {
             get {
-                return ((xpoSchedule)(this.GetPropertyValue<xpoSchedule>("Schedule")));
+                return this.GetPropertyValue<xpoSchedule>("Schedule");
             }
             set {
                 SetPropertyValue<xpoSchedule>("Schedule", value);
@@ -34,7 +34,7 @@ namespace QuariNex.XpoData.Elnenix {
         [PersistentAttribute("partition_")]
         public xpoPartition Partition {
             get {
-                return ((xpoPartition)(this.GetPropertyValue<xpoPartition>("Partition")));
+                return this.GetPropertyValue<xpoPartition>("Partition");
             }
             set {
                 SetPropertyValue<xpoPartition>("Partition", value);
@@ -44,7 +44,7 @@ namespace QuariNex.XpoData.Elnenix {
         [DevExpress.Xpo.KeyAttribute(true)]
         public long alarmcodeid {
             get {
-                return ((long)(this.GetPropertyValue<long>("alarmcodeid")));
+                return this.GetPropertyValue<long>("alarmcodeid");
             }
             set {
                 SetPropertyValue<long>("alarmcodeid", value);
@@ -59,7 +59,7 @@ namespace QuariNex.XpoData.Elnenix {
         [AssociationAttribute("AlarmCodeReferencesPriority")]
         public xpoPriority Priority {
             get {
-                return ((xpoPriority)(this.GetPropertyValue<xpoPriority>("Priority")));
+                return this.GetPropertyValue<xpoPriority>("Priority");
             }
             set {
                 SetPropertyValue<xpoPriority>("Priority", value);
@@ -68,7 +68,7 @@ namespace QuariNex.XpoData.Elnenix {
         
         public byte type {
             get {
-                return ((byte)(this.GetPropertyValue<byte>("type")));
+                return this.GetPropertyValue<byte>("type");
             }
             set {
                 SetPropertyValue<byte>("type", value);
@@ -84,7 +84,7 @@ namespace QuariNex.XpoData.Elnenix {
         [SizeAttribute(300)]
         public string code {
             get {
-                return ((string)(this.GetPropertyValue<string>("code")));
+                return this.GetPropertyValue<string>("code");
             }
             set {
                 SetPropertyValue<string>("code", value);
@@ -99,7 +99,7 @@ namespace QuariNex.XpoData.Elnenix {
         [SizeAttribute(300)]
         public string description {
             get {
-                return ((string)(this.GetPropertyValue<string>("description")));
+                return this.GetPropertyValue<string>("description");
             }
             set {
                 SetPropertyValue<string>("description", value);
@@ -112,7 +112,7 @@ namespace QuariNex.XpoData.Elnenix {
         [SizeAttribute(-1)]
         public string notes {
             get {
-                return ((string)(this.GetPropertyValue<string>("notes")));
+                return this.GetPropertyValue<string>("notes");
             }
             set {
                 SetPropertyValue<string>("notes", value);
@@ -121,7 +121,7 @@ namespace QuariNex.XpoData.Elnenix {
         
         public byte autotype {
             get {
-                return ((byte)(this.GetPropertyValue<byte>("autotype")));
+                return this.GetPropertyValue<byte>("autotype");
             }
             set {
                 SetPropertyValue<byte>("autotype", value);
@@ -130,7 +130,7 @@ namespace QuariNex.XpoData.Elnenix {
         
         public bool autoserviceorder {
             get {
-                return ((bool)(this.GetPropertyValue<bool>("autoserviceorder")));
+                return this.GetPropertyValue<bool>("autoserviceorder");
             }
             set {
                 SetPropertyValue<bool>("autoserviceorder", value);
@@ -157,7 +157,7 @@ namespace QuariNex.XpoData.Elnenix {
         [AssociationAttribute("xpoAlarmCodeReferencesxpoCameraChannel")]
         public xpoCameraChannel Channel {
             get {
-                return ((xpoCameraChannel)(this.GetPropertyValue<xpoCameraChannel>("Channel")));
+                return this.GetPropertyValue<xpoCameraChannel>("Channel");
             }
             set {
                 SetPropertyValue<xpoCameraChannel>("Channel", value);
@@ -168,7 +168,7 @@ namespace QuariNex.XpoData.Elnenix {
         [PersistentAttribute("attachmentid")]
         public xpoPartitionAttachment PartitionAttachment {
             get {
-                return ((xpoPartitionAttachment)(this.GetPropertyValue<xpoPartitionAttachment>("PartitionAttachment")));
+                return this.GetPropertyValue<xpoPartitionAttachment>("PartitionAttachment");
             }
             set {
                 SetPropertyValue<xpoPartitionAttachment>("PartitionAttachment", value);
@@ -177,7 +177,7 @@ namespace QuariNex.XpoData.Elnenix {
         
         public int listorder {
             get {
-                return ((int)(this.GetPropertyValue<int>("listorder")));
+                return this.GetPropertyValue<int>("listorder");
             }
             set {
                 SetPropertyValue<int>("listorder", value);
@@ -189,7 +189,7 @@ namespace QuariNex.XpoData.Elnenix {
         /// </summary>
         public System.Nullable<System.DateTime> disablestart {
             get {
-                return ((System.Nullable<System.DateTime>)(this.GetPropertyValue<System.Nullable<System.DateTime>>("disablestart")));
+                return this.GetPropertyValue<System.Nullable<System.DateTime>>("disablestart");
             }
             set {
                 SetPropertyValue<System.Nullable<System.DateTime>>("disablestart", value);
@@ -198,7 +198,7 @@ namespace QuariNex.XpoData.Elnenix {
         
         public System.Nullable<System.DateTime> disableend {
             get {
-                return ((System.Nullable<System.DateTime>)(this.GetPropertyValue<System.Nullable<System.DateTime>>("disableend")));
+                return this.GetPropertyValue<System.Nullable<System.DateTime>>("disableend");
             }
             set {
                 SetPropertyValue<System.Nullable<System.DateTime>>("disableend", value);
@@ -208,7 +208,7 @@ namespace QuariNex.XpoData.Elnenix {
         [SizeAttribute(300)]
         public string untilcode {
             get {
-                return ((string)(this.GetPropertyValue<string>("untilcode")));
+                return this.GetPropertyValue<string>("untilcode");
             }
             set {
                 SetPropertyValue<string>("untilcode", value);
@@ -220,7 +220,7 @@ namespace QuariNex.XpoData.Elnenix {
         /// </summary>
         public uint untilduration {
             get {
-                return ((uint)(this.GetPropertyValue<uint>("untilduration")));
+                return this.GetPropertyValue<uint>("untilduration");
             }
             set {
                 SetPropertyValue<uint>("untilduration", value);
@@ -229,7 +229,7 @@ namespace QuariNex.XpoData.Elnenix {
         
         public bool ignoreschedule {
             get {
-                return ((bool)(this.GetPropertyValue<bool>("ignoreschedule")));
+                return this.GetPropertyValue<bool>("ignoreschedule");
             }
             set {
                 SetPropertyValue<bool>("ignoreschedule", value);
@@ -240,7 +240,7 @@ namespace QuariNex.XpoData.Elnenix {
         [AssociationAttribute("xpoAlarmCodeReferencesxpoServiceOrderTemplate")]
         public xpoServiceOrderTemplate ServiceOrderTemplate {
             get {
-                return ((xpoServiceOrderTemplate)(this.GetPropertyValue<xpoServiceOrderTemplate>("ServiceOrderTemplate")));
+                return this.GetPropertyValue<xpoServiceOrderTemplate>("ServiceOrderTemplate");
             }
             set {
                 SetPropertyValue<xpoServiceOrderTemplate>("ServiceOrderTemplate", value);

@@ -16,7 +16,7 @@ namespace QuariNex.XpoData.Elnenix {
         [DevExpress.Xpo.KeyAttribute(true)]
         public long alarmcodeemailid {
             get {
-                return ((long)(this.GetPropertyValue<long>("alarmcodeemailid")));
+                return this.GetPropertyValue<long>("alarmcodeemailid");
             }
             set {
                 SetPropertyValue<long>("alarmcodeemailid", value);
@@ -31,7 +31,7 @@ namespace QuariNex.XpoData.Elnenix {
         [AssociationAttribute("xpoAlarmCodeEmailReferencesxpoAlarmCode")]
         public xpoAlarmCode AlarmCode {
             get {
-                return ((xpoAlarmCode)(this.GetPropertyValue<xpoAlarmCode>("AlarmCode")));
+                return this.GetPropertyValue<xpoAlarmCode>("AlarmCode");
             }
             set {
                 SetPropertyValue<xpoAlarmCode>("AlarmCode", value);
@@ -43,7 +43,7 @@ namespace QuariNex.XpoData.Elnenix {
         /// </summary>
         public byte sendevent {
             get {
-                return ((byte)(this.GetPropertyValue<byte>("sendevent")));
+                return this.GetPropertyValue<byte>("sendevent");
             }
             set {
                 SetPropertyValue<byte>("sendevent", value);
@@ -52,7 +52,7 @@ namespace QuariNex.XpoData.Elnenix {
         
         public bool sendserviceorder {
             get {
-                return ((bool)(this.GetPropertyValue<bool>("sendserviceorder")));
+                return this.GetPropertyValue<bool>("sendserviceorder");
             }
             set {
                 SetPropertyValue<bool>("sendserviceorder", value);
@@ -67,7 +67,7 @@ namespace QuariNex.XpoData.Elnenix {
         [AssociationAttribute("xpoAlarmCodeEmailReferencesxpoAccountEmail")]
         public xpoAccountEmail AccountEmail {
             get {
-                return ((xpoAccountEmail)(this.GetPropertyValue<xpoAccountEmail>("AccountEmail")));
+                return this.GetPropertyValue<xpoAccountEmail>("AccountEmail");
             }
             set {
                 SetPropertyValue<xpoAccountEmail>("AccountEmail", value);

@@ -15,7 +15,7 @@ namespace QuariNex.XpoData.Elnenix {
         [DevExpress.Xpo.KeyAttribute(true)]
         public long pushnotificationid {
             get {
-                return ((long)(this.GetPropertyValue<long>("pushnotificationid")));
+                return this.GetPropertyValue<long>("pushnotificationid");
             }
             set {
                 SetPropertyValue<long>("pushnotificationid", value);
@@ -29,7 +29,7 @@ namespace QuariNex.XpoData.Elnenix {
         [PersistentAttribute("userid")]
         public xpoUser User {
             get {
-                return ((xpoUser)(this.GetPropertyValue<xpoUser>("User")));
+                return this.GetPropertyValue<xpoUser>("User");
             }
             set {
                 SetPropertyValue<xpoUser>("User", value);
@@ -43,7 +43,7 @@ namespace QuariNex.XpoData.Elnenix {
         [AssociationAttribute("xpoAlarmCodePushNotificationReferencesxpoAlarmCode")]
         public xpoAlarmCode AlarmCode {
             get {
-                return ((xpoAlarmCode)(this.GetPropertyValue<xpoAlarmCode>("AlarmCode")));
+                return this.GetPropertyValue<xpoAlarmCode>("AlarmCode");
             }
             set {
                 SetPropertyValue<xpoAlarmCode>("AlarmCode", value);

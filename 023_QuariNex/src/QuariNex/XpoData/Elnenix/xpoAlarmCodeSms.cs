@@ -15,7 +15,7 @@ namespace QuariNex.XpoData.Elnenix {
         [DevExpress.Xpo.KeyAttribute(true)]
         public long alarmcodesmsid {
             get {
-                return ((long)(this.GetPropertyValue<long>("alarmcodesmsid")));
+                return this.GetPropertyValue<long>("alarmcodesmsid");
             }
             set {
                 SetPropertyValue<long>("alarmcodesmsid", value);
@@ -30,7 +30,7 @@ namespace QuariNex.XpoData.Elnenix {
         [PersistentAttribute("alarmcodeid")]
         public xpoAlarmCode AlarmCode {
             get {
-                return ((xpoAlarmCode)(this.GetPropertyValue<xpoAlarmCode>("AlarmCode")));
+                return this.GetPropertyValue<xpoAlarmCode>("AlarmCode");
             }
             set {
                 SetPropertyValue<xpoAlarmCode>("AlarmCode", value);
@@ -45,7 +45,7 @@ namespace QuariNex.XpoData.Elnenix {
         [AssociationAttribute("xpoAlarmCodeSmsReferencesxpoSmsGateway")]
         public xpoSmsGateway SmsGateway {
             get {
-                return ((xpoSmsGateway)(this.GetPropertyValue<xpoSmsGateway>("SmsGateway")));
+                return this.GetPropertyValue<xpoSmsGateway>("SmsGateway");
             }
             set {
                 SetPropertyValue<xpoSmsGateway>("SmsGateway", value);
@@ -58,7 +58,7 @@ namespace QuariNex.XpoData.Elnenix {
         [SizeAttribute(-1)]
         public string destinations {
             get {
-                return ((string)(this.GetPropertyValue<string>("destinations")));
+                return this.GetPropertyValue<string>("destinations");
             }
             set {
                 SetPropertyValue<string>("destinations", value);
@@ -68,7 +68,7 @@ namespace QuariNex.XpoData.Elnenix {
         [SizeAttribute(-1)]
         public string notes {
             get {
-                return ((string)(this.GetPropertyValue<string>("notes")));
+                return this.GetPropertyValue<string>("notes");
             }
             set {
                 SetPropertyValue<string>("notes", value);

@@ -16,7 +16,7 @@ namespace QuariNex.XpoData.Elnenix {
         [DevExpress.Xpo.KeyAttribute(true)]
         public long cameraid {
             get {
-                return ((long)(this.GetPropertyValue<long>("cameraid")));
+                return this.GetPropertyValue<long>("cameraid");
             }
             set {
                 SetPropertyValue<long>("cameraid", value);
@@ -25,7 +25,7 @@ namespace QuariNex.XpoData.Elnenix {
         
         public byte type {
             get {
-                return ((byte)(this.GetPropertyValue<byte>("type")));
+                return this.GetPropertyValue<byte>("type");
             }
             set {
                 SetPropertyValue<byte>("type", value);
@@ -37,7 +37,7 @@ namespace QuariNex.XpoData.Elnenix {
         /// </summary>
         public string name {
             get {
-                return ((string)(this.GetPropertyValue<string>("name")));
+                return this.GetPropertyValue<string>("name");
             }
             set {
                 SetPropertyValue<string>("name", value);
@@ -47,7 +47,7 @@ namespace QuariNex.XpoData.Elnenix {
         [SizeAttribute(-1)]
         public string notes {
             get {
-                return ((string)(this.GetPropertyValue<string>("notes")));
+                return this.GetPropertyValue<string>("notes");
             }
             set {
                 SetPropertyValue<string>("notes", value);
@@ -60,7 +60,7 @@ namespace QuariNex.XpoData.Elnenix {
         [SizeAttribute(-1)]
         public string Config {
             get {
-                return ((string)(this.GetPropertyValue<string>("Config")));
+                return this.GetPropertyValue<string>("Config");
             }
             set {
                 SetPropertyValue<string>("Config", value);
@@ -70,7 +70,7 @@ namespace QuariNex.XpoData.Elnenix {
         [SizeAttribute(-1)]
         public string location {
             get {
-                return ((string)(this.GetPropertyValue<string>("location")));
+                return this.GetPropertyValue<string>("location");
             }
             set {
                 SetPropertyValue<string>("location", value);
@@ -82,7 +82,7 @@ namespace QuariNex.XpoData.Elnenix {
         /// </summary>
         public string port {
             get {
-                return ((string)(this.GetPropertyValue<string>("port")));
+                return this.GetPropertyValue<string>("port");
             }
             set {
                 SetPropertyValue<string>("port", value);
@@ -91,7 +91,7 @@ namespace QuariNex.XpoData.Elnenix {
         
         public string login {
             get {
-                return ((string)(this.GetPropertyValue<string>("login")));
+                return this.GetPropertyValue<string>("login");
             }
             set {
                 SetPropertyValue<string>("login", value);
@@ -100,7 +100,7 @@ namespace QuariNex.XpoData.Elnenix {
         
         public string password {
             get {
-                return ((string)(this.GetPropertyValue<string>("password")));
+                return this.GetPropertyValue<string>("password");
             }
             set {
                 SetPropertyValue<string>("password", value);
@@ -115,7 +115,7 @@ namespace QuariNex.XpoData.Elnenix {
         [AssociationAttribute("xpoCameraReferencesxpoPartition")]
         public xpoPartition Partition {
             get {
-                return ((xpoPartition)(this.GetPropertyValue<xpoPartition>("Partition")));
+                return this.GetPropertyValue<xpoPartition>("Partition");
             }
             set {
                 SetPropertyValue<xpoPartition>("Partition", value);
@@ -130,7 +130,7 @@ namespace QuariNex.XpoData.Elnenix {
         [PersistentAttribute("cameraemailid")]
         public xpoCameraEmail CameraEmail {
             get {
-                return ((xpoCameraEmail)(this.GetPropertyValue<xpoCameraEmail>("CameraEmail")));
+                return this.GetPropertyValue<xpoCameraEmail>("CameraEmail");
             }
             set {
                 SetPropertyValue<xpoCameraEmail>("CameraEmail", value);
@@ -139,7 +139,7 @@ namespace QuariNex.XpoData.Elnenix {
         
         public bool listen {
             get {
-                return ((bool)(this.GetPropertyValue<bool>("listen")));
+                return this.GetPropertyValue<bool>("listen");
             }
             set {
                 SetPropertyValue<bool>("listen", value);

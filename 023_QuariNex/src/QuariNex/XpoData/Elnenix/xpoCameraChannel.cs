@@ -15,7 +15,7 @@ namespace QuariNex.XpoData.Elnenix {
         [DevExpress.Xpo.KeyAttribute(true)]
         public long camerachannelid {
             get {
-                return ((long)(this.GetPropertyValue<long>("camerachannelid")));
+                return this.GetPropertyValue<long>("camerachannelid");
             }
             set {
                 SetPropertyValue<long>("camerachannelid", value);
@@ -30,7 +30,7 @@ namespace QuariNex.XpoData.Elnenix {
         [AssociationAttribute("xpoCameraChannelReferencesxpoCamera")]
         public xpoCamera Camera {
             get {
-                return ((xpoCamera)(this.GetPropertyValue<xpoCamera>("Camera")));
+                return this.GetPropertyValue<xpoCamera>("Camera");
             }
             set {
                 SetPropertyValue<xpoCamera>("Camera", value);
@@ -39,7 +39,7 @@ namespace QuariNex.XpoData.Elnenix {
         
         public string name {
             get {
-                return ((string)(this.GetPropertyValue<string>("name")));
+                return this.GetPropertyValue<string>("name");
             }
             set {
                 SetPropertyValue<string>("name", value);
@@ -49,7 +49,7 @@ namespace QuariNex.XpoData.Elnenix {
         [SizeAttribute(-1)]
         public string notes {
             get {
-                return ((string)(this.GetPropertyValue<string>("notes")));
+                return this.GetPropertyValue<string>("notes");
             }
             set {
                 SetPropertyValue<string>("notes", value);
@@ -62,7 +62,7 @@ namespace QuariNex.XpoData.Elnenix {
         /// </summary>
         public int channelid {
             get {
-                return ((int)(this.GetPropertyValue<int>("channelid")));
+                return this.GetPropertyValue<int>("channelid");
             }
             set {
                 SetPropertyValue<int>("channelid", value);

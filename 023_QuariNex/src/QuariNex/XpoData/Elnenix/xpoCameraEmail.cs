@@ -15,7 +15,7 @@ namespace QuariNex.XpoData.Elnenix {
         [DevExpress.Xpo.KeyAttribute(true)]
         public long cameraemailid {
             get {
-                return ((long)(this.GetPropertyValue<long>("cameraemailid")));
+                return this.GetPropertyValue<long>("cameraemailid");
             }
             set {
                 SetPropertyValue<long>("cameraemailid", value);
@@ -24,7 +24,7 @@ namespace QuariNex.XpoData.Elnenix {
         
         public string email {
             get {
-                return ((string)(this.GetPropertyValue<string>("email")));
+                return this.GetPropertyValue<string>("email");
             }
             set {
                 SetPropertyValue<string>("email", value);
