@@ -186,8 +186,7 @@ namespace AxSmartVideoPlayerDualLib
 			{
 				throw new AxHost.InvalidActiveXStateException("PlayLive", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool ret = ocx.PlayLive();
-			return ret;
+			return ocx.PlayLive();
 		}
 		
 		public virtual void StopPlay()
@@ -205,8 +204,7 @@ namespace AxSmartVideoPlayerDualLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetChannelsCount", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short ret = ocx.GetChannelsCount();
-			return ret;
+			return ocx.GetChannelsCount();
 		}
 		
 		public virtual void EnableChannel(short channel, bool enable)
@@ -233,8 +231,7 @@ namespace AxSmartVideoPlayerDualLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetChannelTitle", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string ret = ocx.GetChannelTitle(channel);
-			return ret;
+			return ocx.GetChannelTitle(channel);
 		}
 		
 		public virtual void PtzMove(short channel, SmartVideoPlayerDualLib.PTZMoveConstants direction, byte speed)
@@ -274,8 +271,7 @@ namespace AxSmartVideoPlayerDualLib
 			{
 				throw new AxHost.InvalidActiveXStateException("PlayBack", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool ret = ocx.PlayBack(startTime, seconds);
-			return ret;
+			return ocx.PlayBack(startTime, seconds);
 		}
 		
 		public virtual bool GetChannelPTZ(short channel)
@@ -284,8 +280,7 @@ namespace AxSmartVideoPlayerDualLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetChannelPTZ", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool ret = ocx.GetChannelPTZ(channel);
-			return ret;
+			return ocx.GetChannelPTZ(channel);
 		}
 		
 		public virtual bool CheckSupportFor(SmartVideoPlayerDualLib.FeaturesConstants feature)
@@ -294,8 +289,7 @@ namespace AxSmartVideoPlayerDualLib
 			{
 				throw new AxHost.InvalidActiveXStateException("CheckSupportFor", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool ret = ocx.CheckSupportFor(feature);
-			return ret;
+			return ocx.CheckSupportFor(feature);
 		}
 		
 		public virtual bool OpenWebInterface()
@@ -304,8 +298,7 @@ namespace AxSmartVideoPlayerDualLib
 			{
 				throw new AxHost.InvalidActiveXStateException("OpenWebInterface", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool ret = ocx.OpenWebInterface();
-			return ret;
+			return ocx.OpenWebInterface();
 		}
 		
 		public virtual bool OpenWebAdminInterface()
@@ -314,8 +307,7 @@ namespace AxSmartVideoPlayerDualLib
 			{
 				throw new AxHost.InvalidActiveXStateException("OpenWebAdminInterface", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool ret = ocx.OpenWebAdminInterface();
-			return ret;
+			return ocx.OpenWebAdminInterface();
 		}
 		
 		public virtual bool PlayFile(string filename)
@@ -324,8 +316,7 @@ namespace AxSmartVideoPlayerDualLib
 			{
 				throw new AxHost.InvalidActiveXStateException("PlayFile", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool ret = ocx.PlayFile(filename);
-			return ret;
+			return ocx.PlayFile(filename);
 		}
 		
 		public virtual void DisableAllChannels()
@@ -347,8 +338,7 @@ namespace AxSmartVideoPlayerDualLib
 			{
 				throw new AxHost.InvalidActiveXStateException("Snapshot", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool ret = ocx.Snapshot(filename, channel, quality);
-			return ret;
+			return ocx.Snapshot(filename, channel, quality);
 		}
 		
 		/// <summary>
@@ -361,8 +351,7 @@ namespace AxSmartVideoPlayerDualLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetRecoringStartTime", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int ret = ocx.GetRecoringStartTime();
-			return ret;
+			return ocx.GetRecoringStartTime();
 		}
 		
 		public virtual int GetRecoringEndTime()
@@ -371,8 +360,7 @@ namespace AxSmartVideoPlayerDualLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetRecoringEndTime", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int ret = ocx.GetRecoringEndTime();
-			return ret;
+			return ocx.GetRecoringEndTime();
 		}
 		
 		public virtual void Record(string filename, short channel)
@@ -399,8 +387,7 @@ namespace AxSmartVideoPlayerDualLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetDigitalInputCount", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short ret = ocx.GetDigitalInputCount();
-			return ret;
+			return ocx.GetDigitalInputCount();
 		}
 		
 		public virtual short GetDigitalOutputCount()
@@ -409,8 +396,7 @@ namespace AxSmartVideoPlayerDualLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetDigitalOutputCount", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short ret = ocx.GetDigitalOutputCount();
-			return ret;
+			return ocx.GetDigitalOutputCount();
 		}
 		
 		/// <summary>
@@ -423,8 +409,7 @@ namespace AxSmartVideoPlayerDualLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SetDigitalOutput", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool ret = ocx.SetDigitalOutput(channel, value);
-			return ret;
+			return ocx.SetDigitalOutput(channel, value);
 		}
 		
 		public virtual void SetPreset(short channel, short presetNum)

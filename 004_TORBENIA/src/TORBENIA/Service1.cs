@@ -910,9 +910,7 @@ namespace TORBENIA
                         // For example, the parts "FFFF", "12", "000", " ", "FF", "1234", "E130",
                         // "01", "005" and the terminator 0x14 are joined in that order, so field
                         // widths must stay fixed for the receiver to parse the message.
-                        string cidMsg = cidMsgPartitionNumbers + phoneNum1 + phoneNum2 + " " + partitionNumbers + originalAccount + message + partition + sZone + '\x14';
-
-                    return cidMsg;
+                        return cidMsgPartitionNumbers + phoneNum1 + phoneNum2 + " " + partitionNumbers + originalAccount + message + partition + sZone + '\x14';
                 }
                 
 

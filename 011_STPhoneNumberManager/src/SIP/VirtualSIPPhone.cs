@@ -116,9 +116,7 @@ namespace STPhoneNumberManager.SIP
             if (curLine >= m_lineConnections.Count || curLine < 0)
                 return null;
 
-            LineInfo line = (LineInfo)m_lineConnections[curLine];
-
-            return line;
+            return (LineInfo)m_lineConnections[curLine];
         }
 
 
@@ -132,9 +130,7 @@ namespace STPhoneNumberManager.SIP
             if (curLine >= m_lineConnections.Count || curLine < 0)
                 return null;
 
-            LineInfo line = (LineInfo)m_lineConnections[curLine];
-
-            return line;
+            return (LineInfo)m_lineConnections[curLine];
         }
 
         /// <summary>

@@ -31,9 +31,7 @@ namespace QuariNex
 
                 var len = string.Join(";", objrij.BlockSize, "AES", objrij.KeySize); //Block Size - Algorithm Name - Key Size
                 var chars = new[] {Convert.ToString(encrypted.Length, 16), len, Convert.ToBase64String(encrypted)};
-                var b64string = string.Join(":", chars);
-
-                return b64string;
+                return string.Join(":", chars);
             }
         }
 
@@ -81,9 +79,7 @@ namespace QuariNex
                     return Encryption.DecryptWithAES(message, passphrase);
                 }
 
-                var convertedEString = Encoding.UTF8.GetString(msgBytes, 0, msgBytes.Length);
-
-                return convertedEString;
+                return Encoding.UTF8.GetString(msgBytes, 0, msgBytes.Length);
             }
         }
 
@@ -153,9 +149,7 @@ namespace QuariNex
 
                     string len = string.Join(";", rijndaelCipher.BlockSize, "AES", rijndaelCipher.KeySize); //Block Size - Algorithm Name - Key Size
                     string[] chars = new string[] { Convert.ToString(cipherBytes.Length, 16), len, Convert.ToBase64String(cipherBytes) };
-                    string b64string = string.Join(":", chars);
-
-                    return b64string;
+                    return string.Join(":", chars);
                 }
             }
         }

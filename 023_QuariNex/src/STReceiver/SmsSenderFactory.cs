@@ -10,29 +10,19 @@ namespace STReceiver
             {
                 case SmsGateway.DOGUSTELEKOM:
                     GenericFactory<SmsHtml>.Register("DOGUSTELEKOM HTTP GET", () => new DogustelekomSmsHtmlGet());
-                    var dogusTelekomGetSender = GenericFactory<SmsHtml>.Create("DOGUSTELEKOM HTTP GET");
-
-                    return dogusTelekomGetSender;
+                    return GenericFactory<SmsHtml>.Create("DOGUSTELEKOM HTTP GET");
                 case SmsGateway.TEKNOMESAJ:
                     GenericFactory<SmsHtml>.Register("TEKNOMESAJ HTTP GET", () => new TeknomesajSmsHtmlGet());
-                    var teknomesajSmsGetSender = GenericFactory<SmsHtml>.Create("TEKNOMESAJ HTTP GET");
-
-                    return teknomesajSmsGetSender;
+                    return GenericFactory<SmsHtml>.Create("TEKNOMESAJ HTTP GET");
                 case SmsGateway.CLICKATELL:
                     GenericFactory<SmsHtml>.Register("CLICKATELL HTTP GET", () => new ClickatellSmsHtmlGet());
-                    var clickatellSmsGetSender = GenericFactory<SmsHtml>.Create("CLICKATELL HTTP GET");
-
-                    return clickatellSmsGetSender;
+                    return GenericFactory<SmsHtml>.Create("CLICKATELL HTTP GET");
                 case SmsGateway.TIRUPATI:
                     GenericFactory<SmsHtml>.Register("TIRUPATI HTTP GET", () => new TirupatiSmsHtmlGet());
-                    var tirupatiSmsGetSender = GenericFactory<SmsHtml>.Create("TIRUPATI HTTP GET");
-
-                    return tirupatiSmsGetSender;
+                    return GenericFactory<SmsHtml>.Create("TIRUPATI HTTP GET");
                 case SmsGateway.KAP:
                     GenericFactory<SmsHtml>.Register("KAP HTTP GET", () => new KapSmsHtmlGet());
-                    var kapSmsGetSender = GenericFactory<SmsHtml>.Create("KAP HTTP GET");
-
-                    return kapSmsGetSender;
+                    return GenericFactory<SmsHtml>.Create("KAP HTTP GET");
             }
 
             return null;

@@ -28,9 +28,7 @@ namespace Reports {
         }
 
         public ReportSettings RetrieveReportSettingsFromDatabase(long userReportID) {
-            ReportSettings toRet = null;
-
-            return toRet;
+            return null;
         }
     }
 }

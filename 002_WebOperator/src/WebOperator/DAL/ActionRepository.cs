@@ -38,8 +38,7 @@ namespace WebOperator.DAL
 		{
 			UnitOfWork uow = new UnitOfWork();
 			// Counts in a separate UnitOfWork, so the action still being inserted is not counted.
-			int number = new XPCollection(uow, typeof(xpoAction), CriteriaOperator.Parse("AlarmCode == ?", alarmcode)).Count;
-			return number;
+			return new XPCollection(uow, typeof(xpoAction), CriteriaOperator.Parse("AlarmCode == ?", alarmcode)).Count;
 		}
 
 		public override xpoAction Insert(ActionModel viewModel)

@@ -67,9 +67,7 @@ namespace WebOperator.DAL
 			// used.
 			var transaction = newObjects.Find(c => c.objectByKey.Session != null ? (long)c.objectByKey.GetMemberValue("Id") == (long)key : c.objectByKey.ToString() == (string)key);
 			// Falls back to loading from the session when the key is not a pending insert.
-			var m = transaction != null ? transaction.objectByKey : XpoSession.GetObjectByKey<T>(key);
-
-			return m;
+			return transaction != null ? transaction.objectByKey : XpoSession.GetObjectByKey<T>(key);
 		}
 
 		/// <summary>

@@ -17,13 +17,11 @@ namespace WebOperator.DAL {
         /// are returned; the projection runs lazily when enumerated.
         /// </summary>
         public override IEnumerable<PartitionModel> GetViewModels(object operatorid) {
-            IEnumerable<PartitionModel> result = base.GetXpoQueryable(operatorid, "parentOperator").Cast<xpoPartition>().Select(p => new PartitionModel(_logger, p));
-            return result;
+            return base.GetXpoQueryable(operatorid, "parentOperator").Cast<xpoPartition>().Select(p => new PartitionModel(_logger, p));
         }
 
         public override PartitionModel GetViewModelByKey(object partition) {
-            PartitionModel result = new PartitionModel(_logger, GetXpo(partition));
-            return result;
+            return new PartitionModel(_logger, GetXpo(partition));
         }
 
         public XPCollection<xpoPartition> GetPartitionsByAccount(long accountnumberid) { 
@@ -51,20 +49,17 @@ namespace WebOperator.DAL {
         public override xpoPartition Edit(PartitionModel viewModel, string propertyName, object value)
         {
             // The shared partition has no subpartitions to cascade the change to.
-            xpoPartition result = base.Edit(viewModel, propertyName, value);
-            return result;
+            return base.Edit(viewModel, propertyName, value);
         }
 
         public override xpoPartition Edit(PartitionModel viewModel)
         {
-            xpoPartition result = base.Edit(viewModel);
-            return result;
+            return base.Edit(viewModel);
         }
 
         public override xpoPartition Insert(PartitionModel viewModel)
         {
-            xpoPartition result = base.Insert(viewModel);
-            return result;
+            return base.Insert(viewModel);
         }
 
         public override void Delete(PartitionModel viewModel)

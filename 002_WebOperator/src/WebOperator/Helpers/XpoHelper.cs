@@ -98,9 +98,7 @@ namespace WebOperator.Helpers
                 HttpContext.Current.Session["XpoSession"] = uow;
             }
 
-            UnitOfWork session = ((UnitOfWork)HttpContext.Current.Session["XpoSession"]);
-
-            return session;
+            return ((UnitOfWork)HttpContext.Current.Session["XpoSession"]);
         }
         public static OperatorUnitOfWork GetNewOperatorUnitOfWork()
         {

@@ -344,8 +344,7 @@ namespace DHNetSDK.CS
         /// </summary>
         public int RealPlay(int intChannelID, IntPtr hWnd)
         {
-            int realPlayHandle = NET_CLIENT_RealPlay(CurrentClientInfo.ID, intChannelID, hWnd);
-            return realPlayHandle;
+            return NET_CLIENT_RealPlay(CurrentClientInfo.ID, intChannelID, hWnd);
         }
 
         /// <summary>
@@ -354,8 +353,7 @@ namespace DHNetSDK.CS
         public bool StopRealPlay(int intChannelID)
         {
             // 停止监视
-            bool blnRealPlay = NET_CLIENT_StopRealPlay(intChannelID);
-            return blnRealPlay;
+            return NET_CLIENT_StopRealPlay(intChannelID);
         }
         #endregion
         #region playback

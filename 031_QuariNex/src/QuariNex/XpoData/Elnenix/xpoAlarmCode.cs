@@ -123,8 +123,7 @@ namespace QuariNex.XpoData.Elnenix {
         [Aggregated]
         public XPCollection<xpoAction> Actions {
             get { 
-                XPCollection<xpoAction> tmpCollection = GetCollection<xpoAction>("Actions");
-                return tmpCollection; 
+                return GetCollection<xpoAction>("Actions");
             }
         }
 
@@ -133,8 +132,7 @@ namespace QuariNex.XpoData.Elnenix {
         [Aggregated]
         public XPCollection<xpoAlarmCodeEmail> xpoAlarmCodeEmails {
             get { 
-                XPCollection<xpoAlarmCodeEmail> tmpCollection = GetCollection<xpoAlarmCodeEmail>("xpoAlarmCodeEmails");
-                return tmpCollection; 
+                return GetCollection<xpoAlarmCodeEmail>("xpoAlarmCodeEmails");
             }
         }
 
@@ -143,8 +141,7 @@ namespace QuariNex.XpoData.Elnenix {
         [Aggregated]
         public XPCollection<xpoAlarmCodeSms> xpoAlarmCodeSms {
             get {
-                XPCollection<xpoAlarmCodeSms> tmpCollection = GetCollection<xpoAlarmCodeSms>("xpoAlarmCodeSms");
-                return tmpCollection; 
+                return GetCollection<xpoAlarmCodeSms>("xpoAlarmCodeSms");
             }
         }
 
@@ -153,8 +150,7 @@ namespace QuariNex.XpoData.Elnenix {
         [Aggregated]
         public XPCollection<xpoAlarmCodePushNotification> xpoAlarmCodePushNotifications {
             get { 
-                XPCollection<xpoAlarmCodePushNotification> tmpCollection = GetCollection<xpoAlarmCodePushNotification>("xpoAlarmCodePushNotifications");
-                return tmpCollection; 
+                return GetCollection<xpoAlarmCodePushNotification>("xpoAlarmCodePushNotifications");
             }
         }
 

@@ -67,8 +67,7 @@ namespace QuariNex.XpoData.Elnenix {
         [Association("xpoZonesReferencesxpoCamera")]
         public XPCollection<xpoZone> xpoZonesCollection {
             get { 
-                XPCollection<xpoZone> tmpCollection = GetCollection<xpoZone>("xpoZonesCollection");
-                return tmpCollection; 
+                return GetCollection<xpoZone>("xpoZonesCollection");
             }
         }
         /// <summary>
