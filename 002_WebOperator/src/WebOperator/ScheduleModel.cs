@@ -48,7 +48,7 @@ namespace WebOperator
         {
             get
             {
-                if (xpoSchedule.GetScheduleTypeString(type_) == xpoSchedule.GetScheduleTypeString((byte)0))
+                if (xpoSchedule.GetScheduleTypeString(type_) == xpoSchedule.GetScheduleTypeString((byte)xpoSchedule.tScheduleType.Regular))
                 {
                     return "Regular";
 

@@ -81,7 +81,7 @@ namespace STPhoneNumberManager.SIP
         private VirtualSIPPhone()
         {
             // Exactly LineCount entries, indexed from zero while line ids start at one.
-            m_lineConnections = new ArrayList(2);
+            m_lineConnections = new ArrayList(LineCount);
             m_lineConnections.Add(new LineInfo());
             m_lineConnections.Add(new LineInfo());
             bTcp = true;

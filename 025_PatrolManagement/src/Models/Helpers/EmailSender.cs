@@ -49,7 +49,7 @@ namespace PatrolManagement.Models.Helpers
             email.message = message;
             email.destinations = destination;
             email.destinationsCC = ccEmail;
-            email.status = 0;
+            email.status = (byte)Types.tEmailStatus.PENDING;
             email.lastchange = System.DateTime.Now;
             if (attachements != null)
                 foreach (string path in attachements)
