@@ -247,16 +247,16 @@ namespace TorreVio
 				((IDisposable)pClosedHandCursor).Dispose();
 				m_pClosedHandCursor = null;
 			}
-			Cursor cursor2 = m_pZoomInCursor;
-			if (cursor2 != null)
+			Cursor pZoomInCursor = m_pZoomInCursor;
+			if (pZoomInCursor != null)
 			{
-				((IDisposable)cursor2).Dispose();
+				((IDisposable)pZoomInCursor).Dispose();
 				m_pZoomInCursor = null;
 			}
-			Cursor cursor3 = m_pZoomOutCursor;
-			if (cursor3 != null)
+			Cursor pZoomOutCursor = m_pZoomOutCursor;
+			if (pZoomOutCursor != null)
 			{
-				((IDisposable)cursor3).Dispose();
+				((IDisposable)pZoomOutCursor).Dispose();
 				m_pZoomOutCursor = null;
 			}
 			if (!m_openHandIcon.Equals(IntPtr.Zero))
@@ -521,23 +521,15 @@ namespace TorreVio
 					{
 					case ImagePanelMouseAction.ZoomIn:
 					{
-						Size clientSize4 = ClientSize;
-						Size clientSize5 = ClientSize;
-						float num7 = e.Y;
-						double num8 = e.X;
 						// The point is given as a fraction of the client area. For example, a
 						// click at (160, 120) in a 320x240 panel zooms around (0.5, 0.5) with a
 						// step of 0.85.
-						StepZoomIn_((float)(num8 / (double)clientSize5.Width), (float)((double)num7 / (double)clientSize4.Height), 0.85f);
+						StepZoomIn_((float)(e.X / (double)ClientSize.Width), (float)(e.Y / (double)ClientSize.Height), 0.85f);
 						break;
 					}
 					case ImagePanelMouseAction.ZoomOut:
 					{
-						Size clientSize2 = ClientSize;
-						Size clientSize3 = ClientSize;
-						float num5 = e.Y;
-						double num6 = e.X;
-						StepZoomOut_((float)(num6 / (double)clientSize3.Width), (float)((double)num5 / (double)clientSize2.Height), 0.85f);
+						StepZoomOut_((float)(e.X / (double)ClientSize.Width), (float)(e.Y / (double)ClientSize.Height), 0.85f);
 						break;
 					}
 					}
@@ -614,15 +606,10 @@ namespace TorreVio
 				}
 				if (m_pGalrarelBitmap != null)
 				{
-					Size clientSize = ClientSize;
-					Size clientSize2 = ClientSize;
 					// The logo is centred, then lifted 5 px. The caption fills the area from 5 px
 					// below the logo to the bottom edge.
-					Rectangle rect = new Rectangle((clientSize2.Width - m_pGalrarelBitmap.Width) / 2, (clientSize.Height - m_pGalrarelBitmap.Height) / 2 - 5, m_pGalrarelBitmap.Width, m_pGalrarelBitmap.Height);
-					Size clientSize3 = ClientSize;
-					Size clientSize4 = ClientSize;
-					int num = -5 - rect.Bottom;
-					Rectangle layoutRect = new Rectangle(0, rect.Bottom + 5, clientSize4.Width, clientSize3.Height + num);
+					Rectangle rect = new Rectangle((ClientSize.Width - m_pGalrarelBitmap.Width) / 2, (ClientSize.Height - m_pGalrarelBitmap.Height) / 2 - 5, m_pGalrarelBitmap.Width, m_pGalrarelBitmap.Height);
+					Rectangle layoutRect = new Rectangle(0, rect.Bottom + 5, ClientSize.Width, ClientSize.Height - 5 - rect.Bottom);
 					using (stringFormat = new StringFormat(StringFormatFlags.LineLimit))
 					{
 						stringFormat.Alignment = StringAlignment.Center;
