@@ -121,14 +121,20 @@ namespace WebOperator.Controllers
 
         }
 
+        /// <summary>A system user may change every partition's schedules, an admin user those of his own partition.</summary>
+        private bool MayModifyPartition(UnitOfWork uow, string partitionkey)
+        {
+            var user = uow.Query<WebOperatorUser>().Where(usr => usr.Ws_login == userSession.AccountDAO.Ws_AccessName).SingleOrDefault();
+            return (user.Type == WebOperatorUser.WO_USR_SYSTEM) || ((user.Type == WebOperatorUser.WO_USR_ADMIN) && (user.Partition.partitionid.ToString() == partitionkey));
+        }
+
         [HttpPost, ValidateInput(false)]
         [Log(typeof(ScheduleModel))]
         public ActionResult ScheduleDelete([ModelBinder(typeof(DevExpressEditorsBinder))] ScheduleModel schedule, string partitionkey)
         {
             using (UnitOfWork uow = new UnitOfWork())
             {
-                var user = uow.Query<WebOperatorUser>().Where(usr => usr.Ws_login == userSession.AccountDAO.Ws_AccessName).SingleOrDefault();
-                if (!((user.Type == WebOperatorUser.WO_USR_SYSTEM) || ((user.Type == WebOperatorUser.WO_USR_ADMIN) && (user.Partition.partitionid.ToString() == partitionkey))))
+                if (!MayModifyPartition(uow, partitionkey))
                 {
                     Response.StatusCode = (int)System.Net.HttpStatusCode.InternalServerError;
                     return Content(ProfilesStrings.Profiles_Modify_Error_2, MediaTypeNames.Text.Plain);
@@ -165,9 +171,7 @@ namespace WebOperator.Controllers
              {
                  if (ModelState.IsValid)
                  {
-                     var user = uow.Query<WebOperatorUser>().Where(usr => usr.Ws_login == userSession.AccountDAO.Ws_AccessName).SingleOrDefault();
-
-                     if ((user.Type == WebOperatorUser.WO_USR_SYSTEM)||((user.Type == WebOperatorUser.WO_USR_ADMIN)&&(user.Partition.partitionid.ToString()==partitionkey)))
+                     if (MayModifyPartition(uow, partitionkey))
                      {
                          var success = Settings.Partitions.Find(p => p.IdPartition ==partitionkey).UpdateScheduleTimeslots(scheduleid, TempData["ModifiedTimeslots"]);
                          if (!success)
@@ -200,8 +204,7 @@ namespace WebOperator.Controllers
             var partitionkey = HttpUtility.ParseQueryString(Request.QueryString.ToString()).Get("p");
             using (UnitOfWork uow = new UnitOfWork())
             {
-                var user = uow.Query<WebOperatorUser>().Where(usr => usr.Ws_login == userSession.AccountDAO.Ws_AccessName).SingleOrDefault();
-                if (!((user.Type == WebOperatorUser.WO_USR_SYSTEM) || ((user.Type == WebOperatorUser.WO_USR_ADMIN) && (user.Partition.partitionid.ToString() == partitionkey))))
+                if (!MayModifyPartition(uow, partitionkey))
                 {
                     Response.StatusCode = (int)System.Net.HttpStatusCode.InternalServerError;
                     return Json(new { Data = ProfilesStrings.Profiles_Modify_Error_2 }, JsonRequestBehavior.AllowGet);
