@@ -18,9 +18,7 @@ namespace QuariNex.XpoData.Elnenix {
         // Fields...
         xpoOperator _xpoOperator;
         string _hash;
-        string _xmldata;
         string _hash2;
-        string _xmldata2;
 
         /// <summary>
         /// Key without true means no value is generated; the operatornumber column holds the
