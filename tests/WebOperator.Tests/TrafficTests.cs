@@ -143,6 +143,25 @@ namespace WebOperator.Tests
 		}
 
 		[Fact]
+		public void KickToggleAndPasswordChangeNeedTheGrant()
+		{
+			long op = 2105;
+			using (var uow = new UnitOfWork()) { if (uow.GetObjectByKey<xpoOperator>(op) == null) new xpoOperator(uow) { operatornumber = op, password = "mine", active = true }; uow.CommitChanges(); }
+			var target = LogIn(op, "mine");
+			var other = LogIn(Other, "night");
+			Assert.Throws<WebOperatorException>(() => As(new AdminManagementController(), other, Other, "AdminManagement/KickSession").KickSession(op.ToString()));
+			Assert.Throws<WebOperatorException>(() => As(new AdminManagementController(), other, Other, "AdminManagement/ToggleActiveUser").ToggleActiveUser(op.ToString()));
+			Assert.Throws<WebOperatorException>(() => As(new AdminManagementController(), other, Other, "AdminManagement/ChangeOperatorPassword").ChangeOperatorPassword(op, "taken"));
+			Assert.True(((IWebOpPrincipal)Site.Request("Traffic/EventsPartial", target, op.ToString()).User).IsWebOperatorLogged);
+			using (var uow = new UnitOfWork())
+			{
+				var row = uow.GetObjectByKey<xpoOperator>(op);
+				Assert.True(row.active);
+				Assert.Equal("mine", row.password);
+			}
+		}
+
+		[Fact]
 		public void ToggleActiveAndPasswordChangeWriteTheOperator()
 		{
 			var admin = LogIn(Granted, "desk");

@@ -58,6 +58,9 @@ namespace WebOperator.Controllers
         [HttpPost]
         public void KickSession(string selectedRowByKey)
         {
+            if (!EAAppContext.SecuredObject.IsOperatorGranted(EAAppContext.Operation.UsersAdmin))
+                throw new WebOperatorException(Messages.GRANTS_FAILURE);
+
             using (UnitOfWork uow = EAAppContext.GetUnitOfWork())
             {
                 string operatorName = uow.Query<xpoOperator>().FirstOrDefault(x => (x.operatornumber == Int64.Parse(selectedRowByKey))).operatornumber.ToString();
@@ -74,6 +77,9 @@ namespace WebOperator.Controllers
         [HttpPost]
         public void ToggleActiveUser(string selectedRowByKey)
         {
+            if (!EAAppContext.SecuredObject.IsOperatorGranted(EAAppContext.Operation.UsersAdmin))
+                throw new WebOperatorException(Messages.GRANTS_FAILURE);
+
             using (UnitOfWork uow = EAAppContext.GetUnitOfWork())
             {
                 xpoOperator op = uow.Query<xpoOperator>().FirstOrDefault(o => (o.operatornumber == Int64.Parse(selectedRowByKey)));
@@ -89,6 +95,9 @@ namespace WebOperator.Controllers
         [HttpPost]
         public void ChangeOperatorPassword(long  selectedOperatorId, string password)
         {
+            if (!EAAppContext.SecuredObject.IsOperatorGranted(EAAppContext.Operation.UsersAdmin))
+                throw new WebOperatorException(Messages.GRANTS_FAILURE);
+
             using (UnitOfWork uow = EAAppContext.GetUnitOfWork())
             {
                 xpoOperator op = uow.Query<xpoOperator>().FirstOrDefault(o => (o.operatornumber == selectedOperatorId));
