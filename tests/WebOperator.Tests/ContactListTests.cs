@@ -120,6 +120,21 @@ namespace WebOperator.Tests
 		}
 
 		[Fact]
+		public void EditingAUserWithThePasswordAsLoadedKeepsItAndANewOneIsHashed()
+		{
+			Controller(new ContactListController()).UserEdit(new UserModel { firstname = "Dee", UserName = "dee", password = "open sesame" }, true, key);
+			var list = (PartialViewResult)Controller(new ContactListController()).UsersPartial(key);
+			var loaded = ((System.Collections.Generic.IEnumerable<UserModel>)list.Model).Single();
+			Controller(new ContactListController()).UserEdit(new UserModel { UserID = loaded.UserID, firstname = "Deirdre", UserName = "dee", Status = Status.Active, password = loaded.password }, false, key);
+			Controller(new ContactListController()).UserEdit(new UserModel { UserID = loaded.UserID, firstname = "Dee", UserName = "dee", Status = Status.Active, password = "" }, false, key);
+			using (var uow = Db())
+				Assert.Equal(Utility.HashGenerator.GenerateSHA256("open sesame"), uow.Query<xpoUser>().Single(u => u.userid.ToString() == loaded.UserID).password);
+			Controller(new ContactListController()).UserEdit(new UserModel { UserID = loaded.UserID, firstname = "Dee", UserName = "dee", Status = Status.Active, password = "new one" }, false, key);
+			using (var uow = Db())
+				Assert.Equal(Utility.HashGenerator.GenerateSHA256("new one"), uow.Query<xpoUser>().Single(u => u.userid.ToString() == loaded.UserID).password);
+		}
+
+		[Fact]
 		public void UserPhoneNumbersAreAddedNormalisedAndDeleted()
 		{
 			long userid;

@@ -321,7 +321,9 @@ namespace WebOperator.Controllers
                     {
                         existingUser.firstname = user.firstname;
                         existingUser.lastname = user.lastname;
-                        existingUser.password = Utility.HashGenerator.GenerateSHA256(user.password);
+                        // a password field left as loaded (empty, or the stored hash) keeps the stored hash
+                        if (!string.IsNullOrEmpty(user.password) && user.password != existingUser.password)
+                            existingUser.password = Utility.HashGenerator.GenerateSHA256(user.password);
                         existingUser.RoleID = user.RoleID;
                         existingUser.UserName = user.UserName;
                         existingUser.Status = user.Status;
