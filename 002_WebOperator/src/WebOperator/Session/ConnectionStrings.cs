@@ -27,7 +27,7 @@ namespace WebOperator.Session
             Name = isTest ? $"{name}_Test" : name;
 
             DbPass = string.Join(":", conParts.Skip(2));
-            DbPass = DbPass == "" ? "DEFAULT_DB_PASSWORD" : DbPass;
+            DbPass = DbPass == "" ? System.Configuration.ConfigurationManager.AppSettings["dbPassword"] : DbPass;
 
             if (!ConnectionList.ContainsKey(resKey))
                 throw new KeyNotFoundException($"Database kind '{resKey}' doesn't exist. Please, look at the WebAdmin ConnectionStrings.cs file.");
