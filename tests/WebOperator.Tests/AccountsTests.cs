@@ -157,6 +157,27 @@ namespace WebOperator.Tests
 		}
 
 		[Fact]
+		public void OperatorOutsideTheSupervisorsMayNotEditThePartition()
+		{
+			const long Member = 33;
+			using (var uow = new UnitOfWork())
+			{
+				var member = uow.GetObjectByKey<xpoOperator>(Member) ?? new xpoOperator(uow) { operatornumber = Member, password = "pass", active = true, Group = new xpoGroup(uow) { name = "Operators" } };
+				uow.CommitChanges();
+				new xpoAccountGroup { Account = uow.GetObjectByKey<xpoAccount>(account), Group = member.Group }.Save();
+			}
+			var session = Site.NewSession();
+			LogIn(session, Member);
+			Assert.Equal("error", Screen(session, Member).EditorChanged(new JsonValue { value = "Renamed" }, 0, key, null).Data);
+			Assert.Equal("error", Screen(session, Member).DisablingDateChanged(new JsonValue { value = "x;2026-12-20;2026-12-24" }, 1, 1, key, null).Data);
+			using (var uow = new UnitOfWork())
+			{
+				Assert.Equal("Accounts shop", Row(uow).partitionname);
+				Assert.Null(Row(uow).disablestart);
+			}
+		}
+
+		[Fact]
 		public void OperatorWithoutTheRightIsRefused()
 		{
 			var stranger = Site.NewSession();

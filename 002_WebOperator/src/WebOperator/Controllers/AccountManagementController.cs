@@ -77,6 +77,7 @@ namespace WebOperator.Controllers
             {
                 xpoPartition partition = GetPartitionDC(uow, partitionkey);
                 if (partition == null) return Json("error");
+                if (!IsUserPartitionSuperviser((IWebOpPrincipal)User)) return Json("error");
 
                 AccessOperator.XpoOperator = ((IWebOpPrincipal)User).UserSecurithorOperator;
                 AccessOperator.Localize(_loc);
@@ -109,6 +110,7 @@ namespace WebOperator.Controllers
             }
         }
 
+        [HttpPost]
         public JsonResult DisablingDateChanged(JsonValue data, byte type, byte tabIndex, string partitionkey, object arg)
         {
             UnitOfWork unitOfWork = new UnitOfWork(XpoDefault.DataLayer);
@@ -116,6 +118,7 @@ namespace WebOperator.Controllers
             {
                 xpoPartition partition = GetPartitionDC(uow, partitionkey);
                 if (partition == null) return Json("error");
+                if (!IsUserPartitionSuperviser((IWebOpPrincipal)User)) return Json("error");
 
                 AccessOperator.XpoOperator = ((IWebOpPrincipal)User).UserSecurithorOperator;
                 AccessOperator.Localize(_loc);
