@@ -90,12 +90,11 @@ namespace WebOperator.Controllers
                 model.TestDuration = testduration; //test mode duration
                 model.TestEmailSmsEnable = (int) testemailsmsenable; //test mode email sms enable
 
+                uint calendarId = unitOfWork.FindObject<xpoScheduleCalendar>(CriteriaOperator.Parse("SchedulerGroup = ?", SettingsOperatorGroup.Renvenor)).OID;
                 Task.Factory.StartNew(() =>
                 {
-                    uint calendarId = unitOfWork.FindObject<xpoScheduleCalendar>(CriteriaOperator.Parse("SchedulerGroup = ?", SettingsOperatorGroup.Renvenor)).OID;
-
-                    Scheduler.ForceTestWorkingStart(uint.Parse(partition.partitionname), calendarId, model.TestStartDate);
-                    Scheduler.ForceTestWorkingFinish(uint.Parse(partition.partitionname), calendarId, model.TestStartDate.Add(new TimeSpan(0, (int)model.TestDuration, 0)));
+                    Scheduler.ForceTestWorkingStart(uint.Parse(model.partitionname), calendarId, model.TestStartDate);
+                    Scheduler.ForceTestWorkingFinish(uint.Parse(model.partitionname), calendarId, model.TestStartDate.Add(new TimeSpan(0, (int)model.TestDuration, 0)));
                 });
 
                 XpoReporter.Write<PartitionModel>(model);
