@@ -132,6 +132,8 @@ namespace WebOperator.Tests
 			sms.destinations = "5559999";
 			controller.AlarmCodeSmsEdit(sms, id);
 			Assert.Equal("5559999", new AlarmCodeModel { id = id }.Sms.Single().destinations);
+			new WebOperator.DAL.AlarmCodeSmsRepository(new UnitOfWork()).EditUnsavedObject(sms, "notes", "edited");
+			Assert.Equal("edited", new AlarmCodeModel { id = id }.Sms.Single().notes);
 
 			controller.AlarmCodeSmsDelete(sms, id);
 			Assert.Empty(new AlarmCodeModel { id = id }.Sms);

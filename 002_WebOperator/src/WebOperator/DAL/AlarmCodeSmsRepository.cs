@@ -57,7 +57,7 @@ namespace WebOperator.DAL
         }
 
         /// <summary>
-        /// Sets one property by name on the stored entry; no save or commit follows.
+        /// Sets one property by name on the stored entry and saves it at once.
         /// </summary>
         public void EditUnsavedObject(AlarmCodeSmsModel viewModel, string propertyName, object value)
         {
@@ -66,6 +66,7 @@ namespace WebOperator.DAL
                 xpoAlarmCodeSms alarmcodesms = unitOfWork.GetObjectByKey<xpoAlarmCodeSms>(viewModel.Id);
 
                 alarmcodesms.SetMemberValue(propertyName, value);
+                unitOfWork.CommitChanges();
             }
         }
     }
