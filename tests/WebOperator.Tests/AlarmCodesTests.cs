@@ -140,6 +140,12 @@ namespace WebOperator.Tests
 		}
 
 		[Fact]
+		public void MissingInstructionGivesNull()
+		{
+			Assert.Null(new WebOperator.DAL.Repository.AlarmCodeInstructionRepository(new UnitOfWork()).GetViewModelByKey(long.MaxValue));
+		}
+
+		[Fact]
 		public void PushNotificationsGoToPartitionUsers()
 		{
 			long id = AddCode("P1", 1);

@@ -55,13 +55,14 @@ namespace WebOperator.DAL.Repository
         //
         public override AlarmCodeIntructionModel GetViewModelByKey(object instructionid)
         {
-            // Only an ArgumentNullException from the lookup or the mapping turns into a null
-            // result. Any other exception still reaches the caller.
+            // An id that is not found, or an ArgumentNullException from the lookup or the mapping,
+            // gives a null result. Any other exception still reaches the caller.
             try
             {
                 // Find the specific record by alarmcode model
                 //
                 var instruction = GetXpo(instructionid);
+                if (instruction == null) return null;
 
                 // Specific instruction information
                 //
