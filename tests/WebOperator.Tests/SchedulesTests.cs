@@ -114,6 +114,14 @@ namespace WebOperator.Tests
 		}
 
 		[Fact]
+		public void DifferentSchedulesAreNotEqual()
+		{
+			var night = new ScheduleModel { name = "Night" };
+			Assert.DoesNotContain(new ScheduleModel { name = "Day", type = 2 }, new List<ScheduleModel> { night });
+			Assert.True(night.Equals(night));
+		}
+
+		[Fact]
 		public void ScheduleInfoAndSchedulerShowTheTimeslots()
 		{
 			var monday = new DateTime(2026, 12, 21, 8, 0, 0);

@@ -261,7 +261,7 @@ namespace WebOperator
         }
 
         /// <summary>
-        /// Not a real equality test: it always returns true and changes this object. The cast
+        /// Equal only to itself, as the other models; the comparison changes this object. The cast
         /// throws InvalidCastException for another type and a null obj causes a
         /// NullReferenceException on the first compare.
         /// </summary>
@@ -280,7 +280,7 @@ namespace WebOperator
             // afterwards.
             thumbnail = null;
 
-            return true;
+            return ReferenceEquals(this, obj);
         }
     }
 }
