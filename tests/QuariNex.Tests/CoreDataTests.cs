@@ -216,5 +216,31 @@ namespace QuariNex.Tests
 				Assert.Null(camera.CameraEmail);
 			}
 		}
+
+		[Fact]
+		public void AnOperatorHoldsOnlyItsActiveRights()
+		{
+			using (var uow = new UnitOfWork(db.DataLayer))
+			{
+				var op = new xpoOperator(uow) { operatornumber = 5101, firstname = "Ben" };
+				foreach (var name in new[] { "OPERATOR_ADD", "OPERATOR_DELETE" })
+				{
+					var right = (xpoRight)uow.GetClassInfo<xpoRight>().CreateNewObject(uow);
+					right.name = name;
+					op.OperatorRights.Add(new xpoOperatorRight(uow) { Rights = right, active = name == "OPERATOR_ADD" });
+				}
+				uow.CommitChanges();
+			}
+
+			using (var uow = new UnitOfWork(db.DataLayer))
+			{
+				OperatorRights.GetPermissions(uow.GetObjectByKey<xpoOperator>(5101L));
+				Assert.True(OperatorRights.HasPermission(0, "OPERATOR_ADD"));
+				Assert.False(OperatorRights.HasPermission(0, "OPERATOR_DELETE"));
+				Assert.False(OperatorRights.HasPermission(0, "RIGHT_EDIT"));
+				OperatorRights.ReleasePermissions();
+				Assert.False(OperatorRights.HasPermission(0, "OPERATOR_ADD"));
+			}
+		}
 	}
 }

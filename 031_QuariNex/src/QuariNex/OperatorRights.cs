@@ -3,8 +3,9 @@
  * so the type needs no instance. The fields are the group id, name, criteria and filter values,
  * the event filter, hardware id, operator name, the camera pickup flag, a rights list, the last
  * operator name and an initialized flag. Every property getter returns a constant (null, 0 or
- * true), and every setter discards its value. GetPermissions and ReleasePermissions have empty
- * bodies, and HasPermission and the GetFilter overloads return fixed results.
+ * true), and every setter discards its value. GetPermissions fills the rights list with the
+ * operator's active rights and ReleasePermissions empties it; HasPermission looks the right up in
+ * that list, and the GetFilter overloads return fixed results.
  */
 using System;
 using System.Collections;
@@ -119,12 +120,15 @@ namespace QuariNex
 
 
         /// <summary>
-        /// The body is empty, so after this call the static fields and the rights list keep
-        /// whatever values they already held.
+        /// Fills the rights list with the names of the operator's active rights; the static fields
+        /// keep whatever values they already held.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void GetPermissions(xpoOperator loggedOperator)
         {
+            rights.Clear();
+            foreach (xpoOperatorRight right in loggedOperator.OperatorRights)
+                if (right.active) rights.Add(right.Rights.name);
         }
 
         /// <summary>
@@ -133,6 +137,7 @@ namespace QuariNex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReleasePermissions()
         {
+            rights.Clear();
         }
 
 
@@ -142,9 +147,7 @@ namespace QuariNex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool HasPermission(byte type, string rightname)
         {
-            // Returns true for every type and right name, including null or empty names, so every
-            // permission check passes.
-            return true;
+            return rights.Contains(rightname);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
