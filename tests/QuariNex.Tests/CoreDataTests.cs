@@ -242,5 +242,21 @@ namespace QuariNex.Tests
 				Assert.False(OperatorRights.HasPermission(0, "OPERATOR_ADD"));
 			}
 		}
+
+		[Fact]
+		public void TheOperatorsFilterSelectsOnlyTheRecordsItNames()
+		{
+			using (var uow = new UnitOfWork(db.DataLayer))
+			{
+				foreach (var name in new[] { "North", "South", "East" })
+					new xpoGroup(uow) { name = name + " filter" };
+				uow.CommitChanges();
+
+				var filter = OperatorRights.GetFilter(uow, "name = 'North filter'", "name = 'South filter'");
+				Assert.Equal(new[] { "North filter", "South filter" }, new XPCollection<xpoGroup>(uow, filter).Select(g => g.name).OrderBy(n => n).ToArray());
+				filter = OperatorRights.GetFilter(uow, CriteriaOperator.Parse("name = ?", "East filter"), "");
+				Assert.Equal(new[] { "East filter" }, new XPCollection<xpoGroup>(uow, filter).Select(g => g.name).ToArray());
+			}
+		}
 	}
 }

@@ -5,7 +5,7 @@
  * operator name and an initialized flag. Every property getter returns a constant (null, 0 or
  * true), and every setter discards its value. GetPermissions fills the rights list with the
  * operator's active rights and ReleasePermissions empties it; HasPermission looks the right up in
- * that list, and the GetFilter overloads return fixed results.
+ * that list, and the GetFilter overloads join the filters they are given.
  */
 using System;
 using System.Collections;
@@ -82,21 +82,17 @@ namespace QuariNex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static CriteriaOperator GetFilter(Session sess, string filter, string filter2)
 		{
-			// Returns null whatever session and filter strings are passed. In DevExpress filtering
-			// a null CriteriaOperator means no condition, so an XPO collection given this result
-			// is not narrowed.
-			return null;
+			// Either filter matches; an empty one adds no condition.
+			return CriteriaOperator.Or(CriteriaOperator.Parse(filter), CriteriaOperator.Parse(filter2));
 		}
 
         /// <summary>
-        /// Overload that takes an existing CriteriaOperator instead of a string. It also returns
-        /// null and drops the criteria passed in, so the result again leaves a collection
-        /// unnarrowed.
+        /// Overload that takes an existing CriteriaOperator instead of a string.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static CriteriaOperator GetFilter(Session sess, CriteriaOperator criteria, string filter2)
 		{
-			return null;
+			return CriteriaOperator.Or(criteria, CriteriaOperator.Parse(filter2));
 		}
 
 
