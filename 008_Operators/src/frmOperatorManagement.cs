@@ -176,6 +176,8 @@ namespace Operators
 
         private void gvOperators_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
+            // La suppression vaut pour la ligne éditée : elle est réactivée à l'édition d'une autre ligne
+            btnGroupSelectionDelete.Enabled = false;
         }
 
         private void gvOperators_RowCountChanged(object sender, EventArgs e)

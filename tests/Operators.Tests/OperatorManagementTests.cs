@@ -200,6 +200,17 @@ namespace Operators.Tests
 		}
 
 		[Fact]
+		public void Delete_IsDisabledWhenTheFocusMovesToYourOwnRowWithoutEditing()
+		{
+			Open("1");
+			var view = Field<GridView>("gvOperators");
+			Assert.True(Focus(2, "colfirstname"));
+			view.FocusedRowHandle = Enumerable.Range(0, view.DataRowCount).Single(i => (long)view.GetRowCellValue(i, "OperatorNumber") == 1);
+
+			Assert.False(Field<Button>("btnGroupSelectionDelete").Enabled);
+		}
+
+		[Fact]
 		public void DeniedRights_BlockEditingAndTheRightsTemplate()
 		{
 			Open("2");
