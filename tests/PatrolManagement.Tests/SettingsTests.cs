@@ -140,6 +140,18 @@ namespace PatrolManagement.Tests
 			Assert.Null(login.ErrorMsg);
 			Assert.Equal(4711, login.Operator.operatornumber);
 		}
+
+		[Fact]
+		public void AnOperatorIsInTheRolesItsIdentityHoldsOnly()
+		{
+			var assembly = typeof(PatrolManagement.Utils).Assembly;
+			var identity = Activator.CreateInstance(assembly.GetType("PatrolManagement.Models.Authentication.OperatorIdentity"), "4711", "Op", "", new[] { "Supervisor" });
+			var principal = (System.Security.Principal.IPrincipal)Activator.CreateInstance(assembly.GetType("PatrolManagement.Models.Authentication.OperatorPrincipal"), true);
+			principal.GetType().GetProperty("Identity").SetValue(principal, identity);
+
+			Assert.True(principal.IsInRole("Supervisor"));
+			Assert.False(principal.IsInRole("Administrator"));
+		}
 	}
 }
 

@@ -36,6 +36,6 @@ namespace PatrolManagement.Models.Authentication
         public bool IsAuthenticated { [MethodImpl(MethodImplOptions.NoInlining)] get { return !string.IsNullOrEmpty(this._name); } }
         public string Name { [MethodImpl(MethodImplOptions.NoInlining)] get { return this._name; } [MethodImpl(MethodImplOptions.NoInlining)] private set { this._name = value; } }
         public string operatorNumber { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } [MethodImpl(MethodImplOptions.NoInlining)] private set { } }
-        public string[] Roles { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } [MethodImpl(MethodImplOptions.NoInlining)] private set { } }
+        public string[] Roles { [MethodImpl(MethodImplOptions.NoInlining)] get { return this._roles; } [MethodImpl(MethodImplOptions.NoInlining)] private set { this._roles = value; } }
     }
 }

@@ -6,6 +6,7 @@
 namespace PatrolManagement.Models.Authentication
 {
     using System.Diagnostics.CodeAnalysis;
+    using System.Linq;
     using System.Runtime.CompilerServices;
     using System.Security.Principal;
     using System.Windows;
@@ -17,11 +18,11 @@ namespace PatrolManagement.Models.Authentication
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool IsInRole(string role)
         {
-            return true;
+            return this._identity.Roles.Contains(role);
         }
 
         // Properties
-        public OperatorIdentity Identity { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public OperatorIdentity Identity { [MethodImpl(MethodImplOptions.NoInlining)] get { return this._identity; } [MethodImpl(MethodImplOptions.NoInlining)] set { this._identity = value; } }
 
         /// <summary>
         /// Implemented explicitly so that the public Identity can expose the narrower
