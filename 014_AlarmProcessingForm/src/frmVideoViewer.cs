@@ -54,6 +54,8 @@ namespace AlarmProcessingForm
         {
             InitializeComponent();
 
+            // Set video window URL (live video)
+            axWindowsMediaPlayer.URL = zone;
             axWindowsMediaPlayer.settings.volume = Settings.Default.LiveVideoMuteVolume;
 
 

@@ -335,5 +335,16 @@ namespace AlarmProcessing.Tests
                 Assert.Equal("Stopped", player.PlayState);
             }
         }
+
+        [Fact]
+        public void LiveVideoViewerPlaysTheAddressItIsGiven()
+        {
+            using (var form = new AlarmProcessingForm.frmVideoViewer("http://127.0.0.1/live/zone3", "1001", "1", "E130", true))
+            {
+                var player = Field<AxWMPLib.AxWindowsMediaPlayer>(form, "axWindowsMediaPlayer");
+                Assert.Equal("http://127.0.0.1/live/zone3", player.URL);
+                Assert.Equal("Playing", player.PlayState);
+            }
+        }
     }
 }
