@@ -188,6 +188,35 @@ namespace PatrolManagement.Tests
 			using (var uow = new UnitOfWork() { ConnectionString = DatabaseConnectionHelper.GetConnectionString() })
 				Assert.Equal(new[] { keptId }, uow.GetObjectByKey<xpoGuard>(guardId).xpoGuardSkillLists.Select(l => l.Skill.skillid).ToArray());
 		}
+
+		[Fact]
+		public void ARowOfTheGuardSkillsListIsDeletedAndANewOneAddedThroughTheCommands()
+		{
+			long guardId, skillId, linkId;
+			using (var uow = new UnitOfWork() { ConnectionString = DatabaseConnectionHelper.GetConnectionString() })
+			{
+				var guard = new xpoGuard(uow) { username = "listed", firstname = "E", lastname = "F" };
+				var skill = new xpoGuardSkill(uow) { shortdesc = "Night watch" };
+				var link = new xpoGuardSkillList(uow) { Guard = guard, Skill = skill };
+				uow.CommitChanges();
+				guardId = guard.userid; skillId = skill.skillid; linkId = link.guardskillsid;
+			}
+			Type type = typeof(PatrolManagement.Utils).Assembly.GetType("PatrolManagement.Models.ViewModels.SkillsManagementViewModel");
+			object model = Activator.CreateInstance(type);
+			var list = (XPCollection<xpoGuardSkillList>)type.GetProperty("GuardSkillsList").GetValue(model);
+
+			((ICommand)type.GetProperty("DeleteSkillCommand").GetValue(model)).Execute(list.Single(l => l.guardskillsid == linkId));
+			// a row the grid adds to the list is stored by Add and Save
+			list.Add(new xpoGuardSkillList(list.Session) { Guard = list.Session.GetObjectByKey<xpoGuard>(guardId), Skill = list.Session.GetObjectByKey<xpoGuardSkill>(skillId) });
+			((ICommand)type.GetProperty("AddNewSkillCommand").GetValue(model)).Execute(null);
+			((ICommand)type.GetProperty("SaveSkillsChangesCommand").GetValue(model)).Execute(null);
+
+			using (var uow = new UnitOfWork() { ConnectionString = DatabaseConnectionHelper.GetConnectionString() })
+			{
+				Assert.Null(uow.GetObjectByKey<xpoGuardSkillList>(linkId));
+				Assert.Equal(new[] { skillId }, uow.GetObjectByKey<xpoGuard>(guardId).xpoGuardSkillLists.Select(l => l.Skill.skillid).ToArray());
+			}
+		}
 	}
 }
 

@@ -1,9 +1,8 @@
 /*
  * Backs a screen for guard skills over XPO data. The constructor opens the main unit of work,
- * loads the guard skill list through a second, separate unit of work, and builds one unselected
- * helper for each stored xpoGuardSkill. Commit, delete and save all go through the main unit of
- * work. Cancel drops the list by reloading it from a fresh unit of work, so objects in
- * GuardSkillsList belong to a different session than uow.
+ * loads the guard skill list through it, and builds one unselected helper for each stored
+ * xpoGuardSkill. Commit, delete and save all go through the main unit of work, the session of the
+ * objects in GuardSkillsList. Cancel reloads the list from the data store.
  */
 using DevExpress.Mvvm;
 using DevExpress.Xpo;
@@ -152,9 +151,9 @@ namespace PatrolManagement.Models.ViewModels
         #region Methods
         void initGuardSkillsList()
         {
-            // Each call creates a new UnitOfWork, so the earlier collection and any unsaved edits
-            // to its objects are dropped and the rows are read again from the data store.
-            GuardSkillsList = new XPCollection<xpoGuardSkillList>(new UnitOfWork());
+            // Each call builds a new collection, so the rows are read again from the data store,
+            // in uow, the session that deletes, saves and commits them.
+            GuardSkillsList = new XPCollection<xpoGuardSkillList>(uow);
         }
         #endregion
 
@@ -165,8 +164,7 @@ namespace PatrolManagement.Models.ViewModels
         }
         void saveSkillsChanges(object parameter)
         {
-            // Commits only changes tracked by uow; edits to GuardSkillsList objects live in the
-            // session made by initGuardSkillsList.
+            // Commits the changes tracked by uow, those to GuardSkillsList objects among them.
             uow.CommitChanges();
         }
         void saveSkills(object parameter)
@@ -198,7 +196,7 @@ namespace PatrolManagement.Models.ViewModels
         }
         private void addSkill()
         {
-            // Saves through uow, not through the session that loaded the collection.
+            // Saves through uow, the session that loaded the collection.
             uow.Save(this.GuardSkillsList);
         }
         #endregion
