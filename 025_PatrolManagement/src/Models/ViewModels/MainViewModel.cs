@@ -127,13 +127,12 @@ namespace PatrolManagement.Models.ViewModels
          public MainViewModel()
          {
             uow = new UnitOfWork();
+            uow.ConnectionString = DataAccessLayer.ConnectionString;
 
             if ( Settings.Default.firstTime == true)
             {
                 createDefaultSkills();
             }
-
-            uow.ConnectionString = DataAccessLayer.ConnectionString;
 
             authenticationService = new AuthenticationService();
 
