@@ -113,6 +113,13 @@ namespace WebOperator.Tests
 		}
 
 		[Fact]
+		public void HoldUpEventsThatCannotBeMadeAreReported()
+		{
+			// the database holds no hold-up procedure, so no hold-up event can be made
+			Assert.ThrowsAny<Exception>(() => new WebOperator.DAL.EventRepository().CreateEvents());
+		}
+
+		[Fact]
 		public void LiveSessionsNeedTheGrantAndAKickEndsTheOtherSession()
 		{
 			var other = LogIn(Other, "night");

@@ -254,13 +254,14 @@ namespace WebOperator.DAL
                     EVM.Print = true;
 
                     // Each hold-up event goes to the queue as a hold-up report; an error stops the
-                    // remaining holds and is discarded below.
+                    // remaining holds and goes to the caller.
                     var reporter = new Reporter(QueueReport.HoldupEvent, EVM, "WebOperator");
                     reporter.SendToPrintQueue();
                 }
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
