@@ -110,6 +110,8 @@ namespace WebOperator.Tests
 			var view = Assert.IsType<PartialViewResult>(c.SchedulesPartial(partitionkey));
 			Assert.Equal("SchedulePartial", view.ViewName);
 			Assert.Contains(((List<Schedule.Schedule>)view.ViewData["schedules"]), s => s.ScheduleId == id && s.ScheduleName == "List night");
+			using (var uow = new UnitOfWork())
+				Assert.Contains(new WebOperator.DAL.ScheduleRepository(uow).GetViewModels(long.Parse(partitionkey)), s => s.Id == id);
 			Assert.Empty((List<Schedule.Schedule>)((PartialViewResult)As(new SchedulesController(), SystemOperator, "").SchedulesPartial("999999")).ViewData["schedules"]);
 		}
 

@@ -21,9 +21,8 @@ namespace WebOperator.DAL
 
         public override IEnumerable<ScheduleModel> GetViewModels(object partitionkey)
         {
-            // The same key supplies both the account number and the partition number, so only rows
-            // where they are equal match.
-            long partitionaccountnumber = (long)partitionkey;
+            // The key is the partition's id; the account number is that of the partition's account.
+            long partitionaccountnumber = Xpo.GetObjectByKey<xpoPartition>(partitionkey).Account.accountnumber;
             long partitionnumber = (long)partitionkey;
 
             return Xpo.Query<xpoSchedule>()
