@@ -146,6 +146,7 @@ namespace WebOperator.Controllers
                 else
                     end = end.ThisMomentTime();
 
+                DateTime oldStart = model.DTDisabledStart, oldEnd = model.DTDisabledEnd;
                 RemoveDisableAlarm(partition, start, end, type);
                 AddDisableAlarm(partition, start, end, type);
                 model.GetData(partition);
@@ -156,7 +157,7 @@ namespace WebOperator.Controllers
                 DateTime disableEnd = end;
                 Task.Factory.StartNew(() =>
                 {
-                    Scheduler.ForceDisabledOff(model.partitionname, calendarId, model.DTDisabledStart, model.DTDisabledEnd, type);
+                    Scheduler.ForceDisabledOff(model.partitionname, calendarId, oldStart, oldEnd, type);
                     Scheduler.ForceDisabled(model.partitionname, calendarId, disableStart, disableEnd, type);
                 });
             }
