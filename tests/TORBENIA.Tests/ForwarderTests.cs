@@ -197,6 +197,14 @@ namespace TORBENIA.Tests
                     connection.Ack();
                     Assert.Null(connection.ReadLine(2500));
                 }
+
+                // The receiver drops the link and connects again: the next event reaches it.
+                ForwarderDatabase.Insert("4321", "3401");
+                Thread.Sleep(2000);
+                client = new TcpClient();
+                client.Connect(IPAddress.Loopback, port);
+                using (var connection = new ReceiverConnection(client))
+                    Assert.Equal(Line("4321", "3401"), connection.ReadLine(15000));
             }
         }
 

@@ -615,8 +615,11 @@ namespace TORBENIA
                 if (alarmServer == null || !alarmServer.Active || alarmConnection == null || !alarmConnection.Connected)
                 {
                     
-                    alarmServer = new TcpListenerEx(ipaddress, port);
-                    alarmServer.Start();
+                    if (alarmServer == null || !alarmServer.Active)
+                    {
+                        alarmServer = new TcpListenerEx(ipaddress, port);
+                        alarmServer.Start();
+                    }
                     alarmConnection = alarmServer.AcceptTcpClient();
                     alarmStream = alarmConnection.GetStream();
                 }
