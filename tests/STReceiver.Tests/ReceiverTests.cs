@@ -300,4 +300,19 @@ namespace STReceiver.Tests
             Assert.Contains("Third 127.0.0.1:" + newPort + " Listening", ReceiverWindow.Status(third));
         }
     }
+
+    public class SmsConversionTests
+    {
+        [Fact]
+        public void TestReportEndsWithTheByteOfItsLastCharacter()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "streceiver-sms-" + Guid.NewGuid().ToString("N")) + "/";
+            var sms = new PDUinfo { address = new PDUaddress { number = "+15551234" }, rcvdata = "\u03E8" };
+            new SMStoIXRARO(folder).toIXRARO(sms, '2', '1');
+            // receiver, line, the report code, the three-character suffix, then the ASCII byte of
+            // the payload's last character ('?' for the suffix's soft hyphen) twice
+            Assert.Equal("#@221\u03E8\u00AD\u00AD\u00AD63 63",
+                File.ReadAllLines(folder + "dbc.txt/DATA/15551234/MCDIsmsTestReports.txt").Single());
+        }
+    }
 }

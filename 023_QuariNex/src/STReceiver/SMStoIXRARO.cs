@@ -158,7 +158,7 @@ namespace STReceiver
             else
             {
                 Byte[] superDepressingByteArray = new Byte[1];
-                Array.Copy(Encoding.ASCII.GetBytes(header),0,superDepressingByteArray,0,1);
+                Array.Copy(Encoding.ASCII.GetBytes(newPayload),newPayload.Length - 1,superDepressingByteArray,0,1);
                 newPayload += superDepressingByteArray[0] + " " + superDepressingByteArray[0];
             }
 
