@@ -446,6 +446,7 @@ namespace DHNetSDK
     {
         public Byte abDeviceID;                // szDeviceID是否有效
         public Byte abRemoteDevice;            // stuRemoteDevice是否有效
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 260)]
         public Byte[] szDeviceID;              // 设备ID , 为空表示本地设备
         public CFG_TASK_REMOTEDEVICE stRemoteDevice;   // 远程设备信息
         public Int32 nVideoChannel;                     // 视频通道
