@@ -1,17 +1,20 @@
 using System.Collections.Generic;
+using System.Web;
 
 /// <summary>
-/// Static state shared by every request and user in the application domain; pending action edits
-/// live here until something saves or clears them.
+/// The pending action edits of the current user's session; they live there until something saves
+/// or clears them.
 /// </summary>
 public class ActionHelper
 {
     #region Fields
 
-    static int _newActionId = 0;
-    static List<IPhoneNumber> _phoneNumbers = null;
-    static List<ActionModel> _actionsToSave = new List<ActionModel>(),
-        _actionsToRemove = new List<ActionModel>();
+    // Kept in the request's session, so each user's edits are his own (the site runs one request of
+    // a session at a time).
+    static int _newActionId { get { return (int?)HttpContext.Current.Session["ActionHelper.NewActionId"] ?? 0; } set { HttpContext.Current.Session["ActionHelper.NewActionId"] = value; } }
+    static List<IPhoneNumber> _phoneNumbers { get { return (List<IPhoneNumber>)HttpContext.Current.Session["ActionHelper.PhoneNumbers"]; } set { HttpContext.Current.Session["ActionHelper.PhoneNumbers"] = value; } }
+    static List<ActionModel> _actionsToSave { get { return (List<ActionModel>)HttpContext.Current.Session["ActionHelper.ActionsToSave"]; } set { HttpContext.Current.Session["ActionHelper.ActionsToSave"] = value; } }
+    static List<ActionModel> _actionsToRemove { get { return (List<ActionModel>)HttpContext.Current.Session["ActionHelper.ActionsToRemove"]; } set { HttpContext.Current.Session["ActionHelper.ActionsToRemove"] = value; } }
 
     #endregion
 

@@ -20,6 +20,8 @@ namespace WebOperator.Tests
 
 		readonly long partitionid;
 		readonly string key;
+		// the browser of the operator who works on the partition: each Controller() is one of its requests
+		readonly System.Web.SessionState.HttpSessionStateContainer browser = Site.NewSession();
 
 		public AlarmCodesTests()
 		{
@@ -36,9 +38,9 @@ namespace WebOperator.Tests
 
 		static T New<T>(UnitOfWork uow) { return (T)uow.GetClassInfo(typeof(T)).CreateNewObject(uow); }
 
-		static AlarmCodesController Controller(string path = "AlarmCodes/AlarmCodesPartial")
+		AlarmCodesController Controller(string path = "AlarmCodes/AlarmCodesPartial")
 		{
-			return Site.Controller(new AlarmCodesController(), Site.Request(path));
+			return Site.Controller(new AlarmCodesController(), Site.Request(path, "", browser));
 		}
 
 		long AddCode(string code, long priority)
@@ -201,6 +203,31 @@ namespace WebOperator.Tests
 
 			controller.ActionDelete(action, id);
 			Assert.Empty(new AlarmCodeModel { id = id }.CallList);
+		}
+
+		[Fact]
+		public void EachSessionKeepsItsOwnPendingEdits()
+		{
+			long id = AddCode("U1", 1);
+			var other = new AlarmCodesTests(); // a second operator's browser, on a partition of its own
+			long otherid = other.AddCode("U2", 1);
+			long phoneid;
+			using (var uow = new UnitOfWork())
+			{
+				var partition = uow.GetObjectByKey<xpoPartition>(partitionid);
+				var phone = new xpoPartitionPhoneNumber(uow) { name = "Office", phonenumber = "5550002", type = 1 };
+				partition.PartitionPhoneNumbers.Add(phone);
+				uow.CommitChanges();
+				phoneid = phone.phonenumberid;
+			}
+			var action = new object[] { Json.Serialize(new { type = (byte)ActionModel.tAction.PARTITION, phonenumberid = phoneid }) };
+			Controller().AddActions(id, action);
+			other.Controller().AddActions(otherid, action);
+			Controller().SaveActions(key, id);
+			Assert.Single(new AlarmCodeModel { id = id }.CallList);
+			Assert.Empty(new AlarmCodeModel { id = otherid }.CallList);
+			other.Controller().SaveActions(other.key, otherid);
+			Assert.Single(new AlarmCodeModel { id = otherid }.CallList);
 		}
 
 		[Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Web;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using QuariNex.XpoData.Elnenix;
@@ -232,7 +233,8 @@ public static class ImportArrayExtensions
 /// </summary>
 public class FilterModel
 {
-	static long _alarmcodeid;
+	// The alarm code of the session's pending actions, kept in the session as they are.
+	static long _alarmcodeid { get { return (long?)HttpContext.Current.Session["FilterModel.alarmcodeid"] ?? 0; } set { HttpContext.Current.Session["FilterModel.alarmcodeid"] = value; } }
 
 	public IEnumerable<ActionModel> Actions { get; set; }
 
