@@ -1,22 +1,23 @@
 using System.Collections.Generic;
+using System.Web;
 
 /// <summary>
-/// Static pending e-mail and SMS recipient edits, shared by the whole application domain, not kept
-/// per user or per session.
+/// The pending e-mail and SMS recipient edits of the current user's session.
 /// </summary>
 public class EmailSmsHelper
 {
     #region Fields
 
     /// <summary>
-    /// The id counters are plain static ints with no locking, so concurrent requests can read or
-    /// overwrite the same value.
+    /// The id counters and lists are kept in the request's session, so each user's edits are his own
+    /// (the site runs one request of a session at a time).
     /// </summary>
-    static int _newAlarmCodeEmailId = 0, _newAlarmCodeSmsId = 0;
-    static List<AlarmCodeEmailModel> _emailsToSave = new List<AlarmCodeEmailModel>(),
-        _emailsToRemove = new List<AlarmCodeEmailModel>();
-    static List<AlarmCodeSmsModel> _smsToSave = new List<AlarmCodeSmsModel>(),
-        _smsToRemove = new List<AlarmCodeSmsModel>();
+    static int _newAlarmCodeEmailId { get { return (int?)HttpContext.Current.Session["EmailSmsHelper.NewAlarmCodeEmailId"] ?? 0; } set { HttpContext.Current.Session["EmailSmsHelper.NewAlarmCodeEmailId"] = value; } }
+    static int _newAlarmCodeSmsId { get { return (int?)HttpContext.Current.Session["EmailSmsHelper.NewAlarmCodeSmsId"] ?? 0; } set { HttpContext.Current.Session["EmailSmsHelper.NewAlarmCodeSmsId"] = value; } }
+    static List<AlarmCodeEmailModel> _emailsToSave { get { return (List<AlarmCodeEmailModel>)HttpContext.Current.Session["EmailSmsHelper.EmailsToSave"]; } set { HttpContext.Current.Session["EmailSmsHelper.EmailsToSave"] = value; } }
+    static List<AlarmCodeEmailModel> _emailsToRemove { get { return (List<AlarmCodeEmailModel>)HttpContext.Current.Session["EmailSmsHelper.EmailsToRemove"]; } set { HttpContext.Current.Session["EmailSmsHelper.EmailsToRemove"] = value; } }
+    static List<AlarmCodeSmsModel> _smsToSave { get { return (List<AlarmCodeSmsModel>)HttpContext.Current.Session["EmailSmsHelper.SmsToSave"]; } set { HttpContext.Current.Session["EmailSmsHelper.SmsToSave"] = value; } }
+    static List<AlarmCodeSmsModel> _smsToRemove { get { return (List<AlarmCodeSmsModel>)HttpContext.Current.Session["EmailSmsHelper.SmsToRemove"]; } set { HttpContext.Current.Session["EmailSmsHelper.SmsToRemove"] = value; } }
 
     #endregion
 

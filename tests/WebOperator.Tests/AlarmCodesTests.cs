@@ -206,19 +206,27 @@ namespace WebOperator.Tests
 		}
 
 		[Fact]
-		public void EachSessionKeepsItsOwnPendingEdits()
+		public void EachSessionKeepsItsOwnPendingEditsAndPartition()
 		{
 			long id = AddCode("U1", 1);
 			var other = new AlarmCodesTests(); // a second operator's browser, on a partition of its own
 			long otherid = other.AddCode("U2", 1);
-			long phoneid;
+			long phoneid, emailid, otheremailid;
 			using (var uow = new UnitOfWork())
 			{
 				var partition = uow.GetObjectByKey<xpoPartition>(partitionid);
 				var phone = new xpoPartitionPhoneNumber(uow) { name = "Office", phonenumber = "5550002", type = 1 };
 				partition.PartitionPhoneNumbers.Add(phone);
+				var email = New<xpoAccountEmail>(uow);
+				email.Account = partition.Account;
+				email.email = "mine@example.org";
+				var otheremail = New<xpoAccountEmail>(uow);
+				otheremail.Account = uow.GetObjectByKey<xpoPartition>(other.partitionid).Account;
+				otheremail.email = "theirs@example.org";
 				uow.CommitChanges();
 				phoneid = phone.phonenumberid;
+				emailid = email.accountemailid;
+				otheremailid = otheremail.accountemailid;
 			}
 			var action = new object[] { Json.Serialize(new { type = (byte)ActionModel.tAction.PARTITION, phonenumberid = phoneid }) };
 			Controller().AddActions(id, action);
@@ -228,6 +236,18 @@ namespace WebOperator.Tests
 			Assert.Empty(new AlarmCodeModel { id = otherid }.CallList);
 			other.Controller().SaveActions(other.key, otherid);
 			Assert.Single(new AlarmCodeModel { id = otherid }.CallList);
+
+			Controller().AddAlarmCodeEmail(id, new object[] { Json.Serialize(new { Id = emailid, email = "mine@example.org", sendevent = 1, sendserviceorder = false }) });
+			other.Controller().AddAlarmCodeEmail(otherid, new object[] { Json.Serialize(new { Id = otheremailid, email = "theirs@example.org", sendevent = 1, sendserviceorder = false }) });
+			other.Controller().SaveChanges();
+			Assert.Empty(new AlarmCodeModel { id = id }.Emails);
+			Controller().SaveChanges();
+			Assert.Equal("mine@example.org", new AlarmCodeModel { id = id }.Emails.Single().email);
+
+			Controller().AlarmCodesPartial(key);
+			other.Controller().AlarmCodesPartial(other.key);
+			Controller(); // the first browser's next request
+			Assert.Equal("U1", AlarmCodeModel.AlarmCodes.Single().code);
 		}
 
 		[Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Web;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using QuariNex.XpoData.Elnenix;
@@ -13,16 +14,25 @@ using WebOperator.DAL;
 /// <summary>
 /// The alarm code screen's operations (AlarmCodesController): the partition the screen works on, the
 /// code itself, its actions, and its e-mail, SMS and push lists. Additions and removals of those lists
-/// wait, shared like ActionHelper's lists, until the screen's SaveChanges applies them.
+/// wait, in the user's session like ActionHelper's lists, until the screen's SaveChanges applies them.
 /// </summary>
 public partial class AlarmCodeModel
 {
-	static string _partitionKeyToUse;
+	// The screen's partition and pending edits are kept in the request's session, each user's own.
+	static string _partitionKeyToUse { get { return (string)HttpContext.Current.Session["AlarmCodeModel.partitionKeyToUse"]; } set { HttpContext.Current.Session["AlarmCodeModel.partitionKeyToUse"] = value; } }
+	static T InSession<T>(string name) where T : new()
+	{
+		var session = HttpContext.Current.Session;
+		if (session["AlarmCodeModel." + name] == null) session["AlarmCodeModel." + name] = new T();
+		return (T)session["AlarmCodeModel." + name];
+	}
 	// The pending additions, each with the id of its alarm code.
-	static readonly List<KeyValuePair<long, AlarmCodeEmailModel>> _emailsToAdd = new List<KeyValuePair<long, AlarmCodeEmailModel>>();
-	static readonly List<KeyValuePair<long, AlarmCodeSmsModel>> _smsToAdd = new List<KeyValuePair<long, AlarmCodeSmsModel>>();
-	static readonly List<KeyValuePair<long, AlarmCodePushModel>> _pushToAdd = new List<KeyValuePair<long, AlarmCodePushModel>>();
-	static readonly List<long> _emailsToRemove = new List<long>(), _smsToRemove = new List<long>(), _pushToRemove = new List<long>();
+	static List<KeyValuePair<long, AlarmCodeEmailModel>> _emailsToAdd { get { return InSession<List<KeyValuePair<long, AlarmCodeEmailModel>>>("emailsToAdd"); } }
+	static List<KeyValuePair<long, AlarmCodeSmsModel>> _smsToAdd { get { return InSession<List<KeyValuePair<long, AlarmCodeSmsModel>>>("smsToAdd"); } }
+	static List<KeyValuePair<long, AlarmCodePushModel>> _pushToAdd { get { return InSession<List<KeyValuePair<long, AlarmCodePushModel>>>("pushToAdd"); } }
+	static List<long> _emailsToRemove { get { return InSession<List<long>>("emailsToRemove"); } }
+	static List<long> _smsToRemove { get { return InSession<List<long>>("smsToRemove"); } }
+	static List<long> _pushToRemove { get { return InSession<List<long>>("pushToRemove"); } }
 
 	/// <summary>
 	/// The partition (its id) whose codes the screen lists.
