@@ -209,7 +209,8 @@ namespace PatrolManagement.Tests
 			// a row the grid adds to the list is stored by Add and Save
 			list.Add(new xpoGuardSkillList(list.Session) { Guard = list.Session.GetObjectByKey<xpoGuard>(guardId), Skill = list.Session.GetObjectByKey<xpoGuardSkill>(skillId) });
 			((ICommand)type.GetProperty("AddNewSkillCommand").GetValue(model)).Execute(null);
-			((ICommand)type.GetProperty("SaveSkillsChangesCommand").GetValue(model)).Execute(null);
+			// Save of the dialog the main window opens, with no guard
+			((ICommand)type.GetProperty("SaveSkillsCommand").GetValue(model)).Execute(null);
 
 			using (var uow = new UnitOfWork() { ConnectionString = DatabaseConnectionHelper.GetConnectionString() })
 			{

@@ -169,15 +169,17 @@ namespace PatrolManagement.Models.ViewModels
         }
         void saveSkills(object parameter)
         {
-            // The guard gets a link to each checked skill it lacks and loses those unchecked.
-            foreach (GuardSkillsHelper helper in GuardSkillListBool)
-            {
-                xpoGuardSkillList link = Guard.xpoGuardSkillLists.FirstOrDefault(l => l.Skill.skillid == helper.Skill.skillid);
-                if (helper.IsEnable && link == null)
-                    new xpoGuardSkillList(uow) { Guard = Guard, Skill = helper.Skill }.Save();
-                else if (!helper.IsEnable && link != null)
-                    uow.Delete(link);
-            }
+            // The guard gets a link to each checked skill it lacks and loses those unchecked; the
+            // dialog opened without a guard (main window) only commits.
+            if (Guard != null)
+                foreach (GuardSkillsHelper helper in GuardSkillListBool)
+                {
+                    xpoGuardSkillList link = Guard.xpoGuardSkillLists.FirstOrDefault(l => l.Skill.skillid == helper.Skill.skillid);
+                    if (helper.IsEnable && link == null)
+                        new xpoGuardSkillList(uow) { Guard = Guard, Skill = helper.Skill }.Save();
+                    else if (!helper.IsEnable && link != null)
+                        uow.Delete(link);
+                }
             uow.CommitChanges();
         }
         void deleteSkill(object parameter)
