@@ -71,6 +71,7 @@ namespace Melnonex
             InitializeComponent();
 
             progressTimer = new System.Timers.Timer(1000);
+            progressTimer.SynchronizingObject = this;
             progressTimer.Elapsed += new ElapsedEventHandler(progressTimer_Elapsed);
 
             // Stored playback starts with a range covering the last 30 seconds up to now.
@@ -89,6 +90,7 @@ namespace Melnonex
             InitializeComponent();
 
             progressTimer = new System.Timers.Timer(1000);
+            progressTimer.SynchronizingObject = this;
             progressTimer.Elapsed += new ElapsedEventHandler(progressTimer_Elapsed);
 
             isFileFeed = true;
@@ -115,8 +117,8 @@ namespace Melnonex
         {
             try
             {
-                // The timer raises Elapsed on a thread-pool thread, so a tick already queued when
-                // Stop is called returns early here.
+                // The timer raises Elapsed on the window's thread; a tick already queued when Stop
+                // is called returns early here.
                 if (!progressTimer.Enabled) return;
 
                 _progress = _cmrControl.PlaybackGetPos(pPlayBackChannelID);

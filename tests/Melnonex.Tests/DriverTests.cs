@@ -182,9 +182,9 @@ namespace Melnonex.Tests
         }
 
         /// <summary>The playback window of a local file (opened on the play SDK's port 0, as the camera
-        /// window's File button does): Play plays it into the panel, its position moves while it plays,
-        /// a snapshot saves its picture, Pause pauses the port, a press on the bar seeks, Stop stops,
-        /// closing closes the file.</summary>
+        /// window's File button does): Play plays it into the panel, its position moves while it plays
+        /// and the bar shows it (set on the window's thread), a snapshot saves its picture, Pause pauses
+        /// the port, a press on the bar seeks, Stop stops, closing closes the file.</summary>
         [Fact]
         public void FilePlaybackWindowPlaysSeeksPausesAndStopsTheFile()
         {
@@ -192,7 +192,8 @@ namespace Melnonex.Tests
             File.WriteAllBytes(file, new byte[160000]);
             var camera = new cmrControl(new global::Melnonex.Melnonex(), 0);
             frmFeed feed = null;
-            int position = 0;
+            int position = 0, shown = 0;
+            bool offThread = false;
             try
             {
                 Assert.True(camera.protocol.OpenFile(0, file));
@@ -200,12 +201,15 @@ namespace Melnonex.Tests
                 {
                     feed = new frmFeed(file, camera, Path.GetTempPath());
                     feed.Show();
+                    var progress = Field<DevExpress.XtraEditors.TrackBarControl>(feed, "trkProgress");
+                    progress.EditValueChanged += (sender, e) => offThread |= progress.InvokeRequired;
                     Field<DevExpress.XtraEditors.SimpleButton>(feed, "btnPlay").PerformClick();
                 });
                 System.Threading.Thread.Sleep(2000);
                 Ui.Run(() =>
                 {
                     position = camera.PlaybackGetPos(0);
+                    shown = Field<DevExpress.XtraEditors.TrackBarControl>(feed, "trkProgress").Value;
                     camera.protocol.TakePicture(0, new DateTime(2026, 12, 18, 11, 2, 3), Path.GetTempPath());
                     Field<DevExpress.XtraEditors.SimpleButton>(feed, "btnPause").PerformClick();
                     var bar = Field<DevExpress.XtraEditors.TrackBarControl>(feed, "trkProgress");
@@ -226,6 +230,8 @@ namespace Melnonex.Tests
             Assert.Equal((byte)'B', File.ReadAllBytes(snapshot)[0]);
             File.Delete(snapshot);
             Assert.InRange(position, 10, 40);
+            Assert.InRange(shown, 5, position);
+            Assert.False(offThread);
             Assert.Equal(new[] { "PLAY_OpenFile 0 " + file, "PLAY_Play 0", "PLAY_CatchPic 0 " + snapshot, "PLAY_Pause 0 1", "PLAY_SetPlayPos 0 0.50", "PLAY_Stop 0", "PLAY_Stop 0", "PLAY_CloseFile 0" }, Calls());
         }
 
