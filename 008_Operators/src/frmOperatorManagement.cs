@@ -198,7 +198,7 @@ namespace Operators
             {
                 if ((Rights.ApplicationRights.CheckOperatorSecurity(gvOperators.GetRowCellValue(gvOperators.FocusedRowHandle, "OperatorNumber").ToString(), "RIGHT_EDIT") == 0))
                 {
-                    gvOperators.OptionsBehavior.Editable = false;
+                    e.Cancel = true;
                 }
                 else
                 {

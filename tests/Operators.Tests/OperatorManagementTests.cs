@@ -211,6 +211,23 @@ namespace Operators.Tests
 		}
 
 		[Fact]
+		public void OperatorAboveYou_IsNotEdited_OthersStayEditable()
+		{
+			using (var uow = new UnitOfWork())
+			{
+				new Operator(uow) { firstname = "Carl", active = true };
+				uow.CommitChanges();
+				foreach (var right in new[] { "OPERATOR_ADD", "OPERATOR_EDIT", "RIGHT_EDIT" })
+					Grant(uow, 3, right);
+				uow.CommitChanges();
+			}
+			Open("3");
+
+			Assert.False(Focus(1, "colfirstname"));
+			Assert.True(Focus(2, "colfirstname"));
+		}
+
+		[Fact]
 		public void DeniedRights_BlockEditingAndTheRightsTemplate()
 		{
 			Open("2");
