@@ -128,7 +128,7 @@ namespace STPhoneNumberManager
 
         /// <summary>
         /// Closes the first SIP alert, queues the button and Close reset onto the UI thread through
-        /// BeginInvoke, clears onCall and shows the SIP message in an InfoBox.
+        /// BeginInvoke, clears onCall and calling and shows the SIP message in an InfoBox.
         /// </summary>
         private void phone_OnClearedCall(string Msg, int status, int LineId)
         {
@@ -142,6 +142,7 @@ namespace STPhoneNumberManager
 
 
 			onCall = false;
+			calling = false;
             InfoBox.Show(Msg, "SIP Info", Icon);
         }
 
@@ -322,6 +323,7 @@ namespace STPhoneNumberManager
 				modemCallBtn.ImageOptions.Image = STPhoneNumberManager.Properties.Resources.folder_16x16;
 				closeButton.Enabled = true;
 				onCall = false;
+				calling = false;
 			}
 			else
 			{

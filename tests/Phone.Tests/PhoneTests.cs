@@ -67,6 +67,8 @@ namespace Phone.Tests
                 Assert.Equal("+++ATH0", modem.Commands.Last(c => c.StartsWith("+++")));
                 Assert.Equal("Calling...", call.Text);
                 Assert.True(Ui.Field<SimpleButton>(form, "closeButton").Enabled);
+                // The call is over: the Skype button dials again rather than finishing a call.
+                Assert.False(Ui.Field<bool>(typeof(frmPhoneInterface), "calling"));
             }
         }
 
@@ -135,6 +137,7 @@ namespace Phone.Tests
             Assert.Empty(alerts.AlertFormList);
             Assert.Contains("SIP Info", ui.Answered[1]);
             Assert.True(Ui.Field<SimpleButton>(form, "closeButton").Enabled);
+            Assert.False(Ui.Field<bool>(typeof(frmPhoneInterface), "calling"));
         }
 
         [Fact]
