@@ -1419,6 +1419,7 @@ namespace TORBENIAAdmin
             this.lytAdmin.Controls.Add(this.chkSendSystemError);
             this.lytAdmin.Controls.Add(this.chkSendParsingError);
             this.lytAdmin.Controls.Add(this.txtToAddress);
+            this.lytAdmin.Controls.Add(this.chkSendFilterError);
             resources.ApplyResources(this.lytAdmin, "lytAdmin");
             this.lytAdmin.Name = "lytAdmin";
             this.lytAdmin.Root = this.layoutControlGroup1;
