@@ -175,7 +175,7 @@ namespace TorreVio
 				// Without a window, this returns an empty rectangle.
 				if (m_streamWindow != null)
 				{
-					return m_streamWindow.DisplayedSourceRect;
+					return m_streamWindow.SourceImageDimensions;
 				}
 				return default(Rectangle);
 			}
