@@ -33,7 +33,7 @@ namespace TorreVio
 		DevicePtzLocked = -400,
 		ImageRequestBusy = -500,
 		OutstandingImage = -501,
-		AlarmDeleted = -601,
+		AlarmDeleted = -600,
 		AlarmAlreadyActive = -601,
 		AlarmAlreadyAcknowledged = -602,
 		AlarmInvalidAckPermission = -603,
