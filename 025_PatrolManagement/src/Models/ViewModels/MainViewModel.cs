@@ -154,6 +154,7 @@ namespace PatrolManagement.Models.ViewModels
             // Each tick builds a new UnitOfWork and stores it in the public uow field, replacing
             // the previous one, so the counts come from a new session rather than objects loaded
             // earlier.
+            uow.Dispose();
             uow = new UnitOfWork();
             uow.ConnectionString = DataAccessLayer.ConnectionString;
             XPCollection<xpoGuard> guardCollection = new XPCollection<xpoGuard>(uow);
