@@ -103,6 +103,7 @@ namespace Operators
 
             xpcOperatorRight = new XPCollection(unitOfWork, typeof(OperatorRight));
             gcOperatorRights.DataSource = xpcOperatorRight;
+            lueGroup_EditValueChanged(sender, e);
 
             if ((int)Rights.ApplicationRights.CheckOperatorSecurity(gvOperators.GetRowCellValue(gvOperators.FocusedRowHandle, "OperatorNumber").ToString(), "RIGHT_EDIT") == 0)
                 gvOperatorRights.OptionsBehavior.ReadOnly = true;

@@ -174,6 +174,9 @@ namespace Operators.Tests
 
 			Assert.Equal(1, rights.DataRowCount);
 			Assert.Equal("XX_RIGHT_EDIT", rights.GetRowCellValue(0, "Right"));
+
+			Handler("btnApply_Click");
+			Assert.Equal(2, rights.DataRowCount);
 		}
 
 		[Fact]
