@@ -99,7 +99,7 @@ namespace STPhoneNumberManager
 
             oneSecond.Tick += new EventHandler(oneSecond_Tick);
             // The dialer takes the modem number and extension text as they are now into readonly
-            // fields, so later edits in those boxes do not change what it dials.
+            // fields; the modem Call button makes a new one from the boxes as they are then.
             modemPhone = new PhoneDialer(modemPhoneNumber.Text, modemExtension.Text);
 
             this.modemPhone.CallStatus += new CallStatusEventHandler(dialer_CallStatus);
@@ -327,10 +327,13 @@ namespace STPhoneNumberManager
 			}
 			else
 			{
-				// The length check is the only gate; the number dialed is the one the dialer took
-				// in the constructor.
+				// The length check is the only gate; the last call's dialer still holds the port
+				// open, so it is released before a new one takes the number and extension shown now.
 				if (modemPhoneNumber.Text.Length > 0)
 				{
+					modemPhone.Dispose();
+					modemPhone = new PhoneDialer(modemPhoneNumber.Text, modemExtension.Text);
+					modemPhone.CallStatus += new CallStatusEventHandler(dialer_CallStatus);
 					modemAlertControl.Show(this, "Modem", modemPhoneNumber.Text);
 					modemCallBtn.Text = Dictionaries.PhoneInterface[SIPStrings.Dialing_HangingUp];
 					modemCallBtn.ImageOptions.Image = STPhoneNumberManager.Properties.Resources.close_16x16;

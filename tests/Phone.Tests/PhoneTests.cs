@@ -101,12 +101,14 @@ namespace Phone.Tests
                 var form = new frmPhoneInterface("5551234");
                 form.Show();
                 var call = Ui.Field<SimpleButton>(form, "modemCallBtn");
+                // The number is edited after the dialog opened: the edited one is dialed.
+                Ui.Field<TextEdit>(form, "modemPhoneNumber").Text = "5559876";
 
                 call.PerformClick();
                 ui.Until(() => Ui.Field<bool>(form, "onCall"));
                 call.PerformClick();
                 ui.Until(() => modem.Commands.Contains("+++ATH0"));
-                Assert.Equal("5551234;", modem.Dialed);
+                Assert.Equal("5559876;", modem.Dialed);
                 Assert.False(modem.Online);
             }
         }
