@@ -408,9 +408,12 @@ namespace STPhoneNumberManager
 
 							InfoBox.Show("calling");
 
-							sipCall.ImageOptions.Image = STPhoneNumberManager.Properties.Resources.close_16x16;
-							sipCall.Text = Dictionaries.PhoneInterface[SIPStrings.Dialing_HangingUp];
-							closeButton.Enabled = false;
+							this.BeginInvoke((MethodInvoker)(() =>
+							{
+								sipCall.ImageOptions.Image = STPhoneNumberManager.Properties.Resources.close_16x16;
+								sipCall.Text = Dictionaries.PhoneInterface[SIPStrings.Dialing_HangingUp];
+								closeButton.Enabled = false;
+							}));
 							onCall = true;
 						}
 						else

@@ -122,9 +122,12 @@ namespace Phone.Tests
             Ui.Field<TextEdit>(form, "operatorExt").Text = "201";
             var call = Ui.Field<SimpleButton>(form, "sipCall");
             var alerts = Ui.Field<AlertControl>(form, "sipAlertControl");
+            bool offUiThread = false;
+            call.TextChanged += (sender, e) => offUiThread |= call.InvokeRequired;
 
             call.PerformClick();
             ui.Until(() => call.Text == "Hanging-up");
+            Assert.False(offUiThread);
             SIPVoipSDK.CRalvotraPhone phone = VirtualSIPPhone.RalvotraPhone;
             Assert.Equal("0 5551234", phone.ToUri);
             Assert.Equal("201", phone.UserAlias);
