@@ -87,6 +87,15 @@ namespace WebOperator.Tests
 		}
 
 		[Fact]
+		public void CodeWithoutScheduledAlarmHasNoSchedule()
+		{
+			long id = AddCode("S1", 3);
+			System.Web.HttpContext.Current = null;
+			using (var uow = new UnitOfWork())
+				Assert.Null(new WebOperator.DAL.ScheduledAlarmRepository(uow).GetScheduledAlarm(uow.GetObjectByKey<xpoAlarmCode>(id)));
+		}
+
+		[Fact]
 		public void EmailsAreAddedAndRemovedOnSave()
 		{
 			long id = AddCode("E1", 1);

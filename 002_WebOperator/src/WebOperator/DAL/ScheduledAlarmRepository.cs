@@ -91,7 +91,10 @@ namespace WebOperator.DAL
 					   select c;
 
 			var s = list.FirstOrDefault();
-			// Assumes the alarm has a scheduled alarm; with none, s is null and this line throws.
+			// An alarm with no scheduled alarm has no schedule.
+			if (s == null)
+				return null;
+
 			var sm = new ScheduleModel(s.scheduledalarmid);
 
 			var now = DateTime.Now;
