@@ -32,9 +32,8 @@ namespace WebOperator.DAL
         {
             CriteriaOperator filterOperator = new GroupOperator(GroupOperatorType.Or,
                 !xpoEvent.Equals(0L) ? new BinaryOperator(nameof(xpoEventComment.Event) + "." + nameof(QuariNex.XpoData.Elnenix.xpoEvent.eventid), xpoEvent, BinaryOperatorType.Equal) : new BinaryOperator(nameof(xpoEventComment.Event) + "." + nameof(QuariNex.XpoData.Elnenix.xpoEvent.eventid), null, BinaryOperatorType.Equal));
-            // Comments come back ordered by creation time, comparing each raw value against the
-            // formatted value of the other.
-            return GetViewModelsByFilter(filterOperator, (x, y) => x.starttime.CompareTo(FormatCreatedOnAndModifiedOnValue(y.starttime)));
+            // Comments come back ordered by creation time, comparing the formatted values of both.
+            return GetViewModelsByFilter(filterOperator, (x, y) => FormatCreatedOnAndModifiedOnValue(x.starttime).CompareTo(FormatCreatedOnAndModifiedOnValue(y.starttime)));
         }
     }
 }
