@@ -32,6 +32,8 @@ namespace TORBENIA.Tests
             Assert.Equal("000012003 ----0000001234113001005\x14", Convert("1130", accountLength: 1));
             // MLR2 keeps one place for the second receiver number; no zone gives 000.
             Assert.Equal("FFFF123 FF1234113001000\x14", Convert("1130", zone: "", mlr2: true));
+            // No receiver line: receiver 00, line 000.
+            Assert.Equal("FFFF00000 FF1234113001005\x14", Convert("1130", receiverline: ""));
         }
 
         [Fact]

@@ -810,7 +810,7 @@ namespace TORBENIA
                 {
 
                     string[] phoneNums = { };
-                    string phoneNum1 = "0000000000";
+                    string phoneNum1 = "00";
                     string phoneNum2 = "000";
 
                     if (isMLR2)
