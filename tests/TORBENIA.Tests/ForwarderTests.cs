@@ -227,6 +227,27 @@ namespace TORBENIA.Tests
         }
 
         [Fact]
+        public void AnEventSentWhileAHeartbeatWaitsForItsAckIsResentUntilItsOwnAck()
+        {
+            var receiver = new TcpListener(IPAddress.Loopback, 0);
+            receiver.Start();
+            var config = ClientConfig(105, ((IPEndPoint)receiver.LocalEndpoint).Port);
+            config.heartbeat = 4000;
+            using (var forwarder = new Forwarder(config).Start())
+            using (var connection = ReceiverConnection.Accept(receiver, 10000))
+            {
+                Assert.Equal(Heartbeat, connection.ReadLine(5000));
+                ForwarderDatabase.Insert("1234", "1130");
+                Thread.Sleep(600);
+                connection.Ack();
+                Assert.Equal(Line("1234", "1130"), connection.ReadLine(5000));
+                Assert.Equal(Line("1234", "1130"), connection.ReadLine(2500));
+                connection.Ack();
+            }
+            receiver.Stop();
+        }
+
+        [Fact]
         public void AccountAndCodeFiltersWithRangesLetOnlyMatchingEventsThrough()
         {
             var receiver = new TcpListener(IPAddress.Loopback, 0);

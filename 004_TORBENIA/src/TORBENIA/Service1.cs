@@ -49,7 +49,10 @@ namespace TORBENIA
         DateTime lastSystemError;
         private CriteriaOperator accountFilter;
         private CriteriaOperator myFilter;
-        private bool supressSmtpErrors;
+        // One flag per sending thread (events, heartbeat), so that an ACK one thread reads cannot end
+        // the other thread's resend loop.
+        [ThreadStatic]
+        private static bool supressSmtpErrors;
         private string logRoot;
         private System.ComponentModel.IContainer components;
 
@@ -57,7 +60,7 @@ namespace TORBENIA
         {
             this.configXML = new ConfigObject();
             this.heartBeatMsg = "/NANAK/*4###0000FF####2001%914###J##\u0014";
-            this.supressSmtpErrors = true;
+            supressSmtpErrors = true;
             this.InitializeComponent();
 
             // Starting 20 minutes in the past makes the first error of each kind pass the
@@ -219,7 +222,7 @@ namespace TORBENIA
                     success = false;
 
                     supressSmtpErrors = true;
-                    while (this.supressSmtpErrors && !shouldStop)
+                    while (supressSmtpErrors && !shouldStop)
                         SendAlarm(heartBeatMsg);
                 }
 
@@ -359,7 +362,7 @@ namespace TORBENIA
                                 // for ACK runs out, and the IP paths leave it true unless an ACK
                                 // byte arrived, so the same message is resent until it is
                                 // acknowledged or the service stops.
-                                while (this.supressSmtpErrors && !shouldStop)
+                                while (supressSmtpErrors && !shouldStop)
                                     SendAlarm(msg);
 
                                 // The stored eventid is advanced only after SendAlarm has left its
