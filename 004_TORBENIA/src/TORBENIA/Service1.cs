@@ -499,7 +499,7 @@ namespace TORBENIA
                 }
             }
 
-            catch (System.IO.IOException ex)
+            catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException)
             {
                 WriteToLog(DateTime.Now + " ERROR: " + ex.Message + " >> Service Stopped.");
 
