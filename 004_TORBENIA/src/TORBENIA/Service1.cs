@@ -133,6 +133,9 @@ namespace TORBENIA
 
                     catch (Exception)
                     {
+                        // Each failed attempt asks the service controller for more start time, so
+                        // that waiting for the database is not reported as a failed start.
+                        RequestAdditionalTime(30000);
                         Thread.Sleep(5000);
 
                         // The loop gives up after about 60 failed attempts 5 s apart, which is
